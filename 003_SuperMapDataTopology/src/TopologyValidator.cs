@@ -1,0 +1,121 @@
+using System;
+
+namespace SuperMap.Data.Topology
+{
+    public static class TopologyValidator
+    {
+        private static SteppedEventHandler m_stepped;
+
+        public static event SteppedEventHandler Stepped
+        {
+            add { m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value); }
+            remove { m_stepped = (SteppedEventHandler)Delegate.Remove(m_stepped, value); }
+        }
+
+        /// <summary>
+        /// Maps the native rule code to the geometry type of the result dataset: 1-6 and 9 give
+        /// Region, 7, 8, 11, 14, 16, 18, 19, 28 and 29 give Line, and most of the rest give Point.
+        /// </summary>
+        private static DatasetVector CreateDatasetByTopoRule(UGC.UGDatasetTopo.TopoRuleMode ugRule, DatasetType validatingType, Datasource outputDatasource, string name)
+        {
+            DatasetVectorInfo info = new DatasetVectorInfo();
+            info.Name = name;
+            // Codes 35 and codes above 38 are not matched and leave info.Type at its default
+            // value.
+            switch ((int)ugRule)
+            {
+                case 1:
+                case 2:
+                case 3:
+                case 4:
+                case 5:
+                case 6:
+                case 9:
+                    info.Type = DatasetType.Region;
+                    break;
+                case 7:
+                case 8:
+                case 11:
+                case 14:
+                case 16:
+                case 18:
+                case 19:
+                case 28:
+                case 29:
+                    info.Type = DatasetType.Line;
+                    break;
+                case 10:
+                case 12:
+                case 13:
+                case 15:
+                case 17:
+                case 20:
+                case 21:
+                case 22:
+                case 23:
+                case 24:
+                case 26:
+                case 27:
+                case 30:
+                case 31:
+                case 32:
+                case 33:
+                case 34:
+                case 36:
+                case 37:
+                case 38:
+                    info.Type = DatasetType.Point;
+                    break;
+                case 25:
+                    // Rule 25 takes its result type from the dataset being validated. Any type
+                    // other than Line or Region leaves info.Type at its default.
+                    if (validatingType == DatasetType.Line)
+                    {
+                        info.Type = DatasetType.Line;
+                    }
+                    else if (validatingType == DatasetType.Region)
+                    {
+                        info.Type = DatasetType.Region;
+                    }
+                    break;
+                default:
+                    break;
+            }
+            return outputDatasource.Datasets.Create(info);
+        }
+
+        /// <summary>
+        /// Returns true only for the listed rule codes and false for every other code.
+        /// </summary>
+        private static bool CheckTopologyRule(TopologyRule rule)
+        {
+            switch ((int)rule)
+            {
+                case 7:
+                case 8:
+                case 9:
+                case 10:
+                case 12:
+                case 13:
+                case 14:
+                case 19:
+                case 20:
+                case 29:
+                case 34:
+                case 35:
+                case 36:
+                    return true;
+                default:
+                    return false;
+            }
+        }
+
+        internal static void OnStepped(SteppedEventArgs args)
+        {
+            if (m_stepped != null)
+            {
+                m_stepped(null, args);
+            }
+        }
+    }
+}

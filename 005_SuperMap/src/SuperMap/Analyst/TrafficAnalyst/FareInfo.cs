@@ -1,0 +1,32 @@
+using TransitGraph;
+using GeoData;
+using SuperMap.Data;
+
+namespace SuperMap.Analyst.TrafficAnalyst
+{
+	/// <summary>
+	/// ƱϢࡣ
+	/// </summary>
+	public class FareInfo
+	{
+		/// <summary>
+		/// Raw pointer to a native fare record; this class never frees it, so ownership stays with
+		/// whoever created it.
+		/// </summary>
+		unsafe private _UGFare* m_pUGFare;
+        internal unsafe FareInfo(_UGFare* pUGFare)
+		{
+			m_pUGFare = pUGFare;
+		}
+        
+		#region internal method
+		/// <summary>
+		/// Drops the pointer so later use cannot touch a released native record.
+		/// </summary>
+		internal unsafe void ClearHandle()
+		{
+			m_pUGFare = null;
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,232 @@
+using System;
+using System.Runtime.InteropServices;
+using UGC;
+using SuperMap.UI;
+using SuperMap.Realspace;
+using System.ComponentModel;
+
+#region SceneControl回调
+internal partial class Module1
+{
+
+	internal static void OnBubbleEventFunc(long pWnd, long pBubble, long nType)
+	{
+		// A null control means the handle maps to no live SceneControl, and every callback here
+		// then does nothing.
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			// With no bubble pointer there is nothing to wrap, so no event is raised at all.
+			if (pBubble != 0)
+			{
+				// The false flag is passed through to the wrapper; the one wrapper is shared by
+				// whichever handler runs.
+				BubbleEventArgs e = new BubbleEventArgs(Bubble.CreateUGCManagedInstance(pBubble, false));
+				// Codes 0, 1 and 2 map to initialize, resize and close; any other code is dropped
+				// without an event.
+				switch (nType)
+				{
+					case 0:                //Initialize
+						sc.OnBubbleInitialize(e);
+						break;
+					case 1:                //Resize
+						sc.OnBubbleResize(e);
+						break;
+					case 2:               //Close
+						sc.OnBubbleClose(e);
+						break;
+					default:
+						break;
+				}
+			}
+		}
+	}
+
+
+	internal static void ObjectSelectedCallBack(long pWnd, int nSelectedGeometryCount)
+	{
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			ObjectSelectedEventArgs e = new ObjectSelectedEventArgs(nSelectedGeometryCount);
+			sc.OnObjectSelected(e);
+		}
+	}
+
+
+	internal static void ObjectSelectChangedCallBack(long pWnd, int nSelectedGeometryCount)
+	{
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			ObjectSelectChangedEventArgs e = new ObjectSelectChangedEventArgs(nSelectedGeometryCount);
+			sc.OnObjectSelectChanged(e);
+		}
+	}
+
+
+	internal static void ActionChangedCallBack(long pWnd, UGC.UGSceneUserAction oldAction, UGC.UGSceneUserAction newAction)
+	{
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			// The scene is refreshed before listeners run, so handlers see the view already
+			// redrawn for the new action.
+			sc.Scene.Refresh();
+			// The cast to Action3D is by numeric value, so the managed enum must keep the same
+			// numbers as UGSceneUserAction.
+			Action3DChangedEventArgs e = new Action3DChangedEventArgs((Action3D)oldAction, (Action3D)newAction);
+			sc.OnActionChanged(e);
+		}
+	}
+
+
+	internal static void PointInputCallBack(long pWnd, double x, double y, double z)
+	{
+
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			PointInput3DEventArgs e = new PointInput3DEventArgs(x, y, z);
+			sc.OnPointInput(e);
+		}
+	}
+
+	
+	internal static void VRControllerHandleCallBack(long pWnd, int nButtonID)
+	{
+		SceneControl sc = ToSceneControl(pWnd);
+		if (sc != null)
+		{
+			VREventArgs e = new VREventArgs((int)nButtonID);
+			sc.OnVRControllerHandle(e);
+		}
+	}
+
+}
+#endregion
+
+#region Slider回调传入Slider，需进行强制转换
+internal partial class Module1
+{
+
+	/// <summary>
+	/// The native side passes back a GCHandle converted to an integer, not a window handle;
+	/// FromIntPtr rebuilds it, so pWnd must come from GCHandle.ToIntPtr of a handle that has not
+	/// been freed.
+	/// </summary>
+	internal static void ValueChangedCallBack(long pWnd, double dValue)
+	{
+        IntPtr handle = new System.IntPtr(pWnd);
+        System.Runtime.InteropServices.GCHandle gch = System.Runtime.InteropServices.GCHandle.FromIntPtr(handle);
+		// The "as" cast yields null when the handle targets something other than a Slider, so a
+		// mismatched registration is ignored instead of throwing.
+		Slider slider = gch.Target as Slider;
+
+        if (slider != null)
+		{
+			slider.SendValueChanged(dValue);
+		}
+	}
+
+}
+#endregion
+
+#region 东拉西扯
+internal partial class Module1
+{
+
+
+	//转换方法
+	//获取分级规则
+	internal static GraduatedMode3D ConvertToGraduatedMode3D(UGC.UGTheme3DGraph.UGTheme3DGraduatedMode mode)
+	{
+		switch (mode)
+		{
+			case UGC.UGTheme3DGraph.UGTheme3DGraduatedMode.Constant:
+				return GraduatedMode3D.Constant;
+			case UGC.UGTheme3DGraph.UGTheme3DGraduatedMode.SquareRoot:
+				return GraduatedMode3D.SquareRoot;
+			case UGC.UGTheme3DGraph.UGTheme3DGraduatedMode.Logarithm:
+				return GraduatedMode3D.Logarithm;
+			default:
+				throw new System.ComponentModel.InvalidEnumArgumentException("mode", (int)mode, typeof(GraduatedMode3D));
+		}
+	}
+	//设置分级规则
+	internal static UGC.UGTheme3DGraph.UGTheme3DGraduatedMode ConvertFromGraduatedMode3D(GraduatedMode3D mode)
+	{
+		switch (mode)
+		{
+			case GraduatedMode3D.Constant:
+				return UGTheme3DGraph.UGTheme3DGraduatedMode.Constant;
+			case GraduatedMode3D.SquareRoot:
+				return UGTheme3DGraph.UGTheme3DGraduatedMode.SquareRoot;
+			case GraduatedMode3D.Logarithm:
+				return UGTheme3DGraph.UGTheme3DGraduatedMode.Logarithm;
+			default:
+				throw new System.ComponentModel.InvalidEnumArgumentException("mode", (int)mode, typeof(GraduatedMode3D));
+		}
+	}
+	//获取图表文本格式
+	internal static Theme3DGraphTextFormat ConvertToTheme3DGraphTextFormat(UGC.UGTheme3DGraph.UGGraph3DTextFormat textFormat)
+	{
+		switch (textFormat)
+		{
+			case UGC.UGTheme3DGraph.UGGraph3DTextFormat.Percent:
+				return Theme3DGraphTextFormat.Percent;
+			case UGC.UGTheme3DGraph.UGGraph3DTextFormat.Value:
+				return Theme3DGraphTextFormat.Value;
+			case UGC.UGTheme3DGraph.UGGraph3DTextFormat.Caption:
+				return Theme3DGraphTextFormat.Caption;
+			case UGC.UGTheme3DGraph.UGGraph3DTextFormat.CaptionPercent:
+				return Theme3DGraphTextFormat.CaptionPercent;
+			case UGC.UGTheme3DGraph.UGGraph3DTextFormat.CaptionValue:
+				return Theme3DGraphTextFormat.CaptionValue;
+			default:
+				throw new InvalidEnumArgumentException("textFormat", (int)textFormat, typeof(Theme3DGraphTextFormat));
+		}
+	}
+	//设置图表文本格式
+	internal static UGC.UGTheme3DGraph.UGGraph3DTextFormat ConvertFromTheme3DGraphTextFormat(Theme3DGraphTextFormat textFormat)
+	{
+		switch (textFormat)
+		{
+			case Theme3DGraphTextFormat.Percent:
+				return UGTheme3DGraph.UGGraph3DTextFormat.Percent;
+			case Theme3DGraphTextFormat.Value:
+				return UGTheme3DGraph.UGGraph3DTextFormat.Value;
+			case Theme3DGraphTextFormat.Caption:
+				return UGTheme3DGraph.UGGraph3DTextFormat.Caption;
+			case Theme3DGraphTextFormat.CaptionPercent:
+				return UGTheme3DGraph.UGGraph3DTextFormat.CaptionPercent;
+			case Theme3DGraphTextFormat.CaptionValue:
+				return UGTheme3DGraph.UGGraph3DTextFormat.CaptionValue;
+			default:
+				throw new InvalidEnumArgumentException("textFormat", (int)textFormat, typeof(Theme3DGraphTextFormat));
+		}
+	}
+
+}
+#endregion
+
+#region Splitter回调传入值
+internal partial class Module1
+{
+
+/// <summary>
+/// Same handle scheme as the slider callback: pWnd must be a live GCHandle for a Splitter, and any
+/// other target is silently ignored.
+/// </summary>
+internal static void SplitRatioChangedCallBack(long pWnd, float splitRatio)
+    {
+        IntPtr handle = new System.IntPtr(pWnd);
+        System.Runtime.InteropServices.GCHandle gch = System.Runtime.InteropServices.GCHandle.FromIntPtr(handle);
+        Splitter splitter = gch.Target as Splitter;
+        if (splitter != null)
+        {
+            splitter.SendSplitRatioChanged(splitRatio);
+        }
+    }
+}
+#endregion
