@@ -2,19 +2,22 @@ using System;
 
 namespace Example
 {
-    /// <summary>One small host for the parts: the first argument picks the part's example.</summary>
+    /// <summary>One small host for the parts: the first argument picks the part's example,
+    /// the class Example.&lt;Command&gt;Example and its static Run(string[]).</summary>
     internal static class Program
     {
         [STAThread]
         private static int Main(string[] args)
         {
             string command = args.Length > 0 ? args[0] : "";
-            switch (command)
+            Type example = command.Length == 0 ? null
+                : Type.GetType("Example." + char.ToUpperInvariant(command[0]) + command.Substring(1) + "Example");
+            if (example == null)
             {
-                default:
-                    Console.WriteLine("usage: Example.exe <command>");
-                    return 2;
+                Console.WriteLine("usage: Example.exe <command> [arguments]   (the commands are listed in README.md)");
+                return 2;
             }
+            return (int)example.GetMethod("Run").Invoke(null, new object[] { args });
         }
     }
 }

@@ -1,0 +1,48 @@
+// Stands in for the absent native engine: the blocks it allocates and one small store of the values
+// its setters keep, keyed by handle and name, shared by the stand-ins of every part.
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace SuperMap.Data
+{
+    internal static unsafe class NativeStore
+    {
+        private static readonly Dictionary<IntPtr, Dictionary<string, object>> values = new Dictionary<IntPtr, Dictionary<string, object>>();
+
+        /// <summary>A fresh zeroed block of the given size, as the engine's constructors return.</summary>
+        internal static void* Alloc(int size)
+        {
+            size = Math.Max(size, 8);
+            byte* block = (byte*)Marshal.AllocHGlobal(size);
+            for (int i = 0; i < size; i++) block[i] = 0;
+            return block;
+        }
+
+        internal static T* Alloc<T>() where T : unmanaged => (T*)Alloc(sizeof(T));
+
+        /// <summary>Frees a block and forgets what was stored for it.</summary>
+        internal static void Free(void* block)
+        {
+            if (block == null) return;
+            lock (values) values.Remove((IntPtr)block);
+            Marshal.FreeHGlobal((IntPtr)block);
+        }
+
+        /// <summary>What the setter of this name stored for the handle, else the default.</summary>
+        internal static T Get<T>(void* handle, string name, T otherwise = default)
+        {
+            lock (values)
+                return values.TryGetValue((IntPtr)handle, out var named) && named.TryGetValue(name, out var value) && value is T typed ? typed : otherwise;
+        }
+
+        internal static void Set<T>(void* handle, string name, T value)
+        {
+            lock (values)
+            {
+                if (!values.TryGetValue((IntPtr)handle, out var named)) values[(IntPtr)handle] = named = new Dictionary<string, object>();
+                named[name] = value;
+            }
+        }
+    }
+}
