@@ -293,6 +293,13 @@ namespace SuperMap.UI
         #endregion
     }
 
+    /// <summary>
+    /// 子项被点击的事件委托。
+    /// </summary>
+    /// <param name="sender">发送消息的类。</param>
+    /// <param name="e">点击事件的参数。</param>
+    internal delegate void ItemClickedEventHandler(object sender, ItemClickedEventArgs e);
+
     internal class ItemClickedEventArgs
     {
         /// <summary>

@@ -31,8 +31,6 @@ namespace SuperMap.UI
 
     internal delegate void ChildrenEventHandler(object sender, ChildrenEventArgs e);
 
-    internal delegate void ColorSelectedEventHandler(object sender, ColorSelectingEventArgs e);
-
     internal delegate void DirectionClickedEventHandler(object sender, DirectionClickedEventArgs args);
 
     public delegate void GeoStyle3DChangedEventHandler(object sender, GeoStyle3DChangedEventArgs e);

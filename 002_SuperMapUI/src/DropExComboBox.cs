@@ -102,6 +102,51 @@ namespace SuperMap.UI
         }
     }
 
+    /// <summary>
+    /// A combo box that tells, through MouseSelectChanged, which item of its open list the mouse
+    /// is over; the handler may give a message that is shown as a tooltip beside the item.
+    /// </summary>
+    internal class DropExComboBox : ComboBox
+    {
+        private SubWindow m_subWindow;
+
+        public event MouseSelectChangedHandler MouseSelectChanged;
+
+        public DropExComboBox()
+        {
+            this.m_subWindow = new SubWindow();
+            this.m_subWindow.Owner = this;
+        }
+
+        internal void OnMouseSelectChanged(object sender, MouseSelectChangedEventArgs e)
+        {
+            if (this.MouseSelectChanged != null)
+            {
+                this.MouseSelectChanged(sender, e);
+            }
+        }
+
+        protected override void WndProc(ref Message m)
+        {
+            // WM_CTLCOLORLISTBOX comes from the open list, whose window handle is lParam; the
+            // list is watched from then on.
+            if (m.Msg == 0x0134 && this.m_subWindow.Handle == IntPtr.Zero && m.LParam != IntPtr.Zero)
+            {
+                this.m_subWindow.AssignHandle(m.LParam);
+            }
+            base.WndProc(ref m);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                this.m_subWindow.ReleaseHandle();
+            }
+            base.Dispose(disposing);
+        }
+    }
+
     internal class MouseSelectChangedEventArgs : EventArgs
     {
         private int m_index;

@@ -253,6 +253,25 @@ namespace SuperMap.UI
         Style3D
     }
 
+    /// <summary>
+    /// The flags of a window position change (WINDOWPOS.flags).
+    /// </summary>
+    [Flags]
+    internal enum SWP_Flags
+    {
+        SWP_NOSIZE = 0x0001,
+        SWP_NOMOVE = 0x0002,
+        SWP_NOZORDER = 0x0004,
+        SWP_NOREDRAW = 0x0008,
+        SWP_NOACTIVATE = 0x0010,
+        SWP_FRAMECHANGED = 0x0020,
+        SWP_SHOWWINDOW = 0x0040,
+        SWP_HIDEWINDOW = 0x0080,
+        SWP_NOCOPYBITS = 0x0100,
+        SWP_NOOWNERZORDER = 0x0200,
+        SWP_NOSENDCHANGING = 0x0400,
+    }
+
     internal enum SymbolMarkerPropertyFormStyle
     {
         Null,
@@ -276,13 +295,6 @@ namespace SuperMap.UI
 
         SVG
     }
-
-    /// <summary>
-    /// 文字风格改变的事件委托。
-    /// </summary>
-    /// <param name="sender">发送消息的类。</param>
-    /// <param name="e">文字风格改变的消息。</param>
-    public delegate void TextStyleChangedEventHandler(object sender, TextStyleChangedEventArgs e);
 
     /// <summary>
     /// Tree上图标的类型。如可见，可查询等。
@@ -392,20 +404,4 @@ namespace SuperMap.UI
     /// collector may free it while it can still be called.
     /// </summary>
     internal delegate IntPtr OfnHookProc(IntPtr hWnd, ushort msg, int wParam, int lParam);
-
-    /// <summary>
-    /// 象征图标点击事件委托。
-    /// </summary>
-    /// <param name="args">图标ID。</param>
-    internal delegate void PicSelectedEventHandler(PicSelectedEventArgs args);
-
-    /// <summary>
-    /// 当符号Group节点，符号节点，色块节点右击时托管函数
-    /// </summary>
-    internal delegate void SymbolGroupMenuStripOpeningEventHandler(object sender, MenuStripOpeningEventArgs args);
-
-    /// <summary>
-    /// 当符号Group节点，符号节点，色块节点右击时托管函数
-    /// </summary>
-    internal delegate void SymbolMenuStripOpeningEventHandler(object sender, MenuStripOpeningEventArgs args);
 }

@@ -6,13 +6,6 @@ using SuperMap.Layout;
 namespace SuperMap.UI
 {
     /// <summary>
-    /// 子项被点击的事件委托。
-    /// </summary>
-    /// <param name="sender">发送消息的类。</param>
-    /// <param name="e">点击事件的参数。</param>
-    internal delegate void ItemClickedEventHandler(object sender, ItemClickedEventArgs e);
-
-    /// <summary>
     /// 添加色块的事件委托。
     /// </summary>
     /// <param name="eventargs">添加色块的事件参数。</param>

@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Drawing;
-using UIEnvriment;
+using static SuperMap.UI.UIEnvriment;
 using System;
 
 namespace SuperMap.UI

@@ -45,4 +45,14 @@ namespace SuperMap.UI
         /// </summary>
         public bool Cancel { set; get; }
     }
+
+    /// <summary>
+    /// 当符号Group节点，符号节点，色块节点右击时托管函数
+    /// </summary>
+    internal delegate void SymbolGroupMenuStripOpeningEventHandler(object sender, MenuStripOpeningEventArgs args);
+
+    /// <summary>
+    /// 当符号Group节点，符号节点，色块节点右击时托管函数
+    /// </summary>
+    internal delegate void SymbolMenuStripOpeningEventHandler(object sender, MenuStripOpeningEventArgs args);
 }

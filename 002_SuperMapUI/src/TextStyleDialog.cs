@@ -454,6 +454,13 @@ namespace SuperMap.UI
 		}
 	}
 	/// <summary>
+	/// 文字风格改变的事件委托。
+	/// </summary>
+	/// <param name="sender">发送消息的类。</param>
+	/// <param name="e">文字风格改变的消息。</param>
+	public delegate void TextStyleChangedEventHandler(object sender, TextStyleChangedEventArgs e);
+
+	/// <summary>
 	/// 文本类型更改事件的数据
 	/// </summary>
 	public class TextStyleChangedEventArgs : EventArgs
