@@ -1,0 +1,132 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using SuperMap.UI;
+
+namespace Example
+{
+    /// <summary>
+    /// `ui`: hosts 002's controls in a Form with values it sets, and prints what each hands back.
+    /// `ui show` keeps the window open until it is closed.
+    /// </summary>
+    public static class UiExample
+    {
+        public static int Run(string[] args)
+        {
+            Application.EnableVisualStyles();
+            Form form = new Form();
+            form.Text = "002 controls";
+            form.ClientSize = new Size(760, 520);
+
+            // Colour libraries: a library of two swatches, saved to a file and read back.
+            ColorSwatch warm = new ColorSwatch();
+            warm.Name = "warm";
+            warm.Add(new ColorCell(Color.FromArgb(255, 128, 0), "orange;"));
+            warm.Add(new ColorCell(Color.Red, "red;"));
+            warm.Add(new ColorCell(Color.FromArgb(200, 255, 255, 0), "yellow;"));
+            ColorSwatch cold = new ColorSwatch();
+            cold.Name = "cold";
+            cold.Add(new ColorCell(Color.Blue, "blue;"));
+            ColorLibrary library = new ColorLibrary();
+            library.Add(warm);
+            library.Add(cold);
+            string file = Path.Combine(Path.GetTempPath(), "ui-example-library.xml");
+            library.ToFile(file);
+            ColorLibrary loaded = new ColorLibrary();
+            loaded.FromFile(file);
+            Console.WriteLine("library file: {0} swatches", loaded.Count);
+            foreach (ColorSwatch swatch in loaded)
+            {
+                Console.Write("  swatch {0}:", swatch.Name);
+                foreach (ColorCell cell in swatch)
+                {
+                    Console.Write(" {0:X8}({1})", cell.Color.ToArgb(), cell.Tags);
+                }
+                Console.WriteLine();
+            }
+
+            ColorTreeView tree = new ColorTreeView();
+            tree.Bounds = new Rectangle(10, 10, 160, 150);
+            tree.ColorLibrary = loaded;
+            tree.NewSwatch();
+            Console.Write("library tree:");
+            foreach (TreeNode node in tree.Nodes)
+            {
+                Console.Write(" [{0}]", node.Text);
+            }
+            Console.WriteLine();
+
+            // A palette shows the first swatch; a patch is added, the patches sorted by colour.
+            ColorPalette palette = new ColorPalette();
+            palette.Bounds = new Rectangle(180, 10, 230, 150);
+            palette.SelectOnly = false;
+            palette.ColorSwatch = loaded[0];
+            palette.NewPatch(new ColorCell(Color.FromArgb(255, 140, 10), "near orange;"), true);
+            palette.SortPatch();
+            Console.Write("palette after add and sort:");
+            foreach (ColorCell cell in loaded[0])
+            {
+                Console.Write(" {0}", cell.Tags);
+            }
+            Console.WriteLine();
+
+            // The colour editor: a colour set in RGB, read back; the hex box shows it.
+            ColorSetting setting = new ColorSetting();
+            setting.Location = new Point(420, 10);
+            setting.Color = Color.FromArgb(255, 51, 102, 153);
+            Console.WriteLine("colour editor: {0}", setting.Color);
+            HexColorTextBox hex = new HexColorTextBox();
+            hex.Location = new Point(420, 250);
+            hex.Color = setting.Color;
+            Console.WriteLine("hex box: {0}", hex.Color);
+            ColorSelector selector = new ColorSelector();
+            selector.Location = new Point(180, 200);
+            selector.Color = Color.FromArgb(0, 128, 0);
+            Console.WriteLine("colour selector: {0}", selector.Color);
+
+            // Value widgets: limits and bad input.
+            NumericOnlyTextBox number = new NumericOnlyTextBox();
+            number.Location = new Point(10, 200);
+            number.NumbericType = NumericOnlyTextBox.NumericType.NT_INTEGER;
+            number.MinInt32Value = 0;
+            number.MaxInt32Value = 100;
+            number.Text = "42";
+            number.Text = "4x2";
+            Console.WriteLine("number box after '42' then '4x2': '{0}'", number.Text);
+            number.Text = "150";
+            Console.WriteLine("number box '150' of 0..100: error {0}, value {1}", number.CurrentErrorType, number.IntValue);
+            IntegerUpDownControl upDown = new IntegerUpDownControl();
+            upDown.Location = new Point(10, 230);
+            upDown.Initialize(0, 10, 5);
+            upDown.Value = 20;
+            Console.WriteLine("up-down 0..10 set to 20: {0}", upDown.Value);
+            SuperMap.UI.TrackBar trackBar = new SuperMap.UI.TrackBar();
+            trackBar.Bounds = new Rectangle(10, 260, 160, 24);
+            trackBar.MinValue = 0;
+            trackBar.MaxValue = 50;
+            trackBar.Value = 80;
+            Console.WriteLine("track bar 0..50 set to 80: {0}", trackBar.Value);
+            TextBoxButton textBoxButton = new TextBoxButton();
+            textBoxButton.Bounds = new Rectangle(10, 290, 160, 22);
+            textBoxButton.MinValue = 1;
+            textBoxButton.MaxValue = 9;
+            textBoxButton.Value = 3;
+            Console.WriteLine("text box button 1..9 set to 3: {0}", textBoxButton.Value);
+
+            form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton });
+            if (Array.IndexOf(args, "show") >= 0)
+            {
+                Application.Run(form);
+            }
+            else
+            {
+                form.Show();
+                Application.DoEvents();
+                form.Close();
+            }
+            File.Delete(file);
+            return 0;
+        }
+    }
+}

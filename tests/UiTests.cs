@@ -1,0 +1,141 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using SuperMap.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class UiTests
+    {
+        [Fact]
+        public void ColorLibraryFileKeepsSwatchesTagsAndAlpha()
+        {
+            ColorSwatch swatch = new ColorSwatch();
+            swatch.Name = "a \"quoted\" & <odd> name";
+            swatch.Add(new ColorCell(Color.FromArgb(10, 255, 0, 0), "red;see-through;"));
+            swatch.Add(new ColorCell(Color.FromArgb(255, 0, 128, 255), ""));
+            ColorLibrary library = new ColorLibrary();
+            library.Add(swatch);
+            library.Add(new ColorSwatch());
+            string file = Path.GetTempFileName();
+            try
+            {
+                library.ToFile(file);
+                ColorLibrary loaded = new ColorLibrary();
+                loaded.FromFile(file);
+                Assert.Equal(2, loaded.Count);
+                Assert.Equal(swatch.Name, loaded[0].Name);
+                Assert.Equal(0, loaded[1].Count);
+                Assert.Equal(new[] { Color.FromArgb(10, 255, 0, 0).ToArgb(), Color.FromArgb(0, 128, 255).ToArgb() },
+                    new[] { loaded[0].ColorCells[0].Color.ToArgb(), loaded[0].ColorCells[1].Color.ToArgb() });
+                Assert.Equal("red;see-through;", loaded[0].ColorCells[0].Tags);
+
+                // A swatch file is read back into a swatch; a library file is no swatch file.
+                swatch.ToFile(file);
+                ColorSwatch read = new ColorSwatch();
+                Assert.True(read.FromFile(file));
+                Assert.Equal(2, read.Count);
+                library.ToFile(file);
+                Assert.False(new ColorSwatch().FromFile(file));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ImportingALargeSwatchSplitsItIntoPalettes()
+        {
+            ColorLibrary library = new ColorLibrary();
+            ColorSwatch old = new ColorSwatch();
+            old.Name = "old";
+            library.Add(new ColorSwatch());
+            library.Add(old);
+            ColorSwatch big = new ColorSwatch();
+            big.Name = "big";
+            for (int i = 0; i < ColorParameter.MaxPatchCount + 4; i++)
+            {
+                big.Add(new ColorCell(Color.FromArgb(i % 256, 0, 0)));
+            }
+            using (ColorTreeView tree = new ColorTreeView())
+            {
+                tree.ColorLibrary = library;
+                tree.ImportColorSwatch(old, big);
+                Assert.Equal(3, library.Count);
+                Assert.Equal(ColorParameter.MaxPatchCount, library[1].Count);
+                Assert.Equal(4, library[2].Count);
+                Assert.Equal(Color.FromArgb(ColorParameter.MaxPatchCount % 256, 0, 0), library[2].ColorCells[0].Color);
+                Assert.Equal(3, tree.Nodes.Count);
+            }
+        }
+
+        [Fact]
+        public void SortingAPaletteSetsNearColoursSideBySide()
+        {
+            ColorSwatch swatch = new ColorSwatch();
+            swatch.Add(new ColorCell(Color.FromArgb(250, 0, 0), "red"));
+            swatch.Add(new ColorCell(Color.FromArgb(0, 0, 250), "blue"));
+            swatch.Add(new ColorCell(Color.FromArgb(255, 20, 20), "near red"));
+            swatch.Add(new ColorCell(Color.FromArgb(10, 10, 240), "near blue"));
+            using (ColorPalette palette = new ColorPalette())
+            {
+                palette.ColorSwatch = swatch;
+                palette.SortPatch();
+            }
+            List<string> order = swatch.ColorCells.ConvertAll(c => c.Tags);
+            Assert.Equal(new[] { "red", "near red", "near blue", "blue" }, order);
+        }
+
+        [Fact]
+        public void ColoursCompareGraysFirstThenByHue()
+        {
+            List<Color> colors = new List<Color> { Color.FromArgb(0, 0, 255), Color.FromArgb(0, 200, 0), Color.FromArgb(128, 128, 128), Color.FromArgb(255, 0, 0) };
+            colors.Sort(new ColorComparer());
+            Assert.Equal(new[] { Color.FromArgb(128, 128, 128), Color.FromArgb(255, 0, 0), Color.FromArgb(0, 200, 0), Color.FromArgb(0, 0, 255) }, colors);
+        }
+
+        [Fact]
+        public void NumberBoxRefusesBadTextAndFlagsOutOfRange()
+        {
+            using (NumericOnlyTextBox box = new NumericOnlyTextBox())
+            {
+                box.NumbericType = NumericOnlyTextBox.NumericType.NT_INTEGER;
+                box.MinInt32Value = 0;
+                box.MaxInt32Value = 100;
+                box.Text = "42";
+                box.Text = "4x2";
+                Assert.Equal("42", box.Text);
+                box.Text = "150";
+                Assert.Equal(NumericOnlyTextBox.ErrorType.ET_GREAT_THAN_MAX, box.CurrentErrorType);
+                Assert.Equal(100, box.IntValue);
+                box.Text = "-3";
+                Assert.Equal(NumericOnlyTextBox.ErrorType.ET_LESS_THAN_MIN, box.CurrentErrorType);
+
+                box.NumbericType = NumericOnlyTextBox.NumericType.NT_DOUBLE;
+                box.DecimalDigits = 2;
+                box.MaxDoubleValue = 10;
+                box.Text = "1.234";
+                Assert.Equal(NumericOnlyTextBox.ErrorType.ET_DECIMAL_DIGITS_OVERFLOW, box.CurrentErrorType);
+            }
+        }
+
+        [Fact]
+        public void UpDownKeepsItsValueWithinLimits()
+        {
+            using (IntegerUpDownControl upDown = new IntegerUpDownControl())
+            {
+                int changes = 0;
+                upDown.ValueChanged += (s, e) => changes++;
+                upDown.Initialize(5, 10, 7);
+                Assert.Equal(0, changes);
+                upDown.Value = 20;
+                Assert.Equal(10, upDown.Value);
+                upDown.Value = -1;
+                Assert.Equal(5, upDown.Value);
+                Assert.True(changes > 0);
+            }
+        }
+    }
+}
