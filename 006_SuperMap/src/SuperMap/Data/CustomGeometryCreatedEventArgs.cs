@@ -7,6 +7,11 @@ namespace SuperMap.Data
 
 
 	/// <summary>
+	/// Handles the event that carries a CustomGeometryCreatedEventArgs.
+	/// </summary>
+	public delegate void CustomGeometryCreatedEventHandler(object sender, CustomGeometryCreatedEventArgs e);
+
+	/// <summary>
     /// 创建自定义几何对象事件的信息类。
     /// </summary>
     public  class CustomGeometryCreatedEventArgs : System.EventArgs

@@ -901,6 +901,8 @@ namespace SuperMap.Data
 
 namespace SuperMap.Data
 {
+    public delegate void MosaicSteppedEventHandler(object sender, MosaicSteppedEventArgs e);
+
     public  class MosaicSteppedEventArgs : EventArgs
     {
         private  string m_title;

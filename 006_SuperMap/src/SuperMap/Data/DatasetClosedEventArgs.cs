@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handles the event that carries a DatasetClosedEventArgs.
+	/// </summary>
+	public delegate void DatasetClosedEventHandler(object sender, DatasetClosedEventArgs e);
+
+	/// <summary>
 	/// 处理数据集已关闭事件的类。
 	/// </summary>
 	public class DatasetClosedEventArgs : DatasetEventArgs

@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handles the event that carries a DatasetClosingEventArgs.
+	/// </summary>
+	public delegate void DatasetClosingEventHandler(object sender, DatasetClosingEventArgs e);
+
+	/// <summary>
 	/// 处理数据集关闭前事件的类
 	/// </summary>
 	public class DatasetClosingEventArgs : DatasetEventArgs

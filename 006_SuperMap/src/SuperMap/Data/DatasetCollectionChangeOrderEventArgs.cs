@@ -3,6 +3,11 @@ namespace SuperMap.Data
     using System;
 
     /// <summary>
+    /// Handles the event that carries a DatasetCollectionChangeOrderEventArgs.
+    /// </summary>
+    public delegate void DatasetCollectionChangeOrderEventHandler(object sender, DatasetCollectionChangeOrderEventArgs e);
+
+    /// <summary>
     /// Describes a dataset moving within the collection; OldIndex and NewIndex can be equal, and no
     /// cancel flag exists here, so a reorder cannot be vetoed through these arguments.
     /// </summary>

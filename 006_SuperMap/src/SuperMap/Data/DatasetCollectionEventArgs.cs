@@ -4,6 +4,11 @@ namespace SuperMap.Data
     using System.Runtime.InteropServices;
 
     /// <summary>
+    /// Handles the event that carries a DatasetCollectionEventArgs.
+    /// </summary>
+    public delegate void DatasetCollectionEventHandler(object sender, DatasetCollectionEventArgs e);
+
+    /// <summary>
     /// Shared event data for adding or removing one dataset, identified by both alias and position
     /// in the collection.
     /// </summary>

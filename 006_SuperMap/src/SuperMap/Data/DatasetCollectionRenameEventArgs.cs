@@ -4,6 +4,11 @@ namespace SuperMap.Data
     using System.Runtime.InteropServices;
 
     /// <summary>
+    /// Handles the event that carries a DatasetCollectionRenameEventArgs.
+    /// </summary>
+    public delegate void DatasetCollectionRenameEventHandler(object sender, DatasetCollectionRenameEventArgs e);
+
+    /// <summary>
     /// Carries the old and new alias of a dataset being renamed in a collection; every property is
     /// settable, so a handler can alter them as well as read them.
     /// </summary>

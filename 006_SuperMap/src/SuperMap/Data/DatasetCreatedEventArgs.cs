@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetCreatedEventArgs.
+	/// </summary>
+	public delegate void DatasetCreatedEventHandler(object sender, DatasetCreatedEventArgs e);
+
+	/// <summary>
 	/// 处理创建数据集之后发生的事件的类。
 	/// </summary>
 	public class DatasetCreatedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetDeletedEventArgs.
+	/// </summary>
+	public delegate void DatasetDeletedEventHandler(object sender, DatasetDeletedEventArgs e);
+
+	/// <summary>
 	/// 处理数据集被删除后事件的类。
 	/// </summary>
 	public class DatasetDeletedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetDeletingEventArgs.
+	/// </summary>
+	public delegate void DatasetDeletingEventHandler(object sender, DatasetDeletingEventArgs e);
+
+	/// <summary>
 	/// 处理数据集被删除之前事件的类。
 	/// </summary>
 	public class DatasetDeletingEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupCreatedEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupCreatedEventHandler(object sender, DatasetGroupCreatedEventArgs e);
+
+	/// <summary>
 	/// 处理在数据源下创建数据集分组之后事件的类
 	/// </summary>
 	public class DatasetGroupCreatedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupDeletedEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupDeletedEventHandler(object sender, DatasetGroupDeletedEventArgs e);
+
+	/// <summary>
 	/// 处理已删除数据集分组后事件的类
 	/// </summary>
 	public class DatasetGroupDeletedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupDeletingEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupDeletingEventHandler(object sender, DatasetGroupDeletingEventArgs e);
+
+	/// <summary>
 	/// 处理在删除数据集分组之前事件的类
 	/// </summary>
 	public class DatasetGroupDeletingEventArgs : EventArgs

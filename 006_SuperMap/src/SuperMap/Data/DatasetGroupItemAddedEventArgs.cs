@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupItemAddedEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupItemAddedEventHandler(object sender, DatasetGroupItemAddedEventArgs e);
+
+	/// <summary>
 	/// 处理在数据集分组中添加数据集之后事件的类
 	/// </summary>
 	public class DatasetGroupItemAddedEventArgs : EventArgs

@@ -2,6 +2,11 @@ namespace SuperMap.Data
 {
 	using System;
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupItemRemovedEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupItemRemovedEventHandler(object sender, DatasetGroupItemRemovedEventArgs e);
+
+	/// <summary>
 	/// 处理数据集被从数据集分组下删除后事件的类
 	/// </summary>
 	public class DatasetGroupItemRemovedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupItemRemovingEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupItemRemovingEventHandler(object sender, DatasetGroupItemRemovingEventArgs e);
+
+	/// <summary>
 	/// 处理在从数据集分组下删除数据集之前事件的类。
 	/// </summary>
 	public class DatasetGroupItemRemovingEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupRenamedEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupRenamedEventHandler(object sender, DatasetGroupRenamedEventArgs e);
+
+	/// <summary>
 	/// 数据集分组重命名后事件的类。
 	/// </summary>
 	public class DatasetGroupRenamedEventArgs : EventArgs

@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetGroupRenamingEventArgs.
+	/// </summary>
+	public delegate void DatasetGroupRenamingEventHandler(object sender, DatasetGroupRenamingEventArgs e);
+
+	/// <summary>
 	/// 数据集分组重命名前事件的类
 	/// </summary>
 	public class DatasetGroupRenamingEventArgs : EventArgs

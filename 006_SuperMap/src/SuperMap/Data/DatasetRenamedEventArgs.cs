@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetRenamedEventArgs.
+	/// </summary>
+	public delegate void DatasetRenamedEventHandler(object sender, DatasetRenamedEventArgs e);
+
+	/// <summary>
 	/// 处理重命名之后发生的事件的类。
 	/// </summary>
 	public class DatasetRenamedEventArgs : EventArgs

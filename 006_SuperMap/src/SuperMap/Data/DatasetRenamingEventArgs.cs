@@ -3,6 +3,11 @@ namespace SuperMap.Data
 	using System;
 
 	/// <summary>
+	/// Handles the event that carries a DatasetRenamingEventArgs.
+	/// </summary>
+	public delegate void DatasetRenamingEventHandler(object sender, DatasetRenamingEventArgs e);
+
+	/// <summary>
 	/// 处理数据集重命名之前事件的类。
 	/// </summary>
 	public class DatasetRenamingEventArgs : EventArgs

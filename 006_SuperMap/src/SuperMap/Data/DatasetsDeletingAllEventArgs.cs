@@ -3,6 +3,11 @@ using System;
 
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a DatasetsDeletingAllEventArgs.
+	/// </summary>
+	public delegate void DatasetsDeletingAllEventHandler(object sender, DatasetsDeletingAllEventArgs e);
+
 	public class DatasetsDeletingAllEventArgs : EventArgs
 	{
         private bool m_cancel;

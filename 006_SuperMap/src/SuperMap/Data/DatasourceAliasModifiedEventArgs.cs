@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceAliasModifiedEventArgs.
+  /// </summary>
+  public delegate void DatasourceAliasModifiedEventHandler(object sender, DatasourceAliasModifiedEventArgs e);
+
+  /// <summary>
   /// DatasourceAliasModified 事件的参数
   /// </summary>
   public class DatasourceAliasModifiedEventArgs : DatasourceEventArgs

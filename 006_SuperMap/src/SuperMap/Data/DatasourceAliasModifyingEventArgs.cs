@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceAliasModifyingEventArgs.
+  /// </summary>
+  public delegate void DatasourceAliasModifyingEventHandler(object sender, DatasourceAliasModifyingEventArgs e);
+
+  /// <summary>
   /// DatasourceAliasModifying 事件的参数
   /// </summary>
   public class DatasourceAliasModifyingEventArgs : DatasourceEventArgs

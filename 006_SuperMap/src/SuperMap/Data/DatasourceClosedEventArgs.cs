@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceClosedEventArgs.
+  /// </summary>
+  public delegate void DatasourceClosedEventHandler(object sender, DatasourceClosedEventArgs e);
+
+  /// <summary>
   /// DatasourceClosed 事件的参数
   /// </summary>
   public class DatasourceClosedEventArgs : DatasourceEventArgs

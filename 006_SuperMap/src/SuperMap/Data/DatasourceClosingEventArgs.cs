@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceClosingEventArgs.
+  /// </summary>
+  public delegate void DatasourceClosingEventHandler(object sender, DatasourceClosingEventArgs e);
+
+  /// <summary>
   /// DatasourceClosing 事件的参数
   /// </summary>
   public class DatasourceClosingEventArgs : DatasourceEventArgs

@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceCreatedEventArgs.
+  /// </summary>
+  public delegate void DatasourceCreatedEventHandler(object sender, DatasourceCreatedEventArgs e);
+
+  /// <summary>
   /// 新数据源已经被创建事件参数
   /// </summary>
   public class DatasourceCreatedEventArgs : DatasourceEventArgs

@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceDisconnectedEventArgs.
+  /// </summary>
+  public delegate void DatasourceDisconnectedEventHandler(object sender, DatasourceDisconnectedEventArgs e);
+
+  /// <summary>
   /// DatasourceDisconnected 事件的参数。
   /// </summary>
   public class DatasourceDisconnectedEventArgs : DatasourceEventArgs

@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceOpenedEventArgs.
+  /// </summary>
+  public delegate void DatasourceOpenedEventHandler(object sender, DatasourceOpenedEventArgs e);
+
+  /// <summary>
   /// DatasourceOpened 事件的参数。
   /// </summary>
   public class DatasourceOpenedEventArgs : DatasourceEventArgs

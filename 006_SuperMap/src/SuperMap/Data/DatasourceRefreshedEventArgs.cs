@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
   /// <summary>
+  /// Handles the event that carries a DatasourceRefreshedEventArgs.
+  /// </summary>
+  public delegate void DatasourceRefreshedEventHandler(object sender, DatasourceRefreshedEventArgs e);
+
+  /// <summary>
   /// DatasourceRefreshed 事件的参数
   /// </summary>
   public class DatasourceRefreshedEventArgs : DatasourceEventArgs

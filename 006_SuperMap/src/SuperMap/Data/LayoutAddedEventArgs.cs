@@ -4,6 +4,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a LayoutAddedEventArgs.
+    /// </summary>
+    public delegate void LayoutAddedEventHandler(object sender, LayoutAddedEventArgs e);
+
+    /// <summary>
     /// 布局添加成功事件参数类
     /// </summary>
     ///<remarks>

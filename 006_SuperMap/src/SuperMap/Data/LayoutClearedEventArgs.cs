@@ -4,6 +4,11 @@ using System.Globalization;
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handles the event that carries a LayoutClearedEventArgs.
+	/// </summary>
+	public delegate void LayoutClearedEventHandler(object sender, LayoutClearedEventArgs e);
+
+	/// <summary>
 	///布局类别清空成功事件参数类
 	/// </summary>
 	/// <remarks>

@@ -4,6 +4,11 @@ using System.Globalization;
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handles the event that carries a LayoutClearingEventArgs.
+	/// </summary>
+	public delegate void LayoutClearingEventHandler(object sender, LayoutClearingEventArgs e);
+
+	/// <summary>
 	///布局类别清空事件参数类
 	/// </summary>
 	/// <remarks>

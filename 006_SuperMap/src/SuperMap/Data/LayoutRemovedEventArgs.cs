@@ -4,6 +4,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a LayoutRemovedEventArgs.
+    /// </summary>
+    public delegate void LayoutRemovedEventHandler(object sender, LayoutRemovedEventArgs e);
+
+    /// <summary>
     /// 布局删除成功事件参数类
     /// </summary>
     ///<remarks>

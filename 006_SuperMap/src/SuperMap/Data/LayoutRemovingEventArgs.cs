@@ -4,6 +4,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a LayoutRemovingEventArgs.
+    /// </summary>
+    public delegate void LayoutRemovingEventHandler(object sender, LayoutRemovingEventArgs e);
+
+    /// <summary>
     /// 布局删除事件参数类
     /// </summary>
     ///<remarks>

@@ -4,6 +4,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a LayoutRenamedEventArgs.
+    /// </summary>
+    public delegate void LayoutRenamedEventHandler(object sender, LayoutRenamedEventArgs e);
+
+    /// <summary>
     /// 布局重命名成功事件参数类
     /// </summary>
     /// <remarks>

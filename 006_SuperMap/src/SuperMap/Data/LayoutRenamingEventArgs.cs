@@ -4,6 +4,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a LayoutRenamingEventArgs.
+    /// </summary>
+    public delegate void LayoutRenamingEventHandler(object sender, LayoutRenamingEventArgs e);
+
+    /// <summary>
     /// 布局重命名事件参数类
     /// </summary>
     ///<remarks>

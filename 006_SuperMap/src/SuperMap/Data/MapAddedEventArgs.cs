@@ -1,6 +1,11 @@
 using System;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapAddedEventArgs.
+	/// </summary>
+	public delegate void MapAddedEventHandler(object sender, MapAddedEventArgs e);
+
 	/// <summary>Maps 对象，即地图集合中添加地图的事件对象。</summary>
 	/// <remarks>
 	/// <para>

@@ -1,6 +1,11 @@
 using System;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapClearedEventArgs.
+	/// </summary>
+	public delegate void MapClearedEventHandler(object sender, MapClearedEventArgs e);
+
 	/// <summary>Maps 对象，地图集合清空后的事件对象。</summary>
 	/// <remarks>
 	/// <para>

@@ -3,6 +3,11 @@ using System;
 using System.Runtime.CompilerServices;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapClearingEventArgs.
+	/// </summary>
+	public delegate void MapClearingEventHandler(object sender, MapClearingEventArgs e);
+
 	/// <summary>Maps 对象，地图集合清空前的事件对象。</summary>
 	/// <remarks>
 	/// <para>

@@ -1,6 +1,11 @@
 using System;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapRemovedEventArgs.
+	/// </summary>
+	public delegate void MapRemovedEventHandler(object sender, MapRemovedEventArgs e);
+
 	/// <summary>Maps 对象，地图集合中移除地图后的事件对象。</summary>
 	/// <remarks>
 	/// <para>

@@ -3,6 +3,11 @@ using System;
 using System.Runtime.CompilerServices;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapRemovingEventArgs.
+	/// </summary>
+	public delegate void MapRemovingEventHandler(object sender, MapRemovingEventArgs e);
+
 	/// <summary>Maps 对象，地图集合中移除地图前的事件对象。</summary>
 	/// <remarks>
 	/// <para>

@@ -1,6 +1,11 @@
 using System;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapRenamedEventArgs.
+	/// </summary>
+	public delegate void MapRenamedEventHandler(object sender, MapRenamedEventArgs e);
+
 	/// <summary>Maps 对象，地图重命名后的事件参数类。</summary>
 	/// <remarks>
 	/// 事件触发时，当前类为事件参数。

@@ -3,6 +3,11 @@ using System;
 using System.Runtime.CompilerServices;
 namespace SuperMap.Data
 {
+	/// <summary>
+	/// Handles the event that carries a MapRenamingEventArgs.
+	/// </summary>
+	public delegate void MapRenamingEventHandler(object sender, MapRenamingEventArgs e);
+
 	/// <summary>Maps 对象，地图重命名前的事件参数类。</summary>
     /// <remarks>
     /// 事件触发时，当前类为事件参数。

@@ -1349,6 +1349,9 @@ namespace SuperMap.Data
 		CassiniPerak = 4397,
 		KertauSingaporeGrid = 24500,
 		KertauRSOMalayaMeters = 3168,
-		Timbalai1948RSOBorneoMeters = 29873
+		Timbalai1948RSOBorneoMeters = 29873,
+		NonEarth = NoneEarth,
+		PCS_NON_EARTH = NoneEarth,
+		PCS_USER_DEFINED = UserDefined
 	}
 }

@@ -3,6 +3,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneAddedEventArgs.
+    /// </summary>
+    public delegate void SceneAddedEventHandler(object sender, SceneAddedEventArgs e);
+
+    /// <summary>
     /// 附加场景结束事件所用到的参数类。
     /// </summary>
     /// <remarks>

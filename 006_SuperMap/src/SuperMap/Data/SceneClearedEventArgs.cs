@@ -1,6 +1,11 @@
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneClearedEventArgs.
+    /// </summary>
+    public delegate void SceneClearedEventHandler(object sender, SceneClearedEventArgs e);
+
+    /// <summary>
     /// 清除场景动作结束事件所用到的参数类。
     /// </summary>
     /// <remarks>

@@ -5,6 +5,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneClearingEventArgs.
+    /// </summary>
+    public delegate void SceneClearingEventHandler(object sender, SceneClearingEventArgs e);
+
+    /// <summary>
     /// 清除场景动作发生前事件所用到的参数类。
     /// </summary>
     /// <remarks>

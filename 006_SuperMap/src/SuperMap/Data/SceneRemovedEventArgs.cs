@@ -3,6 +3,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneRemovedEventArgs.
+    /// </summary>
+    public delegate void SceneRemovedEventHandler(object sender, SceneRemovedEventArgs e);
+
+    /// <summary>
     /// 删除场景动作结束事件所用到的参数类。
     /// </summary>
     /// <remarks>

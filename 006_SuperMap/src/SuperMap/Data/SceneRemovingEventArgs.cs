@@ -5,6 +5,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneRemovingEventArgs.
+    /// </summary>
+    public delegate void SceneRemovingEventHandler(object sender, SceneRemovingEventArgs e);
+
+    /// <summary>
     /// 删除场景动作发生前事件所用到的参数类。
     /// </summary>
     /// <remarks>

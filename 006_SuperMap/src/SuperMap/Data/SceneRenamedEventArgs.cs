@@ -3,6 +3,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneRenamedEventArgs.
+    /// </summary>
+    public delegate void SceneRenamedEventHandler(object sender, SceneRenamedEventArgs e);
+
+    /// <summary>
     /// 重命名场景动作结束事件所用到的参数类。
     /// </summary>
     /// <remarks>

@@ -5,6 +5,11 @@ using System.Text;
 namespace SuperMap.Data
 {
     /// <summary>
+    /// Handles the event that carries a SceneRenamingEventArgs.
+    /// </summary>
+    public delegate void SceneRenamingEventHandler(object sender, SceneRenamingEventArgs e);
+
+    /// <summary>
     /// 重命名场景动作发生前事件所用到的参数类。
     /// </summary>
     /// <remarks>

@@ -3,6 +3,11 @@ using System;
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handles the event that carries a SteppedEventArgs.
+	/// </summary>
+	public delegate void SteppedEventHandler(object sender, SteppedEventArgs e);
+
+	/// <summary>
 	/// SteppedEventArgs 类，事件 Stepped 参数 
 	/// </summary>
 	public class SteppedEventArgs : EventArgs

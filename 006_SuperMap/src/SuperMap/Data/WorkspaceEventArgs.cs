@@ -3,6 +3,17 @@ using System;
 namespace SuperMap.Data
 {
 	/// <summary>
+	/// Handlers of the workspace events.
+	/// </summary>
+	public delegate void WorkspaceCreatedEventHandler(object sender, WorkspaceCreatedEventArgs e);
+	public delegate void WorkspaceOpenedEventHandler(object sender, WorkspaceOpenedEventArgs e);
+	public delegate void WorkspaceClosingEventHandler(object sender, WorkspaceClosingEventArgs e);
+	public delegate void WorkspaceClosedEventHandler(object sender, WorkspaceClosedEventArgs e);
+	public delegate void WorkspaceSavedEventHandler(object sender, WorkspaceSavedEventArgs e);
+	public delegate void WorkspaceSavedAsEventHandler(object sender, WorkspaceSavedAsEventArgs e);
+	public delegate void WorkspaceCaptionChangedEventHandler(object sender, WorkspaceCaptionChangedEventArgs e);
+
+	/// <summary>
 	/// <para> 工作空间事件数据类。<see cref="SuperMap.Data.Workspace"/> 内的所有事件都使用 WorkspaceEventArgs 
 	/// 作为参数类型；这样，客户可以在不同类别的事件之间统一编码处理事件数据。</para>
 	/// </summary>

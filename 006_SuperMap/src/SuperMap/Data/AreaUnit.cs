@@ -1,0 +1,10 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// Area units.
+	/// </summary>
+	public enum AreaUnit
+	{
+		SquareMeter,
+	}
+}

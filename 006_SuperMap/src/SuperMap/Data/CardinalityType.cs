@@ -1,0 +1,12 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The cardinality of a relationship class.
+	/// </summary>
+	public enum CardinalityType
+	{
+		OneToOne,
+		OneToMany,
+		ManyToMany,
+	}
+}

@@ -1,0 +1,9 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// What a coordinate conversion task does.
+	/// </summary>
+	public enum CoordSysTransRunnableAction
+	{
+	}
+}

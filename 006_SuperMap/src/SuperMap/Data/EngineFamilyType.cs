@@ -1,0 +1,12 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The families the storage engines fall into.
+	/// </summary>
+	public enum EngineFamilyType
+	{
+		Database,
+		File,
+		Web,
+	}
+}

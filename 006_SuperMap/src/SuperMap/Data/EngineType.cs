@@ -1,0 +1,50 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The storage engines a datasource can be opened with.
+	/// </summary>
+	public enum EngineType
+	{
+		MongoDB,
+		SDE,
+		ImagePlugins,
+		OracleSpatial,
+		OraclePlus,
+		SQLPlus,
+		DMPlus,
+		DB2,
+		Kingbase,
+		OGC,
+		MySQL,
+		VectorFile,
+		UDB,
+		PostgreSQL,
+		GoogleMaps,
+		SuperMapCloud,
+		iServerRest,
+		BaiduMaps,
+		OpenStreetMaps,
+		SCV,
+		BingMaps,
+		BeyonDB,
+		GBase,
+		HighGoDB,
+		Altibase,
+		KDB,
+		MySQLPlus,
+		DRDS,
+		GBase8T,
+		Kadb,
+		ES,
+		SQLSpatial,
+		Tibero,
+		UDBX,
+		ShenTong,
+		HWPostgreSQL,
+		Ganos,
+		AtlasDB,
+		DMSpatial,
+		Memory,
+		IServerREST = iServerRest,
+	}
+}

@@ -1,0 +1,11 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// Whether a map border is filled outward or inward.
+	/// </summary>
+	public enum FillDirectionType
+	{
+		Outer,
+		Inner,
+	}
+}

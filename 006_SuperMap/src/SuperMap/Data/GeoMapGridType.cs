@@ -1,0 +1,12 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The kinds of map grid.
+	/// </summary>
+	public enum GeoMapGridType
+	{
+		ReferenceGrid,
+		MeasuredGrid,
+		Graticule,
+	}
+}

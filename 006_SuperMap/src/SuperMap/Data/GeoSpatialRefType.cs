@@ -1,0 +1,12 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The kinds of spatial reference.
+	/// </summary>
+	public enum GeoSpatialRefType
+	{
+		NoneEarth,
+		EarthLongitudeLatitude,
+		EarthProjection,
+	}
+}

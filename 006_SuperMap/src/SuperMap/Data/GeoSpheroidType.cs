@@ -1,0 +1,9 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The spheroids; the numbers are the engine's codes.
+	/// </summary>
+	public enum GeoSpheroidType
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// Whether the machine can run OpenCL computation.
+	/// </summary>
+	public enum OpenCLCapability
+	{
+		NoPlatform,
+	}
+}

@@ -1,0 +1,9 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// A cell of the spatial comparison matrix of a query.
+	/// </summary>
+	public enum SpatialComparePattern
+	{
+	}
+}

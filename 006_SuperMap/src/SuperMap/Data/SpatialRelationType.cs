@@ -1,0 +1,12 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The spatial relations between two geometries.
+	/// </summary>
+	public enum SpatialRelationType
+	{
+		Contain,
+		Within,
+		Intersect,
+	}
+}

@@ -1,0 +1,9 @@
+namespace SuperMap.Data
+{
+	/// <summary>
+	/// The modes of a rectifying transformation.
+	/// </summary>
+	public enum TransformationMode
+	{
+	}
+}
