@@ -227,14 +227,14 @@ namespace RuleManagerOCX
 
         #region 界面相关的成员-初始化函数、响应函数
 
-        public override void SetAlarmTypeName(string AlarmName, Brilator_commonIVS.BRILATOR_EVENT_TYPE Brilator_type)
+        public override void SetAlarmTypeName(string AlarmName, BRILATOR_EVENT_TYPE Brilator_type)
         {
             base.SetAlarmTypeName(AlarmName, Brilator_type);
             // This runs after the base setup, so the base cannot override it and the base panel's
             // people controls stay hidden on this panel.
             base.SetPeopleVisible(false);
         }
-        public override void SetAlgorithmParam(Brilator_commonIVS.BRILATOR_RULE H_Rule)
+        public override void SetAlgorithmParam(BRILATOR_RULE H_Rule)
         {
             // Only 1 selects exit. Any other value, including 0 and -1, falls back to entry.
             if (H_Rule.nDirection == 1)
@@ -247,7 +247,7 @@ namespace RuleManagerOCX
             }
             base.SetAlgorithmParam(H_Rule);
         }
-        public override Brilator_commonIVS.BRILATOR_ALGORITHMPARAM GetAlgorithmParam()
+        public override BRILATOR_ALGORITHMPARAM GetAlgorithmParam()
         {          
             return (base.GetAlgorithmParam());
         }

@@ -7,10 +7,6 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using Microsoft.Win32;
 using System.Reflection;
-using BRILATOR_RULE=RuleManagerOCX.HWDefinitions.RULE;
-using BRILATOR_TPOINT=RuleManagerOCX.HWDefinitions.RULE.TPOINT;
-using BRILATOR_EVENT_TYPE = RuleManagerOCX.HWDefinitions._EVENT_TYPE;
-using BRILATOR_TRIPWIRE = RuleManagerOCX.HWDefinitions._TRIPWIRE;
 namespace RuleManagerOCX
 {
 	/// <summary>
@@ -1546,17 +1542,11 @@ namespace RuleManagerOCX
                             YUV12ColorSpace.yuv12_2_rgb24_YUVBuff_Lib(prgb, Convert.ToInt32(ulWidth),
                                                       pyuv, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight));
 
-                            // The bitmap wraps the pinned yuv_data buffer with a stride of width *
-                            // 3 and no row padding. GDI+ requires the stride to be a multiple of
-                            // four, so the width must be a multiple of four. A width of 352 gives
-                            // 1056 and works; 350 gives 1050, the constructor throws, and the call
-                            // returns 8195.
-                            bp = new Bitmap(Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight), Convert.ToInt32(ulWidth) * 3, PixelFormat.Format24bppRgb, prgb);
+                            // The bitmap is a copy of the pinned yuv_data rows (width * 3 bytes
+                            // each, no row padding).
+                            bp = BmpAdjuster.FromRgb24(prgb, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight), Convert.ToInt32(ulWidth) * 3);
                             GetBMP(ref bp);
-                            // bp points into yuv_data, which is pinned only inside this fixed
-                            // block, so it is disposed here before the pin is released. GetBmp
-                            // must be finished with the pixels, or have copied them, by the time
-                            // it returns.
+                            // GetBmp has drawn and shown the frame by the time it returns.
                             if (bp != null)
                                 bp.Dispose();
                         }
@@ -1588,9 +1578,9 @@ namespace RuleManagerOCX
 
                                 YUV12ColorSpace.yuv12_2_rgb24_YUVBuff_Lib(prgb, Convert.ToInt32(ulWidth),
                                                           pyuv, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight));
-                                // The stride rule is the same as on the live path, but here a
-                                // conversion failure is only logged and the call still returns 0.
-                                bp = new Bitmap(Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight), Convert.ToInt32(ulWidth) * 3, PixelFormat.Format24bppRgb, prgb);
+                                // As on the live path, but here a conversion failure is only
+                                // logged and the call still returns 0.
+                                bp = BmpAdjuster.FromRgb24(prgb, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight), Convert.ToInt32(ulWidth) * 3);
                                 GetImage(bp);
                                 if (bp != null)
                                     bp.Dispose();
