@@ -2,6 +2,48 @@ using System;
 
 namespace SuperMap.Realspace
 {
+    public class Layer3DEventArgs : EventArgs
+    {
+        private Layer3D m_layer;
+        private Layer3DGroup m_layerGroup;
+        private bool m_isLayerGroup;
+        protected int m_index = -1;
+
+        protected Layer3DEventArgs(Layer3D layer)
+        {
+            m_layer = layer;
+        }
+
+        protected Layer3DEventArgs(Layer3D layer, int index, Layer3DGroup parentGroup, bool isLayerGroup)
+        {
+            m_layer = layer;
+            m_index = index;
+            m_layerGroup = parentGroup;
+            m_isLayerGroup = isLayerGroup;
+        }
+
+        public Layer3D Layer
+        {
+            get { return m_layer; }
+        }
+
+        /// <summary>The group holding the layer, or null for a layer at the top of the scene.</summary>
+        public Layer3DGroup LayerGroup
+        {
+            get { return m_layerGroup; }
+        }
+
+        public int Index
+        {
+            get { return m_index; }
+        }
+
+        public bool IsLayerGroup
+        {
+            get { return m_isLayerGroup; }
+        }
+    }
+
     /// <summary>
     /// 三维图层已添加事件参数类。
     /// </summary>
