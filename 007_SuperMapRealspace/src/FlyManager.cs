@@ -74,7 +74,7 @@ namespace SuperMap.Realspace
         {
             // Play is only requested when the native status is not already playing, so calling it
             // twice has no further effect.
-            if (UGC.UGFlyStatus.USPlaying != SuperMap.UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USPlaying != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpmq(m_pUGFlyManager);
             }
@@ -85,7 +85,7 @@ namespace SuperMap.Realspace
         public unsafe void Pause()
         {
             // Same guard as Play: pausing while already paused does nothing.
-            if (UGC.UGFlyStatus.USPaused != SuperMap.UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USPaused != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpmr(m_pUGFlyManager);
             }
@@ -96,7 +96,7 @@ namespace SuperMap.Realspace
         public unsafe void Stop()
         {
             // Same guard as Play: stopping an already stopped flight does nothing.
-            if (UGC.UGFlyStatus.USStopped != SuperMap.UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USStopped != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpms(m_pUGFlyManager);
             }
@@ -117,14 +117,14 @@ namespace SuperMap.Realspace
         {
             // The native object is built in two steps. First a 304-byte block is allocated, then
             // cpmo constructs into it.
-            UGC.UGFlyManager* pMemory = (UGC.UGFlyManager*)SuperMap.UGC.IServerM.UGCServerM.@new(304UL);
+            UGC.UGFlyManager* pMemory = (UGC.UGFlyManager*)UGC.IServerM.UGCServerM.@new(304UL);
             UGC.UGFlyManager* pUGFlyManager = null;
             bool isConstructed = false;
             try
             {
                 if (null != pMemory)
                 {
-                    pUGFlyManager = SuperMap.UGC.IServerM.UGCServerM.cpmo(pMemory);
+                    pUGFlyManager = UGC.IServerM.UGCServerM.cpmo(pMemory);
                 }
                 // This is reached only when cpmo returned without throwing. If it throws, the
                 // finally block frees the raw block so it does not leak.
@@ -134,7 +134,7 @@ namespace SuperMap.Realspace
             {
                 if (!isConstructed)
                 {
-                    SuperMap.UGC.IServerM.UGCServerM.delete(pMemory);
+                    UGC.IServerM.UGCServerM.delete(pMemory);
                 }
             }
 
@@ -142,7 +142,7 @@ namespace SuperMap.Realspace
             m_isDisposable = true;
             // The Routes wrapper points at the native routes owned by this manager and is not
             // disposable on its own. Its lifetime follows the manager.
-            m_routes = Routes.CreateUGCManagedInstance(SuperMap.UGC.IServerM.UGCServerM.cpnc(pUGFlyManager), this);
+            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnc(pUGFlyManager), this);
             m_timer = new Timer();
             // The timer polls the native manager every 50 ms, about 20 times a second, for a newly
             // reached stop. It runs on the UI thread because it is a Windows Forms timer.
@@ -158,13 +158,13 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return SuperMap.UGC.IServerM.UGCServerM.cpna(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.cpna(m_pUGFlyManager);
             }
             set
             {
                 // The native setter is called before the null check, so PropertiesChanged is
                 // raised only while the native object still exists.
-                SuperMap.UGC.IServerM.UGCServerM.cpnb(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.cpnb(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
@@ -179,11 +179,11 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return SuperMap.UGC.IServerM.UGCServerM.cpmz(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.cpmz(m_pUGFlyManager);
             }
             set
             {
-                SuperMap.UGC.IServerM.UGCServerM.cpmy(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.cpmy(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
@@ -197,11 +197,11 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return SuperMap.UGC.IServerM.UGCServerM.cpmu(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.cpmu(m_pUGFlyManager);
             }
             set
             {
-                SuperMap.UGC.IServerM.UGCServerM.cpmt(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.cpmt(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
@@ -216,12 +216,12 @@ namespace SuperMap.Realspace
         {
             get
             {
-                int nRet = SuperMap.UGC.IServerM.UGCServerM.cpmx(m_pUGFlyManager);
+                int nRet = UGC.IServerM.UGCServerM.cpmx(m_pUGFlyManager);
                 return nRet;
             }
             set
             {
-                SuperMap.UGC.IServerM.UGCServerM.cpmw(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.cpmw(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
@@ -236,7 +236,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                UGC.UGFlyStatus status = SuperMap.UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager);
+                UGC.UGFlyStatus status = UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager);
                 return SpaceConvertor.ToFlyStatus(status);
             }
         }//获取飞行的状态信息
@@ -324,17 +324,17 @@ namespace SuperMap.Realspace
             {
                 // Only the routes' current route is checked. The stop index refers to that route's
                 // stop list.
-                UGC.UGFlyRoute* flyRoute = SuperMap.UGC.IServerM.UGCServerM.cpnn(SuperMap.UGC.IServerM.UGCServerM.cpnc(m_pUGFlyManager));
+                UGC.UGFlyRoute* flyRoute = UGC.IServerM.UGCServerM.cpnn(UGC.IServerM.UGCServerM.cpnc(m_pUGFlyManager));
                 if (null != flyRoute)
                 {
                     // Out-of-range indices are dropped silently, so the event fires only for a
                     // stop that exists on the current route.
-                    if ((nIndex < 0 || nIndex >= SuperMap.UGC.IServerM.UGCServerM.cpnl(SuperMap.UGC.IServerM.UGCServerM.cpnj(flyRoute))))
+                    if ((nIndex < 0 || nIndex >= UGC.IServerM.UGCServerM.cpnl(UGC.IServerM.UGCServerM.cpnj(flyRoute))))
                     {
                         return;
                     }
 
-                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(SuperMap.UGC.IServerM.UGCServerM.cpnk(SuperMap.UGC.IServerM.UGCServerM.cpnj(flyRoute), nIndex)));
+                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnk(UGC.IServerM.UGCServerM.cpnj(flyRoute), nIndex)));
 
                     if (StopArrived != null)
                     {
@@ -370,7 +370,7 @@ namespace SuperMap.Realspace
             {
                 // cpnf returns -1 when no new stop was reached since the last tick. Otherwise the
                 // stop index is forwarded as a StopArrived event.
-                int nIndex = SuperMap.UGC.IServerM.UGCServerM.cpnf(m_pUGFlyManager);
+                int nIndex = UGC.IServerM.UGCServerM.cpnf(m_pUGFlyManager);
                 if (-1 != nIndex)
                 {
                     SendArrivedNewStop(nIndex);
@@ -419,8 +419,8 @@ namespace SuperMap.Realspace
                 {
                     // cpmp runs on the native object before its memory is released with delete.
                     // This mirrors the two-step construction.
-                    SuperMap.UGC.IServerM.UGCServerM.cpmp(pUGFlyManager);
-                    SuperMap.UGC.IServerM.UGCServerM.delete(pUGFlyManager);
+                    UGC.IServerM.UGCServerM.cpmp(pUGFlyManager);
+                    UGC.IServerM.UGCServerM.delete(pUGFlyManager);
                     // Clearing the pointer makes a second dispose a no-op. Every later null check
                     // sees the object as gone.
                     m_pUGFlyManager = null;

@@ -52,6 +52,208 @@ namespace SuperMap.Realspace
          this.m_parentGroup = null;
       }
 
+      /// <summary>
+      /// Wraps a layer the scene holds. The weak self handle is what the engine hands back to
+      /// RibbonTrailKeyPosReachedCallBack, so it is registered with the layer here.
+      /// </summary>
+      internal unsafe Layer3D(UGC.UGLayer3D* pUGLayer3D, Layer3Ds layers)
+      {
+         m_pUGLayer3D = pUGLayer3D;
+         m_layers = layers;
+         m_feature3Ds = null;
+         weakSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+         m_parentGroup = null;
+         Module1.SetRibbonTrailKeyPosReachedFunc(pUGLayer3D, s_ribbonTrailKeyPosReached, GCHandle.ToIntPtr(weakSelfHandle).ToInt64());
+      }
+
+      private static readonly Action<long, long, int, long> s_ribbonTrailKeyPosReached = Module1.RibbonTrailKeyPosReachedCallBack;
+
+      /// <summary>
+      /// Builds the wrapper that matches the native layer's kind. Dataset and map layers find
+      /// their dataset or map in the workspace by the layer's data name.
+      /// </summary>
+      internal static unsafe Layer3D CreateInstance(UGC.UGLayer3D* pUGLayer3D, Layer3Ds layers, Workspace workspace)
+      {
+         if (pUGLayer3D == null)
+         {
+            return null;
+         }
+         UGC.UGLayer3DType ugType = Module1.GetLayer3DType(pUGLayer3D);
+         switch (ToLayer3DType(ugType))
+         {
+            case Layer3DType.Dataset:
+               return new Layer3DDataset(pUGLayer3D, layers, FindDataset(workspace, Module1.GetLayer3DDataName(pUGLayer3D)));
+            case Layer3DType.ImageFile:
+               return new Layer3DImageFile(pUGLayer3D, layers);
+            case Layer3DType.KML:
+               return new Layer3DKML(pUGLayer3D, layers);
+            case Layer3DType.Model:
+               return new Layer3DModel(pUGLayer3D, layers);
+            case Layer3DType.Map:
+               SuperMap.Mapping.Map map = null;
+               if (workspace != null)
+               {
+                  map = new SuperMap.Mapping.Map(workspace);
+                  map.Open(Module1.GetLayer3DDataName(pUGLayer3D));
+               }
+               return new Layer3DMap(pUGLayer3D, layers, map);
+            case Layer3DType.VectorFile:
+               return new Layer3DVectorFile(pUGLayer3D, layers);
+            case Layer3DType.WMS:
+               return new Layer3DWMS(pUGLayer3D, layers);
+            case Layer3DType.WMTS:
+               return new Layer3DWMTS(pUGLayer3D, layers);
+            case Layer3DType.OSGB:
+               return new Layer3DOSGBFile(pUGLayer3D, layers);
+            case Layer3DType.DynamicModel:
+               return new Layer3DDynamicObject(pUGLayer3D, layers);
+            case Layer3DType.VolumeFile:
+               return new Layer3DVolumeFile(pUGLayer3D, layers);
+            case Layer3DType.Group3D:
+               return new Layer3DGroup(pUGLayer3D, layers);
+            case Layer3DType.Field:
+               return new Layer3DField(pUGLayer3D, layers);
+            case Layer3DType.OSGBGroup:
+               return new Layer3DOSGBGroup(pUGLayer3D, layers);
+            case Layer3DType.GridFile:
+               return new Layer3DGrid(pUGLayer3D, layers);
+            case Layer3DType.FieldFile:
+               return new Layer3DFieldFile(pUGLayer3D, layers);
+            default:
+               return new Layer3D(pUGLayer3D, layers);
+         }
+      }
+
+      /// <summary>
+      /// The dataset a data name such as "Roads@City" names: dataset before the '@', datasource
+      /// alias after it; null when either is not in the workspace.
+      /// </summary>
+      private static Dataset FindDataset(Workspace workspace, string dataName)
+      {
+         int at = dataName == null ? -1 : dataName.LastIndexOf('@');
+         if (workspace == null || at < 0)
+         {
+            return null;
+         }
+         Datasource datasource = workspace.Datasources[dataName.Substring(at + 1)];
+         return datasource == null ? null : datasource.Datasets[dataName.Substring(0, at)];
+      }
+
+      /// <summary>
+      /// 图层的名称，即它在图层集合中的唯一标识。
+      /// </summary>
+      public unsafe string Name
+      {
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            return Module1.GetLayer3DName(m_pUGLayer3D);
+         }
+      }
+
+      /// <summary>
+      /// 图层的标题。
+      /// </summary>
+      public unsafe string Caption
+      {
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            return Module1.GetLayer3DCaption(m_pUGLayer3D);
+         }
+         set
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            string oldCaption = Caption;
+            Module1.SetLayer3DCaption(m_pUGLayer3D, value);
+            if (m_layers != null && oldCaption != value)
+            {
+               m_layers.OnLayer3DCaptionChanged(new Layer3DCaptionChangedEventArgs(this, oldCaption, value));
+            }
+         }
+      }
+
+      /// <summary>
+      /// 图层的类型。
+      /// </summary>
+      public unsafe Layer3DType Type
+      {
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            return ToLayer3DType(Module1.GetLayer3DType(m_pUGLayer3D));
+         }
+      }
+
+      /// <summary>
+      /// 图层是否可见。
+      /// </summary>
+      public unsafe bool IsVisible
+      {
+         [return: MarshalAs(UnmanagedType.I1)]
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            return Module1.GetLayer3DVisible(m_pUGLayer3D) != 0;
+         }
+         [param: MarshalAs(UnmanagedType.I1)]
+         set
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            bool old = IsVisible;
+            Module1.SetLayer3DVisible(m_pUGLayer3D, value ? (byte)1 : (byte)0);
+            if (m_layers != null && old != value)
+            {
+               m_layers.OnLayer3DVisibleChanged(new Layer3DVisibleChangedEventArgs(this, value));
+            }
+         }
+      }
+
+      /// <summary>
+      /// 图层所显示数据的名称。
+      /// </summary>
+      public unsafe string DataName
+      {
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            return Module1.GetLayer3DDataName(m_pUGLayer3D);
+         }
+      }
+
+      /// <summary>
+      /// 重新读取图层的数据。
+      /// </summary>
+      public unsafe void UpdateData()
+      {
+         if (m_pUGLayer3D == null)
+         {
+            throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+         }
+         Module1.UpdateLayer3DData(m_pUGLayer3D);
+      }
+
       internal unsafe UGC.UGLayer3D* ugcHandle
       {
          get
@@ -205,7 +407,7 @@ namespace SuperMap.Realspace
             case Layer3DType.Group3D:
                return UGC.UGLayer3DType.tlUGC3DLayerTypeGroup;
             case Layer3DType.Field:
-               return SuperMap.Realspace.UGC.UGLayer3DType.tlUGC3DLayerTypeField;
+               return UGC.UGLayer3DType.tlUGC3DLayerTypeField;
             case Layer3DType.OSGBGroup:
                return UGC.UGLayer3DType.tLUGC3DLayerTypeOSGBGroup;
             case Layer3DType.GridFile:
@@ -307,6 +509,24 @@ namespace SuperMap.Realspace
       /// </summary>
       public unsafe Selection3D Selection
       {
+         get
+         {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            // The wrapper is made once over the layer's native selection; a layer without one
+            // has no selection.
+            if (m_selection == null)
+            {
+               UGC.UGSelection3D* pSelection = Module1.GetLayer3DSelection(m_pUGLayer3D);
+               if (pSelection != null)
+               {
+                  m_selection = Selection3D.CreateUGCManagedInstance(pSelection, this);
+               }
+            }
+            return m_selection;
+         }
          set
          {
             if (m_pUGLayer3D == null)

@@ -269,7 +269,7 @@ namespace SuperMap.Realspace
                     this.m_lightingEnabled=value;
                     if(this.m_layer3D!=null)
                     {
-                        SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetLightingEnabled((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value?(byte)1 : (byte)0);
+                        UGC.UGLayer3DDatasetVolume.SetLightingEnabled((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value?(byte)1 : (byte)0);
                     }
                 }
             }
@@ -316,9 +316,9 @@ namespace SuperMap.Realspace
                 this.m_sliceCoordinate=value;
                 if (m_layer3D != null)
                 {
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetSlicePositionX((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.X);
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetSlicePositionY((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.Y);
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetSlicePositionZ((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.Z);
+                    UGC.UGLayer3DDatasetVolume.SetSlicePositionX((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.X);
+                    UGC.UGLayer3DDatasetVolume.SetSlicePositionY((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.Y);
+                    UGC.UGLayer3DDatasetVolume.SetSlicePositionZ((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,this.m_sliceCoordinate.Z);
                 }
             }
         }
@@ -335,7 +335,7 @@ namespace SuperMap.Realspace
                 }
                 if (m_layer3D != null)
                 {
-                    this.m_MaxFiltration=SuperMap.Data.UGC.UGLayer3DDatasetVolume.GetMaxFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
+                    this.m_MaxFiltration=UGC.UGLayer3DDatasetVolume.GetMaxFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
                 }
                 return this.m_MaxFiltration;
             }
@@ -348,7 +348,7 @@ namespace SuperMap.Realspace
                 this.m_MaxFiltration=value;
                 if (m_layer3D != null)
                 {
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetMaxFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value);
+                    UGC.UGLayer3DDatasetVolume.SetMaxFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value);
                 }
             }
         }
@@ -362,7 +362,7 @@ namespace SuperMap.Realspace
                 }
                 if (m_layer3D != null)
                 {
-                    this.m_MinFiltration=SuperMap.Data.UGC.UGLayer3DDatasetVolume.GetMinFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
+                    this.m_MinFiltration=UGC.UGLayer3DDatasetVolume.GetMinFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
                 }
                 return this.m_MinFiltration;
             }
@@ -375,7 +375,7 @@ namespace SuperMap.Realspace
                 this.m_MinFiltration=value;
                 if (m_layer3D != null)
                 {
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetMinFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value);
+                    UGC.UGLayer3DDatasetVolume.SetMinFiltration((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle,value);
                 }
             }
         }
@@ -389,7 +389,7 @@ namespace SuperMap.Realspace
                 }
                 if (m_layer3D != null)
                 {
-                    this.m_TexSampleDist=SuperMap.Data.UGC.UGLayer3DDatasetVolume.GetSampleDist((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
+                    this.m_TexSampleDist=UGC.UGLayer3DDatasetVolume.GetSampleDist((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle);
                 }
                 return this.m_TexSampleDist;
             }
@@ -402,7 +402,7 @@ namespace SuperMap.Realspace
                 this.m_TexSampleDist=value;
                 if (m_layer3D != null)
                 {
-                    SuperMap.Data.UGC.UGLayer3DDatasetVolume.SetSampleDist((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle, value);
+                    UGC.UGLayer3DDatasetVolume.SetSampleDist((UGC.UGLayer3DDatasetVolume *)this.m_layer3D.ugcHandle, value);
                 }
             }
         }
@@ -418,7 +418,7 @@ namespace SuperMap.Realspace
             }
             if (m_layer3D != null)
             {
-                return SuperMap.Data.UGC.UGLayer3DDatasetVolume.GetValue((UGC.UGLayer3DDatasetVolume*)this.m_layer3D.ugcHandle, longitude, latitude, altitude);
+                return UGC.UGLayer3DDatasetVolume.GetValue((UGC.UGLayer3DDatasetVolume*)this.m_layer3D.ugcHandle, longitude, latitude, altitude);
             }
             return 0.0;
         }

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using SuperMap.Data;
-using SuperMap.Plugin;
-using SuperMap.UGC;
 using System.Runtime.InteropServices;
 
 namespace SuperMap.Realspace

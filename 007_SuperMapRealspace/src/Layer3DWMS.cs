@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using SuperMap.Data;
-using SuperMap.UGC;
-using SuperMap.Plugin;
 
 namespace SuperMap.Realspace
 {

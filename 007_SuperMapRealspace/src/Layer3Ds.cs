@@ -740,6 +740,238 @@ namespace SuperMap.Realspace
 		/// <summary>
 		/// 返回当前集合的枚举器。
 		/// </summary>
+		/// <summary>
+		/// 图层的数目。
+		/// </summary>
+		public int Count
+		{
+			get
+			{
+				if (m_layer3Ds == null)
+				{
+					throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+				}
+				return m_layer3Ds.Count;
+			}
+		}
+
+		/// <summary>
+		/// 返回指定名称的图层的索引，名称不区分大小写；找不到时返回 -1。
+		/// </summary>
+		public int IndexOf(string name)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			if (name == null)
+			{
+				return -1;
+			}
+			return m_layer3Ds.FindIndex(layer => string.Equals(layer.Name, name, StringComparison.OrdinalIgnoreCase));
+		}
+
+		/// <summary>
+		/// 将图层从一个位置移到另一个位置；索引越界时返回 false。
+		/// </summary>
+		public unsafe bool MoveTo(int srcIndex, int tgtIndex)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			if (srcIndex < 0 || srcIndex >= Count || tgtIndex < 0 || tgtIndex >= Count)
+			{
+				return false;
+			}
+			if (srcIndex != tgtIndex)
+			{
+				Module1.MoveLayer3D(GetUGLayer3Ds(), srcIndex, tgtIndex);
+				Layer3D layer = m_layer3Ds[srcIndex];
+				m_layer3Ds.RemoveAt(srcIndex);
+				m_layer3Ds.Insert(tgtIndex, layer);
+			}
+			return true;
+		}
+
+		/// <summary>
+		/// 删除指定索引的图层。
+		/// </summary>
+		public unsafe bool Remove(int index)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			if (index < 0 || index >= Count)
+			{
+				return false;
+			}
+			Layer3D layer = m_layer3Ds[index];
+			string name = layer.Name;
+			Module1.RemoveLayer3D(GetUGLayer3Ds(), index);
+			m_layer3Ds.RemoveAt(index);
+			OnLayer3DRemoved(new Layer3DRemovedEventArgs(layer, name, index));
+			layer.ClearHandle();
+			return true;
+		}
+
+		/// <summary>
+		/// Rebuilds the wrappers from the layers the native scene holds, as after opening or
+		/// closing a scene.
+		/// </summary>
+		internal unsafe void Reset()
+		{
+			if (m_layer3Ds == null)
+			{
+				return;
+			}
+			foreach (Layer3D layer in m_layer3Ds)
+			{
+				layer.ClearHandle();
+			}
+			m_layer3Ds.Clear();
+			UGC.UGLayer3Ds* pLayers = GetUGLayer3Ds();
+			int count = pLayers == null ? 0 : Module1.GetLayer3DCount(pLayers);
+			for (int i = 0; i < count; i++)
+			{
+				Layer3D layer = Layer3D.CreateInstance(Module1.GetLayer3DAt(pLayers, i), this, m_scene.Workspace);
+				if (layer != null)
+				{
+					m_layer3Ds.Add(layer);
+				}
+			}
+		}
+
+		internal unsafe UGC.UGLayer3Ds* GetUGLayer3Ds()
+		{
+			return m_scene == null ? null : UGCOMAPI.GetLayer3Ds(m_scene.ugcHandle);
+		}
+
+		/// <summary>Whether the engine can open the named data as a layer of the given kind.</summary>
+		internal unsafe bool TryOpen(string dataName, UGC.UGLayer3DType layerType)
+		{
+			return Module1.TryOpenLayer3D(GetUGLayer3Ds(), dataName, layerType) != 0;
+		}
+
+		/// <summary>
+		/// Puts a layer wrapper into the collection at the given index (for a layer the native side
+		/// already holds), and raises Layer3DAdded.
+		/// </summary>
+		internal void InternalInsert(int index, Layer3D layer)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			if (layer == null)
+			{
+				throw new ArgumentNullException("layer", Data.RS.GetString(Data.RS.ArgumentIsNull));
+			}
+			layer.SetLayers(this);
+			m_layer3Ds.Insert(index, layer);
+			if (m_isLayer3DAdded)
+			{
+				OnLayer3DAdded(new Layer3DAddedEventArgs(layer, index));
+			}
+		}
+
+		/// <summary>
+		/// Takes a new native layer into the collection, at the head or at the end as the native
+		/// side placed it, and raises Layer3DAdded unless an Insert raises it itself.
+		/// </summary>
+		private unsafe Layer3D AddCreated(Layer3D layer, bool addToHead)
+		{
+			if (layer == null)
+			{
+				return null;
+			}
+			int index = addToHead ? 0 : m_layer3Ds.Count;
+			m_layer3Ds.Insert(index, layer);
+			if (m_isLayer3DAdded)
+			{
+				OnLayer3DAdded(new Layer3DAddedEventArgs(layer, index));
+			}
+			return layer;
+		}
+
+		/// <summary>
+		/// 按数据名称和图层类型添加图层。
+		/// </summary>
+		public unsafe Layer3D Add(string dataName, Layer3DType layerType, bool addToHead, string layerName, string password)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			UGC.UGLayer3DType ugLayerType = Layer3D.ToUGLayer3DType(layerType);
+			CheckDataNameAndLayerType(dataName, &ugLayerType);
+			if (layerName == null)
+			{
+				layerName = dataName;
+			}
+			CheckLayerName(layerName);
+			UGC.UGLayer3D* pLayer = Module1.AddLayer3D(GetUGLayer3Ds(), dataName, ugLayerType, layerName, password, addToHead ? (byte)1 : (byte)0);
+			return AddCreated(Layer3D.CreateInstance(pLayer, this, m_scene.Workspace), addToHead);
+		}
+
+		public Layer3D Add(string dataName, Layer3DType layerType, bool addToHead, string layerName)
+		{
+			return Add(dataName, layerType, addToHead, layerName, "");
+		}
+
+		public Layer3D Add(string dataName, Layer3DType layerType, bool addToHead)
+		{
+			return Add(dataName, layerType, addToHead, null, "");
+		}
+
+		/// <summary>
+		/// 添加数据集图层，并按三维图层设置显示。
+		/// </summary>
+		public unsafe Layer3DDataset Add(Data.Dataset dataset, Layer3DSetting layer3DSetting, bool addToHead)
+		{
+			if (m_layer3Ds == null)
+			{
+				throw new ObjectDisposedException("Layer3Ds", Data.RS.GetString(Data.RS.HasDisposed));
+			}
+			AddDatasetCheck(dataset);
+			if (!DatasetIsMatchedType(dataset, layer3DSetting))
+			{
+				throw new ArgumentException(Data.RS.GetString(Data.RS.ArgumentTypeInvalid), "layer3DSetting");
+			}
+			string layerName = dataset.Name + "@" + dataset.Datasource.Alias;
+			CheckLayerName(layerName);
+			UGC.UGLayer3D* pLayer = Module1.AddLayer3DDataset(GetUGLayer3Ds(), dataset.ugcHandle, layerName, addToHead ? (byte)1 : (byte)0);
+			if (pLayer == null)
+			{
+				return null;
+			}
+			Layer3DDataset layer = new Layer3DDataset(pLayer, this, dataset);
+			if (layer3DSetting != null)
+			{
+				layer.AdditionalSetting = layer3DSetting;
+			}
+			return AddCreated(layer, addToHead) as Layer3DDataset;
+		}
+
+		public Layer3DDataset Add(Data.Dataset dataset, bool addToHead)
+		{
+			return Add(dataset, (Layer3DSetting)null, addToHead);
+		}
+
+		/// <summary>
+		/// 添加数据集图层，并按三维专题图显示。
+		/// </summary>
+		public Layer3DDataset Add(Data.Dataset dataset, Theme3D theme3D, bool addToHead)
+		{
+			Layer3DDataset layer = Add(dataset, (Layer3DSetting)null, addToHead);
+			if (layer != null && theme3D != null)
+			{
+				layer.Theme = theme3D;
+			}
+			return layer;
+		}
+
 		public virtual System.Collections.IEnumerator GetEnumerator()
 		{
 			return new Layer3Ds.Layer3DsEnumerator(this);

@@ -622,24 +622,6 @@ internal partial class Module1
         return *(double*)@this;
     }
 
-    internal static Scene ToScene(long pWnd)
-    {
-        // The cast throws if the handle target is not a Scene, and this method has no catch.
-        // FlownCallBack's null check only covers a handle whose target has already been cleared.
-        return (Scene)(global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(pWnd))).Target;
-    }
-
-    internal static void FlownCallBack(long pWnd)
-    {
-        Scene scene = Module1.ToScene(pWnd);
-        if (scene != null)
-        {
-            // The event carries the scene's camera as it stands when the native flight completes.
-            FlownEventArgs e = new FlownEventArgs(scene.Camera);
-            scene.OnFlown(e);
-        }
-    }
-
     internal unsafe static void SetMaterialByKey(NativeLayouts.Record16Slot19* @this, NativeLayouts.OgdcUnicodeString* rkey, UGC.UGMaterial3D** newValue)
     {
         // cnmf returns the slot for the key and may add an entry for a key that is not yet
@@ -1371,11 +1353,4 @@ internal partial class Module1
         Module1.signal(22, signalHandler);
     }
 
-    /// <summary>
-    /// Throws if the handle target is not a SceneControl.
-    /// </summary>
-    internal static SceneControl ToSceneControl(long pWnd)
-    {
-        return (SceneControl)(global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(pWnd))).Target;
-    }
 }

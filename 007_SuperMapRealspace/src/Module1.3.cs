@@ -4,12 +4,13 @@ using UGC;
 using SuperMap.UI;
 using SuperMap.Realspace;
 using System.ComponentModel;
+using SuperMap.Data;
 
 #region SceneControl回调
 internal partial class Module1
 {
 
-	internal static void OnBubbleEventFunc(long pWnd, long pBubble, long nType)
+	internal static unsafe void OnBubbleEventFunc(long pWnd, long pBubble, long nType)
 	{
 		// A null control means the handle maps to no live SceneControl, and every callback here
 		// then does nothing.
@@ -21,7 +22,7 @@ internal partial class Module1
 			{
 				// The false flag is passed through to the wrapper; the one wrapper is shared by
 				// whichever handler runs.
-				BubbleEventArgs e = new BubbleEventArgs(Bubble.CreateUGCManagedInstance(pBubble, false));
+				BubbleEventArgs e = new BubbleEventArgs(Bubble.CreateUGCManagedInstance((UGC.UGBubble*)pBubble, false));
 				// Codes 0, 1 and 2 map to initialize, resize and close; any other code is dropped
 				// without an event.
 				switch (nType)
@@ -228,5 +229,68 @@ internal static void SplitRatioChangedCallBack(long pWnd, float splitRatio)
             splitter.SendSplitRatioChanged(splitRatio);
         }
     }
+}
+#endregion
+
+#region 场景与图层回调
+internal partial class Module1
+{
+    internal static Scene ToScene(long pWnd)
+    {
+        // The cast throws if the handle target is not a Scene, and this method has no catch.
+        // FlownCallBack's null check only covers a handle whose target has already been cleared.
+        return (Scene)(global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(pWnd))).Target;
+    }
+
+    internal static void FlownCallBack(long pWnd)
+    {
+        Scene scene = Module1.ToScene(pWnd);
+        if (scene != null)
+        {
+            // The event carries the scene's camera as it stands when the native flight completes.
+            FlownEventArgs e = new FlownEventArgs(scene.Camera);
+            scene.OnFlown(e);
+        }
+    }
+
+    /// <summary>
+    /// Throws if the handle target is not a SceneControl.
+    /// </summary>
+    internal static SceneControl ToSceneControl(long pWnd)
+    {
+        return (SceneControl)(global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(pWnd))).Target;
+    }
+
+	/// <summary>
+	/// Called from native code when a ribbon trail reaches a key position. pWnd is not a window
+	/// here: it is turned back into a GCHandle, so it must be a handle created by GCHandle.ToIntPtr
+	/// on the owning Layer3D and kept allocated for as long as native code can call back; a freed
+	/// handle makes FromIntPtr fail or return a stale object.
+	/// </summary>
+	internal unsafe static void RibbonTrailKeyPosReachedCallBack(long pWnd, long pGeometry, int nKeyPosIndex, long pRibbonTrail3D)
+	{
+		IntPtr value = new IntPtr(pWnd);
+		GCHandle gchandle = GCHandle.FromIntPtr(value);
+		// The cast throws InvalidCastException if the handle's target is anything but a Layer3D,
+		// so only a handle to the layer itself may be registered for this callback.
+		Layer3D layer3D = (Layer3D)gchandle.Target;
+		// Target is null when the handle is weak and the layer has been collected; the notice is
+		// then dropped, with no wrappers created for the native geometry or trail.
+		bool flag = layer3D != null;
+		if (flag)
+		{
+			// The geometry is wrapped around the native pointer passed in, so it is only valid
+			// while the engine keeps that object alive; what the true flag controls is defined by
+			// Geometry.CreateInstance.
+			Geometry geometry = Geometry.CreateInstance(pGeometry, true);
+			// The controller wraps the native trail pointer as given, so handlers that keep it
+			// beyond the event depend on the engine keeping that trail alive.
+			RibbonTrailController ribbonTrail3D = new RibbonTrailController(pRibbonTrail3D);
+			RibbonTrailKeyPosReachedEventArgs e = new RibbonTrailKeyPosReachedEventArgs(geometry, nKeyPosIndex, ribbonTrail3D);
+			// Raised on the thread the engine uses for the callback; an exception thrown by a
+			// handler propagates back across the native boundary.
+			layer3D.OnRibbonTrailKeyPosReached(e);
+		}
+	}
 }
 #endregion

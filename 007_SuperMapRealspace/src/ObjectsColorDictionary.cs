@@ -2,8 +2,6 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using SuperMap.Data;
-using SuperMap.UGC;
-using SuperMap.Plugin;
 
 namespace SuperMap.Realspace
 {

@@ -90,7 +90,7 @@ namespace SuperMap.Realspace
 
             // cqlt returns -1 when the native side rejects the route. In that case nothing is
             // added to the managed list and no event is raised.
-            int nIndex = SuperMap.UGC.IServerM.UGCServerM.cqlt(m_pUGFlyRoutes, route.ugcHandle);
+            int nIndex = UGC.IServerM.UGCServerM.cqlt(m_pUGFlyRoutes, route.ugcHandle);
 
             if (nIndex != -1)
             {
@@ -107,7 +107,7 @@ namespace SuperMap.Realspace
                     {
                         // The route is bound to the manager's scene only when both the manager and
                         // the scene are present.
-                        SuperMap.UGC.IServerM.UGCServerM.cqks(route.ugcHandle, scene.ugcHandle);
+                        UGC.IServerM.UGCServerM.cqks(route.ugcHandle, scene.ugcHandle);
                     }
 
                     newRoute.m_flyManager = m_FlyManager;
@@ -150,7 +150,7 @@ namespace SuperMap.Realspace
 
             // The bound check uses the native count. The managed list is assumed to have the same
             // length.
-            if (index < 0 || index >= SuperMap.UGC.IServerM.UGCServerM.cqlz(pUGFlyRoutes))
+            if (index < 0 || index >= UGC.IServerM.UGCServerM.cqlz(pUGFlyRoutes))
             {
                 throw new ArgumentOutOfRangeException("index", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentOutOfRange));
             }
@@ -158,7 +158,7 @@ namespace SuperMap.Realspace
             // The native entry is removed first, then the managed entry at the same index. This
             // keeps the two arrays aligned. The method never returns false; it either throws or
             // returns true.
-            SuperMap.UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
+            UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
             m_Routes.RemoveAt(index);
              
             FlyManager manager = m_FlyManager;
@@ -205,7 +205,7 @@ namespace SuperMap.Realspace
                 // and count 3 remove the original entries 2, 3 and 4.
                 for (int i = 0; i < count; i++)
                 {
-                    SuperMap.UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
+                    UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
                 }
 
                 for (int j = 0; j < count; j++)
@@ -238,7 +238,7 @@ namespace SuperMap.Realspace
 
             // Count is read after the native clear. It reflects the managed list, which is still
             // full at this point, so every wrapper gets detached.
-            SuperMap.UGC.IServerM.UGCServerM.cqlv(pUGFlyRoutes);
+            UGC.IServerM.UGCServerM.cqlv(pUGFlyRoutes);
             int nCount = Count;
 
             for (int i = 0; i < nCount; i++)
@@ -269,7 +269,7 @@ namespace SuperMap.Realspace
                         SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
 
-                return (int)SuperMap.UGC.IServerM.UGCServerM.cqlw(pUGFlyRoutes);
+                return (int)UGC.IServerM.UGCServerM.cqlw(pUGFlyRoutes);
             }
             set
             {
@@ -283,7 +283,7 @@ namespace SuperMap.Realspace
                     // route.
                     if ((value >= 0) && (value <= this.Count))
                     {
-                        SuperMap.UGC.IServerM.UGCServerM.cqlx(this.m_pUGFlyRoutes, value);
+                        UGC.IServerM.UGCServerM.cqlx(this.m_pUGFlyRoutes, value);
                         FlyManager manager = this.m_FlyManager;
                         if (manager != null)
                         {
@@ -464,14 +464,14 @@ namespace SuperMap.Realspace
         internal unsafe Routes()
         {
             // Same two-step native construction as FlyManager, with an 80-byte block.
-            UGC.UGFlyRoutes* pMemory = (UGC.UGFlyRoutes*)SuperMap.UGC.IServerM.UGCServerM.@new(0x50L);
+            UGC.UGFlyRoutes* pMemory = (UGC.UGFlyRoutes*)UGC.IServerM.UGCServerM.@new(0x50L);
             UGC.UGFlyRoutes* pUGFlyRoutes = null;
             bool isConstructed = false;
             try
             {
                 if (null != pMemory)
                 {
-                    pUGFlyRoutes = SuperMap.UGC.IServerM.UGCServerM.cqlo(pMemory);
+                    pUGFlyRoutes = UGC.IServerM.UGCServerM.cqlo(pMemory);
                 }
                 isConstructed = true;
             }
@@ -479,7 +479,7 @@ namespace SuperMap.Realspace
             {
                 if (!isConstructed)
                 {
-                    SuperMap.UGC.IServerM.UGCServerM.delete(pMemory);
+                    UGC.IServerM.UGCServerM.delete(pMemory);
                 }
             }
 
@@ -510,7 +510,7 @@ namespace SuperMap.Realspace
 
             for (int i = 0; i < nCount; i++)
             {
-                Route route = Route.CreateUGCManagedInstance(SuperMap.UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i));
+                Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i));
                 route.m_flyManager = this.m_FlyManager;
                 this.m_Routes.Add(route);
             }
@@ -521,7 +521,7 @@ namespace SuperMap.Realspace
             int nCount = this.Count;
             for (int i = 0; i < nCount; i++)
             {
-                UGC.UGFlyRoute* pUGFlyRoute = SuperMap.UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i);
+                UGC.UGFlyRoute* pUGFlyRoute = UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i);
                 this.m_Routes[i].m_flyManager = this.m_FlyManager;
                 this.m_Routes[i].SetugcHandle(pUGFlyRoute);
                 // The stop list of each route caches native handles and must be rebuilt after the
@@ -570,7 +570,7 @@ namespace SuperMap.Realspace
             // The list is empty from here on. The branch below therefore always rebuilds every
             // wrapper from native entries 0 to N-1, and the shrink branch cannot run.
             this.m_Routes.Clear();
-            int num2 = SuperMap.UGC.IServerM.UGCServerM.cqlz(this.m_pUGFlyRoutes);
+            int num2 = UGC.IServerM.UGCServerM.cqlz(this.m_pUGFlyRoutes);
             int num3 = this.m_Routes.Count;
             if (num3 != num2)
             {
@@ -581,7 +581,7 @@ namespace SuperMap.Realspace
                     int num4 = num2 - num3;
                     for (num5 = 0; num5 < num4; num5++)
                     {
-                        Route route = Route.CreateUGCManagedInstance(SuperMap.UGC.IServerM.UGCServerM.cqly(this.m_pUGFlyRoutes, num5 + num3));
+                        Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cqly(this.m_pUGFlyRoutes, num5 + num3));
                         route.m_flyManager = this.m_FlyManager;
                         this.m_Routes.Add(route);
                     }

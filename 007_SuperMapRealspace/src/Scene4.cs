@@ -191,6 +191,180 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
+        /// The scene of a scene control: the control's window holds the native scene, so the
+        /// scene cannot be disposed on its own.
+        /// </summary>
+        internal unsafe Scene(SuperMap.UI.SceneControl sceneControl, UGC.UGScene3D* pUGScene)
+        {
+            m_sceneControl = sceneControl;
+            Initialize(pUGScene, false);
+        }
+
+        private unsafe void Initialize()
+        {
+            Initialize(UGCOMAPI.NewScene3D(), true);
+        }
+
+        /// <summary>
+        /// Binds the wrapper to a native scene and builds the wrappers of what the scene holds:
+        /// layers, terrain, effects, tracking and screen layers, and the licence the scene checks.
+        /// </summary>
+        private unsafe void Initialize(UGC.UGScene3D* pUGScene, bool isDisposable)
+        {
+            m_pUGScene = pUGScene;
+            m_isDisposable = isDisposable;
+            m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+            UGCOMAPI.SetFlownFunc(m_pUGScene, s_flownCallBack, GCHandle.ToIntPtr(m_selfHandle).ToInt64());
+            m_license = new SuperMap.Data.License();
+            m_pUGScale = UGCOMAPI.GetScale(m_pUGScene);
+            m_pUGCross = UGCOMAPI.GetCross(m_pUGScene);
+            m_layer3Ds = new Layer3Ds(this);
+            m_terrainLayers = new TerrainLayers(this);
+            m_fog = new Fog(UGCOMAPI.GetFog(m_pUGScene));
+            m_atmosphere = Atmosphere.CreateUGCManagedInstance(UGCOMAPI.GetAtmosphere(m_pUGScene));
+            m_sky = Sky.CreateUGCManagedInstance(UGCOMAPI.GetSkyDome(m_pUGScene), UGCOMAPI.GetTrueSky(m_pUGScene));
+            m_ocean = Ocean.CreateUGCManagedInstance(UGCOMAPI.GetOcean(m_pUGScene));
+            m_oceanEffect = OceanEffect.CreateUGCManagedInstance(UGCOMAPI.GetTritonOcean(m_pUGScene));
+            m_bloomEffect = BloomSetting.CreateUGCManagedInstance(UGCOMAPI.GetBloomSetting(m_pUGScene));
+            m_underground = Underground.CreateUGCManagedInstance(UGCOMAPI.GetUnderground(m_pUGScene));
+            m_globalImage = GlobalImage.CreateUGCManagedInstance(UGCOMAPI.GetGlobalImage(m_pUGScene));
+            m_sun = Sun.CreateUGCManagedInstance(UGCOMAPI.GetSunLight(m_pUGScene));
+            m_latLonGrid = LatLonGrid.CreateUGCManagedInstance(UGCOMAPI.GetLatLongGrid(m_pUGScene));
+            m_overlapDisplayedOptions = SceneOverlapDisplayedOptions.CreateUGCManagedInstance(UGCOMAPI.GetOverlapDisplayedOptions(m_pUGScene));
+            m_trackingLayer = new TrackingLayer3D(UGCOMAPI.GetTrackingLayer3D(m_pUGScene), m_pUGScene);
+            m_screenLayer = new ScreenLayer3D(UGCOMAPI.GetScreenLayer3D(m_pUGScene), this);
+            m_coDesignerLayer = CoDesignerLayer3D.CreateUGCManagedInstance(UGCOMAPI.GetCoDesignerLayer3D(m_pUGScene));
+            m_timer = new System.Windows.Forms.Timer();
+            m_dicSliders = new Dictionary<string, Slider>();
+            m_dicSplitters = new Dictionary<string, Splitter>();
+        }
+
+        private static readonly Action<long> s_flownCallBack = Module1.FlownCallBack;
+
+        /// <summary>
+        /// Reads the sliders and splitters the scene's viewports hold, by name.
+        /// </summary>
+        private unsafe void ResetSlidersAndSplitters()
+        {
+            m_dicSliders.Clear();
+            m_dicSplitters.Clear();
+            for (int i = 0; i < UGCOMAPI.GetSliderCount(m_pUGScene); i++)
+            {
+                Slider slider = Slider.CreateUGCManagedInstance(UGCOMAPI.GetSlider(m_pUGScene, i));
+                m_dicSliders[UGCOMAPI.GetSliderName(m_pUGScene, i)] = slider;
+            }
+            for (int i = 0; i < UGCOMAPI.GetSplitterCount(m_pUGScene); i++)
+            {
+                Splitter splitter = Splitter.CreateUGCManagedInstance(UGCOMAPI.GetSplitter(m_pUGScene, i));
+                m_dicSplitters[UGCOMAPI.GetSplitterName(m_pUGScene, i)] = splitter;
+            }
+        }
+
+        /// <summary>
+        /// Loads the scene from its XML, then rebuilds the wrappers of its layers, terrain,
+        /// sliders and splitters and raises Opened.
+        /// </summary>
+        internal unsafe bool FromXML(string xml)
+        {
+            bool succeed = UGCOMAPI.SceneFromXML(m_pUGScene, xml, m_workspace == null ? null : m_workspace.ugcHandle) != 0;
+            if (succeed)
+            {
+                m_layer3Ds.Reset();
+                m_terrainLayers.Reset();
+                ResetSlidersAndSplitters();
+                OnOpened(new EventArgs());
+            }
+            return succeed;
+        }
+
+        /// <summary>
+        /// <para type="property">场景的名称。</para>
+        /// </summary>
+        public unsafe string Name
+        {
+            get
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                return UGCOMAPI.GetSceneName(m_pUGScene);
+            }
+            set
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                UGCOMAPI.SetSceneName(m_pUGScene, value);
+            }
+        }
+
+        /// <summary>
+        /// <para type="method">刷新场景。</para>
+        /// </summary>
+        public unsafe void Refresh()
+        {
+            if (m_pUGScene == null)
+            {
+                throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+            }
+            UGCOMAPI.cqsr(m_pUGScene, UGC.DrawMode.m_Default);
+        }
+
+        /// <summary>
+        /// <para type="property">场景的相机。</para>
+        /// </summary>
+        public unsafe Camera Camera
+        {
+            get
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                double* values = stackalloc double[6];
+                UGCOMAPI.GetCamera(m_pUGScene, values);
+                Camera camera = new Camera(values[0], values[1], values[2]);
+                camera.Heading = values[3];
+                camera.Tilt = values[4];
+                camera.AltitudeMode = (AltitudeMode)(int)values[5];
+                return camera;
+            }
+            set
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                double* values = stackalloc double[6] { value.Longitude, value.Latitude, value.Altitude, value.Heading, value.Tilt, (int)value.AltitudeMode };
+                UGCOMAPI.SetCamera(m_pUGScene, values);
+            }
+        }
+
+        /// <summary>
+        /// Detaches every wrapper and frees the native scene this wrapper created.
+        /// </summary>
+        private unsafe void ReleaseResources()
+        {
+            UGC.UGScene3D* pUGScene = m_pUGScene;
+            if (pUGScene == null)
+            {
+                return;
+            }
+            if (m_timer != null)
+            {
+                m_timer.Dispose();
+                m_timer = null;
+            }
+            ClearHandle();
+            if (m_isDisposable)
+            {
+                UGCOMAPI.DeleteScene3D(pUGScene);
+            }
+        }
+
+        /// <summary>
         /// <para type="description">检验授权书是否包含指定名称的权限。</para>
         /// </summary>
         internal void VerifyLicense()

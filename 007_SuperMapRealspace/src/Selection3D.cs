@@ -28,6 +28,14 @@ namespace SuperMap.Realspace
 
 		private GeoStyle3D m_style;
 
+		/// <summary>The layer's own selection: the layer owns it, so the wrapper never frees it.</summary>
+		private unsafe Selection3D(UGSelection3D* pSelection, Layer3D layer)
+		{
+			m_pSelection = pSelection;
+			m_layer = layer;
+			m_isDisposable = false;
+		}
+
 		internal static unsafe Selection3D CreateUGCManagedInstance(UGSelection3D* pSelection, Layer3D layer)
 		{
 			return new Selection3D(pSelection, layer);

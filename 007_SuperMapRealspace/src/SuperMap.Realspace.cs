@@ -206,38 +206,6 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Called from native code when a ribbon trail reaches a key position. pWnd is not a window
-	/// here: it is turned back into a GCHandle, so it must be a handle created by GCHandle.ToIntPtr
-	/// on the owning Layer3D and kept allocated for as long as native code can call back; a freed
-	/// handle makes FromIntPtr fail or return a stale object.
-	/// </summary>
-	internal unsafe static void RibbonTrailKeyPosReachedCallBack(long pWnd, long pGeometry, int nKeyPosIndex, long pRibbonTrail3D)
-	{
-		IntPtr value = new IntPtr(pWnd);
-		GCHandle gchandle = GCHandle.FromIntPtr(value);
-		// The cast throws InvalidCastException if the handle's target is anything but a Layer3D,
-		// so only a handle to the layer itself may be registered for this callback.
-		Layer3D layer3D = (Layer3D)gchandle.Target;
-		// Target is null when the handle is weak and the layer has been collected; the notice is
-		// then dropped, with no wrappers created for the native geometry or trail.
-		bool flag = layer3D != null;
-		if (flag)
-		{
-			// The geometry is wrapped around the native pointer passed in, so it is only valid
-			// while the engine keeps that object alive; what the true flag controls is defined by
-			// Geometry.CreateInstance.
-			Geometry geometry = Geometry.CreateInstance(pGeometry, true);
-			// The controller wraps the native trail pointer as given, so handlers that keep it
-			// beyond the event depend on the engine keeping that trail alive.
-			RibbonTrailController ribbonTrail3D = new RibbonTrailController(pRibbonTrail3D);
-			RibbonTrailKeyPosReachedEventArgs e = new RibbonTrailKeyPosReachedEventArgs(geometry, nKeyPosIndex, ribbonTrail3D);
-			// Raised on the thread the engine uses for the callback; an exception thrown by a
-			// handler propagates back across the native boundary.
-			layer3D.OnRibbonTrailKeyPosReached(e);
-		}
-	}
-
-	/// <summary>
 	/// Assigns one native buffer to another, passing start 0 and the largest ulong as the count so
 	/// the whole of the right-hand contents is taken.
 	/// </summary>

@@ -70,7 +70,55 @@ namespace SuperMap.Realspace
             m_themeDataLayer3D = null;
         }
 
+        /// <summary>
+        /// Wraps the theme a dataset layer shows, as the wrapper of its kind; the layer owns the
+        /// native theme, so the wrapper is not disposable. A layer without a theme gives null.
+        /// </summary>
+        internal static unsafe Theme3D CreateInstance(Layer3DDataset layer)
+        {
+            UGC.UGTheme3D* pUGTheme3D = Module1.GetLayer3DTheme(layer.ugcHandle);
+            if (pUGTheme3D == null)
+            {
+                return null;
+            }
+            Theme3D theme;
+            switch (SpaceConvertor.ToTheme3DType(Module1.GetTypeNative(pUGTheme3D)))
+            {
+                case Theme3DType.Unique3D:
+                    theme = new Theme3DUnique((UGC.UGTheme3DUnique*)pUGTheme3D, false);
+                    break;
+                case Theme3DType.Range3D:
+                    theme = new Theme3DRange((UGC.UGTheme3DRange*)pUGTheme3D, false);
+                    break;
+                case Theme3DType.Graph3D:
+                    theme = new Theme3DGraph((UGC.UGTheme3DGraph*)pUGTheme3D, false);
+                    break;
+                case Theme3DType.Label3D:
+                    theme = new Theme3DLabel((UGC.UGTheme3DLabel*)pUGTheme3D, false);
+                    break;
+                default:
+                    theme = new Theme3DCustom((UGC.UGTheme3DCustom*)pUGTheme3D, false);
+                    break;
+            }
+            theme.m_themeDataLayer3D = layer;
+            return theme;
+        }
+
         #endregion 内部方法
+
+        /// <summary>
+        /// 从 XML 字符串读取专题图。
+        /// </summary>
+        /// <returns>读取成功返回 true，否则返回 false。</returns>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public virtual unsafe bool FromXML(string xml)
+        {
+            if (IsDisposed)
+            {
+                throw new ObjectDisposedException(nameof(Theme3D), RS.GetString(RS.HasDisposed));
+            }
+            return Module1.Theme3DFromXML(m_pUGTheme3D, xml) != 0;
+        }
 
         #region 构造函数
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using SuperMap.Data;
-using SuperMap.UGC;
-using SuperMap.Plugin;
 
 namespace SuperMap.Realspace
 {

@@ -1,0 +1,78 @@
+// Stands in for the absent native engine: the scene hub. Objects are zeroed blocks, a scene's
+// parts are made once per scene, values read back what was set; reading a scene from XML is the
+// engine's work and fails here.
+using System;
+using SuperMap.Data;
+
+internal static unsafe partial class UGCOMAPI
+{
+    /// <summary>The block a native object holds under a name, made on first use.</summary>
+    internal static T* Part<T>(void* owner, string name) where T : unmanaged
+    {
+        IntPtr part = NativeStore.Get(owner, name, IntPtr.Zero);
+        if (part == IntPtr.Zero)
+        {
+            part = (IntPtr)NativeStore.Alloc<T>();
+            NativeStore.Set(owner, name, part);
+        }
+        return (T*)part;
+    }
+
+    internal static UGC.UGSceneEditorWnd* NewSceneWindow() => NativeStore.Alloc<UGC.UGSceneEditorWnd>();
+    internal static void DeleteSceneWindow(UGC.UGSceneEditorWnd* wnd) => NativeStore.Free(wnd);
+    internal static UGC.UGScene3D* GetSceneWindowScene(UGC.UGSceneEditorWnd* wnd) => Part<UGC.UGScene3D>(wnd, "Scene");
+    internal static void SetSceneWindowCallBacks(UGC.UGSceneEditorWnd* wnd, long owner, Delegate[] callBacks)
+    {
+        NativeStore.Set(wnd, "CallBackOwner", owner);
+        NativeStore.Set(wnd, "CallBacks", callBacks);
+    }
+
+    internal static UGC.UGScene3D* NewScene3D() => NativeStore.Alloc<UGC.UGScene3D>();
+    internal static void DeleteScene3D(UGC.UGScene3D* scene) => NativeStore.Free(scene);
+    internal static void SetFlownFunc(UGC.UGScene3D* scene, Action<long> callBack, long owner)
+    {
+        NativeStore.Set(scene, "FlownCallBack", callBack);
+        NativeStore.Set(scene, "FlownOwner", owner);
+    }
+    internal static int SceneFromXML(UGC.UGScene3D* scene, string xml, void* workspace) => 0;
+    internal static string GetSceneName(UGC.UGScene3D* scene) => NativeStore.Get(scene, "Name", "UntitledScene");
+    internal static void SetSceneName(UGC.UGScene3D* scene, string name) => NativeStore.Set(scene, "Name", name);
+    internal static void GetCamera(UGC.UGScene3D* scene, double* values)
+    {
+        double[] stored = NativeStore.Get(scene, "Camera", new double[6]);
+        for (int i = 0; i < 6; i++) values[i] = stored[i];
+    }
+    internal static void SetCamera(UGC.UGScene3D* scene, double* values)
+    {
+        double[] stored = new double[6];
+        for (int i = 0; i < 6; i++) stored[i] = values[i];
+        NativeStore.Set(scene, "Camera", stored);
+    }
+
+    internal static UGC.UGScale* GetScale(UGC.UGScene3D* scene) => Part<UGC.UGScale>(scene, "Scale");
+    internal static UGC.UGCross* GetCross(UGC.UGScene3D* scene) => Part<UGC.UGCross>(scene, "Cross");
+    internal static UGC.UGFog* GetFog(UGC.UGScene3D* scene) => Part<UGC.UGFog>(scene, "Fog");
+    internal static UGC.UGAtmosphere* GetAtmosphere(UGC.UGScene3D* scene) => Part<UGC.UGAtmosphere>(scene, "Atmosphere");
+    internal static UGC.UGSkyDome* GetSkyDome(UGC.UGScene3D* scene) => Part<UGC.UGSkyDome>(scene, "SkyDome");
+    internal static UGC.UGTrueSky* GetTrueSky(UGC.UGScene3D* scene) => Part<UGC.UGTrueSky>(scene, "TrueSky");
+    internal static UGC.UGOcean* GetOcean(UGC.UGScene3D* scene) => Part<UGC.UGOcean>(scene, "Ocean");
+    internal static UGC.UGTritonOcean* GetTritonOcean(UGC.UGScene3D* scene) => Part<UGC.UGTritonOcean>(scene, "TritonOcean");
+    internal static UGC.UGBloomSetting* GetBloomSetting(UGC.UGScene3D* scene) => Part<UGC.UGBloomSetting>(scene, "Bloom");
+    internal static UGC.UGUnderground* GetUnderground(UGC.UGScene3D* scene) => Part<UGC.UGUnderground>(scene, "Underground");
+    internal static UGC.UGGlobalImage* GetGlobalImage(UGC.UGScene3D* scene) => Part<UGC.UGGlobalImage>(scene, "GlobalImage");
+    internal static UGC.UGSunLight* GetSunLight(UGC.UGScene3D* scene) => Part<UGC.UGSunLight>(scene, "Sun");
+    internal static UGC.UGLatLongGrid* GetLatLongGrid(UGC.UGScene3D* scene) => Part<UGC.UGLatLongGrid>(scene, "LatLonGrid");
+    internal static UGC.UGSceneOverlapDisplayedOptions* GetOverlapDisplayedOptions(UGC.UGScene3D* scene) => Part<UGC.UGSceneOverlapDisplayedOptions>(scene, "OverlapOptions");
+    internal static UGC.UGTrackingLayer3D* GetTrackingLayer3D(UGC.UGScene3D* scene) => Part<UGC.UGTrackingLayer3D>(scene, "TrackingLayer");
+    internal static UGC.UGScreenLayer3D* GetScreenLayer3D(UGC.UGScene3D* scene) => Part<UGC.UGScreenLayer3D>(scene, "ScreenLayer");
+    internal static UGC.UGCoDesignerLayer3D* GetCoDesignerLayer3D(UGC.UGScene3D* scene) => Part<UGC.UGCoDesignerLayer3D>(scene, "CoDesignerLayer");
+    internal static UGC.UGLayer3Ds* GetLayer3Ds(UGC.UGScene3D* scene) => scene == null ? null : Part<UGC.UGLayer3Ds>(scene, "Layers");
+
+    // The viewports' sliders and splitters come with a multi-viewport scene the engine draws; none here.
+    internal static int GetSliderCount(UGC.UGScene3D* scene) => 0;
+    internal static UGC.UGSlider* GetSlider(UGC.UGScene3D* scene, int index) => null;
+    internal static string GetSliderName(UGC.UGScene3D* scene, int index) => null;
+    internal static int GetSplitterCount(UGC.UGScene3D* scene) => 0;
+    internal static UGC.UGSplitter* GetSplitter(UGC.UGScene3D* scene, int index) => null;
+    internal static string GetSplitterName(UGC.UGScene3D* scene, int index) => null;
+}
