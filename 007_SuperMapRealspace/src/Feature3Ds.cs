@@ -27,6 +27,21 @@ namespace SuperMap.Realspace
             }
         }
 
+        /// <summary>
+        /// 集合中要素的数目。
+        /// </summary>
+        public unsafe int Count
+        {
+            get
+            {
+                if (m_pUGFeature3Ds == null)
+                {
+                    throw new ObjectDisposedException("Feature3Ds");
+                }
+                return Module1.GetFeature3DsCount(m_pUGFeature3Ds);
+            }
+        }
+
         internal unsafe void ClearHandle()
         {
             this.m_pUGFeature3Ds = null;

@@ -82,9 +82,7 @@ namespace SuperMap.Realspace
                             {
                                 layerDataset = layer as Layer3DDataset;
                                 Dataset dataset = layerDataset.Dataset;
-                                // Because of the two "!=" tests joined by "||", this condition is
-                                // true for every dataset type.
-                                if (dataset.Type == DatasetType.Region3D || dataset.Type != DatasetType.Region || dataset.Type != DatasetType.CAD)
+                                if (dataset.Type == DatasetType.Region3D || dataset.Type == DatasetType.Region || dataset.Type == DatasetType.CAD)
                                 {
                                     isAdvice = true;
                                 }

@@ -64,5 +64,6 @@ internal unsafe partial class Module1
         NativeStore.Set(layer, "RibbonTrailOwner", owner);
     }
     internal static UGC.UGTheme3D* GetLayer3DTheme(UGC.UGLayer3D* layer) => NativeStore.Get(layer, "Theme", IntPtr.Zero) == IntPtr.Zero ? null : (UGC.UGTheme3D*)NativeStore.Get(layer, "Theme", IntPtr.Zero);
+    internal static int GetFeature3DsCount(UGC.UGFeature3Ds* features) => NativeStore.Get<List<IntPtr>>(features, "Features")?.Count ?? 0;
     internal static int Theme3DFromXML(UGC.UGTheme3D* theme, string xml) => 0;
 }
