@@ -19,6 +19,29 @@ namespace SuperMap.Analyst.TrafficAnalyst
 			m_pUGFare = pUGFare;
 		}
         
+		#region Properties
+		public unsafe FareType FareType
+		{
+			get { return Module1.ToFareType(_UGFare.GetFareMode(m_pUGFare)); }
+		}
+		public unsafe double StartFare
+		{
+			get { return _UGFare.GetStartFare(m_pUGFare); }
+		}
+		public unsafe double StartFareRange
+		{
+			get { return _UGFare.GetStartFareRange(m_pUGFare); }
+		}
+		public unsafe double FareStep
+		{
+			get { return _UGFare.GetFareStep(m_pUGFare); }
+		}
+		public unsafe double FareStepRange
+		{
+			get { return _UGFare.GetFareStepRange(m_pUGFare); }
+		}
+		#endregion
+
 		#region internal method
 		/// <summary>
 		/// Drops the pointer so later use cannot touch a released native record.

@@ -19,7 +19,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
         /// Builds a DateTime from the native time parts; out-of-range parts make the DateTime
         /// constructor throw ArgumentOutOfRangeException.
         /// </summary>
-        private unsafe static DateTime ToDateTime(GeoData.OgdcTime* time)
+        internal unsafe static DateTime ToDateTime(GeoData.OgdcTime* time)
 		{
 			DateTime t = new DateTime(TransitGraph.UGDC.Year(time),
 										TransitGraph.UGDC.Month(time),
@@ -36,6 +36,57 @@ namespace SuperMap.Analyst.TrafficAnalyst
 			m_dataset = value;
 		}
 
+		/// <summary>
+		/// Reads the engine's line, which lives as long as the analyst's loaded graph.
+		/// </summary>
+		internal unsafe LineInfo(UGPTLineInfo* pLineInfo)
+		{
+			m_pLineInfo = pLineInfo;
+			m_fareInfo = new FareInfo(UGPTLineInfo.GetFare(pLineInfo));
+		}
+		#endregion
+
+		#region Properties
+		public unsafe long LineID
+		{
+			get { return UGPTLineInfo.GetLineID(m_pLineInfo); }
+		}
+		public unsafe string Name
+		{
+			get { return UGPTLineInfo.GetName(m_pLineInfo); }
+		}
+		public unsafe string AliasName
+		{
+			get { return UGPTLineInfo.GetAliasName(m_pLineInfo); }
+		}
+		public unsafe DateTime FirstTime
+		{
+			get { return ToDateTime(UGPTLineInfo.GetFirstTime(m_pLineInfo)); }
+		}
+		public unsafe DateTime LastTime
+		{
+			get { return ToDateTime(UGPTLineInfo.GetLastTime(m_pLineInfo)); }
+		}
+		public unsafe double Interval
+		{
+			get { return UGPTLineInfo.GetInterval(m_pLineInfo); }
+		}
+		public unsafe double Speed
+		{
+			get { return UGPTLineInfo.GetSpeed(m_pLineInfo); }
+		}
+		public unsafe double Length
+		{
+			get { return UGPTLineInfo.GetLength(m_pLineInfo); }
+		}
+		public unsafe LineType LineType
+		{
+			get { return Module1.ToLineType(UGPTLineInfo.GetLineType(m_pLineInfo)); }
+		}
+		public FareInfo FareInfo
+		{
+			get { return m_fareInfo; }
+		}
 		#endregion
 	}
 }

@@ -46,7 +46,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
 		/// Validation order: dataset, its Line type, the ID field, then the name field, and only
 		/// after those the optional fields. The ID field is required and must be Int32 or Int64.
 		/// </summary>
-		private void Check()
+		internal void Check()
 		{
 			//ʼЧڼ
 			if (m_dataset == null)

@@ -33,7 +33,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
         /// <summary>
         /// 站―线数据集参数检查
         /// </summary>
-        private void CheckStopLine()
+        internal void CheckStopLine()
         {
             // Checks the line–stop dataset. The checks run in order and the first failure throws,
             // so a caller sees only one problem at a time.
@@ -98,7 +98,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
         /// <summary>
         /// 站-出口数据集参数检查
         /// </summary>
-        private void CheckStopExit()
+        internal void CheckStopExit()
         {
             // Checks the station–exit dataset, which must be a line dataset.
             DatasetVector dataset = m_datasetPath;
@@ -159,7 +159,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
         /// <summary>
         /// 出口网络数据集参数检查
         /// </summary>
-        private void CheckNetwork()
+        internal void CheckNetwork()
         {
             // Checks the exit network dataset. The edge, from-node and to-node fields are looked
             // up on the network dataset itself, while the node ID field is looked up on its

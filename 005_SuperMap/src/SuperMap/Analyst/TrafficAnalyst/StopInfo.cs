@@ -44,6 +44,21 @@ namespace SuperMap.Analyst.TrafficAnalyst
         }
         #endregion
 
+        #region Properties
+        public unsafe long StopID
+        {
+            get { return TransitGraph._UGPTStationInfo.GetStopID(m_pStopInfo); }
+        }
+        public unsafe string Name
+        {
+            get { return TransitGraph._UGPTStationInfo.GetName(m_pStopInfo); }
+        }
+        public unsafe string AliasName
+        {
+            get { return TransitGraph._UGPTStationInfo.GetAliasName(m_pStopInfo); }
+        }
+        #endregion
+
         #region 内部函数
         internal void SetDataset(DatasetVector value)
         {

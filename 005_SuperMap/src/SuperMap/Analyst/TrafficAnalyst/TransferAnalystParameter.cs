@@ -46,6 +46,14 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 *(int*)m_pUGPTSearchParams = 1;
             }
         }
+        /// <summary>
+        /// Passes the start and end stops and positions on to the native block.
+        /// </summary>
+        private void SetStopToUGC()
+        {
+            NativeMethods.SetSearchParamsStops(m_pUGPTSearchParams, m_startStopID, m_endStopID,
+                m_startPosition.X, m_startPosition.Y, m_endPosition.X, m_endPosition.Y);
+        }
         private void DisposeHandle()
         {
             ClearHandle();
@@ -224,6 +232,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 return m_startPosition;
 
             }
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_startPosition = value;
+                SetStopToUGC();
+            }
         }
         public Point2D EndPosition
         {
@@ -234,6 +251,16 @@ namespace SuperMap.Analyst.TrafficAnalyst
                     throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
                 }
                 return m_endPosition;
+            }
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_endPosition = value;
+                SetStopToUGC();
+                SetUGCSearchMode(false);
             }
         }
         public int SolutionCount
@@ -246,7 +273,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 }
                 return m_guideCount;
             }
-          
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_guideCount = value;
+                NativeMethods.SetSearchParamsSolutionCount(m_pUGPTSearchParams, value);
+            }
         }
         public double WalkingRatio
         {
@@ -258,7 +293,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 }
                 return m_walkingRatio;
             }
-           
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_walkingRatio = value;
+                NativeMethods.SetSearchParamsWalkingRatio(m_pUGPTSearchParams, value);
+            }
         }
         public TransferTactic Tactic
         {
@@ -269,6 +312,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                     throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
                 }
                 return m_tactic;
+            }
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_tactic = value;
+                NativeMethods.SetSearchParamsTactic(m_pUGPTSearchParams, (int)value);
             }
         }
         public TransferSearchMode SearchMode
@@ -306,6 +358,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 }
                 return m_preference;
             }
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_preference = value;
+                NativeMethods.SetSearchParamsPreference(m_pUGPTSearchParams, (int)value);
+            }
         }
         /// <summary>
         /// 交通出行时间。
@@ -319,6 +380,15 @@ namespace SuperMap.Analyst.TrafficAnalyst
                     throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
                 }
                 return m_TravelTime;
+            }
+            set
+            {
+                if (m_pUGPTSearchParams == null)
+                {
+                    throw new ObjectDisposedException("TransferAnalystParameter", RS.GetString(RS.HasDisposed));
+                }
+                m_TravelTime = value;
+                NativeMethods.SetSearchParamsTravelTime(m_pUGPTSearchParams, value.ToOADate());
             }
         }
         #endregion

@@ -65,6 +65,18 @@ namespace SuperMap.Analyst.TrafficAnalyst
         {
             return new TransferAnalystResult(pRouteInfoss);
         }
+        /// <summary>
+        /// Copies every guide of the engine's result, so the result can be freed afterwards.
+        /// </summary>
+        private unsafe TransferAnalystResult(GeoData.RouteInfos* pRouteInfos)
+        {
+            int count = GeoData.RouteInfos.GetCount(pRouteInfos);
+            m_transferGuides = new List<TransferGuide>(count);
+            for (int i = 0; i < count; i++)
+            {
+                m_transferGuides.Add(TransferGuide.CreateUGCManagedInstance(GeoData.RouteInfos.GetAt(pRouteInfos, i)));
+            }
+        }
         
         public TransferGuide[] TransferGuides
         {           

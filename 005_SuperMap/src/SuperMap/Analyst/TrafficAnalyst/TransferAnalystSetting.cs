@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using SuperMap.Data;
-using SuperMap.Data.Serialization.Analyst;
 using System.Xml.Serialization;
 using System.ComponentModel;
 namespace SuperMap.Analyst.TrafficAnalyst

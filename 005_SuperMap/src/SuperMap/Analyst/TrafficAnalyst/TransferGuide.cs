@@ -21,6 +21,23 @@ namespace SuperMap.Analyst.TrafficAnalyst
             return new TransferGuide(pUGPTRouteInfos);
         }
 
+        /// <summary>
+        /// Copies every leg of the engine's guide; the totals are the sums over the legs.
+        /// </summary>
+        private unsafe TransferGuide(GeoData.OgdcRecordCam* pUGPTRouteInfos)
+        {
+            m_guideCount = GeoData.OgdcRecordCam.GetCount(pUGPTRouteInfos);
+            m_items = new List<TransferGuideItem>(m_guideCount);
+            for (int i = 0; i < m_guideCount; i++)
+            {
+                TransferGuideItem item = TransferGuideItem.CreateUGCManagedInstance(GeoData.OgdcRecordCam.GetAt(pUGPTRouteInfos, i));
+                m_items.Add(item);
+                m_totalDistance += item.Distance;
+                m_totalFare += item.Fare;
+                m_totalTime += item.Time;
+            }
+        }
+
         internal void ClearHandle()
         {
             if(null != m_items)

@@ -38,6 +38,38 @@ namespace SuperMap.Analyst.TrafficAnalyst
             return new TransferGuideItem( pUGPTRouteInfo);
         }
 
+        /// <summary>
+        /// Copies the engine's leg; the route line is cloned, so the leg can be freed afterwards.
+        /// </summary>
+        private unsafe TransferGuideItem(TransitGraph.UGPTRouteInfo* p)
+        {
+            void* pRoute = TransitGraph.UGPTRouteInfo.GetRoute(p);
+            m_geoLine = pRoute == null ? null : new GeoLine((UGNamespace.UGGeoLine*)pRoute, true);
+            m_startPoint2D = new Point2D(TransitGraph.UGPTRouteInfo.GetStartX(p), TransitGraph.UGPTRouteInfo.GetStartY(p));
+            m_endPoint2D = new Point2D(TransitGraph.UGPTRouteInfo.GetEndX(p), TransitGraph.UGPTRouteInfo.GetEndY(p));
+            m_startIndex = TransitGraph.UGPTRouteInfo.GetStartIndex(p);
+            m_endIndex = TransitGraph.UGPTRouteInfo.GetEndIndex(p);
+            m_lineIndex = TransitGraph.UGPTRouteInfo.GetLineIndex(p);
+            m_fromStationIndex = TransitGraph.UGPTRouteInfo.GetFromStationIndex(p);
+            m_toStationIndex = TransitGraph.UGPTRouteInfo.GetToStationIndex(p);
+            m_Type = TransitGraph.UGPTRouteInfo.GetLineType(p);
+            // IsWalking returns this flag negated, so it holds whether the leg rides a line.
+            m_isWalk = !TransitGraph.UGPTRouteInfo.IsWalk(p);
+            m_passCount = TransitGraph.UGPTRouteInfo.GetPassCount(p);
+            m_lineName = TransitGraph.UGPTRouteInfo.GetLineName(p);
+            m_startName = TransitGraph.UGPTRouteInfo.GetStartName(p);
+            m_endName = TransitGraph.UGPTRouteInfo.GetEndName(p);
+            m_lineNameEx = TransitGraph.UGPTRouteInfo.GetLineAliasName(p);
+            m_startNameEx = TransitGraph.UGPTRouteInfo.GetStartAliasName(p);
+            m_endNameEx = TransitGraph.UGPTRouteInfo.GetEndAliasName(p);
+            m_weight = TransitGraph.UGPTRouteInfo.GetWeight(p);
+            m_distance = TransitGraph.UGPTRouteInfo.GetDistance(p);
+            m_fare = TransitGraph.UGPTRouteInfo.GetFare(p);
+            m_time = TransitGraph.UGPTRouteInfo.GetTime(p);
+            m_firstTime = LineInfo.ToDateTime(TransitGraph.UGPTRouteInfo.GetFirstTime(p));
+            m_lastTime = LineInfo.ToDateTime(TransitGraph.UGPTRouteInfo.GetLastTime(p));
+        }
+
         #region 成员方法
         /// <summary>
         /// Releases the route geometry's native data; Route is null afterwards.

@@ -16,6 +16,19 @@ namespace SuperMap.Analyst.TrafficAnalyst
         private List<TransferSolution> m_transferSolutions;
         private int m_solutionCount;
         #endregion
+
+        /// <summary>
+        /// Copies the solutions the engine's search holds.
+        /// </summary>
+        internal unsafe TransferSolutions(TransitGraph.UGPTSearch* pSearch, int count)
+        {
+            m_solutionCount = count;
+            m_transferSolutions = new List<TransferSolution>(count);
+            for (int i = 0; i < count; i++)
+            {
+                m_transferSolutions.Add(new TransferSolution(pSearch, i));
+            }
+        }
         #region 属性
         public int Count
         {
