@@ -258,4 +258,15 @@ namespace SuperMap.UI
         HTCLOSE = 20,
         HTHELP = 21,
     }
+
+    /// <summary>
+    /// Window messages the forms look for in WndProc.
+    /// </summary>
+    internal static class Enums
+    {
+        internal enum WMessages
+        {
+            WM_NCLBUTTONDBLCLK = 0x00A3,
+        }
+    }
 }

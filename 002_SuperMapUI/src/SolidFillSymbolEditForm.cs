@@ -93,7 +93,7 @@ namespace SuperMap.UI
 
         private void m_buttonOK_Click(object sender, EventArgs e)
         {
-            if (textBoxID.CurrentErrorType != NumericOnlyTextBox.NumericErrorType.No_Error)
+            if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
             {
                 MessageBox.Show(String.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, this.textBoxID.MinInt32Value, this.textBoxID.MaxInt32Value), StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;

@@ -575,7 +575,7 @@ namespace SuperMap.UI
             bool isContinue = true;
             if (Int32.TryParse(m_textBoxID.Text, out intID))
             {
-                if (m_textBoxID.CurrentErrorType != NumericOnlyTextBox.NumericErrorType.NET_NONE)
+                if (m_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     System.Windows.Forms.MessageBox.Show(string.Format(SuperMap.UI.Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, m_textBoxID.MinInt32Value, m_textBoxID.MaxInt32Value),
                         SuperMap.UI.Properties.StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);

@@ -425,7 +425,7 @@ namespace SuperMap.UI
                 int id = -2;
                 if (int.TryParse(this.textBoxID.Text, out id))
                 {
-                    if (this.textBoxID.CurrentErrorType != NumericOnlyTextBox.NumericError.NO_ERROR)
+                    if (this.textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                     {
                         MessageBox.Show(string.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, this.textBoxID.MinInt32Value, this.textBoxID.MaxInt32Value)
                             , Properties.StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

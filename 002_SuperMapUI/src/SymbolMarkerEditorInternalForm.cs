@@ -848,7 +848,7 @@ namespace SuperMap.UI
             int id = -2;
             if (m_symbolMarker.Count > 0 && int.TryParse(textBoxID.Text, out id))
             {
-                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.NumericErrorType.None)
+                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     MessageBox.Show(string.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, textBoxID.MinInt32Value, textBoxID.MaxInt32Value), StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
