@@ -279,6 +279,28 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void CrowdParametersComeFromACapturedFrameUpToTheDetector()
+        {
+            using (Host h = new Host())
+            {
+                RULE rule = Host.Rule(EVENT.CROWD_DENSITY);
+                Host.Points(rule.pPolygonInfo, out rule.nPolyPointNum, 10, 10, 10, 280, 340, 280, 340, 10);
+                Host.Points(rule.PedMaxRect, out ushort unused, 100, 50, 0, 0, 160, 170);
+                Host.Points(rule.PedMinRect, out unused, 120, 80, 0, 0, 140, 120);
+                h.Set(rule, 0);
+                ((TrackBar)h.Find("trkBrSensitivity")).Value = 0;
+                Assert.Equal(16389, h.Control.GetRule((int)h.Back));     // changed, and no parameters obtained yet
+                Assert.Equal(1, h.Answering(() => h.Click("btn_Parmer")));   // no frame captured yet
+                Assert.False(h.Find("uc_CrowdImagePanel1").Visible);
+                h.Frame(81, 90, 240);                                      // the capture frame
+                Assert.True(h.Find("uc_CrowdImagePanel1").Visible);
+                Assert.Equal(1, h.Answering(() => h.Click("btn_SetCrowd")));  // the detector stand-in has no result
+                Assert.Equal(0, h.Control.GetRule((int)h.Back));
+                Assert.Equal(5, h.ReadBack().nDensityLevel);
+            }
+        }
+
         /// <summary>A host window with the control, and its buffers below 4 GB.</summary>
         private sealed class Host : IDisposable
         {
@@ -425,6 +447,29 @@ namespace Tests
                 Mouse("OnMouseMove", MouseButtons.Left, (x1 + x2) / 2, (y1 + y2) / 2);
                 Mouse("OnMouseMove", MouseButtons.Left, x2, y2);
                 Mouse("OnMouseUp", MouseButtons.Left, x2, y2);
+            }
+
+            /// <summary>Runs an action that shows message boxes; answers each and returns how many.</summary>
+            public int Answering(Action action)
+            {
+                int answered = 0;
+                Timer answer = new Timer { Interval = 50 };
+                answer.Tick += delegate
+                {
+                    foreach (Form open in Application.OpenForms)
+                    {
+                        if (open != form)
+                        {
+                            answered++;
+                            open.Close();
+                            return;
+                        }
+                    }
+                };
+                answer.Start();
+                action();
+                answer.Stop();
+                return answered;
             }
 
             private static void Pump()
