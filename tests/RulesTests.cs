@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Drawing;
 using System.Reflection;
@@ -70,6 +71,7 @@ namespace Tests
                 Assert.Equal(Color.FromArgb(0, 0, 255), ((Bitmap)video.Image).GetPixel(100, 100));
                 Assert.Equal(8194, h.Control.RenderYUV(0, Host.FrameSize, Host.W, Host.H));
                 Assert.Equal(8193, h.Control.RenderYUV((int)h.FrameBuffer, Host.FrameSize, 0, Host.H));
+                Assert.Contains(8195, new[] { 0, 1, 2 }.Select(i => h.Control.RenderYUV((int)h.FrameBuffer, 350 * 2 * 3 / 2, 350, 2)).ToArray());
             }
         }
 

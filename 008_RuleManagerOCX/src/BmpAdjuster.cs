@@ -13,10 +13,12 @@ namespace RuleManagerOCX
         /// <summary>
         /// A 24-bit bitmap holding a copy of nHeight rows of nWidth pixels (blue, green, red) that
         /// start nStride bytes apart. The bitmap owns its pixels: libgdiplus can neither draw on,
-        /// copy nor lock a 24-bit bitmap laid over the caller's memory.
+        /// copy nor lock a 24-bit bitmap laid over the caller's memory. As with the GDI+ constructor
+        /// it replaces, the stride must be a multiple of four.
         /// </summary>
         public static unsafe Bitmap FromRgb24(IntPtr pRGB, int nWidth, int nHeight, int nStride)
         {
+            if (nStride % 4 != 0) throw new ArgumentException("The stride must be a multiple of four.", nameof(nStride));
             Bitmap bmp = new Bitmap(nWidth, nHeight, PixelFormat.Format24bppRgb);
             BitmapData data = bmp.LockBits(new Rectangle(0, 0, nWidth, nHeight), ImageLockMode.WriteOnly, PixelFormat.Format24bppRgb);
             for (int row = 0; row < nHeight; row++)

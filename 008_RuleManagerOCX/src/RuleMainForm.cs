@@ -1543,7 +1543,9 @@ namespace RuleManagerOCX
                                                       pyuv, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight));
 
                             // The bitmap is a copy of the pinned yuv_data rows (width * 3 bytes
-                            // each, no row padding).
+                            // each, no row padding). The stride must be a multiple of four, so the
+                            // width must be too: 350 gives 1050, the copy throws, and the call
+                            // returns 8195.
                             bp = BmpAdjuster.FromRgb24(prgb, Convert.ToInt32(ulWidth), Convert.ToInt32(ulHeight), Convert.ToInt32(ulWidth) * 3);
                             GetBMP(ref bp);
                             // GetBmp has drawn and shown the frame by the time it returns.
