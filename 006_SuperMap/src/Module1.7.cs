@@ -7,7 +7,7 @@ using UGC;
 /// GeometryType list. Each explicit case pairs kinds whose names or numbers differ. Any other kind
 /// is cast straight across, so it keeps its numeric value.
 /// </summary>
-internal class Module1
+internal partial class Module1
 {
 	/// <summary>
 	/// Maps a native engine code to the public kind. It never throws: a code with no case comes

@@ -1,4 +1,4 @@
-using UGNamespace;
+using UGC;
 using System;
 using System.Runtime.InteropServices;
 namespace SuperMap.Data

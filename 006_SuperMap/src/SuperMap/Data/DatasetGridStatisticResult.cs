@@ -1,6 +1,4 @@
-using SuperMap.Utilities;
 using System;
-using UGC = SuperMap.Data.UGDataEngineCS.UGC;
 
 namespace SuperMap.Data
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
-using UGNamespace;
+using UGC;
 
 
 namespace SuperMap.Data

@@ -1,4 +1,4 @@
-using UGNamespace;
+using UGC;
 
 namespace SuperMap.Data
 {

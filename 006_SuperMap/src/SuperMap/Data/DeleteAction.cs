@@ -13,7 +13,7 @@ namespace SuperMap.Data
 			{
 				// Same allocate-then-construct pattern as the base class; the raw memory is freed
 				// only if the native constructor throws.
-				UGC.UGDeleteAction* pGeoAction = (UGC.UGDeleteAction*)UGC.@new(4);
+				UGC.UGDeleteAction* pGeoAction = (UGC.UGDeleteAction*)Module1.@new(4);
 				bool flag1 = false;
 				UGC.UGDeleteAction* pStandardAction;
 				try
@@ -33,7 +33,7 @@ namespace SuperMap.Data
 				{
 					if (!flag1)
 					{
-						UGC.delete(pGeoAction);
+						Module1.delete(pGeoAction);
 					}
 				}
 				this.m_pGeoAction = (UGC.UGGeoAction*)pStandardAction;

@@ -1,7 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
 using System.Resources;
-using SuperMap.Mapping;
 
 namespace SuperMap.Data
 {

@@ -1,6 +1,5 @@
 namespace SuperMap.Data
 {
-    using SuperMap.Data.ToolKit;
     using System;
     using System.Runtime.CompilerServices;
     using System.Runtime.ExceptionServices;

@@ -1,4 +1,3 @@
-using SuperMap.Data.Utilities;
 using System;
 using System.Collections.Generic;
 using System.Runtime.ExceptionServices;

@@ -2,7 +2,7 @@ namespace SuperMap.Data
 {
     using System;
     using System.Runtime.InteropServices;
-    using UGNamespace;
+    using UGC;
     /// <summary>
     /// <para>cw:扇形体对象</para>
     /// <para>En:Sector objects</para>

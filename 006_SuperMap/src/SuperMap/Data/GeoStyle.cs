@@ -1,4 +1,3 @@
-using SuperMap.Data.Utilities;
 using System;
 using System.Drawing;
 using System.Runtime.ExceptionServices;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using SuperMap.Data.UGCProvider;
 using System.Collections;
 
 namespace SuperMap.Data

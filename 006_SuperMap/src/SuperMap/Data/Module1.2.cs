@@ -2,7 +2,7 @@ using System.ComponentModel;
 
 namespace SuperMap.Data
 {
-	internal sealed partial class Module1
+	internal sealed partial class Module1 : global::Module1
 	{
 		/// <summary>
 		/// Maps each library charset to the native engine code of the same meaning, matched by

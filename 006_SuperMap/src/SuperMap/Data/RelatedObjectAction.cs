@@ -12,7 +12,7 @@ namespace SuperMap.Data
 		/// </summary>
 		public unsafe RelatedObjectAction()
 		{
-			UGC.UGGeoAction* pGeoAction = (UGC.UGGeoAction*)UGC.@new(4);
+			UGC.UGGeoAction* pGeoAction = (UGC.UGGeoAction*)Module1.@new(4);
 			bool constructed = false;
 			UGC.UGGeoAction* pAction;
 			try
@@ -32,7 +32,7 @@ namespace SuperMap.Data
 			{
 				if (!constructed)
 				{
-					UGC.delete(pGeoAction);
+					Module1.delete(pGeoAction);
 				}
 			}
 			this.m_pGeoAction = pAction;
@@ -49,7 +49,7 @@ namespace SuperMap.Data
 			{
 				UGC.UGGeoAction* pAction = pGeoAction;
 				UGC.UGGeoAction.UGGeoActionTool.DeleteObject(pAction);
-				UGC.delete(pAction);
+				Module1.delete(pAction);
 				this.m_pGeoAction = null;
 			}
 		}

@@ -17,6 +17,10 @@ namespace SuperMap.Data {
             }
         }
 
+        internal static string GetString(string name) {
+            return Resource.GetString(name, resourceCulture);
+        }
+
         internal static global::System.Globalization.CultureInfo Culture {
             get {
                 return resourceCulture;
@@ -620,5 +624,11 @@ namespace SuperMap.Data {
         internal readonly static string PathAnalystSettingLoadFailed = "PathAnalystSettingLoadFailed";
         #endregion
         #endregion
+    }
+
+    /// <summary>
+    /// The same resource keys and GetString under the shorter name other files use.
+    /// </summary>
+    internal class RS : ResourceStrings {
     }
 }

@@ -1,6 +1,5 @@
 namespace SuperMap.Data {
 	using System;
-	using SuperMap.Data.Serialization;
 	using System.Collections.Generic;
     using System.Text;
     using System.Collections;

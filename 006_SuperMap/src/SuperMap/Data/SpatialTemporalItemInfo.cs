@@ -5,7 +5,6 @@ namespace SuperMap.Data
 
 
 
-    using SuperMap.Data.Serialization;
 
     /// <summary>
     /// <para>时空图表/文档中元素信息类。</para>

@@ -7,7 +7,7 @@ namespace SuperMap.Data
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
     using System.Text;
-    using UGNamespace;
+    using UGC;
 
     public partial class SymbolFillMarker : IDisposable
     {

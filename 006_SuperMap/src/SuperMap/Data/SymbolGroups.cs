@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using UGNamespace;
+using UGC;
 
 namespace SuperMap.Data
 {

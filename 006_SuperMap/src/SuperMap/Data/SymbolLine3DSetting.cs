@@ -1,6 +1,5 @@
 namespace SuperMap.Data
 {
-    using SuperMap.Data.Serialization;
     using System;
     using System.Drawing.Design;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Text;
-using SuperMap.Data.UGCProvider;
 
 namespace SuperMap.Data
 {

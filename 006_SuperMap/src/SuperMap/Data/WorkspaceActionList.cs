@@ -6,12 +6,10 @@ using System.Windows.Forms.Design;
 using System.Drawing;
 using System.Drawing.Design;
 using Microsoft.Win32;
-using SuperMap.Utilities;
 using SuperMap.Data;
 using SuperMap.Data.Conversion;
 using Size = System.Drawing.Size;
 using Rectangle = System.Drawing.Rectangle;
-using UGC = SuperMap.Data.UGDataEngineCS.UGC;
 
 namespace SuperMap.Data
 {

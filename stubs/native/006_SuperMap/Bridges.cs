@@ -1,0 +1,336 @@
+// Stands in for the absent native engine (generated from the calls in this part's code): the types and
+// entries it calls. Plain behaviour: objects are zeroed blocks, getters return what setters stored,
+// and the engine's own work returns an empty result or its failure code.
+#pragma warning disable CS0649, CS0169, CS0108, CS0114, CS0414
+using System;
+using System.Runtime.InteropServices;
+using SuperMap.Data;
+
+namespace SuperMap.Data
+{
+    internal static unsafe partial class GeotypeUtils
+    {
+        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) => default;
+        internal static void SetGeometryValue(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { NativeStore.Set(m_pGeometry, "GeometryValue", (IntPtr)m_pGeometry1); }
+    }
+
+    internal static unsafe partial class IndexUtils
+    {
+        internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "DatasetVectorInfo");
+        internal static int GetGeoStoreType(int p0) => default;
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => (global::UGC.UGPrjCoordSys*)NativeStore.Get<IntPtr>(m_pUGDataset, "PrjCoordSys");
+        internal static void SetSteppedCallback(global::UGC.UGDataset* p0, void* handlePtr) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)handlePtr); }
+    }
+
+    internal static unsafe partial class MarshalUGCEntity
+    {
+        internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => default;
+        internal static int UGC_DeleteTextPart(global::UGC.UGGeoText* m_pGeometry, int index) => default;
+        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoPlacemark, "Geometry");
+        internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "NameStyle");
+        internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");
+        internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "PieRotation");
+        internal static double UGC_GetPieStartAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieStartAngle");
+        internal static double UGC_GetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusX");
+        internal static double UGC_GetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusY");
+        internal static double UGC_GetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundHeight");
+        internal static double UGC_GetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundWidth");
+        internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RoundRectRotation");
+        internal static double UGC_GetSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemimajorAxis");
+        internal static double UGC_GetSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemiminorAxis");
+        internal static global::UGC.UGTextStyle* UGC_GetTextStyle(global::UGC.UGGeoText* m_pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "TextStyle");
+        internal static void UGC_PutPieEndAngle(global::UGC.UGGeoPie* m_pGeometry, double p1) { NativeStore.Set(m_pGeometry, "PieEndAngle", p1); }
+        internal static void UGC_PutSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemimajorAxis", value); }
+        internal static void UGC_PutSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemiminorAxis", value); }
+        internal static void UGC_ReplaceGeometry(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
+        internal static void UGC_SetGeometry(global::UGC.UGGeoPlacemark* m_pGeometry, global::UGC.UGGeometry* pNewUGGeometry) { NativeStore.Set(m_pGeometry, "Geometry", (IntPtr)pNewUGGeometry); }
+        internal static void UGC_SetPieRotation(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "PieRotation", value); }
+        internal static void UGC_SetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusX", value); }
+        internal static void UGC_SetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusY", value); }
+        internal static void UGC_SetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundHeight", value); }
+        internal static void UGC_SetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundWidth", value); }
+        internal static void UGC_SetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RoundRectRotation", value); }
+        internal static void UGC_SetTextStyle(global::UGC.UGGeoText* m_pGeometry, global::UGC.UGTextStyle* ugcHandle, bool p2) { }
+    }
+
+    internal static unsafe partial class Native
+    {
+        internal static void Delete(global::UGC.UGMutex* pMemory) { NativeStore.Free(pMemory); }
+        internal static int New(int p0) => default;
+        internal static void UGDatasetMosaic_RemoveOverview(global::UGC.UGDatasetMosaic* pUGDataset) { }
+        internal static global::UGC.UGMutex* UGMutex_Construct(global::UGC.UGMutex* pMemory, bool p1) => default;
+        internal static void UGMutex_Destruct(global::UGC.UGMutex* pMutex) { }
+    }
+
+    internal static unsafe partial class NativeHeap
+    {
+        internal static void Delete(global::NativeLayouts.OgdcRect* pRect2) { NativeStore.Free(pRect2); }
+        internal static void Delete(global::UGC.UGMarkerSymStroke* pRect2) { NativeStore.Free(pRect2); }
+        internal static int New(int p0) => default;
+    }
+
+    internal static unsafe partial class NativeMethods
+    {
+        internal static void @delete(void* pMutex) { }
+        internal static int @new(ulong p0) => default;
+        internal static void AssignModelNode(global::UGC.UGModelNode* modelNode, global::UGC.UGModelNode* m_pModelNode) { }
+        internal static void ClearLinkItems(global::NativeLayouts.NativeLinkItems* items) { }
+        internal static global::UGC.UGModelNode* ConstructModelNode(global::UGC.UGModelNode* buffer) => default;
+        internal static global::UGC.UGMutex* ConstructMutex(global::UGC.UGMutex* pMutex, int p1) => default;
+        internal static void ConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer) { }
+        internal static void ConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer) { }
+        internal static global::UGC.UGModelSkeleton* CopyConstructModelSkeleton(global::UGC.UGModelSkeleton* skeletonBuffer, global::UGC.UGModelSkeleton* sourceSkeleton) => default;
+        internal static global::UGC.UGVertexPackage* CopyConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer, global::UGC.UGVertexPackage* m_pVertexPack) => default;
+        internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) => default;
+        internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { }
+        internal static void DestroyMutex(global::UGC.UGMutex* pMutex) { NativeStore.Free(pMutex); }
+        internal static void DestroyNativeObject(global::NativeLayouts2.NativeObject* owned) { NativeStore.Free(owned); }
+        internal static void DestructModelMaterial(global::UGC.UGModelMaterial* material) { }
+        internal static void DestructModelNode(global::UGC.UGModelNode* modelNode) { }
+        internal static void DestructModelSkeleton(global::UGC.UGModelSkeleton* skeleton) { }
+        internal static void DestructVertexPackage(global::UGC.UGVertexPackage* oldPack) { }
+        internal static void DestructVertexPackageExact(global::UGC.UGVertexPackageExact* oldExactPack) { }
+        internal static global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(pUGDataset, "BlockSizeOption");
+        internal static int GetColumnBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "ColumnBlockCount");
+        internal static int GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
+        internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => NativeStore.Get<int>(pUGDataSource, "DatasetCount");
+        internal static int GetHeight(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Height");
+        internal static int GetLogFileInstance() => default;
+        internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "MapCount");
+        internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "MaterialParamType");
+        internal static int GetModelNodeSkeletonCount(global::UGC.UGModelNode* m_pModelNode, int Lod) => default;
+        internal static int GetRowBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "RowBlockCount");
+        internal static int GetTextureIndexCount(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "TextureIndexCount");
+        internal static global::UGC.UGVertexPackage** GetVertexPackage(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackage**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackage");
+        internal static global::UGC.UGVertexPackageExact** GetVertexPackageExact(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackageExact**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackageExact");
+        internal static int GetWidth(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Width");
+        internal static void InitSkeletonVertexPack(global::UGC.UGModelSkeleton* m_pSkeleton, byte bExact) { }
+        internal static void InitializeLogFile(global::UGC.UGLogFile* m_pUGLogFile, int p1) { }
+        internal static int IsClosed(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "Closed");
+        internal static int IsClosed(global::UGC.UGModelNode* skeleton) => NativeStore.Get<int>(skeleton, "Closed");
+        internal static int IsSameSkeleton(global::UGC.UGModelSkeleton* skeleton, global::UGC.UGModelSkeleton* comparedSkeleton) => default;
+        internal static void OperatorDelete(void* exactBuffer) { }
+        internal static int OperatorNew(ulong p0) => default;
+        internal static void RemoveAllMaps(global::UGC.UGMapStorages* m_pUGMapStorages) { }
+        internal static int RemoveMapAt(global::UGC.UGMapStorages* m_pUGMapStorages, int index, int p2) => default;
+        internal static void RemoveModelNodeLOD(global::UGC.UGModelNode* modelNode) { }
+        internal static void ResetNativeObject(global::NativeLayouts2.NativeObject* items) { }
+        internal static void SetModelNodeMatrix(global::UGC.UGModelNode* m_pModelNode, global::UGC.UGMatrix4d* matrixHandle) { NativeStore.Set(m_pModelNode, "ModelNodeMatrix", (IntPtr)matrixHandle); }
+        internal static void SetQueryDef(global::UGC.UGRecordset* m_pRecordset, global::UGC.UGQueryDef* ugcHandle) { NativeStore.Set(m_pRecordset, "QueryDef", (IntPtr)ugcHandle); }
+        internal static void SetSteppedCallback(void* p0, void* thisPointer) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)thisPointer); }
+        internal static int UGDatasetGroup_getCount_sd(global::UGC.UGDatasetGroup* pDatasetGroup) => default;
+        internal static int UGDatasetGroups_getCount_sd(global::UGC.UGDatasetGroup* ugcHandle) => default;
+        internal static global::UGC.UGDatasetGroup* UGDatasetGroups_getDatasetGroup_sd(global::UGC.UGDatasetGroup* ugcHandle, int i) => default;
+        internal static void UGDatasetRasterInfo_delete_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
+        internal static void UGDatasetRasterInfo_freeHandle_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
+        internal static double UGDatasetRasterInfo_getNoValue_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => default;
+        internal static global::NativeLayouts.PixelFormat UGDatasetRasterInfo_getPixelFormat_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => default;
+        internal static void UGDatasetRasterInfo_setNoValue_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, double value, int p2, int p3) { }
+        internal static void UGDatasetRasterInfo_setPixelFormat_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat p1, int p2) { }
+        internal static void UGNetCDFDatasetRasterInfo_CopyValueFrom_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo, global::UGC.UGNetCDFDatasetRasterInfo* m_pUGNetCDFDtInfo) { }
+        internal static void UGNetCDFDatasetRasterInfo_Destroy_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
+        internal static void UGNetCDFDatasetRasterInfo_delete_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
+        internal static int UGNetCDFDatasetRasterInfo_new_sd() => default;
+        internal static double UGRasterStatisticsInfo_getAverage_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getMaxValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getMedianValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getMinValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getStdDeviation_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getVariance_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static void delete(int memory) { }
+    }
+
+    internal static unsafe partial class OGDCNamespace
+    {
+        internal static void FreeMemory(global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int p1) { }
+        internal static void ugcGeoLineMCalibrate(global::UGC.UGGeoLineM* m_pGeometry, bool isIgnoreGap) { }
+        internal static bool ugcGeoLineMCalibrateByUGPointArray(global::UGC.UGGeoLineM* m_pGeometry, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count, global::UGC.UGGeoLineM.UGCalibrateBy calibrateMode, int snapMode, bool isIgnoreGap, double tolerance, long isFibersonality) => default;
+        internal static void ugcGeoLineMComputDistanceM(global::UGC.UGGeoLineM* m_pGeometry, double OriginM, double scale) { }
+        internal static void ugcGeoLineMComputDistanceM(global::UGC.UGGeoLineM* m_pGeometry, double OriginM, double scale, bool isIgnoreGap, double p4, bool p5, double p6) { }
+        internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
+        internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, uint p2, bool isIgnoreGap) => default;
+        internal static double ugcGeoLineMGetMaxM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
+        internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, int p2, bool isIgnoreGap) => default;
+        internal static double ugcGeoLineMGetMinM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static bool ugcGeoLineMJoint(global::UGC.UGGeoLineM* m_pGeometry, int PartCount, int Count, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count4) => default;
+        internal static void ugcGeoLineMOffsetAllM(global::UGC.UGGeoLineM* m_pGeometry, double offset) { }
+        internal static bool ugcGeoLineMRemovePart(global::UGC.UGGeoLineM* m_pGeometry, int p1) => default;
+        internal static int ugcGeoLineMReverseM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static int ugcGeoLineMReverseOrder(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static bool ugcGeoLineMSetPart(global::UGC.UGGeoLineM* m_pGeometry, int index, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int pointCount) => default;
+        internal static bool ugcGeoLineMUpdateMByTwoPoint(global::UGC.UGGeoLineM* m_pGeometry, uint fromIndex, uint toIndex, double fromMeasure, double toMeasure, global::UGC.UGGeoLineM.UGWhereToComputeM whereToCalibrate, global::UGC.UGGeoLineM.UGCalibrateBy calibrateMode, uint fakeMArgin, uint tolerance, bool isFakeMObject) => default;
+        internal static global::UGC.UGGeometry* ugcGeometryClone(global::UGC.UGGeometry* pUGGeoLineM) => default;
+    }
+
+    internal static unsafe partial class UGCBase
+    {
+        internal static global::UGC.UGGeometry* UGObj_Clone(global::UGC.UGGeometry* tempPointer) => default;
+    }
+
+    internal static unsafe partial class UGCDll
+    {
+        internal static void UGCDLLDeleteHandle(global::UGC.UGSubText3D* pUGSubText) { }
+        internal static void UGSubText3DReset(global::UGC.UGSubText3D* pUGSubText) { }
+    }
+
+    internal static unsafe partial class UGCMajorBridge
+    {
+        internal static void CloneUGCJoinItemPtr(global::NativeLayouts.OgdcJoinItem* m_pUGJoinItem, global::NativeLayouts.OgdcJoinItem* pUGJointItem) { }
+    }
+
+    internal static unsafe partial class UGCTextPart3D
+    {
+        internal static int GetPntPos(global::UGC.UGGeoText3D* ugcHandle, int indexInUser) => default;
+        internal static global::UGC.UGSubText3D* GetSubTextPtr(global::UGC.UGGeoText3D* ugcHandle, int index) => default;
+        internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "PntZ", value); }
+    }
+
+    internal static unsafe partial class UGCUtilityC
+    {
+        internal static void UGC_UGParticleEffect__AddChild(global::UGC.UGParticleEffect* m_pUGParticleEffect, global::UGC.UGParticleSystem* p1) { }
+        internal static int UGC_UGParticleEffect__GetChildAtIndex(global::UGC.UGParticleEffect* pUGParticleEffect, int index) => default;
+        internal static int UGC_UGParticleEffect__GetChildCount(global::UGC.UGParticleEffect* pUGParticleEffect) => default;
+        internal static void UGC_UGParticleEffect__RemoveAllChild(global::UGC.UGParticleEffect* m_pUGParticleEffect) { }
+        internal static void UGC_UGParticleEffect__RemoveChild(global::UGC.UGParticleEffect* m_pUGParticleEffect, int index) { }
+    }
+
+    internal static unsafe partial class UGContainer
+    {
+        internal static int @new(ulong p0) => default;
+        internal static global::UGC.AltitudeMode GetAltitudeMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.AltitudeMode>(pStyle, "AltitudeMode");
+        internal static global::UGC.UGAnchorOffsetMode GetAnchorOffsetMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGAnchorOffsetMode>(pStyle, "AnchorOffsetMode");
+        internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "BillboardMode");
+        internal static double GetBottomAltitude(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "BottomAltitude");
+        internal static double GetExtendedHeight(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "ExtendedHeight");
+        internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FiletEnabled");
+        internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "Fill3DMode");
+        internal static uint GetFillBackColor(global::UGC.UGStyle* pStyle) => NativeStore.Get<uint>(pStyle, "FillBackColor");
+        internal static double GetFillGradientAngle(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "FillGradientAngle");
+        internal static int GetFillGradientMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientMode");
+        internal static int GetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioX");
+        internal static int GetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioY");
+        internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillStyle");
+        internal static int GetIsMarker3D(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarker3D");
+        internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineStyle");
+        internal static double GetLineWidth(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "LineWidth");
+        internal static double GetMarker3DRotateX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateX");
+        internal static double GetMarker3DRotateY(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateY");
+        internal static double GetMarker3DRotateZ(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateZ");
+        internal static double GetMarker3DScaleX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleX");
+        internal static double GetMarker3DScaleY(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleY");
+        internal static double GetMarker3DScaleZ(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleZ");
+        internal static double GetMarkerScale(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerScale");
+        internal static double GetMarkerSize(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerSize");
+        internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSizeFixed");
+        internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerStyle");
+        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => (global::UGC.UGRenderParameter*)NativeStore.Get<IntPtr>(m_pUGScene3D, "RenderParameter");
+        internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "Tessellated");
+        internal static global::UGC.UGTextureRepeatMode GetTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TextureRepeatMode");
+        internal static double GetTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingU");
+        internal static double GetTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingV");
+        internal static global::UGC.UGTextureRepeatMode GetTopTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TopTextureRepeatMode");
+        internal static double GetTopTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TopTilingU");
+        internal static double GetTopTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TopTilingV");
+        internal static int GetTubeSides(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "TubeSides");
+        internal static void Root3DReleaseHandle(global::UGC.UGRoot3D* ugcHandle, long m_Handle) { }
+        internal static void Root3DSetScene(global::UGC.UGRoot3D* ugcHandle, global::UGC.UGScene3D* m_poldUGScene3D) { }
+        internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "FiletEnabled", p1); }
+        internal static void SetFillBackColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillBackColor", p1); }
+        internal static void SetFillGradientAngle(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "FillGradientAngle", value); }
+        internal static void SetFillGradientMode(global::UGC.UGStyle* m_pStyle, int p1) { NativeStore.Set(m_pStyle, "FillGradientMode", p1); }
+        internal static void SetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioX", value); }
+        internal static void SetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioY", value); }
+        internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillStyle", value); }
+        internal static void SetIsMarker3D(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsMarker3D", p1); }
+        internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineStyle", value); }
+        internal static void SetLineWidth(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "LineWidth", value); }
+        internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerStyle", value); }
+        internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "Tessellated", p1); }
+        internal static global::SuperMap.Data.FillGradientMode ToFillGradientMode(int p0) => default;
+        internal static int ToUgFillGradientMode(global::SuperMap.Data.FillGradientMode value) => default;
+        internal static global::UGC.UGMaterial* UGMaterialConstruct(global::UGC.UGMaterial* pMemory) => default;
+        internal static void UGMeshAssign(global::UGC.UGMesh* m_pMesh, global::UGC.UGMesh* m_pMesh1) { }
+        internal static void UGStyleAssign(global::UGC.UGStyle* m_pStyle, global::UGC.UGStyle* m_pStyle1) { }
+        internal static global::UGC.UGStyle* UGStyleConstruct(global::UGC.UGStyle* pMemory) => default;
+        internal static void UGStyleDestruct(global::UGC.UGStyle* pStyle) { }
+        internal static void delete(global::UGC.UGMaterial* pMemory) { NativeStore.Free(pMemory); }
+        internal static void delete(global::UGC.UGStyle* pMemory) { NativeStore.Free(pMemory); }
+    }
+
+    internal static unsafe partial class UGDataBase
+    {
+        internal static int @new(int p0) => default;
+        internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { }
+        internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { }
+        internal static uint SymbolFillBase_Get_BackColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static uint SymbolFillBase_Get_ForeColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static int SymbolFillBase_IsBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static int SymbolFillBase_IsForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static void SymbolFillBase_Set_BackColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
+        internal static void SymbolFillBase_Set_ForeColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
+        internal static int SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_getMarkerSymFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static int SymbolFillBase_resolution(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static void SymbolFillBase_setBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
+        internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, int p1) { }
+        internal static void SymbolFillBase_setForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
+        internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { }
+        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) => default;
+        internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { }
+        internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount) => default;
+        internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => default;
+        internal static int SymbolGroup_getSymbolID(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index) => default;
+        internal static int SymbolGroup_indexOfID(global::UGC.UGSymbolGroup* pSymbolGroup, int id) => default;
+        internal static int SymbolGroup_moveSymbolTo(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index, int p2, global::UGC.UGSymbolGroup* m_pSymbolGroup3) => default;
+        internal static void SymbolLibrary_refresh(global::UGC.UGSymbolLib* ugcHandle, int p1) { }
+        internal static global::SuperMap.Data.FillResolutionType ToFillResolutionType(global::UGC.UGFillSymbolBase.FS_RESOLUTION p0) => default;
+        internal static int ToFsResolution(global::SuperMap.Data.FillResolutionType value) => default;
+        internal static void delete(global::UGC.UGMarkerSymFill* newUGMarkerSymFill) { NativeStore.Free(newUGMarkerSymFill); }
+    }
+
+    internal static unsafe partial class UGDataMethod
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal unsafe partial struct UGCAPI200
+        {
+            private long storage;
+            internal static object UGC_API200_DynamicSegment_RemoveAllInfos(int HandleManager) => default;
+            internal static object UGC_API200_DynamicSegment_RemoveInfos(int HandleManager, int handleDataset) => default;
+        }
+
+    }
+
+    internal static unsafe partial class UGDataStruct
+    {
+        internal static global::UGC.RelationshipClassInfo* GetDefaultRelClassInfo(global::UGC.RelationshipClassInfo* relInfo) => (global::UGC.RelationshipClassInfo*)NativeStore.Get<IntPtr>(relInfo, "DefaultRelClassInfo");
+        internal static byte UGBuildRelationshipBySpatialRule(global::UGC.UGDatasetRelClass* m_pUGDataset) => default;
+        internal static byte UGDelRelationship(global::UGC.UGDatasetRelClass* pUGDataset, int geoIDOrg, int geoIDDes) => default;
+        internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
+        internal static void UGGetRelationshipInfo(global::UGC.UGDatasetRelClass* m_pUGDataset, global::UGC.RelationshipClassInfo* relInfo) { }
+        internal static int UGNew(int p0) => default;
+        internal static byte UGSetRelationshipException(global::UGC.UGDatasetRelClass* pUGDataset, int geoID, byte isOrgDataset) => default;
+        internal static byte UGSetRelationshipExceptionEx(global::UGC.UGDatasetRelClass* pUGDataset, int orgGeoID, int destGeoID) => default;
+    }
+
+    internal static unsafe partial class UGDataUtilities
+    {
+        internal static global::UGC.UGRotateAction* ConstructRotateAction(global::UGC.UGRotateAction* pAction) => default;
+        internal static global::UGC.UGMarkerSymbolLib* GetSymbolFillInlineMarkerLib(global::UGC.UGFillSymbolLib* pUGFillSymbolLib) => (global::UGC.UGMarkerSymbolLib*)NativeStore.Get<IntPtr>(pUGFillSymbolLib, "SymbolFillInlineMarkerLib");
+        internal static global::UGC.UGMarkerSymbolLib* GetSymbolLineInlineMarkerLib(global::UGC.UGLineSymbolLib* pUGLineSymbolLib) => (global::UGC.UGMarkerSymbolLib*)NativeStore.Get<IntPtr>(pUGLineSymbolLib, "SymbolLineInlineMarkerLib");
+    }
+
+    internal static unsafe partial class UGMemoryProxy
+    {
+        internal static void InternalDelete(void* pAction) { }
+        internal static int InternalNew(ulong p0) => default;
+    }
+
+    internal static unsafe partial class UGStructConverter
+    {
+        internal static int CreateRasterStatisticsStruct() => default;
+        internal static void RasterStatisticsCopyStruct(global::UGC.RasterStaticstics* m_pUGRasterStaticsticsInfo, global::UGC.RasterStaticstics* pUGRasterStaticsticsInfo) { }
+    }
+
+}
+

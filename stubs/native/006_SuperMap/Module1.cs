@@ -1,0 +1,485 @@
+// Stands in for the absent native engine (generated from the calls in this part's code): the types and
+// entries it calls. Plain behaviour: objects are zeroed blocks, getters return what setters stored,
+// and the engine's own work returns an empty result or its failure code.
+#pragma warning disable CS0649, CS0169, CS0108, CS0114, CS0414
+using System;
+using System.Runtime.InteropServices;
+using SuperMap.Data;
+
+internal unsafe partial class Module1
+{
+    internal static void AssignCopyEcImpl(global::NativeLayouts2.ContainerBaseEc* e, global::NativeLayouts2.ContainerBaseEc* right) { }
+    internal static void AssignCopyEfImpl(global::NativeLayouts2.ContainerBaseEf* e, global::NativeLayouts2.ContainerBaseEf* right) { }
+    internal static void AssignCopyEgImpl(global::NativeLayouts2.ContainerBaseEg* e, global::NativeLayouts2.ContainerBaseEg* right) { }
+    internal static void AssignCopyEiImpl(global::NativeLayouts2.ContainerBaseEi* e, global::NativeLayouts2.ContainerBaseEi* right) { }
+    internal static void AssignCopyEoImpl(global::NativeLayouts2.CedarBlock* e, global::NativeLayouts2.CedarBlock* right) { }
+    internal static void AssignCopyImpl(global::NativeLayouts2.HarborChunk* e, global::NativeLayouts2.HarborChunk* right) { }
+    internal static void AssignCopyKImpl(global::NativeLayouts2.DeltaChunk* e, global::NativeLayouts2.DeltaChunk* right) { }
+    internal static void AssignCopyOImpl(global::NativeLayouts2.NovaChunk* e, global::NativeLayouts2.NovaChunk* right) { }
+    internal static void AssignCopyRImpl(global::NativeLayouts2.ContainerBaseR* e, global::NativeLayouts2.ContainerBaseR* right) { }
+    internal static void AssignCopySImpl(global::NativeLayouts2.ContainerBaseS* e, global::NativeLayouts2.ContainerBaseS* right) { }
+    internal static void AssignCopyVImpl(global::NativeLayouts2.ContainerBaseV* e, global::NativeLayouts2.ContainerBaseV* right) { }
+    internal static void ClearBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) { }
+    internal static global::UGC.UGGeometry* CloneGeometry(global::UGC.UGGeometry* pUGGeometry) => default;
+    internal static void DestructBlock038(global::NativeLayouts2.SizedNativeBlock038* e) { }
+    internal static void DestructIaImpl(global::NativeLayouts2.SizedNativeBlock131* e) { }
+    internal static void DestructIbImpl(global::NativeLayouts2.SizedNativeBlock061* e) { }
+    internal static void DestructIcImpl(global::NativeLayouts2.SizedNativeBlock060* e) { }
+    internal static void DestructIdImpl(global::NativeLayouts2.SizedNativeBlock059* e) { }
+    internal static void DestructIeImpl(global::NativeLayouts2.SizedNativeBlock031* e) { }
+    internal static void DestructIjImpl(global::NativeLayouts2.BlockIj* e) { }
+    internal static void DestructImImpl(global::NativeLayouts2.BlockIm* e) { }
+    internal static void DestructImpl(global::NativeLayouts2.SizedNativeBlock044* e) { }
+    internal static void DestructInImpl(global::NativeLayouts2.BlockIn* e) { }
+    internal static void DestructIpImpl(global::NativeLayouts2.SizedNativeBlock045* e) { }
+    internal static void DestructIqImpl(global::NativeLayouts2.SizedNativeBlock036* e) { }
+    internal static void DestructIrImpl(global::NativeLayouts2.SizedNativeBlock112* e) { }
+    internal static void DestructIsImpl(global::NativeLayouts2.SizedNativeBlock120* e) { }
+    internal static void DestructItImpl(global::NativeLayouts2.SizedNativeBlock116* e) { }
+    internal static void DestructIuImpl(global::NativeLayouts2.SizedNativeBlock114* e) { }
+    internal static void DestructIvImpl(global::NativeLayouts2.SizedNativeBlock122* e) { }
+    internal static void DestructIwImpl(global::NativeLayouts2.SizedNativeBlock126* e) { }
+    internal static void DestructIxImpl(global::NativeLayouts2.SizedNativeBlock128* e) { }
+    internal static void DestructIyImpl(global::NativeLayouts2.SizedNativeBlock124* e) { }
+    internal static void DestructOgdcImpl(global::NativeLayouts.LayoutBlock074* e) { }
+    internal static void DestructSecondImpl(global::NativeLayouts2.NativeBlock062* e) { }
+    internal static void DestructTImpl(global::NativeLayouts2.SizedNativeBlock065* e) { }
+    internal static void DestructUImpl(global::NativeLayouts2.NativeBlock072* e) { }
+    internal static void DestructZImpl(global::NativeLayouts2.BlockZ* e) { }
+    internal static void FreeUnicodeString(int wkt) { }
+    internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextAngle");
+    internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextFillType");
+    internal static double GetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontHeight");
+    internal static double GetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontWidth");
+    internal static int GetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsHollow");
+    internal static int GetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsOverallScaling");
+    internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsShadow");
+    internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsVertical");
+    internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextItalic");
+    internal static global::UGC.UGStyle* GetArtTextPatternStyle(global::UGC.UGGeoArtText* m_pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "ArtTextPatternStyle");
+    internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextPenColor");
+    internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextPenStyle");
+    internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextPenWidth");
+    internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextShadowColor");
+    internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
+    internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
+    internal static int GetBSplineControlPointCount(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPointCount");
+    internal static int GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPoints");
+    internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
+    internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
+    internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
+    internal static int GetBorderType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "BorderType");
+    internal static double GetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomHeight");
+    internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomWidth");
+    internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxHeight");
+    internal static global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase GetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase>(pTempGeometry, "CornerFillStartMode");
+    internal static global::UGC.UGTextStyle* GetCornerFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "CornerFillTextStyle");
+    internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetCornerFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "CornerFillType");
+    internal static int GetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "CornerLineExtensionType");
+    internal static global::UGC.UGStyle* GetCornerLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "CornerLineStyle");
+    internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "DrawCornerLine");
+    internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingPipeRadius");
+    internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMajorAxis");
+    internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMinorAxis");
+    internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedBodyLength");
+    internal static global::UGC.UGGeoMapDecorateBorder.UGRoteBase GetFillDirection(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGRoteBase>(pTempGeometry, "FillDirection");
+    internal static global::UGC.UGStyle* GetFillStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "FillStyle");
+    internal static global::UGC.UGTextStyle* GetFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "FillTextStyle");
+    internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "FillType");
+    internal static uint GetInFrameColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "InFrameColor");
+    internal static int GetInFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "InFrameInterval");
+    internal static global::UGC.UGStyle* GetInFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "InFrameStyle");
+    internal static double GetInFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "InFrameWidth");
+    internal static uint GetInLineColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "InLineColor");
+    internal static int GetInLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "InLineInterval");
+    internal static global::UGC.UGStyle* GetInLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "InLineStyle");
+    internal static double GetInLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "InLineWidth");
+    internal static uint GetOutFrameColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "OutFrameColor");
+    internal static int GetOutFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutFrameInterval");
+    internal static global::UGC.UGStyle* GetOutFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "OutFrameStyle");
+    internal static double GetOutFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutFrameWidth");
+    internal static uint GetOutLineColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "OutLineColor");
+    internal static int GetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutLineInterval");
+    internal static global::UGC.UGStyle* GetOutLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "OutLineStyle");
+    internal static double GetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutLineWidth");
+    internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "ParametricSurfaceMeshHasW");
+    internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshUStep");
+    internal static double GetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshVStep");
+    internal static double GetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingChamferRadius");
+    internal static double GetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingLength");
+    internal static double GetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingPipeRadius");
+    internal static double GetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingWidth");
+    internal static double GetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal1");
+    internal static double GetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal2");
+    internal static double GetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DHeight");
+    internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DRatio");
+    internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusPipeRadius");
+    internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusRingRadius");
+    internal static void RemoveBSplineControlPoint(global::UGC.UGGeoBSpline* m_pGeoBSpline, int index) { }
+    internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextAngle", value); }
+    internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextFillType", p1); }
+    internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontHeight", value); }
+    internal static void SetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontWidth", value); }
+    internal static void SetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsHollow", p1); }
+    internal static void SetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsOverallScaling", p1); }
+    internal static void SetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsShadow", p1); }
+    internal static void SetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsVertical", p1); }
+    internal static void SetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextItalic", p1); }
+    internal static void SetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextPenColor", p1); }
+    internal static void SetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextPenStyle", p1); }
+    internal static void SetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextPenWidth", value); }
+    internal static void SetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextShadowColor", p1); }
+    internal static void SetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetX", value); }
+    internal static void SetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetY", value); }
+    internal static void SetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderAngle", value); }
+    internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderLength", value); }
+    internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderRadius", value); }
+    internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BorderType", p1); }
+    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, int Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
+    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, int Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
+    internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BoxHeight", value); }
+    internal static void SetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase p1) { NativeStore.Set(m_pGeometry, "CornerFillStartMode", p1); }
+    internal static void SetCornerFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "CornerFillType", p1); }
+    internal static void SetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGCornerLineExtensionType p1) { NativeStore.Set(m_pGeometry, "CornerLineExtensionType", p1); }
+    internal static void SetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, byte p1) { NativeStore.Set(pTempGeometry, "DrawCornerLine", p1); }
+    internal static void SetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingPipeRadius", value); }
+    internal static void SetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMajorAxis", value); }
+    internal static void SetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMinorAxis", value); }
+    internal static void SetFillDirection(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGRoteBase p1) { NativeStore.Set(m_pGeometry, "FillDirection", p1); }
+    internal static void SetFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "FillType", p1); }
+    internal static void SetInFrameColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "InFrameColor", p1); }
+    internal static void SetInFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "InFrameInterval", value); }
+    internal static void SetInFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "InFrameWidth", value); }
+    internal static void SetInLineColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "InLineColor", p1); }
+    internal static void SetInLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "InLineInterval", value); }
+    internal static void SetInLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "InLineWidth", value); }
+    internal static void SetOutFrameColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "OutFrameColor", p1); }
+    internal static void SetOutFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "OutFrameInterval", value); }
+    internal static void SetOutFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "OutFrameWidth", value); }
+    internal static void SetOutLineColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "OutLineColor", p1); }
+    internal static void SetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "OutLineInterval", value); }
+    internal static void SetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "OutLineWidth", value); }
+    internal static void SetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, byte p1) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshHasW", p1); }
+    internal static void SetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshUStep", value); }
+    internal static void SetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshVStep", value); }
+    internal static void SetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingChamferRadius", value); }
+    internal static void SetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingLength", value); }
+    internal static void SetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingPipeRadius", value); }
+    internal static void SetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingWidth", value); }
+    internal static void SetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal1", value); }
+    internal static void SetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal2", value); }
+    internal static void SetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DHeight", value); }
+    internal static void SetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DRatio", value); }
+    internal static void SetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusPipeRadius", value); }
+    internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusRingRadius", value); }
+    internal static void blcz(global::NativeLayouts2.ts* pUGJoinItems) { }
+    internal static void bldc(global::NativeLayouts2.ts* pJoinItems) { }
+    internal static void cadv(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
+    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle) => default;
+    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) => default;
+    internal static uint constructRGBA(byte R, byte G, byte B, byte A) => default;
+    internal static void cqar(global::NativeLayouts.le* ugcHandle, ulong index, long p2) { }
+    internal static void ctif(global::NativeLayouts.le* infosPtr, global::NativeLayouts.OgdcFieldInfo* ugcHandle) { }
+    internal static void ctii(global::NativeLayouts.le* ugcHandle) { }
+    internal static void ctij(global::NativeLayouts.le* m_pUGFieldInfos, ulong index, global::NativeLayouts.OgdcFieldInfo* ugcHandle, long p3) { }
+    internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => default;
+    internal static int cwxu(global::NativeLayouts.lc* m_pUGJoinItems, global::NativeLayouts.OgdcJoinItem* ugcHandle) => default;
+    internal static void cwyc(global::NativeLayouts.lc* pUGJoinItems) { }
+    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => default;
+    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) => default;
+    internal static global::NativeLayouts.OgdcFieldInfo* deyo(global::NativeLayouts.OgdcFieldInfo* pNewFieldInfo) => default;
+    internal static void deyp(global::NativeLayouts.OgdcFieldInfo* pFieldInfo) { }
+    internal static void deyq(global::NativeLayouts.OgdcFieldInfo* ugFieldInfoPointer, global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) { }
+    internal static void deyv(global::NativeLayouts.OgdcLinkItem* m_pLinkItem, global::NativeLayouts.OgdcLinkItem* pUGlinkItem) { }
+    internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => default;
+    internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { }
+    internal static void dfdu(global::UGC.UGStyle* pUGStyle2) { }
+    internal static int dfdv() => default;
+    internal static void dfdw(int p0) { }
+    internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => default;
+    internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
+    internal static int dffr(global::UGC.UGDatasetVector* pUGDataset) => default;
+    internal static int dfgb(global::UGC.UGDatasetRaster* p0) => default;
+    internal static int dfgc(global::UGC.UGDatasetRaster* p0) => default;
+    internal static global::UGC.UGDatasetRasterInfo.IBSizeOption dfgf(global::UGC.UGDatasetRaster* p0) => default;
+    internal static global::UGC.UGMutex* dfgl(global::UGC.UGMutex* pMemory, int p1) => default;
+    internal static void dfgm(global::UGC.UGMutex* mutexToFree) { }
+    internal static int dfgs(global::UGC.UGDatasetRasterCollection* p0) => default;
+    internal static global::UGC.UGDatasetVector* dfha(global::UGC.UGDatasetRasterCollection* p0) => default;
+    internal static global::UGC.RelObjects* dfjs(global::UGC.RelObjects* pNewObjects, global::UGC.RelObjects* pRelObjecs) => default;
+    internal static void dfjt(global::UGC.RelObjects* pObjects) { }
+    internal static global::UGC.UGIllegalMsg* dfju(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) => default;
+    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo) => default;
+    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) => default;
+    internal static void dfjw(global::NativeLayouts.OgdcFieldInfos* infosPtr, global::NativeLayouts.OgdcFieldInfos* m_pUGFieldInfos) { }
+    internal static void dfjx(global::UGC.RelationshipClassInfo* pInfo) { }
+    internal static void dfjz(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
+    internal static global::NativeLayouts.OgdcFieldInfos* dfka(global::NativeLayouts.OgdcFieldInfos* local2) => default;
+    internal static void dfkb(global::NativeLayouts.OgdcFieldInfos* m_pUGFieldInfos) { }
+    internal static int dfkk(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
+    internal static int dfkl() => default;
+    internal static int dfkx(int p0) => default;
+    internal static global::UGC.UGCharSet dfla(global::UGC.UGTable* pUGDataset) => default;
+    internal static global::UGC.UGDatasetVector* dfmm(global::UGC.UGDatasetVector* it) => default;
+    internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void dfmo(global::UGC.UGDatasetVector* m_pUGDataset) { }
+    internal static void dfmp(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static double dfmq(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void dfmr(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static double dfms(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void dfmt(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static double dfmu(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void dfmv(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static double dfmw(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void dfmx(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static double dfmy(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
+    internal static int dfnb(global::UGC.UGDatasetVector* pUGDataset) => default;
+    internal static global::UGC.UGGeometry* dfpe(global::UGC.UGGeometry* pUGGeoUser) => default;
+    internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
+    internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
+    internal static void dfpx(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
+    internal static void dfpy(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }
+    internal static void dfpz(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }
+    internal static global::UGC.UGGeometry* dfqa(global::UGC.UGGraphicCompound* m_pGeometry, int i) => default;
+    internal static void dfqe(global::UGC.UGGraphicCompound* p0, byte p1) { }
+    internal static int dfqf(global::UGC.UGGraphicCompound* p0) => default;
+    internal static global::UGC.UGGeometriesQuery* dfqh(global::UGC.UGGeometriesQuery* pMemory, int p1) => default;
+    internal static void dfqi(global::UGC.UGGeometriesQuery* pQuery) { }
+    internal static void dfqj(global::UGC.UGGeometriesQuery* pQuery, double value) { }
+    internal static double dfqk(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static int dfql(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) => default;
+    internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
+    internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
+    internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* p1, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
+    internal static int dfqp(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
+    internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { }
+    internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
+    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory) => default;
+    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory, global::UGC.UGModelTexture* pTexture) => default;
+    internal static void dftd(global::UGC.UGModelTexture* d) { }
+    internal static void dfug(global::UGC.UGMemRecordset* m_pRecordset, global::UGC.UGPrjCoordSys* ugcHandle) { }
+    internal static global::UGC.UGModelEM* dfwa(global::UGC.UGModelEM* pEM2, int p1) => default;
+    internal static void dfwb(global::UGC.UGModelEM* pEM3) { }
+    internal static void dfwc(global::UGC.UGModelEM* pUGModelEM) { }
+    internal static void dfwj(global::UGC.UGModelEM* m_pEM) { }
+    internal static void dfwm(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM, int p2) { }
+    internal static void dfwn(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM) { }
+    internal static void dfwp(global::UGC.UGDatasetVector* pDT, global::UGC.UGModelEM* pUGModelEM) { }
+    internal static int dfws(global::UGC.UGNodeAnimationInfo* pAnimation) => default;
+    internal static double dfwx(global::UGC.UGNodeAnimationInfo* p0) => default;
+    internal static void dfwy(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { }
+    internal static double dfwz(global::UGC.UGNodeAnimationInfo* p0) => default;
+    internal static void dfxa(global::UGC.UGNodeAnimationInfo* p0, double value) { }
+    internal static int dfxb(global::UGC.UGNodeAnimationInfo* p0) => default;
+    internal static void dfxc(global::UGC.UGNodeAnimationInfo* p0, byte p1) { }
+    internal static void dfxd(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { }
+    internal static int dfxj(global::UGC.UGPlane* m) => default;
+    internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
+    internal static double dfxq(global::UGC.UGPlane* m_pPlane) => default;
+    internal static void dfxr(global::UGC.UGPlane* m_pPlane, double value) { }
+    internal static int dfys(global::UGC.UGDataHistory* history) => default;
+    internal static int dfyt(global::UGC.UGDataHistory* m_pUGHistory, int p1) => default;
+    internal static int dfyu(global::UGC.UGDataHistory* history) => default;
+    internal static int dfyv(global::UGC.UGDataHistory* history) => default;
+    internal static void dfyw(global::UGC.UGDataHistory* history, int value) { }
+    internal static int dfyx(global::UGC.UGDataHistory* m_pUGHistory, int index) => default;
+    internal static void dfyz(global::UGC.UGDataHistory* history, int p1) { }
+    internal static int dfzb(global::UGC.UGDataHistory* history) => default;
+    internal static int dfzc(global::UGC.UGDataHistory* history) => default;
+    internal static int dfzd(global::UGC.UGDataHistory* history) => default;
+    internal static int dfze(global::UGC.UGDataHistory* history) => default;
+    internal static int dfzf(global::UGC.UGDataHistory* history) => default;
+    internal static int dfzn(int p0) => default;
+    internal static void dfzp(int p0, byte p1) { }
+    internal static int dfzq(int p0) => default;
+    internal static int dfzr() => default;
+    internal static double dfzs() => default;
+    internal static int dfzt() => default;
+    internal static double dgae() => default;
+    internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { }
+    internal static int dgag() => default;
+    internal static long dgah(int p0) => default;
+    internal static int dgai(int p0, long value) => default;
+    internal static int dgaj() => default;
+    internal static int dgan() => default;
+    internal static void dgap(double value) { }
+    internal static double dgat() => default;
+    internal static int dgau() => default;
+    internal static void dgav(byte p0) { }
+    internal static int dgaw() => default;
+    internal static void dgax(byte p0) { }
+    internal static int dgay() => default;
+    internal static void dgaz(byte p0) { }
+    internal static int dgba() => default;
+    internal static void dgbb(byte p0) { }
+    internal static void dgbc(int value) { }
+    internal static int dgbd() => default;
+    internal static void dgbe(int value) { }
+    internal static int dgbf() => default;
+    internal static void dgbg(int value) { }
+    internal static int dgbh() => default;
+    internal static int dgbi() => default;
+    internal static int dgbk() => default;
+    internal static int dgbl(int p0) => default;
+    internal static void dgbm(int p0, int value, int p2) { }
+    internal static void dgbn(byte p0) { }
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
+    internal static int dgks(global::UGC.UGGeoLine* m_pGeometry, int index, global::NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount) => default;
+    internal static int dgkt(global::UGC.UGGeoLine* m_pGeometry, int p1) => default;
+    internal static int dgku(global::UGC.UGGeoLine* m_pGeometry) => default;
+    internal static int dgkz(global::UGC.UGGeoLine3D* m_pGeometry, int index) => default;
+    internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => default;
+    internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
+    internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => default;
+    internal static uint dhdx(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhdy(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
+    internal static uint dhdz(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhea(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
+    internal static int dheb(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhec(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static uint dhed(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhee(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
+    internal static int dhef(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dheg(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static double dheh(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhei(global::UGC.UGStyle* m_pUGStyle, double p1) { }
+    internal static double dhej(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { }
+    internal static int dhel(global::UGC.UGStyle* m_pUGStyle) => default;
+    internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { }
+    internal static int dhen(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static int dhep(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dheq(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static int dher(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhes(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static byte dhet(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dheu(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static double dhev(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhew(global::UGC.UGStyle* m_pUGStyle, double p1) { }
+    internal static int dhex(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static int dhez(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => default;
+    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => default;
+    internal static int dhfw(global::UGC.UGStyle* pUGStyle) => default;
+    internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { }
+    internal static int dhph(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhpj(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }
+    internal static int dhpl(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
+    internal static int dhpm(global::UGC.UGParticleSystem* pParticleSystem, int index) => default;
+    internal static int dhpn(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static int dhps(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhpt(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
+    internal static void dhpu(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
+    internal static int dhpv(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhpw(global::UGC.UGParticleSystem* pParticleSystem, float value) { }
+    internal static float dhpx(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhpy(global::UGC.UGParticleSystem* pParticleSystem, float value) { }
+    internal static float dhpz(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhqg(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
+    internal static int dhqh(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhqi(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { }
+    internal static int dhqj(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { }
+    internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { }
+    internal static int dhto(global::UGC.UGResources* m_pUGResources) => default;
+    internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => default;
+    internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => default;
+    internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2) { }
+    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => default;
+    internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => default;
+    internal static int dicw(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static void dicx(global::UGC.UGSymbolLib* ptr) { }
+    internal static void dioq(byte p0) { }
+    internal static int dior() => default;
+    internal static void dios(byte p0) { }
+    internal static int diot() => default;
+    internal static void diou(byte p0) { }
+    internal static int diov() => default;
+    internal static int dioy(int ugcHandle) => default;
+    internal static int dipb() => default;
+    internal static void dipd(int p0) { }
+    internal static int dipp(global::UGC.UGDatasetRaster* handle) => default;
+    internal static int dipq(global::UGC.UGDatasetRaster* handle) => default;
+    internal static void diqa(int id, byte p1) { }
+    internal static void diqb(int value) { }
+    internal static int diqc() => default;
+    internal static void diqd(int p0) { }
+    internal static void diqe(byte p0) { }
+    internal static int getAValueRGBA(uint color) => default;
+    internal static int getBValueRGBA(uint color) => default;
+    internal static int getGValueRGBA(uint color) => default;
+    internal static int getRValueRGBA(uint color) => default;
+    internal static int getSystemCharset() => default;
+    internal static int getTimeDay(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getTimeHour(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getTimeMinute(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getTimeMonth(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getTimeSecond(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getTimeYear(global::NativeLayouts.OgdcTime* time) => default;
+    internal static int getUnicodeStringLength(global::NativeLayouts.OgdcUnicodeString* str) => default;
+    internal static void* getUnicodeStringPtr(global::NativeLayouts.OgdcUnicodeString* str) => default;
+    internal static void setColorValue3D(global::UGC.UGColorValue3D* ugcolor, double p1, double p2, double p3, double p4) { }
+    internal static void setTimeValue(global::NativeLayouts.OgdcTime* ugtime, int Year, int Month, int Day, int Hour, int Minute, int Second) { }
+    internal static double temp;
+    internal static void ugcMarkerSymStrokeCopy(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { }
+    internal static uint ugcMarkerSymStrokeGetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::UGC.UGMarkerSymStroke.BrushStyle ugcMarkerSymStrokeGetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static uint ugcMarkerSymStrokeGetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static byte ugcMarkerSymStrokeGetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static double ugcMarkerSymStrokeGetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static uint ugcMarkerSymStrokeGetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::UGC.UGMarkerSymStroke.PenStyle ugcMarkerSymStrokeGetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetText(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static uint ugcMarkerSymStrokeGetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static double ugcMarkerSymStrokeGetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static double ugcMarkerSymStrokeGetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static int ugcMarkerSymStrokeGetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::UGC.UGMarkerSymStroke.StorkeType ugcMarkerSymStrokeGetType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
+    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew) => default;
+    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew, global::UGC.UGMarkerSymStroke* pStroke) => default;
+    internal static void ugcMarkerSymStrokeSetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
+    internal static void ugcMarkerSymStrokeSetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.BrushStyle p1) { }
+    internal static void ugcMarkerSymStrokeSetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
+    internal static void ugcMarkerSymStrokeSetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
+    internal static void ugcMarkerSymStrokeSetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
+    internal static void ugcMarkerSymStrokeSetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, double value) { }
+    internal static void ugcMarkerSymStrokeSetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
+    internal static void ugcMarkerSymStrokeSetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
+    internal static void ugcMarkerSymStrokeSetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
+    internal static void ugcMarkerSymStrokeSetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
+    internal static void ugcMarkerSymStrokeSetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
+    internal static void ugcMarkerSymStrokeSetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
+    internal static void ugcMarkerSymStrokeSetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.PenStyle p1) { }
+    internal static void ugcMarkerSymStrokeSetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte value) { }
+    internal static void ugcMarkerSymStrokeSetSymbolFlag(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int p1) { }
+    internal static void ugcMarkerSymStrokeSetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
+    internal static void ugcMarkerSymStrokeSetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { }
+    internal static void ugcMarkerSymStrokeSetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { }
+    internal static void ugcMarkerSymStrokeSetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
+    internal static void ugcMarkerSymStrokeUninitialize(global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { }
+    internal static void ugcMaterialUninitialize(global::UGC.UGMaterial* ugcMaterial) { }
+}
+
+

@@ -1,0 +1,2399 @@
+// Stands in for the absent native engine (generated from the calls in this part's code): the types and
+// entries it calls. Plain behaviour: objects are zeroed blocks, getters return what setters stored,
+// and the engine's own work returns an empty result or its failure code.
+#pragma warning disable CS0649, CS0169, CS0108, CS0114, CS0414
+using System;
+using System.Runtime.InteropServices;
+using SuperMap.Data;
+
+namespace UGC
+{
+    internal enum AltitudeMode
+    {
+        ClampToGround,
+        RelativeToGround,
+        Absolute,
+        RelativeToUnderground,
+        AbsoluteUnderGround,
+        ModifyTerrain,
+        ClampToObject,
+    }
+
+    internal enum ForceApplication
+    {
+        Add,
+        Average,
+    }
+
+    internal enum IndexType
+    {
+        UGC_IT_NONE,
+        UGC_IT_RTREE,
+        UGC_IT_ClusterRTree,
+        UGC_IT_TILE,
+        UGC_IT_MultiLEVELGRID,
+        UGC_IT_GEOHASH,
+        UGC_IT_PRIMARY,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct MarkerLibrary
+    {
+        private long storage;
+        internal static void AddStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
+        internal static int GetID(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "ID");
+        internal static int GetStroke(global::UGC.UGMarkerSymbol* pMarkerSymbol, int i) => default;
+        internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "StrokeCount");
+        internal static int GetStrokeType(int pUGStroke) => default;
+        internal static void InsertStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
+        internal static int RemoveStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, int p2) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct ModelDataInfo
+    {
+        private long storage;
+        internal void* GetNodeAnimationInfo() => default;
+        internal void UpdateNodeAnimationInfo() { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct Module1
+    {
+        private long storage;
+        internal static void FreeUnicodeString(global::NativeLayouts.OgdcUnicodeString* wkt) { NativeStore.Free(wkt); }
+        internal static void delete(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct OgdcQueryDef
+    {
+        private long storage;
+        internal enum CursorType
+        {
+            CT_DYNAMIC,
+            CT_STATIC,
+        }
+
+    }
+
+    internal enum OpenCLCapability
+    {
+        NoPlatform,
+        NoDevice,
+        DriverInsufficient,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct PInvokeBindMethod
+    {
+        private long storage;
+        internal static int CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
+        internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
+        internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
+        internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static uint UGTextStyle_getBackColor(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getBold(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static double UGTextStyle_getFontHeight(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static double UGTextStyle_getFontScale(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static double UGTextStyle_getFontWidth(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static uint UGTextStyle_getForeColor(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getItalic(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static double UGTextStyle_getItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static int UGTextStyle_getOutline(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static double UGTextStyle_getRotation(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getShadow(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static uint UGTextStyle_getShadowColor(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static double UGTextStyle_getShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static double UGTextStyle_getShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle) => default;
+        internal static int UGTextStyle_getStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static ushort UGTextStyle_getStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getUnderline(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_getWeight(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static int UGTextStyle_isSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
+        internal static void UGTextStyle_setAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setBackColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { }
+        internal static void UGTextStyle_setBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setBold(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
+        internal static void UGTextStyle_setFontHeight(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setFontScale(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setFontWidth(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setForeColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { }
+        internal static void UGTextStyle_setItalic(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
+        internal static void UGTextStyle_setOutline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
+        internal static void UGTextStyle_setRotation(global::UGC.UGTextStyle* m_pUGTextStyle, double nRotation) { }
+        internal static void UGTextStyle_setShadow(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setShadowColor(global::UGC.UGTextStyle* pUGTextStyle, uint p1) { }
+        internal static void UGTextStyle_setShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
+        internal static void UGTextStyle_setSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setUnderline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
+        internal static void UGTextStyle_setWeight(global::UGC.UGTextStyle* m_pUGTextStyle, int value) { }
+        internal static void delete_Style(global::System.IntPtr p) { }
+        internal static global::System.IntPtr new_TextStyle() => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct RasterStaticstics
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct RelObjects
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct RelationshipClassInfo
+    {
+        private long storage;
+        internal enum CardinalityType
+        {
+            rcOneToOne,
+            rcOneToMany,
+            rcManyToMany,
+        }
+
+        internal enum NotifyDirectory
+        {
+            ndNone,
+            ndForward,
+            ndBackward,
+            ndBoth,
+        }
+
+    }
+
+    internal enum SCPSAttributeExtType
+    {
+        S3MD,
+        ATTRIBUTE,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct SymbolLibrary
+    {
+        private long storage;
+        internal static int GetSymbolMaxID(global::UGC.UGSymbolLib* ugcHandle) => NativeStore.Get<int>(ugcHandle, "SymbolMaxID");
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct SymbolMarker
+    {
+        private long storage;
+        internal static int ComputeDisplaySize(global::UGC.UGMarkerSymbol* m_pUGSymbol, int symbolSize) => default;
+        internal static int ComputeSymbolSize(global::UGC.UGMarkerSymbol* pUGSymbol, int displaySize) => default;
+        internal static int GetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "Size");
+        internal static void SetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol, int value) { NativeStore.Set(m_pUGSymbol, "Size", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct SymbolObj
+    {
+        private long storage;
+        internal static void SetID(global::UGC.UGSymbol* m_pUGSymbol, int newID) { NativeStore.Set(m_pUGSymbol, "ID", newID); }
+    }
+
+    internal enum UGAnchorOffsetMode
+    {
+        FixedScale,
+        FixedPixel,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGAnimation
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGAtomicSymbol
+    {
+        private long storage;
+        internal static int GetType(int p0) => default;
+        internal enum UGAtomicSymbolType
+        {
+            FILL3DBASETYPE,
+        }
+
+    }
+
+    internal enum UGBillBoardMode
+    {
+        None,
+        FixedZ,
+        FixedXYZ,
+        FixedRotateAngle,
+    }
+
+    internal enum UGBillboardType
+    {
+        Point,
+        OrientedCommon,
+        OrientedSelf,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGCObject
+    {
+        private long storage;
+        internal static void UGCDelete(global::UGC.UGModelNode* pNewModeNode) { }
+        internal static global::UGC.UGModelNode* UGCNew(global::UGC.UGConstants UGC_TYPE_MODELNODE) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGCUDARaster
+    {
+        private long storage;
+        internal enum CUDACapability
+        {
+            CudaCapable,
+            CudaNoDevice,
+            CudaComputeCapabilityInsufficient,
+            CudaDriverInsufficient,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGCharSet
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGCodeInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGColorFaderInfluence
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGColorValue3D
+    {
+        private long storage;
+    }
+
+    internal enum UGConstants
+    {
+        UGC_TYPE_MODELNODE,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDDRDynSeg
+    {
+        private long storage;
+        internal enum DynSegDatasetRole
+        {
+            DSDRNone,
+            DSDRRouteDataset,
+            DSDREventTable,
+            DSDREventResult,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDataCodec
+    {
+        private long storage;
+        internal enum CodecType
+        {
+            NONE,
+            BYTE,
+            INT16,
+            INT24,
+            INT32,
+            LONG,
+            FLOAT,
+            DOUBLE,
+            DCT,
+            SGL,
+            YCBCR,
+            LZW,
+            PNG,
+            COMPOUND,
+            DDS,
+            PVRTC2,
+            PVRTC4,
+            ETC1,
+            WEBP,
+            CRN_DXT5,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDataHistory
+    {
+        private long storage;
+        internal enum OptType
+        {
+            UGOP_NEW,
+            UGOP_MODIFY,
+            UGOP_DELETE,
+            UGOP_CUSTOM,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDataSource
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDataset
+    {
+        private long storage;
+        internal enum GeoStorageType
+        {
+            GeoStorageTypeSuperMap,
+            GeoStorageTypeGeoJSON,
+            GeoStorageTypeWKB,
+            GeoStorageTypeWKT,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetGroup
+    {
+        private long storage;
+        internal static int GetChildCount(global::UGC.UGDatasetGroup* pDatasetGroups) => NativeStore.Get<int>(pDatasetGroups, "ChildCount");
+        internal static global::UGC.UGDatasetGroup* GetChildGroups(global::UGC.UGDatasetGroup* pDatasetGroups, int i) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetMosaic
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetRaster
+    {
+        private long storage;
+        internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() => default;
+        internal int GetHeight() => default;
+        internal int GetWidth() => default;
+        internal enum ResamplingMethod
+        {
+            AVERAGE,
+            NEAR,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetRasterCollection
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetRasterInfo
+    {
+        private long storage;
+        internal static void Delete(global::UGC.UGDatasetRasterInfo* pVolumeInfo) { NativeStore.Free(pVolumeInfo); }
+        internal static void Dispose(global::UGC.UGDatasetRasterInfo* pVolumeInfo) { NativeStore.Free(pVolumeInfo); }
+        internal static void Finalize(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) { }
+        internal static int GetBandCount(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) => NativeStore.Get<int>(m_pUGDtRasterInfo, "BandCount");
+        internal static global::NativeLayouts.PixelFormat GetPixelFormat(global::UGC.UGDatasetRasterInfo* pUGRasterInfo, int p1) => default;
+        internal static void SetPixelFormat(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat pixelFormat, int i) { }
+        internal static void delete(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) { NativeStore.Free(m_pUGDtRasterInfo); }
+        internal enum IBSizeOption
+        {
+            IB_64,
+            IB_128,
+            IB_256,
+            IB_512,
+            IB_1024,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetRelClass
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetTopo
+    {
+        private long storage;
+        internal enum TopoRuleMode
+        {
+            TRM_REGIONNOOVERLAP,
+            TRM_REGIONNOGAPS,
+            TRM_REGIONNOOVERLAPWITH,
+            TRM_REGIONCOVEREDBYREGIONCLASS,
+            TRM_REGIONCOVEREDBYREGION,
+            TRM_REGIONBOUNDARYCOVEREDBYLINE,
+            TRM_REGIONBOUNDARYCOVEREDBYREGIONBOUNDARY,
+            TRM_REGIONCONTAINPOINT,
+            TRM_LINENOINTERSECTION,
+            TRM_LINENOOVERLAP,
+            TRM_LINENODANGLES,
+            TRM_LINENOPSEUDONODES,
+            TRM_LINENOOVERLAPWITH,
+            TRM_LINENOINTERSECTORINTERIORTOUCH,
+            TRM_LINENOSELFOVERLAP,
+            TRM_LINENOSELFINTERSECT,
+            TRM_LINEBECOVEREDBYLINECLASS,
+            TRM_LINECOVEREDBYREGIONBOUNDARY,
+            TRM_LINEENDPOINTCOVEREDBYPOINT,
+            TRM_POINTCOVEREDBYLINE,
+            TRM_POINTCOVEREDBYREGIONBOUNDARY,
+            TRM_POINTCONTAINEDBYREGION,
+            TRM_POINTBECOVEREDBYLINEENDPOINT,
+            TRM_NOMULTIPART,
+            TRM_POINTNOIDENTICAL,
+            TRM_POINTNOCONTAINEDBYREGION,
+            TRM_LINENOINTERSECTWITHREGION,
+            TRM_REGIONNOOVERLAPONBOUNDARY,
+            TRM_REGIONNOSELFINTERSECTION,
+            TRM_LINENOINTERSECT,
+            TRM_VERTEXDISTANCEGREATERTHANTOLERANCE,
+            TRM_LINEEXISTINTERSECTVERTEX,
+            TRM_VERTEXMATCHWITHEACHOTHER,
+            TRM_NOREDUNDANTVERTEX,
+            TRM_LINENOSHARPANGLE,
+            TRM_LINENOSMALLDANGLES,
+            TRM_LINENOEXTENDEDDANGLES,
+            TRM_REGIONNOACUTEANGLES,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetVector
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDatasetVectorInfo
+    {
+        private long storage;
+        internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
+        internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
+        internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
+        internal static int New() => default;
+        internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDeflectorPlaneInfluence
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDeleteAction
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDirectionRandomiserInfluence
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDomainBase
+    {
+        private long storage;
+        internal enum DomainType
+        {
+            RANGE,
+            CODE,
+            RANGENOT,
+            CODENOT,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDomainManagerBase
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDynSegInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGEmitter
+    {
+        private long storage;
+        internal static int GetEmissionRate(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<int>(m_pUGEmitter, "EmissionRate");
+        internal static double GetMaxEmitterLifeTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MaxEmitterLifeTime");
+        internal static double GetMaxEmitterRepeatTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MaxEmitterRepeatTime");
+        internal static double GetMaxParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MaxParticleLifeTime");
+        internal static double GetMaxParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MaxParticleSpeed");
+        internal static double GetMinEmitterLifeTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinEmitterLifeTime");
+        internal static double GetMinEmitterRepeatTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinEmitterRepeatTime");
+        internal static double GetMinParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinParticleLifeTime");
+        internal static double GetMinParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinParticleSpeed");
+        internal static double GetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "OffsetAngle");
+        internal static void SetEmitterLFTime(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
+        internal static void SetEmitterRPTimeRange(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
+        internal static void SetMaxParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MaxParticleLifeTime", value); }
+        internal static void SetMinParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MinParticleLifeTime", value); }
+        internal static void SetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter, float value) { NativeStore.Set(m_pUGEmitter, "OffsetAngle", value); }
+        internal static void SetParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxSpeed) { }
+        internal enum EmitterType
+        {
+            ET_SPHERE_TYPE,
+            ET_LINE_TYPE,
+            ET_CIRCLE_TYPE,
+        }
+
+    }
+
+    internal enum UGEngineType
+    {
+        MongoDB,
+        SDE,
+        ImgPlugins,
+        OracleSpatial,
+        OraclePlus,
+        SQLPlus,
+        DMPlus,
+        DB2,
+        Kingbase,
+        OGC,
+        MySQL,
+        VectorFile,
+        UDB,
+        PostgreSQL,
+        GoogleMaps,
+        SuperMapCloud,
+        iServerRest,
+        BaiduMaps,
+        OpenStreetMaps,
+        SCV,
+        BingMaps,
+        BeyonDB,
+        GBase,
+        HighGo,
+        Altibase,
+        KDB,
+        MySQLPlus,
+        DRDS,
+        GBase8T,
+        Kadb,
+        ES,
+        SQLSpatial,
+        Tibero,
+        UDBX,
+        ShenTong,
+        HWPostgreSQL,
+        Ganos,
+        AtlasDB,
+        DMSpatial,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGFeature
+    {
+        private long storage;
+    }
+
+    internal enum UGFill3DMode
+    {
+        Fill,
+        Line,
+        LineAndFill,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGFillSymbol
+    {
+        private long storage;
+        internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+        internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+        internal static int Get(global::UGC.UGFillSymbol* m_pUGSymbol, int p1) => default;
+        internal static int GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
+        internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
+        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* pFill) => NativeStore.Get<int>(pFill, "FillSymbolCount");
+        internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
+        internal static byte Remove(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+        internal static int SendBackward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+        internal static int SendToBack(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGFillSymbolBase
+    {
+        private long storage;
+        internal static uint GetBackColor(int p0) => default;
+        internal static void SetBackColor(int p0, uint p1) { }
+        internal enum FS_RESOLUTION
+        {
+            DPI72,
+            DPI81,
+            DPI96,
+            DPI127,
+            DPI150,
+            DPI200,
+            DPI254,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGFillSymbolLib
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoAction
+    {
+        private long storage;
+        internal static int GetActionTypeByMAP(global::UGC.UGGeoAction* pGeoAction) => NativeStore.Get<int>(pGeoAction, "ActionTypeByMAP");
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal unsafe partial struct UGDeleteActionTool
+        {
+            private long storage;
+            internal static global::UGC.UGDeleteAction* CreateObject(global::UGC.UGDeleteAction* pGeoAction) => default;
+        }
+
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal unsafe partial struct UGGeoActionTool
+        {
+            private long storage;
+            internal static global::UGC.UGGeoAction* CreateObject(global::UGC.UGGeoAction* pGeoAction) => default;
+            internal static void DeleteObject(global::UGC.UGGeoAction* pAction) { NativeStore.Free(pAction); }
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoArtText
+    {
+        private long storage;
+        internal enum FillType
+        {
+            Style,
+            Image,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoBSpline
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoBendingCylindrical
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoBillboard
+    {
+        private long storage;
+        internal enum Quality
+        {
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoBox
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCompound
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCompoundClient
+    {
+        private long storage;
+        internal static void dgfz(global::UGC.UGGeoCompound* m_pGeometry, global::UGC.UGGeometry* valueInitPtr, int p2) { }
+        internal static void dgga(global::UGC.UGGeoCompound* m_pGeometry, int index, global::UGC.UGGeometry* valueInitPtr) { }
+        internal static void dggb(global::UGC.UGGeoCompound* m_pGeometry, int index, global::UGC.UGGeometry* ptrOfUGGeometry) { }
+        internal static void dggc(global::UGC.UGGeoCompound* m_pGeometry, int index, int p2) { }
+        internal static void dggd(global::UGC.UGGeoCompound* m_pGeometry, byte p1) { }
+        internal static global::UGC.UGGeometry* dgge(global::UGC.UGGeoCompound* m_pGeometry, int i) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCone
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoConeClient
+    {
+        private long storage;
+        internal static double dggh(global::UGC.UGGeoCone* tempPointer) => default;
+        internal static void dggi(global::UGC.UGGeoCone* tempPointer, double value) { }
+        internal static double dggj(global::UGC.UGGeoCone* tempPointer) => default;
+        internal static void dggk(global::UGC.UGGeoCone* tempPointer, double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCoordSys
+    {
+        private long storage;
+        internal static int ugcGetType(int p0) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCoordSysClient
+    {
+        private long storage;
+        internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { }
+        internal static int dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static int dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCurve
+    {
+        private long storage;
+        internal static void ClearPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) { }
+        internal static int GetPoint2DCount(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2DCount");
+        internal static int GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2Ds");
+        internal static void Remove(global::UGC.UGGeoCurve* m_pUGGeoCurve, int index) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCylinder
+    {
+        private long storage;
+        internal static double GetBottomRadius(global::UGC.UGGeoCylinder* pGeometry) => NativeStore.Get<double>(pGeometry, "BottomRadius");
+        internal static double GetHeight(global::UGC.UGGeoCylinder* pGeometry) => NativeStore.Get<double>(pGeometry, "Height");
+        internal static double GetTopRadius(global::UGC.UGGeoCylinder* pGeometry) => NativeStore.Get<double>(pGeometry, "TopRadius");
+        internal static void SetBottomRadius(global::UGC.UGGeoCylinder* pGeometry, double value) { NativeStore.Set(pGeometry, "BottomRadius", value); }
+        internal static void SetHeight(global::UGC.UGGeoCylinder* pGeometry, double value) { NativeStore.Set(pGeometry, "Height", value); }
+        internal static void SetTopRadius(global::UGC.UGGeoCylinder* pGeometry, double value) { NativeStore.Set(pGeometry, "TopRadius", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoDirection
+    {
+        private long storage;
+        internal int GetDirectionType() => default;
+        internal double GetMagnetAngel() => default;
+        internal double GetMeridianAngel() => default;
+        internal double GetRotateAngleValue() => default;
+        internal int GetStyle() => default;
+        internal void SetDirectionType(int p0) { }
+        internal void SetMagnetAngel(double value) { }
+        internal void SetMeridianAngel(double value) { }
+        internal enum DirectionType
+        {
+            ArrowWithShadow,
+            ArrowInsideCircle,
+            ArrowRightFillWithColor,
+            ArrowRightFillWithColorInside,
+            FourDirection,
+            EightDirection,
+            FourDirectionWithCircle,
+            EightDirectionWithCircle,
+            TwoArrowWithCircle,
+            ImageFile,
+            ThreeNorth,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoEllipse
+    {
+        private long storage;
+        internal static double GetAxisX(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisX");
+        internal static double GetAxisY(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisY");
+        internal static double GetRotation(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "Rotation");
+        internal static void SetAxisX(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisX", value); }
+        internal static void SetAxisY(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisY", value); }
+        internal static void SetRotation(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "Rotation", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoEllipsoid
+    {
+        private long storage;
+        internal static double GetAxisX(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisX");
+        internal static double GetAxisY(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisY");
+        internal static double GetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisZ");
+        internal static void SetAxisX(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisX", value); }
+        internal static void SetAxisY(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisY", value); }
+        internal static void SetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisZ", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoEllipticArc
+    {
+        private long storage;
+        internal static double GetEndAngle(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "EndAngle");
+        internal static double GetRotation(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Rotation");
+        internal static double GetSemimajorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "SemimajorAxis");
+        internal static double GetSemiminorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "SemiminorAxis");
+        internal static double GetStartAngle(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "StartAngle");
+        internal static void SetEndAngle(global::UGC.UGGeoEllipticArc* m_pGeometry, double p1) { NativeStore.Set(m_pGeometry, "EndAngle", p1); }
+        internal static void SetRotation(global::UGC.UGGeoEllipticArc* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Rotation", value); }
+        internal static void SetSemimajorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "SemimajorAxis", value); }
+        internal static void SetSemiminorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "SemiminorAxis", value); }
+        internal static void SetStartAngle(global::UGC.UGGeoEllipticArc* m_pGeometry, double m_startAngle) { NativeStore.Set(m_pGeometry, "StartAngle", m_startAngle); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoEllipticRing
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoEntity
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoExtrudedBody
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoGroundOverlay
+    {
+        private long storage;
+        internal double GetHeight() => default;
+        internal double GetWidth() => default;
+        internal void SetHeight(double value) { }
+        internal void SetWidth(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoHemiSphere
+    {
+        private long storage;
+        internal static double GetRadius(global::UGC.UGGeoHemiSphere* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Radius");
+        internal static void SetRadius(global::UGC.UGGeoHemiSphere* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Radius", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoLegend
+    {
+        private long storage;
+        internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "BackGroundStyle");
+        internal static double GetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomMargin");
+        internal static int GetColumnCount(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ColumnCount");
+        internal static double GetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "LeftMargin");
+        internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "NoteVectorCorner");
+        internal static double GetRightMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "RightMargin");
+        internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "SubTextStyle");
+        internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TextStyle");
+        internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TitleTextStyle");
+        internal static double GetTopMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "TopMargin");
+        internal static void SetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BottomMargin", value); }
+        internal static void SetColumnCount(global::UGC.UGGeoLegend* m_pGeometry, int value) { NativeStore.Set(m_pGeometry, "ColumnCount", value); }
+        internal static void SetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "LeftMargin", value); }
+        internal static void SetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "NoteVectorCorner", p1); }
+        internal static void SetRightMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "RightMargin", value); }
+        internal static void SetTopMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "TopMargin", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoLine
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoLine3D
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoLineM
+    {
+        private long storage;
+        internal enum UGCalibrateBy
+        {
+        }
+
+        internal enum UGWhereToComputeM
+        {
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoMap
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoMapDecorateBorder
+    {
+        private long storage;
+        internal enum UGBorderType
+        {
+            None,
+            SingleLine,
+            Complex,
+        }
+
+        internal enum UGCornerLineExtensionType
+        {
+            OutLine,
+            OutFrame,
+            SingleLineFrame,
+            InLine,
+            InFrame,
+        }
+
+        internal enum UGFillType
+        {
+            utNone,
+            utImage,
+            utText,
+            utMarker,
+            None,
+            Image,
+            Text,
+            Symbol,
+        }
+
+        internal enum UGRoteBase
+        {
+            Outer,
+            Inner,
+        }
+
+        internal enum UGZJRoteBase
+        {
+            LeftTop,
+            LeftBottom,
+            RightBottom,
+            RightTop,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoMapMargin
+    {
+        private long storage;
+        internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "BorderLineStyle");
+        internal static int GetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetX");
+        internal static int GetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetY");
+        internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosType");
+        internal static int GetGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "GridInfo");
+        internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridLineStyle");
+        internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridTextStyle");
+        internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
+        internal static int GetHorizontalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "HorizontalTextPosType");
+        internal static int GetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelTextOffset");
+        internal static int GetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelVisibleDirection");
+        internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MajorTickStyle");
+        internal static int GetMapGridTextType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MapGridTextType");
+        internal static int GetMarginType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MarginType");
+        internal static int GetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MaxDisplayDecimalLength");
+        internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorTickCount");
+        internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MinorTickStyle");
+        internal static int GetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "NoteMaxLength");
+        internal static int GetPrjGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PrjGridInfo");
+        internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelVisibleDirection");
+        internal static int GetVerticalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalTextPosType");
+        internal static void SetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "CornerTextOffsetX", value); }
+        internal static void SetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "CornerTextOffsetY", value); }
+        internal static void SetCornerTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "CornerTextPosType", p1); }
+        internal static void SetGridType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "GridType", p1); }
+        internal static void SetHorizontalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "HorizontalTextPosType", p1); }
+        internal static void SetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "LabelTextOffset", value); }
+        internal static void SetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "LabelVisibleDirection", value); }
+        internal static void SetMapGridTextType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "MapGridTextType", p1); }
+        internal static void SetMarginType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "MarginType", p1); }
+        internal static void SetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "MaxDisplayDecimalLength", value); }
+        internal static void SetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "MinorTickCount", value); }
+        internal static void SetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "NoteMaxLength", value); }
+        internal static void SetPrjCoordSys(global::UGC.UGGeoMapMargin* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle) { NativeStore.Set(m_pGeometry, "PrjCoordSys", (IntPtr)ugcHandle); }
+        internal static void SetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "VerticalLabelVisibleDirection", value); }
+        internal static void SetVerticalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "VerticalTextPosType", p1); }
+        internal enum CornerTextPosType
+        {
+            Out,
+            Middle,
+        }
+
+        internal enum GridType
+        {
+            GRID_NONE,
+            GRID_CROSS,
+            GRID_LINE,
+        }
+
+        internal enum HorizontalTextPosType
+        {
+            Left,
+            Middle,
+            Right,
+        }
+
+        internal enum MapGridTextType
+        {
+            AllAround,
+            Corner,
+            AllAroundAndCorner,
+            None,
+        }
+
+        internal enum MarginType
+        {
+            ReferenceGrid,
+            MeasuredGrid,
+            Graticule,
+            geoGrid,
+            projGrid,
+        }
+
+        internal enum VerticalTextPosType
+        {
+            Top,
+            Middle,
+            Bottom,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoModel
+    {
+        private long storage;
+        internal void* GetModelData() => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoModelPro
+    {
+        private long storage;
+        internal static double GetArea(global::UGC.UGGeoModelPro* pUGCGeometry, int p1) => default;
+        internal static int GetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry) => NativeStore.Get<int>(pUGCGeometry, "IsLonLat");
+        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(pUGCGeoModel, "NodeAnimationInfo");
+        internal static void InitNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) { }
+        internal static void SetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry, byte p1) { NativeStore.Set(pUGCGeometry, "IsLonLat", p1); }
+        internal static void SetModel(global::UGC.UGGeoModelPro* m_pGeometry, global::UGC.UGModelNode* pModeNode, int p2) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoParametricSurfaceMesh
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoParticle
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPicture
+    {
+        private long storage;
+        internal void Clear() { }
+        internal double GetHeight() => default;
+        internal double GetRotation() => default;
+        internal double GetWidth() => default;
+        internal void SetHeight(double value) { }
+        internal void SetRotation(double value) { }
+        internal void SetWidth(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPie
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPie3D
+    {
+        private long storage;
+        internal double GetEndAngle() => default;
+        internal double GetSemimajorAxis() => default;
+        internal double GetSemiminorAxis() => default;
+        internal double GetStartAngle() => default;
+        internal void SetEndAngle(double p0) { }
+        internal void SetSemimajorAxis(double value) { }
+        internal void SetSemiminorAxis(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPieCylinder
+    {
+        private long storage;
+        internal double GetHeight() => default;
+        internal double GetSemimajorAxis() => default;
+        internal double GetSemiminorAxis() => default;
+        internal double GetStartAngle() => default;
+        internal double GetSweepAngle() => default;
+        internal void SetHeight(double value) { }
+        internal void SetSemimajorAxis(double value) { }
+        internal void SetSemiminorAxis(double value) { }
+        internal void SetStartAngle(double m_startAngle) { }
+        internal void SetSweepAngle(double p0) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPlacemark
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPoint
+    {
+        private long storage;
+        internal static double UGGetX(global::UGC.UGGeoPoint* ptrCurrentGeometry) => NativeStore.Get<double>(ptrCurrentGeometry, "X");
+        internal static double UGGetY(global::UGC.UGGeoPoint* ptrCurrentGeometry) => NativeStore.Get<double>(ptrCurrentGeometry, "Y");
+        internal static void UGSetX(global::UGC.UGGeoPoint* ptrCurrentGeometry, double value) { NativeStore.Set(ptrCurrentGeometry, "X", value); }
+        internal static void UGSetY(global::UGC.UGGeoPoint* ptrCurrentGeometry, double value) { NativeStore.Set(ptrCurrentGeometry, "Y", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPoint3D
+    {
+        private long storage;
+        internal static double GetX(global::UGC.UGGeoPoint3D* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "X");
+        internal static double GetY(global::UGC.UGGeoPoint3D* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Y");
+        internal static double GetZ(global::UGC.UGGeoPoint3D* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Z");
+        internal static void SetX(global::UGC.UGGeoPoint3D* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "X", value); }
+        internal static void SetY(global::UGC.UGGeoPoint3D* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Y", value); }
+        internal static void SetZ(global::UGC.UGGeoPoint3D* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Z", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoPyramid
+    {
+        private long storage;
+        internal double GetBottomHeight() => default;
+        internal double GetBottomWidth() => default;
+        internal double GetHeight() => default;
+        internal void SetBottomHeight(int Height) { }
+        internal void SetBottomWidth(int Width) { }
+        internal void SetHeight(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoRect
+    {
+        private long storage;
+        internal static double GetHeight(global::UGC.UGGeoRect* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
+        internal double GetHeight() => default;
+        internal static double GetRotation(global::UGC.UGGeoRect* pGeometry) => NativeStore.Get<double>(pGeometry, "Rotation");
+        internal static double GetWidth(global::UGC.UGGeoRect* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Width");
+        internal double GetWidth() => default;
+        internal static void SetHeight(global::UGC.UGGeoRect* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Height", value); }
+        internal void SetHeight(double value) { }
+        internal void SetRotateAngleValue(double value) { }
+        internal static void SetRotation(global::UGC.UGGeoRect* pGeometry, double value) { NativeStore.Set(pGeometry, "Rotation", value); }
+        internal static void SetWidth(global::UGC.UGGeoRect* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Width", value); }
+        internal void SetWidth(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoRectRound
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoRectangularRing
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoRegion
+    {
+        private long storage;
+        internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcPrj) => default;
+        internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle, byte p2, int before, int after) => default;
+        internal static int ugcInsertPart(global::UGC.UGGeoRegion* m_pGeometry, int index, global::NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount) => default;
+        internal static int ugcIsCounterClockwise(global::UGC.UGGeoRegion* m_pGeometry, int index) => default;
+        internal static int ugcRemovePart(global::UGC.UGGeoRegion* m_pGeometry, int p1) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoRegion3D
+    {
+        private long storage;
+        internal static int RemovePart(global::UGC.UGGeoRegion3D* m_pGeometry, int p1) => default;
+        internal static int SetPart(global::UGC.UGGeoRegion3D* m_pGeometry, int index, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int pointCount) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoScale
+    {
+        private long storage;
+        internal enum ScaleType
+        {
+            Text,
+            Grid,
+            Railway,
+            RailwayMidSplit,
+            Ruler,
+            Barrier,
+            GreatWall,
+            LineCrossRailway,
+            Sawtooth,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoSphere
+    {
+        private long storage;
+        internal double GetRadius() => default;
+        internal void SetRadius(double value) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoTIM
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoTable3D
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoText
+    {
+        private long storage;
+        internal static int GetPos(global::UGC.UGGeoText* ugcHandle, int index) => default;
+        internal static global::UGC.UGSubText* GetSubText(global::UGC.UGGeoText* ugcHandle, int tmpIndex) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoText3D
+    {
+        private long storage;
+        internal int GetTextStyle() => default;
+        internal int RemovePart(int index) => default;
+        internal void SetTextStyle(global::UGC.UGTextStyle* ugcHandle) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoTorus
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoTransParams
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoUser
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoUserSVG
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeometriesQuery
+    {
+        private long storage;
+        internal enum GriddingLevel
+        {
+            NONE,
+            LOWER,
+            MIDDLE,
+            NORMAL,
+            HIGHER,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeometry
+    {
+        private long storage;
+        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pUGGeoEllipse) => default;
+        internal int Clone() => default;
+        internal static global::UGC.UGGeometry* ugcClone(global::UGC.UGGeometry* pUGGeoRegion) => default;
+        internal static void ugcCopy(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
+        internal enum Type
+        {
+            UGC_POINT,
+            UGC_LINE,
+            UGC_REGION,
+            UGC_TEXT,
+            UGC_ROUNDRECT,
+            UGC_ROUNDRECT1,
+            UGC_CIRCLE,
+            UGC_ELLIPSE,
+            UGC_PIE,
+            UGC_PIE1,
+            UGC_ARC,
+            UGC_ELLIPTICARC,
+            UGC_CARDINAL,
+            UGC_CURVE,
+            UGC_BSLINE,
+            UGC_LINEM,
+            UGC_POINT3D,
+            UGC_LINE3D,
+            UGC_REGION3D,
+            UGC_TEXT3D,
+            UGC_PLACEMARK,
+            UGC_TIM,
+            UGC_COMPOUND,
+            UGC_MAP,
+            UGC_MAPSCALE,
+            UGC_NORTHARROW,
+            UGC_MAPBORDER,
+            UGC_ARTTEXT,
+            UGC_LEGEND,
+            UGC_PICTURE,
+            UGC_MODEL,
+            UGC_PICTURE3D,
+            UGC_SPHERE,
+            UGC_HEMISPHERE,
+            UGC_BOX,
+            UGC_CYLINDER,
+            UGC_CONE,
+            UGC_PYRAMID,
+            UGC_PIE3D,
+            UGC_CIRCLE3D,
+            UGC_PIECYLINDER,
+            UGC_ELLIPSOID,
+            UGC_MODEL3D,
+            UGC_BILLBOARD,
+            UGC_USERDEFINED,
+            UGC_USERDEFINEDSVG,
+            UGC_PARAMETRICLINE,
+            UGC_PARAMETRICREGION,
+            UGC_PARAMETRICTEXT,
+            UGC_POINTEPS,
+        }
+
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal unsafe partial struct UGGeoBillboardTool
+        {
+            private long storage;
+            internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeoBillboard* uGGeometryPointer) => default;
+            internal static int Get(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
+            internal static int GetCount(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Count");
+            internal static double GetHeight(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
+            internal static int GetQuality(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Quality");
+            internal static double GetWidth(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Width");
+            internal static int Remove(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
+            internal static void SetHeight(global::UGC.UGGeoBillboard* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Height", value); }
+            internal static void SetQuality(global::UGC.UGGeoBillboard* m_pGeometry, global::UGC.UGGeoBillboard.Quality value) { NativeStore.Set(m_pGeometry, "Quality", value); }
+            internal static void SetWidth(global::UGC.UGGeoBillboard* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Width", value); }
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeometryClient
+    {
+        private long storage;
+        internal static global::UGC.UGGeometry* dfpe(global::UGC.UGGeometry* m_pGeometry) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeometryPro
+    {
+        private long storage;
+        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGraphicCompound
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGraphics
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGHorizonDatum
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGHorizonDatumClient
+    {
+        private long storage;
+        internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { }
+        internal static int dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+        internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGIllegalMsg
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGIndexPackage
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGItemInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLayoutStorages
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLibraryManager
+    {
+        private long storage;
+        internal static void SetModifiedFlag(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGLibraryManager.WhichLibrary FONT_LIB) { NativeStore.Set(ugcHandle, "ModifiedFlag", FONT_LIB); }
+        internal enum WhichLibrary
+        {
+            FONT_LIB,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLineSymBaseData
+    {
+        private long storage;
+        internal enum StyleType
+        {
+            NONE,
+            LBS_ALIGNMENT_CENTER_LINE,
+            LBS_ALIGNMENT_UP_LINE,
+            LBS_ALIGNMENT_DOWN_LINE,
+            LBS_CROSS_UPDOWN_LINE,
+            LBS_CROSS_SHORTLONG_UP,
+            LBS_CROSS_SHORTLONG_DOWN,
+            LBS_CROSS_SHORTLONG_UPDOWN,
+            LBS_CROSS_SHORTLONG_DOWNUP,
+            LBS_CROSS_BACKLASH,
+            LBS_CROSS_SLASH,
+            LBS_CROSS_BIASUPDOWN_LINE,
+            LBS_ARROW_LEFT,
+            LBS_ARROW_RIGHT,
+            LBS_WAVE_LINE,
+            LBS_GREATWALL_LINE,
+            LBS_BOX_LINE,
+            LBS_CROSS_HORIZONVERTICAL,
+            LBS_CROSS_XWHOLE,
+            LBS_CROSS_XUP,
+            LBS_CROSS_XDOWN,
+            LBS_CROSS_XUPDOWN,
+            LBS_CROSS_ARCUP_LINE,
+            LBS_CROSS_ARCDOWN_LINE,
+            LBS_CROSS_ARCUPDOWN_LINE,
+            LBS_CIRCLE_SOID_LINE,
+            LBS_CIRCLE_LINE,
+            LBS_CIRCLE_UPDOWN_LINE,
+            LBS_CHARACTER_HORIZON,
+            LBS_CHARACTER_RESERVE_HORIZON,
+            LBS_CHARACTER_VERTICAL,
+            LBS_CHARACTER_RESERVE_VERTICAL,
+            LBS_CHARACTER_FIXEDANGLE,
+            LBS_CHARACTER_FREEANGLE,
+            LBS_DASH_WITH_RIGHTARROW,
+            LBS_DASH_WITH_LEFTARROW,
+            LBS_DASH_WITH_DOUBLEARROW,
+            LBS_DASH_WITH_MIDDLEARROW,
+            LBS_DASH_WITH_MIDDLE_REVERSEARROW,
+            LBS_ELECTRIC_LINE,
+            LBS_ELECTRIC_WITHLINE,
+            LBS_ELECTRIC_SPECIAL,
+            LBS_ELECTRIC_CIRCLE,
+            LBS_PARELLELLINE_CENTER,
+            LBS_PARELLELLINE_UP,
+            LBS_PARELLELLINE_DOWN,
+            LBS_GRADIENT_LINE,
+            LBS_CUSTOMIZATION_FREEANGLE,
+            LBS_CUSTOMIZATION_FIXEDANGLE,
+            LBS_CUSTOMIZATION_3D,
+            LBS_TAPER,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLineSymbol
+    {
+        private long storage;
+        internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => NativeStore.Get<byte>(m_pUGSymbol, "Line3D");
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLineSymbolBase
+    {
+        private long storage;
+        internal static global::UGC.UGLineSymbolBase* Construct(global::UGC.UGLineSymbolBase* pMemory) => default;
+        internal static void CopyTo(global::UGC.UGLineSymbolBase* pUGLineSymbolBase, global::UGC.UGLineSymbolBase* pUGLineSymBase) { }
+        internal static void Destroy(global::UGC.UGLineSymbolBase* pUGLineSymbolBase) { NativeStore.Free(pUGLineSymbolBase); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLineSymbolExt
+    {
+        private long storage;
+        internal enum TokenID
+        {
+            TID_NONE,
+            TID_ARROW,
+            TID_SOILDARROW,
+            TID_SOILDARROW40,
+            TID_SOILDARROW60,
+            TID_RHOMBIC,
+            TID_ELLIPSE,
+            TID_RECTANGLE,
+            TID_SOILDELLIPSE,
+            TID_SOILDRECTANGLE,
+            TID_CUSTOMIZATION,
+        }
+
+        internal enum TokenPos
+        {
+            TP_HEAD,
+            TP_TAIL,
+            TP_SEGMENTPT,
+            TP_SEGMENT1_PERSEGMENT,
+            TP_POLYLINE1,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLineSymbolLib
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLinearForceInfluence
+    {
+        private long storage;
+    }
+
+    internal enum UGLockStateType
+    {
+        LockNone,
+        LockRead,
+        LockWrite,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLogFile
+    {
+        private long storage;
+        internal enum LogLevelType
+        {
+            LOG_ALL,
+            LOG_ERROR,
+        }
+
+        internal enum TimeInterval
+        {
+            TI_NONE,
+            TI_HOUR,
+            TI_DAY,
+            TI_WEEK,
+            TI_MONTH,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMapInfo
+    {
+        private long storage;
+        internal static int ugcGetProjectionType(int p0) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMapStorages
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMarkerSymFill
+    {
+        private long storage;
+        internal static void Assign(global::UGC.UGMarkerSymFill* symFill, global::UGC.UGMarkerSymFill* pUGMarkerSymFill) { }
+        internal static global::UGC.UGMarkerSymFill* Construct(global::UGC.UGMarkerSymFill* memory) => default;
+        internal static void Destruct(global::UGC.UGMarkerSymFill* ptrType) { }
+        internal static int Height(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static double MarkerAngle(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static int MarkerID(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static double MarkerSize(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static void SetHeight(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Height", value); }
+        internal static void SetMarkerAngle(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerAngle", p1); }
+        internal static void SetMarkerID(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "MarkerID", value); }
+        internal static void SetMarkerSize(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerSize", p1); }
+        internal static void SetWidth(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Width", value); }
+        internal static int Width(global::UGC.UGMarkerSymFill* symFill) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMarkerSymStroke
+    {
+        private long storage;
+        internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => default;
+        internal enum BrushStyle
+        {
+            Solid,
+            Null,
+            Vertical,
+            Horizontal,
+            Backslash,
+            Slash,
+            Cross,
+            DiagonalCross,
+        }
+
+        internal enum PenStyle
+        {
+            Solid,
+            Dash,
+            Dot,
+            DashDot,
+        }
+
+        internal enum StorkeType
+        {
+            Point,
+            Polyline,
+            Arc,
+            Polygon,
+            Ellipse,
+            Rectangle,
+            RoundRectangle,
+            Text,
+            Pie,
+            Chord,
+            Bitmap,
+            Icon,
+            Compound,
+            Picture,
+            SVG,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMarkerSymbol
+    {
+        private long storage;
+        internal void GetBounds(global::NativeLayouts.OgdcRect* pRect) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMarkerSymbolLib
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMaterial
+    {
+        private long storage;
+        internal static void Assign(global::UGC.UGMaterial* m_pMaterial, global::UGC.UGMaterial* pMaterial) { }
+        internal static global::UGC.UGMaterial* Copy(global::UGC.UGMaterial* material2, global::UGC.UGMaterial* m_pMaterial) => default;
+        internal static global::UGC.UGMaterial* Create(global::UGC.UGMaterial* material) => default;
+        internal static void Destroy(global::UGC.UGMaterial* material) { NativeStore.Free(material); }
+        internal static int GetAmbient(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Ambient");
+        internal static int GetDiffuse(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Diffuse");
+        internal static int GetEmission(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Emission");
+        internal static int GetImage(int p0) => default;
+        internal static double GetShininess(global::UGC.UGMaterial* material) => NativeStore.Get<double>(material, "Shininess");
+        internal static int GetSpecular(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Specular");
+        internal static int New() => default;
+        internal static void SetAmbient(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Ambient", (IntPtr)numPtr); }
+        internal static void SetDiffuse(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Diffuse", (IntPtr)numPtr); }
+        internal static void SetEmission(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Emission", (IntPtr)numPtr); }
+        internal static void SetShininess(global::UGC.UGMaterial* material, float value) { NativeStore.Set(material, "Shininess", value); }
+        internal static void SetSpecular(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Specular", (IntPtr)numPtr); }
+    }
+
+    internal enum UGMaterialParamType
+    {
+        PBRMetallicRough,
+        PBRSpecularGlossy,
+        Common,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMaterialSymFill
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMaterialSymbol
+    {
+        private long storage;
+        internal static int GetMaterial(global::UGC.UGFillSymbolBase* ugcHandle) => NativeStore.Get<int>(ugcHandle, "Material");
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMatrix4d
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMemRecordset
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMesh
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelEM
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelMaterial
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelNode
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelNodePro
+    {
+        private long storage;
+        internal static void Clone(global::UGC.UGModelNode* pModeNode, global::UGC.UGModelNode* ugcHandle) { }
+        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => (global::UGC.UGModelNode*)NativeStore.Get<IntPtr>(pNewModeNode, "ModelNode");
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelSkeleton
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGModelTexture
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGMutex
+    {
+        private long storage;
+        internal void Destroy() { }
+        internal static int New(int p0) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGNetCDFDatasetRasterInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGNodeAnimationInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGOffsetAction
+    {
+        private long storage;
+        internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action) => default;
+        internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy) => default;
+        internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy, double dz) => default;
+        internal static int New() => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGParticleEffect
+    {
+        private long storage;
+    }
+
+    internal enum UGParticleEffectType
+    {
+        Fountain,
+        Rain,
+        Snow,
+        Smoke,
+        Traffic,
+        Fireworks,
+        Galaxy,
+        Snake,
+        FireE,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGParticleSystem
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPen
+    {
+        private long storage;
+        internal enum PenStyle
+        {
+            Solid,
+            Dash,
+            Dot,
+            DashDot,
+            DashDotDot,
+            Null,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPipeNodePattern
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPlane
+    {
+        private long storage;
+    }
+
+    internal enum UGPostOption
+    {
+        opTarget,
+        opCurrent,
+        opCommon,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPrimeMeridian
+    {
+        private long storage;
+        internal static double GetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian) => NativeStore.Get<double>(m_pUGPrimeMeridian, "LongitudeValue");
+        internal static int GetType(int m_pUGPrimeMeridian) => default;
+        internal static void SetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, double value) { NativeStore.Set(m_pUGPrimeMeridian, "LongitudeValue", value); }
+        internal static void SetType(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, global::UGC.tagPJPrimeMeridianType value) { NativeStore.Set(m_pUGPrimeMeridian, "Type", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPrjCoordSys
+    {
+        private long storage;
+        internal static int ugcGetGeoCoordSys(global::UGC.UGPrjCoordSys* ugcHandle) => NativeStore.Get<int>(ugcHandle, "GeoCoordSys");
+        internal static int ugcGetMapInfo(global::UGC.UGPrjCoordSys* ugcHandle) => NativeStore.Get<int>(ugcHandle, "MapInfo");
+        internal enum PrjFileType
+        {
+            ESRI,
+            SUPERMAP,
+        }
+
+        internal enum PrjFileVersion
+        {
+            UGC60,
+            SFC60,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPrjParams
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGProjection
+    {
+        private long storage;
+        internal static int GetType(int m_pUGProjection) => default;
+        internal static void SetType(global::UGC.UGProjection* m_pUGProjection, global::UGC.tagPJObjectType value) { NativeStore.Set(m_pUGProjection, "Type", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGQueryDef
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRangeInfo
+    {
+        private long storage;
+        internal enum RangeType
+        {
+            CLOSECLOSE,
+            OPENCLOSE,
+            CLOSEOPEN,
+            OPENOPEN,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRasterStatisticsInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRecordset
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRectify
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRectifyErrors
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRelRule
+    {
+        private long storage;
+        internal enum SpatialType
+        {
+            NONESPATIALREL,
+            IDENTITYSPATIALREL,
+            DISJOINTSPATIALREL,
+            INTERSECTSPATIALREL,
+            TOUCHSPATIALREL,
+            WITHINSPATIALREL,
+            CONTAINSPATIALREL,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRenderParameter
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRepresentationElement
+    {
+        private long storage;
+        internal enum UGRepresentationElementType
+        {
+            UGCRete_Original,
+            UGCRete_Style,
+            UGCRete_Geometry,
+            UGCRete_GeometryAndStyle,
+            UGCRete_Invisible,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRepresentationElementPro
+    {
+        private long storage;
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(m_pUGRepresentationElement, "Geometry");
+        internal static int GetType(int m_pUGRepresentationElement) => default;
+        internal static void SetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGRepresentationElement, "Geometry", (IntPtr)p1); }
+        internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "TypeDynamic", p1); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGResources
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRibbonTrailSymLine
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRoot3D
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRotateAction
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGRotationInfluence
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGScaleInfluence
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGScene3D
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSceneStorage
+    {
+        private long storage;
+        internal static void Clear(global::UGC.UGSceneStorages* m_pUGSceneStorages) { }
+        internal static int GetCount(global::UGC.UGSceneStorages* m_pUGSceneStorages) => NativeStore.Get<int>(m_pUGSceneStorages, "Count");
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSceneStorages
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSpatialIndexInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSpatialQuery
+    {
+        private long storage;
+        internal enum UGSpatialQueryMode
+        {
+            SQM_IDENTITY,
+            SQM_DISJOINT,
+            SQM_INTERSECT,
+            SQM_TOUCH,
+            SQM_OVERLAP,
+            SQM_CROSS,
+            SQM_WITHIN,
+            SQM_CONTAIN,
+            SQM_INNER_INTERSECT,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSpatialTemporal
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSpheroid
+    {
+        private long storage;
+        internal static double GetAxis(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Axis");
+        internal static double GetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Flatten");
+        internal static int GetType(int m_pUGSpheroid) => default;
+        internal static void SetAxis(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Axis", value); }
+        internal static void SetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Flatten", value); }
+        internal static void SetType(global::UGC.UGSpheroid* m_pUGSpheroid, global::UGC.tagPJSpheroidType value) { NativeStore.Set(m_pUGSpheroid, "Type", value); }
+    }
+
+    internal enum UGStatisticMode
+    {
+        MAXIMUM,
+        MINIMUM,
+        AVERAGE,
+        SUM,
+        STDDEVIATION,
+        VARIANCE,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGStyle
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSubText
+    {
+        private long storage;
+        internal static void Destroy(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
+        internal static double GetRotation(global::UGC.UGSubText* Handler) => NativeStore.Get<double>(Handler, "Rotation");
+        internal static int GetSign(global::UGC.UGSubText* Handler) => NativeStore.Get<int>(Handler, "Sign");
+        internal static void SetRotation(global::UGC.UGSubText* Handler, double value) { NativeStore.Set(Handler, "Rotation", value); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSubText3D
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSymbol
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSymbolGroup
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSymbolLib
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGTable
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGTextStyle
+    {
+        private long storage;
+    }
+
+    internal enum UGTextureRepeatMode
+    {
+        RepeatTimes,
+        RealSize,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGTimeCondition
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGTopoResample
+    {
+        private long storage;
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal unsafe partial struct UGResampleInformation
+        {
+            private long storage;
+        }
+
+        internal enum UGResampleType
+        {
+            UGNative,
+            UGGeneral,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGUpdateAttribute
+    {
+        private long storage;
+        internal enum enumRelType
+        {
+            UGOne,
+            UGTwo,
+            UGThree,
+        }
+
+        internal enum enumUAStatisticType
+        {
+            None,
+            UGCount,
+            UGTotal,
+            UGMax,
+            UGMin,
+            UGFIRST,
+            UGLAST,
+            UGMAXSIZE,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGVersionInfo
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGVersionManager
+    {
+        private long storage;
+        internal static global::UGC.UGRecordset* GetReconcileCommonRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
+        internal static global::UGC.UGRecordset* GetReconcileCurrentRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
+        internal static global::UGC.UGRecordset* GetReconcileTargetRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
+        internal static int IsSaveNeededByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGVertexPackage
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGVertexPackageExact
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGWorkspace
+    {
+        private long storage;
+        internal enum UGWorkspaceType
+        {
+            kDefault,
+            kSXWType,
+            kSMWType,
+            kGeoDatabaseOracle,
+            kGeoDatabaseMSSQL,
+            kSXWUFileType,
+            kSMWUFileType,
+            kGeoDatabaseDM,
+            kGeoDatabaseMYSQL,
+            kGeoDatabasePGSQL,
+            kGeoDatabaseMONGO,
+            kGeoDatabasePGIS,
+            kGeoDatabaseHWPGIS,
+        }
+
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGWorkspaceConnection
+    {
+        private long storage;
+    }
+
+    internal enum tagDatumType
+    {
+        usrDatum,
+    }
+
+    internal enum tagGeoCoordSysType
+    {
+        egcsMAP,
+        usrGeoCoordSys,
+    }
+
+    internal enum tagPJCoordSysType
+    {
+        PCS_USER_DEFINED,
+        PCS_NON_EARTH,
+        PCS_EARTH_LONGITUDE_LATITUDE,
+    }
+
+    internal enum tagPJObjectType
+    {
+        epjGaussKruger,
+    }
+
+    internal enum tagPJPrimeMeridianType
+    {
+        PRIME_USER_DEFINED,
+    }
+
+    internal enum tagPJSpatialRefType
+    {
+        emSpatialRefNone,
+        emSpatialRefLonLat,
+        emSpatialRefEarth,
+    }
+
+    internal enum tagPJSpheroidType
+    {
+        SPHEROID_USER_DEFINED,
+    }
+
+}
+

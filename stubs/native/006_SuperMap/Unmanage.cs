@@ -1,0 +1,47 @@
+// Stands in for the absent native engine (generated from the calls in this part's code): the types and
+// entries it calls. Plain behaviour: objects are zeroed blocks, getters return what setters stored,
+// and the engine's own work returns an empty result or its failure code.
+#pragma warning disable CS0649, CS0169, CS0108, CS0114, CS0414
+using System;
+using System.Runtime.InteropServices;
+using SuperMap.Data;
+
+namespace SuperMap.Data.Unmanage
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct ClassFactory
+    {
+        private long storage;
+    }
+
+}
+
+namespace SuperMap.Data.Unmanage.NotExistDLLTest
+{
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct NotExist
+    {
+        private long storage;
+        internal static void delete(void* pMutex) { NativeStore.Free(pMutex); }
+        internal static void dffq(void* p0, void* p1) { }
+        internal static void dfgm(global::UGC.UGMutex* pMutex) { }
+        internal static int dfnk(global::UGC.UGDataSource* pUGDatasource) => default;
+        internal static int dfnm(global::UGC.UGDataSource* pUGDatasource) => default;
+        internal static void dfnn(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }
+        internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => default;
+        internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => default;
+        internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { }
+        internal static int dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => default;
+        internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { }
+        internal static global::UGC.UGProjection* dhcm(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static int dhqt(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
+        internal static void dhqw(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { }
+        internal static global::UGC.UGPrjParams* dhqx(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static int dhrb(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static int dhrc(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int code) => default;
+    }
+
+}
+
