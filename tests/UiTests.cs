@@ -97,6 +97,29 @@ namespace Tests
         }
 
         [Fact]
+        public void HexTextSetsTheColourAndKeepsAlphaWhenAlphaIsOff()
+        {
+            using (HexColorTextBox hex = new HexColorTextBox())
+            {
+                int changes = 0;
+                hex.ColorChanged += (s, e) => changes++;
+                hex.ShowTextBox();
+                System.Windows.Forms.TextBox editor = (System.Windows.Forms.TextBox)hex.Controls[0];
+                editor.Text = "80FF0000";
+                Assert.Equal(Color.FromArgb(0x80, 255, 0, 0), hex.Color);
+                editor.Text = "nothex";
+                Assert.Equal(Color.FromArgb(0x80, 255, 0, 0), hex.Color);
+                Assert.Equal(1, changes);
+
+                hex.Color = Color.FromArgb(200, 1, 2, 3);
+                hex.AlphaEnabled = false;
+                hex.ShowTextBox();
+                editor.Text = "00FF00";
+                Assert.Equal(Color.FromArgb(200, 0, 255, 0), hex.Color);
+            }
+        }
+
+        [Fact]
         public void NumberBoxRefusesBadTextAndFlagsOutOfRange()
         {
             using (NumericOnlyTextBox box = new NumericOnlyTextBox())
