@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
+using SuperMap.Mapping;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
 
