@@ -332,7 +332,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("CacheBuilderGridTerrain", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
 
-                return Global.FromUGCStoreType(UGCore.UGC_GetCacheBuilderStorageType(pGC));
+                return ProcessingConvertor.ToStorageType(UGCore.UGC_GetCacheBuilderStorageType(pGC));
             }
             set
             {
@@ -341,7 +341,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("CacheBuilderGridTerrain", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
 
-                UGCore.UGC_SetCacheBuilderStorageType(m_pUGGlobalCacheBuilder, Global.ToUGCStoreType(value));
+                UGCore.UGC_SetCacheBuilderStorageType(m_pUGGlobalCacheBuilder, ProcessingConvertor.ToStoreType(value));
             }
         }
         /// <summary>

@@ -69,6 +69,7 @@ namespace SuperMap.Data.Processing
         private Dataset SourceDataset
         {
             get { return m_dataset; }
+            set { SetSourceDataset( value ); }
         }
 
         #endregion

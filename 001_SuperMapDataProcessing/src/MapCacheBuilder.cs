@@ -553,7 +553,7 @@ namespace SuperMap.Data.Processing
                     throw new InvalidEnumArgumentException("value", (int)value, typeof(EncodeType));
                 }
 
-                SMC.UGChart.UGMapCache.SetStorageType(m_pUGMapCache, ProcessingConvertor.ToUGStorageType(value));
+                SMC.UGChart.UGMapCache.SetStorageType(m_pUGMapCache, ProcessingConvertor.ToStoreType(value));
             }
         }
 

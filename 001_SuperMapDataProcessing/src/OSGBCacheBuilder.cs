@@ -361,7 +361,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new System.ObjectDisposedException("OSGBCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.ToStorageType(Module1.GetOSGBCacheStorageType(pOSGBBuilder));
+                return ProcessingConvertor.ToStorageType(Module1.GetOSGBCacheStorageType(pOSGBBuilder));
             }
             set
             {
@@ -370,7 +370,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new System.ObjectDisposedException("OSGBCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.SetStorageType(m_pOSGBBuilder, Module1.ToUGStorageType(value));
+                Module1.SetStorageType(m_pOSGBBuilder, ProcessingConvertor.ToStoreType(value));
             }
         }
         /// <summary>
@@ -889,6 +889,7 @@ namespace SuperMap.Data.Processing
             // global Root3D instance. That instance must therefore exist before building.
             if ((int)Module1.GetTextureProcessing(pOSGBBuilder) != 0)
                 Module1.SetMin(m_pOSGBBuilder, Module1.GetCompressTextureMin((UGC.UGRoot3D*)Root3D.SingleInstance.ugcHandle));
+            ProcessDatasetSettings();
             // A nonzero native result means the cache was built.
             return Module1.BuildCache(m_pOSGBBuilder) != 0;
         }

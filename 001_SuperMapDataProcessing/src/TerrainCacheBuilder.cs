@@ -238,7 +238,7 @@ namespace SuperMap.Data.Processing
                 }
                 // Converts the engine's store type into the public StorageType enum; the setter
                 // applies the reverse mapping.
-                return NativeMethods.ToStorageType((StoreType)NativeMethods.GetStoreType(ptr));
+                return ProcessingConvertor.ToStorageType((StoreType)NativeMethods.GetStoreType(ptr));
             }
             set
             {
@@ -246,7 +246,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("TerrainCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                NativeMethods.SetStoreType(m_pUGGlobalCacheBuilder, NativeMethods.ToStoreType(value));
+                NativeMethods.SetStoreType(m_pUGGlobalCacheBuilder, ProcessingConvertor.ToStoreType(value));
             }
         }
 

@@ -639,6 +639,7 @@ namespace SuperMap.Data.Processing
             {
                 throw new System.ObjectDisposedException("VectorCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
+            ProcessDatasetSettings();
             // Passes 1 as the second argument to the native build; a zero result becomes false. No
             // source check is made here, unlike BuildToFile.
             return CallUGC.Wrap_UGOSGBVectorCacheBuilder_BuildOSGB(pOSGBVectorCacheBuilder, 1) == 0 ? false : true;

@@ -523,7 +523,7 @@ namespace SuperMap.Data.Processing
                
                 // Conversion happens before the native call, so a failed conversion leaves the
                 // setting unchanged.
-                UGC.UGOSGBCacheFileType eFileCache = SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value);
+                UGC.UGOSGBCacheFileType eFileCache = (UGC.UGOSGBCacheFileType)SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value);
                 Module1.c_cpt_VectorExtrudeCacheBuilder_SetFileType(pTemp, eFileCache);
             }
 
@@ -1008,6 +1008,60 @@ namespace SuperMap.Data.Processing
         }
 
         #endregion
+        #endregion
+
+        #region OutputFolder
+
+        /// <summary>Folder the cache is written to; it must exist when Build runs.</summary>
+        public unsafe string OutputFolder
+        {
+            get
+            {
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+
+                if (pTemp == null)
+                {
+                    throw new System.ObjectDisposedException("VectorExtrudeCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                return Module1.c_cpt_VectorExtrudeCacheBuilder_GetOutputFolder(pTemp);
+            }
+            set
+            {
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+
+                if (pTemp == null)
+                {
+                    throw new System.ObjectDisposedException("VectorExtrudeCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                Module1.c_cpt_VectorExtrudeCacheBuilder_SetOutputFolder(pTemp, value);
+            }
+        }
+
+        #endregion
+
+        #region Build
+
+        /// <summary>Builds the extruded cache of Dataset into OutputFolder.</summary>
+        public unsafe bool Build()
+        {
+            UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+
+            if (pTemp == null)
+            {
+                throw new System.ObjectDisposedException("VectorExtrudeCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+            }
+            if (m_dataset == null)
+            {
+                throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CacheBuilder_InvalidDataset));
+            }
+            if (!System.IO.Directory.Exists(OutputFolder))
+            {
+                throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CacheBuilder_OutputFolderNotExists));
+            }
+            // Any non-zero result means success.
+            return Module1.c_cpt_VectorExtrudeCacheBuilder_build(pTemp) == 0 ? false : true;
+        }
+
         #endregion
 
         #region IDisposable Members

@@ -387,7 +387,7 @@ namespace SuperMap.Data.Processing
                 }
                 // The native value comes back as an integer and is cast to StoreType before
                 // conversion.
-                return Module1.ConvertStoreType((UGC.StoreType)Module1.c_cpt_VectorModelCacheBuilder_Get_StorageType(pTemp));
+                return ProcessingConvertor.ToStorageType((UGC.StoreType)Module1.c_cpt_VectorModelCacheBuilder_Get_StorageType(pTemp));
             }
             set
             {
@@ -396,7 +396,7 @@ namespace SuperMap.Data.Processing
                     throw new System.ObjectDisposedException("VectorModelCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 // Converted to the native store type and passed as an unsigned integer.
-                Module1.c_cpt_VectorModelCacheBuilder_Set_StorageType(m_pUGModelCache, (uint)Module1.ConvertToUgStoreType(value));
+                Module1.c_cpt_VectorModelCacheBuilder_Set_StorageType(m_pUGModelCache, (uint)ProcessingConvertor.ToStoreType(value));
             }
         }
 

@@ -197,7 +197,7 @@ namespace SuperMap.Data.Processing
                
                     // Converted before the native call, so a failed conversion leaves the setting
                     // unchanged.
-                    UGC.UGOSGBCacheFileType eFileCache = SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value);    
+                    UGC.UGOSGBCacheFileType eFileCache = (UGC.UGOSGBCacheFileType)SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value);    
                      Module1.c_cpt_VoxelGridCacheBuilder_SetFileType(m_pVoxelGridCacheBuilder,eFileCache);     
              } 
         }
@@ -223,6 +223,29 @@ namespace SuperMap.Data.Processing
         }
         #endregion
 
+        #region OutputFolder
+        /// <summary>Folder the cache is written to.</summary>
+        public unsafe string OutputFolder
+        {
+            get
+            {
+                if (m_pVoxelGridCacheBuilder == null)
+                {
+                    throw new System.ObjectDisposedException("VoxelGridCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                return Module1.c_cpt_VoxelGridCacheBuilder_GetOutputFolder(m_pVoxelGridCacheBuilder);
+            }
+            set
+            {
+                if (m_pVoxelGridCacheBuilder == null)
+                {
+                    throw new System.ObjectDisposedException("VoxelGridCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                Module1.c_cpt_VoxelGridCacheBuilder_SetOutputFolder(m_pVoxelGridCacheBuilder, value);
+            }
+        }
+        #endregion
+
         #endregion
 
         #region Method
@@ -241,6 +264,17 @@ namespace SuperMap.Data.Processing
             if (pTemp == null)
             {
                 throw new System.ObjectDisposedException("VoxelGridCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+            }
+            // The volumes of DatasetSettingArray are handed to the native builder first.
+            Module1.c_cpt_VoxelGridCacheBuilder_ClearDatasets(pTemp);
+            foreach (DatasetVolumeSetting setting in m_listDatasetSetting)
+            {
+                DatasetVolume dataset = setting.DatasetVolume;
+                if (dataset == null || dataset.ugcHandle == null)
+                {
+                    throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CacheBuilder_InvalidDataset));
+                }
+                Module1.c_cpt_VoxelGridCacheBuilder_AddDataset(pTemp, (UGC.UGDatasetRaster*)dataset.ugcHandle);
             }
             // Blocks until the native build returns. Any non-zero result means success.
             byte bResult = Module1.c_cpt_VoxelGridCacheBuilder_build(pTemp);

@@ -1,0 +1,15 @@
+namespace SuperMap.Data.Processing
+{
+    /// <summary>
+    /// Size in pixels of a square cache image.
+    /// </summary>
+    public enum CacheImageSize
+    {
+        Size64 = 0,
+        Size128 = 1,
+        Size256 = 2,
+        Size512 = 3,
+        Size1024 = 4,
+        Size2048 = 5,
+    }
+}
