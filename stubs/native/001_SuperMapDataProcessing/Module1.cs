@@ -6,7 +6,7 @@
 using SuperMap.Data;
 using UGC;
 
-internal static unsafe partial class Module1
+internal unsafe partial class Module1
 {
     internal static void* @new(ulong size) => NativeStore.Alloc((int)size);
     internal static void delete(void* p) => NativeStore.Free(p);
@@ -194,4 +194,10 @@ internal static unsafe partial class Module1
     // oblique model caches (ObliquePhotogrammetry3DModelTool)
     internal static int ExtendCacheFiles(byte* sourceJson, byte* osgbDir, int isCreateAllRegion, int isNeedDeleteSmallObject) => 0;
     internal static int UpdateCacheFile(byte* sourceJson, byte* osgbDir, int isCreateAllRegion, int isNeedDeleteSmallObject) => 0;
+}
+
+namespace SuperMap.Data.Processing
+{
+    /// <summary>Module1 as the classes of this namespace spell it: the global one above, not SuperMap.Data's.</summary>
+    internal sealed class Module1 : global::Module1 { }
 }

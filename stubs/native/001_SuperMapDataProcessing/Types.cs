@@ -139,4 +139,20 @@ namespace UGC
 namespace OGDC
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct OgdcColorTable { private long storage; }
+
+    /// <summary>A date and time as the engine keeps it: days since 30 December 1899, as a double.</summary>
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct OgdcTime
+    {
+        private double m_time;
+
+        internal int GetYear() => System.DateTime.FromOADate(m_time).Year;
+        internal int GetMonth() => System.DateTime.FromOADate(m_time).Month;
+        internal int GetDay() => System.DateTime.FromOADate(m_time).Day;
+        internal int GetHour() => System.DateTime.FromOADate(m_time).Hour;
+        internal int GetMinute() => System.DateTime.FromOADate(m_time).Minute;
+        internal int GetSecond() => System.DateTime.FromOADate(m_time).Second;
+        internal void SetTime(int year, int month, int day, int hour, int minute, int second) =>
+            m_time = new System.DateTime(year, month, day, hour, minute, second).ToOADate();
+    }
 }
