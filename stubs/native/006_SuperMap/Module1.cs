@@ -135,8 +135,8 @@ internal unsafe partial class Module1
     internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderLength", value); }
     internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderRadius", value); }
     internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BorderType", p1); }
-    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, int Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
-    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, int Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
+    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
+    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
     internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BoxHeight", value); }
     internal static void SetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase p1) { NativeStore.Set(m_pGeometry, "CornerFillStartMode", p1); }
     internal static void SetCornerFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "CornerFillType", p1); }
@@ -350,7 +350,7 @@ internal unsafe partial class Module1
     internal static void dhei(global::UGC.UGStyle* m_pUGStyle, double p1) { }
     internal static double dhej(global::UGC.UGStyle* pUGStyle) => default;
     internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static int dhel(global::UGC.UGStyle* m_pUGStyle) => default;
+    internal static double dhel(global::UGC.UGStyle* m_pUGStyle) => default;
     internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { }
     internal static int dhen(global::UGC.UGStyle* pUGStyle) => default;
     internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { }
@@ -366,9 +366,9 @@ internal unsafe partial class Module1
     internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { }
     internal static int dhez(global::UGC.UGStyle* pUGStyle) => default;
     internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { }
     internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => default;
-    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, int p1) { }
+    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { }
     internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => default;
     internal static int dhfw(global::UGC.UGStyle* pUGStyle) => default;
     internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { }

@@ -1215,8 +1215,8 @@ namespace UGC
         internal double GetBottomHeight() => default;
         internal double GetBottomWidth() => default;
         internal double GetHeight() => default;
-        internal void SetBottomHeight(int Height) { }
-        internal void SetBottomWidth(int Width) { }
+        internal void SetBottomHeight(double Height) { }
+        internal void SetBottomWidth(double Width) { }
         internal void SetHeight(double value) { }
     }
 

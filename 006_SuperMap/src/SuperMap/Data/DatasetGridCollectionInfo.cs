@@ -58,7 +58,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("DatasetGridCollectionInfo", SuperMap.Data.ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				// The name is read by treating the start of the native object as a Unicode string.
-				return SuperMap.Data.Conversion.Convertor.ToString((NativeLayouts.OgdcUnicodeString*)pUGDtRasterInfo);
+				return Convertor.ToString((NativeLayouts.OgdcUnicodeString*)pUGDtRasterInfo);
 			}
 		}
 

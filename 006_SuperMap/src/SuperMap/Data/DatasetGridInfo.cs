@@ -4,7 +4,6 @@ using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using System.Globalization;
 using System.Text;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {
@@ -64,7 +63,7 @@ namespace SuperMap.Data
 				}
 				
 				// The name is read by treating the start of the native object as a Unicode string.
-				return SuperMap.Data.Conversion.Convertor.ToString((NativeLayouts.OgdcUnicodeString*)pUGDtRasterInfo);
+				return Convertor.ToString((NativeLayouts.OgdcUnicodeString*)pUGDtRasterInfo);
 			}
 		}
 

@@ -3,7 +3,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Data;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.Collections.Generic;
-using SuperMap.Data.Conversion;
 using System.Xml;
 
 namespace SuperMap.Data

@@ -2,7 +2,6 @@ using System;
 using System.Runtime.InteropServices;
 using System.Runtime.CompilerServices;
 using System.Runtime.ExceptionServices;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

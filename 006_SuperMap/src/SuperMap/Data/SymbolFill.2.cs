@@ -4,7 +4,6 @@ using System.Drawing.Design;
 using System.Drawing.Imaging;
 using System.Runtime.ExceptionServices;
 using System.ComponentModel;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Drawing.Design;
 using System.Runtime.ExceptionServices;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.Runtime.ExceptionServices;
 using System.ComponentModel;
-using SuperMap.Data.Conversion;
 
 namespace SuperMap.Data
 {

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using Microsoft.Win32;
 using SuperMap.Data;
-using SuperMap.Data.Conversion;
 using Size = System.Drawing.Size;
 using Rectangle = System.Drawing.Rectangle;
 
