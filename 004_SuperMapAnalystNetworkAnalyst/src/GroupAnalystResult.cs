@@ -12,6 +12,19 @@ namespace SuperMap.Analyst.NetworkAnalyst
         #region 变量申明
         private List<GroupAnalystResultItem> m_groupAnalystResults;
         #endregion
+
+        #region 构造函数
+        internal unsafe GroupAnalystResult(GeoComponents.tagUGGroupResult* pResultInfo)
+        {
+            m_pResultInfo = pResultInfo;
+            m_groupAnalystResults = new List<GroupAnalystResultItem>();
+            int count = GeoComponents.tagUGGroupResult.GetCount(pResultInfo);
+            for (int i = 0; i < count; i++)
+            {
+                m_groupAnalystResults.Add(new GroupAnalystResultItem(GeoComponents.tagUGGroupResult.GetAt(pResultInfo, i)));
+            }
+        }
+        #endregion
         #region 内部函数
 
         private protected unsafe GeoComponents.tagUGGroupResult* m_pResultInfo;

@@ -77,6 +77,17 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 m_barrierEdges = locationAnalystParameter.BarrierEdges;
                 m_barrierNodes = locationAnalystParameter.BarrierNodes;
         }
+
+        /// <summary>
+        ///<para>默认构造函数，构造一个新的 LocationAnalystParameter 对象。</para>
+        /// </summary>
+        public unsafe LocationAnalystParameter()
+        {
+            GeoComponents.tagUGAnalyseParams* pUGAnalyseParams = (GeoComponents.tagUGAnalyseParams*)GeoComponents.DataUtility.New(680ul);
+            this.m_pUGAnalyseParams = pUGAnalyseParams == null ? null : GeoComponents.tagUGAnalyseParams.New(pUGAnalyseParams);
+            m_supplyCenters = new SupplyCenters();
+            m_nodeDemandField = string.Empty;
+        }
         #endregion 构造函数
 
         /// <summary>

@@ -202,6 +202,39 @@ namespace SuperMap.Analyst.NetworkAnalyst
             }
         }
 
+        /// <summary>
+        /// <para>把轨迹点依次匹配到路网上，返回纠偏后的点、轨迹点和经过的弧段；引擎匹配失败时返回 null。</para>
+        /// </summary>
+        public unsafe MapMatchingResult Match(TrackPoint[] points)
+        {
+            if (m_pMapMatching == null)
+            {
+                throw new ObjectDisposedException("MapMatching", RS.GetString(RS.HasDisposed));
+            }
+            if (points == null)
+            {
+                throw new ArgumentNullException("points", RS.GetString(RS.ArgumentIsNull));
+            }
+            if (m_pathAnalystSetting == null)
+            {
+                throw new ArgumentNullException("PathAnalystSetting", RS.GetString(RS.ArgumentIsNull));
+            }
+            Point2D[] locations = new Point2D[points.Length];
+            long[] times = new long[points.Length];
+            for (int i = 0; i < points.Length; i++)
+            {
+                locations[i] = points[i].Point;
+                times[i] = points[i].TimeValue.Ticks;
+            }
+            Point2D[] matchedPoints, trackPoints;
+            int[] edges;
+            if (UGHmmMapMatching.Match(m_pMapMatching, locations, times, out matchedPoints, out trackPoints, out edges) == 0)
+            {
+                return null;
+            }
+            return new MapMatchingResult(matchedPoints, trackPoints, edges);
+        }
+
         #region IDisposable 成员
 
         /// <summary>

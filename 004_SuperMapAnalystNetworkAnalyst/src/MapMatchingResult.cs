@@ -16,6 +16,13 @@ namespace SuperMap.Analyst.NetworkAnalyst
         int[] m_edges = null;
         PrjCoordSys m_prj;
 
+        internal MapMatchingResult(Point2D[] matchedPoints, Point2D[] trackPoints, int[] edges)
+        {
+            m_matchedPoints = matchedPoints;
+            m_trackPoints = trackPoints;
+            m_edges = edges;
+        }
+
         /// <summary>
         /// <para>获得纠偏或拟合后的点集合。</para>
         /// </summary>

@@ -457,7 +457,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
             }
         }
 
-        internal SuperMap.Data.DatasetVector TurnDataset
+        internal unsafe SuperMap.Data.DatasetVector TurnDataset
         {
             get
             {

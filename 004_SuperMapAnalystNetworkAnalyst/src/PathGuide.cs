@@ -5,6 +5,32 @@ namespace SuperMap.Analyst.NetworkAnalyst
 {
 	public class PathGuide
 	{
+		internal unsafe PathGuide(GeoComponents.UGPathGuide* pUGPathGuide)
+		{
+			this.m_pUGPathGuide = pUGPathGuide;
+			this.m_itemsList = new List<PathGuideItem>();
+			int count = GeoComponents.UGPathGuide.GetCount(pUGPathGuide);
+			for (int i = 0; i < count; i++)
+			{
+				this.m_itemsList.Add(new PathGuideItem(GeoComponents.UGPathGuide.GetAt(pUGPathGuide, i)));
+			}
+		}
+
+		/// <summary>
+		/// 行驶导引子项的个数。
+		/// </summary>
+		public unsafe int Count
+		{
+			get
+			{
+				if (this.m_pUGPathGuide == null)
+				{
+					throw new System.ObjectDisposedException("PathGuide", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+				}
+				return this.m_itemsList.Count;
+			}
+		}
+
 		/// <summary>
 		/// This only detaches from native memory and frees nothing. The owning result releases the
 		/// native object, and each item is detached so that later access throws

@@ -10,6 +10,17 @@ namespace SuperMap.Analyst.NetworkAnalyst
 	/// </summary>
 	public class ServiceAreaResult : TransportationAnalystResult
 	{
+		internal unsafe ServiceAreaResult(GeoComponents.tagUGResultInfo* pResultInfo) : base(pResultInfo)
+		{
+			this.m_serviceRegions = new List<SuperMap.Data.GeoRegion>();
+			int count = GeoComponents.tagUGResultInfo.GetServiceRegionCount(pResultInfo);
+			for (int i = 0; i < count; i++)
+			{
+				this.m_serviceRegions.Add(new SuperMap.Data.GeoRegion(GeoComponents.tagUGResultInfo.GetServiceRegion(pResultInfo, i), false));
+			}
+			this.m_serviceRouteCounts = GeoComponents.tagUGResultInfo.GetServiceRouteCounts(pResultInfo);
+		}
+
 		private void ServiceAreaResult_destruct()
 		{
 			List<SuperMap.Data.GeoRegion> list = this.m_serviceRegions;

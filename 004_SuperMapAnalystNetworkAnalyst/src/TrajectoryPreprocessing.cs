@@ -207,6 +207,43 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			}
 		}
 
+		/// <summary>
+		/// <para>对轨迹点纠偏：去除误差、尖角、有效区域外及（按设置）冗余的点，返回处理后的轨迹点和轨迹；引擎处理失败时返回 null。</para>
+		/// </summary>
+		public unsafe TrajectoryPreprocessingResult Rectify(TrackPoint[] points)
+		{
+			GeoComponents.UGTrajectoryPreprocessing* pUGTrajectory = this.m_pUGTrajectory;
+			if (pUGTrajectory == null)
+			{
+				throw new System.ObjectDisposedException("TrajectoryPreprocessing", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+			}
+			if (points == null)
+			{
+				throw new ArgumentNullException("points", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull));
+			}
+			SuperMap.Data.Point2D[] locations = new SuperMap.Data.Point2D[points.Length];
+			long[] times = new long[points.Length];
+			for (int i = 0; i < points.Length; i++)
+			{
+				locations[i] = points[i].Point;
+				times[i] = points[i].TimeValue.Ticks;
+			}
+			SuperMap.Data.Point2D[] rectified, tracks;
+			long[] rectifiedTimes;
+			int[] keys;
+			if (GeoComponents.UGTrajectoryPreprocessing.Rectify(pUGTrajectory, locations, times, out rectified, out rectifiedTimes, out keys, out tracks) == 0)
+			{
+				return null;
+			}
+			TrackPoint[] changedPoints = new TrackPoint[rectified.Length];
+			for (int i = 0; i < rectified.Length; i++)
+			{
+				changedPoints[i] = new TrackPoint(rectified[i], new DateTime(rectifiedTimes[i]));
+				changedPoints[i].Key = keys[i];
+			}
+			return new TrajectoryPreprocessingResult(changedPoints, tracks);
+		}
+
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose(bool disposing)
 		{

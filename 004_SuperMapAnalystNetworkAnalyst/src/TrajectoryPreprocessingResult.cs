@@ -29,6 +29,12 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			return null;
 		}
 
+		internal TrajectoryPreprocessingResult(TrackPoint[] changedPoints, SuperMap.Data.Point2D[] tracks)
+		{
+			this.m_changedPoints = changedPoints;
+			this.m_tracks = tracks;
+		}
+
 		private TrackPoint[] m_changedPoints;
 
 		private SuperMap.Data.Point2D[] m_tracks;

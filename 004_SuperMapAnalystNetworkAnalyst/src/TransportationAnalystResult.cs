@@ -10,6 +10,17 @@ namespace SuperMap.Analyst.NetworkAnalyst
 	/// </summary>
 	public class TransportationAnalystResult : System.IDisposable
 	{
+		internal unsafe TransportationAnalystResult(GeoComponents.tagUGResultInfo* pResultInfo)
+		{
+			this.m_pResultInfo = pResultInfo;
+			this.m_pathGuides = new List<PathGuide>();
+			int count = GeoComponents.tagUGResultInfo.GetPathGuideCount(pResultInfo);
+			for (int i = 0; i < count; i++)
+			{
+				this.m_pathGuides.Add(new PathGuide(GeoComponents.tagUGResultInfo.GetPathGuide(pResultInfo, i)));
+			}
+		}
+
 		~TransportationAnalystResult()
 		{
 			this.Dispose(false);

@@ -1204,5 +1204,49 @@ namespace SuperMap.Analyst.NetworkAnalyst
             }
         }
         #endregion
+
+        /// <summary>
+        /// Hands every setting to the engine's network analyst and marks the settings as pushed.
+        /// </summary>
+        internal unsafe void SetToUGC(GeoComponents.UGNetworkAnalyst* pNetworkAnalyst)
+        {
+            int count = m_weightFieldInfos.Count;
+            string[] names = new string[count], ftFields = new string[count], tfFields = new string[count];
+            for (int i = 0; i < count; i++)
+            {
+                names[i] = m_weightFieldInfos[i].Name;
+                ftFields[i] = m_weightFieldInfos[i].FTWeightField;
+                tfFields[i] = m_weightFieldInfos[i].TFWeightField;
+            }
+            GeoComponents.UGNetworkAnalyst.SetNetworkDataset(pNetworkAnalyst, (GeoComponents.UGDatasetVector*)m_networkDataset.ugcHandle, m_nodeIDField, m_edgeIDField, m_fNodeIDField, m_tNodeIDField, m_tolerance);
+            GeoComponents.UGNetworkAnalyst.SetWeightFields(pNetworkAnalyst, names, ftFields, tfFields);
+            GeoComponents.UGNetworkAnalyst.SetBarriers(pNetworkAnalyst, BarrierNodes, BarrierEdges);
+            GeoComponents.UGNetworkAnalyst.SetTurnDataset(pNetworkAnalyst, m_turnDataset == null ? null : (GeoComponents.UGDatasetVector*)m_turnDataset.ugcHandle, m_turnNodeIDField, m_turnFEdgeIDField, m_turnTEdgeIDField, TurnWeightFields);
+            GeoComponents.UGNetworkAnalyst.SetRules(pNetworkAnalyst, m_ruleField, FTSingleWayRuleValues, TFSingleWayRuleValues, ProhibitedWayRuleValues, TwoWayRuleValues);
+            GeoComponents.UGNetworkAnalyst.SetNameFields(pNetworkAnalyst, m_nodeNameField, m_edgeNameField);
+            GeoComponents.UGNetworkAnalyst.SetEdgeFilter(pNetworkAnalyst, m_edgeFilter, m_bUseBasicLoad);
+            if (m_bBoundsSet)
+            {
+                GeoComponents.UGNetworkAnalyst.SetBounds(pNetworkAnalyst, m_bounds);
+            }
+            HasSetToUGC();
+        }
+
+        /// <summary>
+        /// Builds the adjacency matrix only when the settings mark it stale; a failed build leaves it
+        /// stale, so the next load tries again.
+        /// </summary>
+        internal unsafe bool CreateAdjMatrix(GeoComponents.UGNetworkAnalyst* pNetworkAnalyst)
+        {
+            if (m_needToCreateAdjMatric)
+            {
+                if (GeoComponents.UGNetworkAnalyst.CreateAdjMatrix(pNetworkAnalyst) == 0)
+                {
+                    return false;
+                }
+                HasCreateAdjMatric();
+            }
+            return true;
+        }
     }
 }

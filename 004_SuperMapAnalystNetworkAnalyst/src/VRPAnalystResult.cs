@@ -27,6 +27,17 @@ namespace SuperMap.Analyst.NetworkAnalyst
         // 结果对应的接口对象
         unsafe private protected GeoComponents.tagUGResultInfo* m_pResultInfo;
 
+        internal unsafe VRPAnalystResult(GeoComponents.tagUGResultInfo* pResultInfo)
+        {
+            m_pResultInfo = pResultInfo;
+            m_pathGuides = new List<PathGuide>();
+            int count = GeoComponents.tagUGResultInfo.GetPathGuideCount(pResultInfo);
+            for (int i = 0; i < count; i++)
+            {
+                m_pathGuides.Add(new PathGuide(GeoComponents.tagUGResultInfo.GetPathGuide(pResultInfo, i)));
+            }
+        }
+
         /// <summary>
         /// SuppressFinalize comes after the release, so the finalizer does not run the native
         /// delete a second time.

@@ -102,6 +102,16 @@ namespace SuperMap.Analyst.NetworkAnalyst
         }
 
         /// <summary>
+        /// 默认构造函数：车辆没有载重量，也没有设置出发（或返回）地和时间。
+        /// </summary>
+        public VehicleInfo()
+        {
+            m_ID = -1;
+            m_nSEID = -1;
+            m_arrLoadWeight = new double[0];
+        }
+
+        /// <summary>
         /// 拷贝构造函数。
         /// </summary>
         /// <param name="info"> VehicleInfo 对象。 </param>

@@ -1,0 +1,20 @@
+namespace SuperMap.Analyst.NetworkAnalyst
+{
+    public partial class GroupAnalystParameter
+    {
+        internal unsafe GeoComponents.tagUGAnalyseParams* ugcHandle
+        {
+            get
+            {
+                return m_pUGAnalyseParams;
+            }
+        }
+
+        // Hands the managed part of the parameter to the engine's block before an analysis.
+        internal unsafe void SetToUGC()
+        {
+            GeoComponents.tagUGAnalyseParams.SetInput(m_pUGAnalyseParams, null, m_points == null ? null : m_points.ToArray(), m_barrierNodes, m_barrierEdges, m_barrierPoints == null ? null : m_barrierPoints.ToArray(), m_weightName);
+            GeoComponents.tagUGAnalyseParams.SetGroupInput(m_pUGAnalyseParams, (int)m_analystType, m_turnWeightField, m_bAlongRoad ? 1 : 0, (int)m_eGroupMode);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace SuperMap.Analyst.NetworkAnalyst
+{
+    /// <summary>
+    /// 行驶导引子项的转弯方向。The code names no member; a value is the engine's number.
+    /// </summary>
+    public enum TurnType
+    {
+    }
+}
