@@ -13,6 +13,98 @@ namespace SuperMap.Data.Topology
         }
 
         /// <summary>
+        /// Checks the source dataset against the rule (and against the validating dataset for the
+        /// rules that compare two datasets) and writes what breaks it into a new dataset whose type
+        /// follows the rule. When the engine fails, the new dataset is deleted again and null is
+        /// returned.
+        /// </summary>
+        public static unsafe DatasetVector Validate(DatasetVector sourceDataset, DatasetVector validatingDataset, TopologyRule rule, double tolerance, Datasource outputDatasource, string outputDatasetName)
+        {
+            CheckDataset(sourceDataset, "sourceDataset");
+            if (validatingDataset != null)
+            {
+                CheckDataset(validatingDataset, "validatingDataset");
+            }
+            if (outputDatasource == null)
+            {
+                throw new ArgumentNullException("outputDatasource", RS.GetString(RS.ArgumentIsNull));
+            }
+            if (outputDatasource.ugcHandle == null)
+            {
+                throw new ObjectDisposedException("outputDatasource", RS.GetString(RS.HasDisposed));
+            }
+            if (outputDatasetName == null || outputDatasetName.Trim().Length == 0)
+            {
+                throw new ArgumentException(RS.GetString(RS.StringIsEmpty), "outputDatasetName");
+            }
+            if (outputDatasource.Datasets.Contains(outputDatasetName))
+            {
+                throw new ArgumentException(RS.GetString(RS.SpecifiednameAlreadyExist), "outputDatasetName");
+            }
+            UGC.UGDatasetTopo.TopoRuleMode ugRule = Convertor.ToTopoRuleMode(rule);
+            DatasetVector result = CreateDatasetByTopoRule(ugRule, sourceDataset.Type, outputDatasource, outputDatasetName);
+            if (result == null)
+            {
+                return null;
+            }
+            UGC.UGDatasetVector* pValidating = validatingDataset == null ? null : (UGC.UGDatasetVector*)((Dataset)validatingDataset).ugcHandle;
+            if (UGC.UGTopoValidator.Validate((UGC.UGDatasetVector*)((Dataset)sourceDataset).ugcHandle, pValidating, ugRule, tolerance, (UGC.UGDatasetVector*)((Dataset)result).ugcHandle) == 0)
+            {
+                outputDatasource.Datasets.Delete(outputDatasetName);
+                return null;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Prepares datasets for validation: each dataset goes with its precision order (relative
+        /// to its fuzzy distance), and the options pick the steps. Null options turn on every step.
+        /// </summary>
+        public static unsafe bool Preprocess(DatasetVector[] datasets, int[] precisionOrders, TopologyPreprocessOptions options)
+        {
+            if (datasets == null)
+            {
+                throw new ArgumentNullException("datasets", RS.GetString(RS.ArgumentIsNull));
+            }
+            if (precisionOrders == null)
+            {
+                throw new ArgumentNullException("precisionOrders", RS.GetString(RS.ArgumentIsNull));
+            }
+            if (datasets.Length != precisionOrders.Length)
+            {
+                throw new ArgumentException(RS.GetString(RS.TopologyValidator_TheLengthOfDatasetVectorsAndPrecisionOrdersMustBeEqual), "precisionOrders");
+            }
+            if (options == null)
+            {
+                options = new TopologyPreprocessOptions();
+            }
+            UGC.UGDatasetVector*[] handles = new UGC.UGDatasetVector*[datasets.Length];
+            for (int i = 0; i < datasets.Length; i++)
+            {
+                CheckDataset(datasets[i], "datasets");
+                handles[i] = (UGC.UGDatasetVector*)((Dataset)datasets[i]).ugcHandle;
+            }
+            fixed (UGC.UGDatasetVector** pDatasets = handles)
+            fixed (int* pPrecisionOrders = precisionOrders)
+            {
+                return UGC.UGTopoValidator.Preprocess(pDatasets, pPrecisionOrders, datasets.Length, options.AreArcsInserted,
+                    options.AreVertexArcInserted, options.AreVertexesSnapped, options.ArePolygonsChecked) != 0;
+            }
+        }
+
+        private static unsafe void CheckDataset(DatasetVector dataset, string parameterName)
+        {
+            if (dataset == null)
+            {
+                throw new ArgumentNullException(parameterName, RS.GetString(RS.ArgumentIsNull));
+            }
+            if (((Dataset)dataset).ugcHandle == null)
+            {
+                throw new ObjectDisposedException(parameterName, RS.GetString(RS.HasDisposed));
+            }
+        }
+
+        /// <summary>
         /// Maps the native rule code to the geometry type of the result dataset: 1-6 and 9 give
         /// Region, 7, 8, 11, 14, 16, 18, 19, 28 and 29 give Line, and most of the rest give Point.
         /// </summary>
