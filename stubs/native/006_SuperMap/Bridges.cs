@@ -17,7 +17,7 @@ namespace SuperMap.Data
     internal static unsafe partial class IndexUtils
     {
         internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "DatasetVectorInfo");
-        internal static int GetGeoStoreType(int p0) => default;
+        internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(int p0) => default;
         internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => (global::UGC.UGPrjCoordSys*)NativeStore.Get<IntPtr>(m_pUGDataset, "PrjCoordSys");
         internal static void SetSteppedCallback(global::UGC.UGDataset* p0, void* handlePtr) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)handlePtr); }
     }
@@ -56,7 +56,7 @@ namespace SuperMap.Data
     internal static unsafe partial class Native
     {
         internal static void Delete(global::UGC.UGMutex* pMemory) { NativeStore.Free(pMemory); }
-        internal static int New(int p0) => default;
+        internal static global::UGC.UGMutex* New(int p0) => (global::UGC.UGMutex*)NativeStore.Alloc(sizeof(global::UGC.UGMutex));
         internal static void UGDatasetMosaic_RemoveOverview(global::UGC.UGDatasetMosaic* pUGDataset) { }
         internal static global::UGC.UGMutex* UGMutex_Construct(global::UGC.UGMutex* pMemory, bool p1) => default;
         internal static void UGMutex_Destruct(global::UGC.UGMutex* pMutex) { }
@@ -66,13 +66,13 @@ namespace SuperMap.Data
     {
         internal static void Delete(global::NativeLayouts.OgdcRect* pRect2) { NativeStore.Free(pRect2); }
         internal static void Delete(global::UGC.UGMarkerSymStroke* pRect2) { NativeStore.Free(pRect2); }
-        internal static int New(int p0) => default;
+        internal static global::NativeLayouts.OgdcRect* New(int p0) => (global::NativeLayouts.OgdcRect*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcRect));
     }
 
     internal static unsafe partial class NativeMethods
     {
         internal static void @delete(void* pMutex) { }
-        internal static int @new(ulong p0) => default;
+        internal static global::UGC.UGMarkerSymFill* @new(ulong p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
         internal static void AssignModelNode(global::UGC.UGModelNode* modelNode, global::UGC.UGModelNode* m_pModelNode) { }
         internal static void ClearLinkItems(global::NativeLayouts.NativeLinkItems* items) { }
         internal static global::UGC.UGModelNode* ConstructModelNode(global::UGC.UGModelNode* buffer) => default;
@@ -95,7 +95,7 @@ namespace SuperMap.Data
         internal static int GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
         internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => NativeStore.Get<int>(pUGDataSource, "DatasetCount");
         internal static int GetHeight(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Height");
-        internal static int GetLogFileInstance() => default;
+        internal static global::UGC.UGLogFile* GetLogFileInstance() => default;
         internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "MapCount");
         internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "MaterialParamType");
         internal static int GetModelNodeSkeletonCount(global::UGC.UGModelNode* m_pModelNode, int Lod) => default;
@@ -110,7 +110,7 @@ namespace SuperMap.Data
         internal static int IsClosed(global::UGC.UGModelNode* skeleton) => NativeStore.Get<int>(skeleton, "Closed");
         internal static int IsSameSkeleton(global::UGC.UGModelSkeleton* skeleton, global::UGC.UGModelSkeleton* comparedSkeleton) => default;
         internal static void OperatorDelete(void* exactBuffer) { }
-        internal static int OperatorNew(ulong p0) => default;
+        internal static global::UGC.UGVertexPackageExact* OperatorNew(ulong p0) => default;
         internal static void RemoveAllMaps(global::UGC.UGMapStorages* m_pUGMapStorages) { }
         internal static int RemoveMapAt(global::UGC.UGMapStorages* m_pUGMapStorages, int index, int p2) => default;
         internal static void RemoveModelNodeLOD(global::UGC.UGModelNode* modelNode) { }
@@ -130,19 +130,19 @@ namespace SuperMap.Data
         internal static void UGNetCDFDatasetRasterInfo_CopyValueFrom_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo, global::UGC.UGNetCDFDatasetRasterInfo* m_pUGNetCDFDtInfo) { }
         internal static void UGNetCDFDatasetRasterInfo_Destroy_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
         internal static void UGNetCDFDatasetRasterInfo_delete_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
-        internal static int UGNetCDFDatasetRasterInfo_new_sd() => default;
+        internal static global::UGC.UGNetCDFDatasetRasterInfo* UGNetCDFDatasetRasterInfo_new_sd() => default;
         internal static double UGRasterStatisticsInfo_getAverage_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
         internal static double UGRasterStatisticsInfo_getMaxValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
         internal static double UGRasterStatisticsInfo_getMedianValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
         internal static double UGRasterStatisticsInfo_getMinValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
         internal static double UGRasterStatisticsInfo_getStdDeviation_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
         internal static double UGRasterStatisticsInfo_getVariance_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static void delete(int memory) { }
+        internal static void delete(global::UGC.UGMarkerSymFill* memory) { NativeStore.Free(memory); }
+        internal static void delete(global::NativeLayouts.NativeLinkItems* memory) { NativeStore.Free(memory); }
     }
 
     internal static unsafe partial class OGDCNamespace
     {
-        internal static void FreeMemory(global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int p1) { }
         internal static void ugcGeoLineMCalibrate(global::UGC.UGGeoLineM* m_pGeometry, bool isIgnoreGap) { }
         internal static bool ugcGeoLineMCalibrateByUGPointArray(global::UGC.UGGeoLineM* m_pGeometry, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count, global::UGC.UGGeoLineM.UGCalibrateBy calibrateMode, int snapMode, bool isIgnoreGap, double tolerance, long isFibersonality) => default;
         internal static void ugcGeoLineMComputDistanceM(global::UGC.UGGeoLineM* m_pGeometry, double OriginM, double scale) { }
@@ -197,7 +197,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGContainer
     {
-        internal static int @new(ulong p0) => default;
+        internal static global::UGC.UGMaterial* @new(ulong p0) => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
         internal static global::UGC.AltitudeMode GetAltitudeMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.AltitudeMode>(pStyle, "AltitudeMode");
         internal static global::UGC.UGAnchorOffsetMode GetAnchorOffsetMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGAnchorOffsetMode>(pStyle, "AnchorOffsetMode");
         internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "BillboardMode");
@@ -260,7 +260,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGDataBase
     {
-        internal static int @new(int p0) => default;
+        internal static global::UGC.UGMarkerSymFill* @new(int p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
         internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { }
         internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { }
         internal static uint SymbolFillBase_Get_BackColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
@@ -308,7 +308,7 @@ namespace SuperMap.Data
         internal static byte UGDelRelationship(global::UGC.UGDatasetRelClass* pUGDataset, int geoIDOrg, int geoIDDes) => default;
         internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
         internal static void UGGetRelationshipInfo(global::UGC.UGDatasetRelClass* m_pUGDataset, global::UGC.RelationshipClassInfo* relInfo) { }
-        internal static int UGNew(int p0) => default;
+        internal static global::UGC.RelationshipClassInfo* UGNew(int p0) => (global::UGC.RelationshipClassInfo*)NativeStore.Alloc(sizeof(global::UGC.RelationshipClassInfo));
         internal static byte UGSetRelationshipException(global::UGC.UGDatasetRelClass* pUGDataset, int geoID, byte isOrgDataset) => default;
         internal static byte UGSetRelationshipExceptionEx(global::UGC.UGDatasetRelClass* pUGDataset, int orgGeoID, int destGeoID) => default;
     }
@@ -323,12 +323,12 @@ namespace SuperMap.Data
     internal static unsafe partial class UGMemoryProxy
     {
         internal static void InternalDelete(void* pAction) { }
-        internal static int InternalNew(ulong p0) => default;
+        internal static global::UGC.UGRotateAction* InternalNew(ulong p0) => default;
     }
 
     internal static unsafe partial class UGStructConverter
     {
-        internal static int CreateRasterStatisticsStruct() => default;
+        internal static global::UGC.RasterStaticstics* CreateRasterStatisticsStruct() => (global::UGC.RasterStaticstics*)NativeStore.Alloc(sizeof(global::UGC.RasterStaticstics));
         internal static void RasterStatisticsCopyStruct(global::UGC.RasterStaticstics* m_pUGRasterStaticsticsInfo, global::UGC.RasterStaticstics* pUGRasterStaticsticsInfo) { }
     }
 

@@ -20,7 +20,6 @@ internal unsafe partial class Module1
     internal static void AssignCopySImpl(global::NativeLayouts2.ContainerBaseS* e, global::NativeLayouts2.ContainerBaseS* right) { }
     internal static void AssignCopyVImpl(global::NativeLayouts2.ContainerBaseV* e, global::NativeLayouts2.ContainerBaseV* right) { }
     internal static void ClearBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) { }
-    internal static global::UGC.UGGeometry* CloneGeometry(global::UGC.UGGeometry* pUGGeometry) => default;
     internal static void DestructBlock038(global::NativeLayouts2.SizedNativeBlock038* e) { }
     internal static void DestructIaImpl(global::NativeLayouts2.SizedNativeBlock131* e) { }
     internal static void DestructIbImpl(global::NativeLayouts2.SizedNativeBlock061* e) { }
@@ -46,6 +45,7 @@ internal unsafe partial class Module1
     internal static void DestructTImpl(global::NativeLayouts2.SizedNativeBlock065* e) { }
     internal static void DestructUImpl(global::NativeLayouts2.NativeBlock072* e) { }
     internal static void DestructZImpl(global::NativeLayouts2.BlockZ* e) { }
+    internal static int ExtractCacheFile(string sourceFileName, string targetFolderName, string p2) => default;
     internal static void FreeUnicodeString(int wkt) { }
     internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextAngle");
     internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextFillType");
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
     internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
     internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
     internal static int GetBSplineControlPointCount(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPointCount");
-    internal static int GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPoints");
+    internal static global::NativeLayouts.OgdcPoint2D* GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => (global::NativeLayouts.OgdcPoint2D*)NativeStore.Get<IntPtr>(m_pGeoBSpline, "BSplineControlPoints");
     internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
     internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
     internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
@@ -94,6 +94,7 @@ internal unsafe partial class Module1
     internal static int GetInLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "InLineInterval");
     internal static global::UGC.UGStyle* GetInLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "InLineStyle");
     internal static double GetInLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "InLineWidth");
+    internal static string GetLastErrorMessage(int p0) => default;
     internal static uint GetOutFrameColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "OutFrameColor");
     internal static int GetOutFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutFrameInterval");
     internal static global::UGC.UGStyle* GetOutFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "OutFrameStyle");
@@ -138,6 +139,7 @@ internal unsafe partial class Module1
     internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
     internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
     internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BoxHeight", value); }
+    internal static void SetCloudLicenseText(string text) { }
     internal static void SetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase p1) { NativeStore.Set(m_pGeometry, "CornerFillStartMode", p1); }
     internal static void SetCornerFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "CornerFillType", p1); }
     internal static void SetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGCornerLineExtensionType p1) { NativeStore.Set(m_pGeometry, "CornerLineExtensionType", p1); }
@@ -194,7 +196,7 @@ internal unsafe partial class Module1
     internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => default;
     internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { }
     internal static void dfdu(global::UGC.UGStyle* pUGStyle2) { }
-    internal static int dfdv() => default;
+    internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => default;
     internal static void dfdw(int p0) { }
     internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => default;
     internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
@@ -235,7 +237,6 @@ internal unsafe partial class Module1
     internal static double dfmy(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
     internal static int dfnb(global::UGC.UGDatasetVector* pUGDataset) => default;
-    internal static global::UGC.UGGeometry* dfpe(global::UGC.UGGeometry* pUGGeoUser) => default;
     internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
     internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpx(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
@@ -297,7 +298,7 @@ internal unsafe partial class Module1
     internal static int dfzn(int p0) => default;
     internal static void dfzp(int p0, byte p1) { }
     internal static int dfzq(int p0) => default;
-    internal static int dfzr() => default;
+    internal static global::UGC.UGCUDARaster.CUDACapability dfzr() => default;
     internal static double dfzs() => default;
     internal static int dfzt() => default;
     internal static double dgae() => default;
@@ -305,7 +306,7 @@ internal unsafe partial class Module1
     internal static int dgag() => default;
     internal static long dgah(int p0) => default;
     internal static int dgai(int p0, long value) => default;
-    internal static int dgaj() => default;
+    internal static global::UGC.OpenCLCapability dgaj() => default;
     internal static int dgan() => default;
     internal static void dgap(double value) { }
     internal static double dgat() => default;
@@ -323,15 +324,12 @@ internal unsafe partial class Module1
     internal static int dgbf() => default;
     internal static void dgbg(int value) { }
     internal static int dgbh() => default;
-    internal static int dgbi() => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => default;
     internal static int dgbk() => default;
     internal static int dgbl(int p0) => default;
     internal static void dgbm(int p0, int value, int p2) { }
     internal static void dgbn(byte p0) { }
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
-    internal static int dgks(global::UGC.UGGeoLine* m_pGeometry, int index, global::NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount) => default;
-    internal static int dgkt(global::UGC.UGGeoLine* m_pGeometry, int p1) => default;
-    internal static int dgku(global::UGC.UGGeoLine* m_pGeometry) => default;
     internal static int dgkz(global::UGC.UGGeoLine3D* m_pGeometry, int index) => default;
     internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => default;
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
@@ -423,7 +421,7 @@ internal unsafe partial class Module1
     internal static int getBValueRGBA(uint color) => default;
     internal static int getGValueRGBA(uint color) => default;
     internal static int getRValueRGBA(uint color) => default;
-    internal static int getSystemCharset() => default;
+    internal static global::NativeLayouts.OGDCCharset.Charset getSystemCharset() => default;
     internal static int getTimeDay(global::NativeLayouts.OgdcTime* time) => default;
     internal static int getTimeHour(global::NativeLayouts.OgdcTime* time) => default;
     internal static int getTimeMinute(global::NativeLayouts.OgdcTime* time) => default;

@@ -8,6 +8,17 @@ using SuperMap.Data;
 
 namespace NativeLayouts
 {
+    internal enum ImgColorSpace
+    {
+        RGB,
+        RGBA,
+        CMY,
+        CMYK,
+        YIQ,
+        YUV,
+        YCC,
+    }
+
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct LayoutBlock074
     {
@@ -153,18 +164,6 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct OgdcPoint2D
-    {
-        private long storage;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct OgdcPoint3D
-    {
-        private long storage;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct OgdcQueryDef
     {
         private long storage;
@@ -180,7 +179,7 @@ namespace NativeLayouts
     internal unsafe partial struct OgdcRect
     {
         private long storage;
-        internal int Construct() => default;
+        internal global::NativeLayouts.OgdcRect* Construct() => (global::NativeLayouts.OgdcRect*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcRect));
         internal void Dispose() { }
         internal int GetHeight() => default;
         internal int GetWidth() => default;
@@ -213,6 +212,18 @@ namespace NativeLayouts
         UBit16,
         Single,
         Double,
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoLine
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGStyle
+    {
+        private long storage;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

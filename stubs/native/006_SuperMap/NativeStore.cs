@@ -33,7 +33,28 @@ namespace SuperMap.Data
         internal static T Get<T>(void* handle, string name, T otherwise = default)
         {
             lock (values)
-                return values.TryGetValue((IntPtr)handle, out var named) && named.TryGetValue(name, out var value) && value is T typed ? typed : otherwise;
+            {
+                if (!values.TryGetValue((IntPtr)handle, out var named) || !named.TryGetValue(name, out var value)) return otherwise;
+                if (value is T typed) return typed;
+                // A value stored as one enum or number and read as another keeps its number.
+                Type target = Nullable.GetUnderlyingType(typeof(T)) ?? typeof(T);
+                if (value != null && (value is Enum || value.GetType().IsPrimitive) && (target.IsEnum || target.IsPrimitive))
+                {
+                    object number = Convert.ChangeType(value, target.IsEnum ? Enum.GetUnderlyingType(target) : target);
+                    return (T)(target.IsEnum ? Enum.ToObject(target, number) : number);
+                }
+                return otherwise;
+            }
+        }
+
+        /// <summary>Gives the second block every value stored for the first, as a copy does.</summary>
+        internal static void CopyValues(void* from, void* to)
+        {
+            lock (values)
+            {
+                if (from != null && values.TryGetValue((IntPtr)from, out var named)) values[(IntPtr)to] = new Dictionary<string, object>(named);
+                else values.Remove((IntPtr)to);
+            }
         }
 
         internal static void Set<T>(void* handle, string name, T value)

@@ -44,7 +44,7 @@ namespace UGC
         internal static int GetID(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "ID");
         internal static int GetStroke(global::UGC.UGMarkerSymbol* pMarkerSymbol, int i) => default;
         internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "StrokeCount");
-        internal static int GetStrokeType(int pUGStroke) => default;
+        internal static global::UGC.UGMarkerSymStroke.StorkeType GetStrokeType(int pUGStroke) => default;
         internal static void InsertStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
         internal static int RemoveStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, int p2) => default;
     }
@@ -53,7 +53,8 @@ namespace UGC
     internal unsafe partial struct ModelDataInfo
     {
         private long storage;
-        internal void* GetNodeAnimationInfo() => default;
+        internal global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo() => default;
+        internal global::UGC.UGAnimation* GetUGAni() => default;
         internal void UpdateNodeAnimationInfo() { }
     }
 
@@ -88,7 +89,7 @@ namespace UGC
     internal unsafe partial struct PInvokeBindMethod
     {
         private long storage;
-        internal static int CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
+        internal static global::UGC.UGTextStyle* CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
         internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
         internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
         internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => default;
@@ -222,7 +223,7 @@ namespace UGC
     internal unsafe partial struct UGAtomicSymbol
     {
         private long storage;
-        internal static int GetType(int p0) => default;
+        internal static global::UGC.UGAtomicSymbol.UGAtomicSymbolType GetType(int p0) => default;
         internal enum UGAtomicSymbolType
         {
             FILL3DBASETYPE,
@@ -498,7 +499,7 @@ namespace UGC
         internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
-        internal static int New() => default;
+        internal static global::UGC.UGDatasetVectorInfo* New() => (global::UGC.UGDatasetVectorInfo*)NativeStore.Alloc(sizeof(global::UGC.UGDatasetVectorInfo));
         internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
     }
 
@@ -695,6 +696,12 @@ namespace UGC
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoArc
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoArtText
     {
         private long storage;
@@ -772,7 +779,7 @@ namespace UGC
     internal unsafe partial struct UGGeoCoordSys
     {
         private long storage;
-        internal static int ugcGetType(int p0) => default;
+        internal static global::UGC.tagGeoCoordSysType ugcGetType(int p0) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -780,10 +787,10 @@ namespace UGC
     {
         private long storage;
         internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { }
-        internal static int dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.tagGeoCoordSysType dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
         internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
         internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
-        internal static int dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -792,7 +799,7 @@ namespace UGC
         private long storage;
         internal static void ClearPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) { }
         internal static int GetPoint2DCount(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2DCount");
-        internal static int GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2Ds");
+        internal static global::NativeLayouts.OgdcPoint2D* GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => (global::NativeLayouts.OgdcPoint2D*)NativeStore.Get<IntPtr>(m_pUGGeoCurve, "Point2Ds");
         internal static void Remove(global::UGC.UGGeoCurve* m_pUGGeoCurve, int index) { }
     }
 
@@ -816,7 +823,7 @@ namespace UGC
         internal double GetMagnetAngel() => default;
         internal double GetMeridianAngel() => default;
         internal double GetRotateAngleValue() => default;
-        internal int GetStyle() => default;
+        internal global::UGC.UGStyle* GetStyle() => default;
         internal void SetDirectionType(int p0) { }
         internal void SetMagnetAngel(double value) { }
         internal void SetMeridianAngel(double value) { }
@@ -1105,7 +1112,7 @@ namespace UGC
     internal unsafe partial struct UGGeoModel
     {
         private long storage;
-        internal void* GetModelData() => default;
+        internal global::UGC.ModelDataInfo* GetModelData() => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1249,15 +1256,11 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoRegion
     {
-        private long storage;
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcPrj) => default;
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle, byte p2, int before, int after) => default;
-        internal static int ugcInsertPart(global::UGC.UGGeoRegion* m_pGeometry, int index, global::NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount) => default;
         internal static int ugcIsCounterClockwise(global::UGC.UGGeoRegion* m_pGeometry, int index) => default;
-        internal static int ugcRemovePart(global::UGC.UGGeoRegion* m_pGeometry, int p1) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1319,7 +1322,7 @@ namespace UGC
     internal unsafe partial struct UGGeoText3D
     {
         private long storage;
-        internal int GetTextStyle() => default;
+        internal global::UGC.UGTextStyle* GetTextStyle() => default;
         internal int RemovePart(int index) => default;
         internal void SetTextStyle(global::UGC.UGTextStyle* ugcHandle) { }
     }
@@ -1363,14 +1366,8 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeometry
     {
-        private long storage;
-        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pUGGeoEllipse) => default;
-        internal int Clone() => default;
-        internal static global::UGC.UGGeometry* ugcClone(global::UGC.UGGeometry* pUGGeoRegion) => default;
-        internal static void ugcCopy(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
         internal enum Type
         {
             UGC_POINT,
@@ -1430,7 +1427,7 @@ namespace UGC
         {
             private long storage;
             internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeoBillboard* uGGeometryPointer) => default;
-            internal static int Get(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
+            internal static global::UGC.UGGeometry* Get(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
             internal static int GetCount(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Count");
             internal static double GetHeight(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
             internal static int GetQuality(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Quality");
@@ -1467,6 +1464,7 @@ namespace UGC
     internal unsafe partial struct UGGraphics
     {
         private long storage;
+        internal static int DrawGeometry(global::System.IntPtr hdc, global::UGC.UGGeometry* ugcHandle, global::UGC.UGResources* ugcHandle2, uint p3) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1480,7 +1478,7 @@ namespace UGC
     {
         private long storage;
         internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { }
-        internal static int dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+        internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
         internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
     }
 
@@ -1650,6 +1648,11 @@ namespace UGC
     internal unsafe partial struct UGLogFile
     {
         private long storage;
+        internal static global::UGC.UGLogFile.LogLevelType GetLevel(global::UGC.UGLogFile* m_pUGLogFile) => NativeStore.Get<global::UGC.UGLogFile.LogLevelType>(m_pUGLogFile, "Level");
+        internal static int GetMaxSize(global::UGC.UGLogFile* m_pUGLogFile) => NativeStore.Get<int>(m_pUGLogFile, "MaxSize");
+        internal static void SetLevel(global::UGC.UGLogFile* m_pUGLogFile, global::UGC.UGLogFile.LogLevelType p1) { NativeStore.Set(m_pUGLogFile, "Level", p1); }
+        internal static void SetMaxSize(global::UGC.UGLogFile* m_pUGLogFile, int value) { NativeStore.Set(m_pUGLogFile, "MaxSize", value); }
+        internal static void SetTimeInterval(global::UGC.UGLogFile* m_pUGLogFile, global::UGC.UGLogFile.TimeInterval p1) { NativeStore.Set(m_pUGLogFile, "TimeInterval", p1); }
         internal enum LogLevelType
         {
             LOG_ALL,
@@ -1671,7 +1674,7 @@ namespace UGC
     internal unsafe partial struct UGMapInfo
     {
         private long storage;
-        internal static int ugcGetProjectionType(int p0) => default;
+        internal static global::UGC.tagPJObjectType ugcGetProjectionType(int p0) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1772,7 +1775,7 @@ namespace UGC
         internal static int GetImage(int p0) => default;
         internal static double GetShininess(global::UGC.UGMaterial* material) => NativeStore.Get<double>(material, "Shininess");
         internal static int GetSpecular(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Specular");
-        internal static int New() => default;
+        internal static global::UGC.UGMaterial* New() => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
         internal static void SetAmbient(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Ambient", (IntPtr)numPtr); }
         internal static void SetDiffuse(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Diffuse", (IntPtr)numPtr); }
         internal static void SetEmission(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Emission", (IntPtr)numPtr); }
@@ -1861,7 +1864,7 @@ namespace UGC
     {
         private long storage;
         internal void Destroy() { }
-        internal static int New(int p0) => default;
+        internal static global::UGC.UGMutex* New(int p0) => (global::UGC.UGMutex*)NativeStore.Alloc(sizeof(global::UGC.UGMutex));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1883,7 +1886,7 @@ namespace UGC
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action) => default;
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy) => default;
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy, double dz) => default;
-        internal static int New() => default;
+        internal static global::UGC.UGOffsetAction* New() => (global::UGC.UGOffsetAction*)NativeStore.Alloc(sizeof(global::UGC.UGOffsetAction));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -31,7 +31,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => default;
         internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => default;
         internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { }
-        internal static int dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => default;
         internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { }

@@ -457,7 +457,7 @@ namespace SuperMap.Data
         /// <summary>
         /// 当前环境的文化。
         /// </summary>
-        public static string CurrentCulture
+        public static unsafe string CurrentCulture
         {
             get
             {

@@ -36,7 +36,7 @@ namespace SuperMap.Data
         /// <summary>
         ///  获取该对象对应的非托管对象句柄
         /// </summary>
-        private protected unsafe UGC.UGGeometry* m_pGeometry = (UGC.UGGeometry*)0;
+        internal unsafe UGC.UGGeometry* m_pGeometry = (UGC.UGGeometry*)0;
         /// <summary>
         /// Raw native pointer. It is zero after ClearHandle, and every public member then throws
         /// ObjectDisposedException.

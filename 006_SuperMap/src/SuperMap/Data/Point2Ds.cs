@@ -11,7 +11,7 @@ namespace SuperMap.Data
     /// 比如通过该类可以获取线对象或者面对 象的各个节点的坐标信息。拓扑关系中使用该类的示例为：首先获取曲线对象所有的节点坐标，对长度小于1米的进行过滤并将剩下的进行打断找到面对象，
     /// 通过曲线节点集<see cref="SuperMap.Data.Point2Ds"/>获取其中一个区域的轮廓点，判断该轮廓点与被打断前线目标的关系。</para>
     /// </summary>
-    public class Point2Ds : IEnumerable
+    public partial class Point2Ds : IEnumerable
     {
         /// <summary>
         /// Walks the set by index through the public indexer on every step and takes no snapshot.

@@ -8,7 +8,7 @@ namespace SuperMap.Data
     /// <summary>
     /// <para>DescriptionKey03002: 类用来表示三维点的集合。</para>
     /// </summary>
-    public class Point3Ds : IEnumerable
+    public partial class Point3Ds : IEnumerable
     {
         /// <summary>
         /// Reads through the indexer on each step with no snapshot, so changes during a loop are

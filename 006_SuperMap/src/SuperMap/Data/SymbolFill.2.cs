@@ -68,7 +68,7 @@ namespace SuperMap.Data
         internal Bitmap GetBitmap(ValueType foreColor, ValueType backColor)
         {
             Bitmap bitmap = GetBitmap();
-            if (bitmap != null && bitmap.PixelFormat == PixelFormat.Format1bppIndexed)
+            if (bitmap != null && bitmap.PixelFormat == System.Drawing.Imaging.PixelFormat.Format1bppIndexed)
             {
                 // Bitmap.Palette returns a copy, so the edited palette must be assigned back for
                 // the change to take effect.
