@@ -18,7 +18,7 @@ namespace SuperMap.Data
     {
         internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "DatasetVectorInfo");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(int p0) => default;
-        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => (global::UGC.UGPrjCoordSys*)NativeStore.Get<IntPtr>(m_pUGDataset, "PrjCoordSys");
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => NativeStore.Child<global::UGC.UGPrjCoordSys>(m_pUGDataset, "PrjCoordSys");
         internal static void SetSteppedCallback(global::UGC.UGDataset* p0, void* handlePtr) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)handlePtr); }
     }
 
@@ -26,8 +26,8 @@ namespace SuperMap.Data
     {
         internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => default;
         internal static int UGC_DeleteTextPart(global::UGC.UGGeoText* m_pGeometry, int index) => default;
-        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoPlacemark, "Geometry");
-        internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "NameStyle");
+        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => NativeStore.Child<global::UGC.UGGeometry>(pUGGeoPlacemark, "Geometry");
+        internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "NameStyle");
         internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");
         internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "PieRotation");
         internal static double UGC_GetPieStartAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieStartAngle");
@@ -38,7 +38,7 @@ namespace SuperMap.Data
         internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RoundRectRotation");
         internal static double UGC_GetSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemimajorAxis");
         internal static double UGC_GetSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemiminorAxis");
-        internal static global::UGC.UGTextStyle* UGC_GetTextStyle(global::UGC.UGGeoText* m_pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "TextStyle");
+        internal static global::UGC.UGTextStyle* UGC_GetTextStyle(global::UGC.UGGeoText* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "TextStyle");
         internal static void UGC_PutPieEndAngle(global::UGC.UGGeoPie* m_pGeometry, double p1) { NativeStore.Set(m_pGeometry, "PieEndAngle", p1); }
         internal static void UGC_PutSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemimajorAxis", value); }
         internal static void UGC_PutSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemiminorAxis", value); }
@@ -83,6 +83,9 @@ namespace SuperMap.Data
         internal static global::UGC.UGVertexPackage* CopyConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer, global::UGC.UGVertexPackage* m_pVertexPack) => default;
         internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) => default;
         internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { }
+        internal static global::UGC.UGDatasetMosaic* CreateDatasetMosaic(global::UGC.UGDataSource* pDatasource, string name, global::UGC.UGPrjCoordSys* pPrjCoordSys) => default;
+        internal static global::UGC.UGDatasetVector* CreateDatasetVector(global::UGC.UGDataSource* pDatasource, global::UGC.UGDatasetVectorInfo* ugcHandle) => default;
+        internal static int DeleteDataset(global::UGC.UGDataSource* pDatasource, string name) => default;
         internal static void DestroyMutex(global::UGC.UGMutex* pMutex) { NativeStore.Free(pMutex); }
         internal static void DestroyNativeObject(global::NativeLayouts2.NativeObject* owned) { NativeStore.Free(owned); }
         internal static void DestructModelMaterial(global::UGC.UGModelMaterial* material) { }
@@ -92,7 +95,7 @@ namespace SuperMap.Data
         internal static void DestructVertexPackageExact(global::UGC.UGVertexPackageExact* oldExactPack) { }
         internal static global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(pUGDataset, "BlockSizeOption");
         internal static int GetColumnBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "ColumnBlockCount");
-        internal static int GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
+        internal static global::UGC.UGDataset* GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
         internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => NativeStore.Get<int>(pUGDataSource, "DatasetCount");
         internal static int GetHeight(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Height");
         internal static global::UGC.UGLogFile* GetLogFileInstance() => default;
@@ -224,7 +227,7 @@ namespace SuperMap.Data
         internal static double GetMarkerSize(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerSize");
         internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSizeFixed");
         internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerStyle");
-        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => (global::UGC.UGRenderParameter*)NativeStore.Get<IntPtr>(m_pUGScene3D, "RenderParameter");
+        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => NativeStore.Child<global::UGC.UGRenderParameter>(m_pUGScene3D, "RenderParameter");
         internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "Tessellated");
         internal static global::UGC.UGTextureRepeatMode GetTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TextureRepeatMode");
         internal static double GetTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingU");
@@ -295,15 +298,15 @@ namespace SuperMap.Data
         internal unsafe partial struct UGCAPI200
         {
             private long storage;
-            internal static object UGC_API200_DynamicSegment_RemoveAllInfos(int HandleManager) => default;
-            internal static object UGC_API200_DynamicSegment_RemoveInfos(int HandleManager, int handleDataset) => default;
+            internal static object UGC_API200_DynamicSegment_RemoveAllInfos(void* HandleManager) => default;
+            internal static object UGC_API200_DynamicSegment_RemoveInfos(void* HandleManager, global::UGC.UGDatasetVector* handleDataset) => default;
         }
 
     }
 
     internal static unsafe partial class UGDataStruct
     {
-        internal static global::UGC.RelationshipClassInfo* GetDefaultRelClassInfo(global::UGC.RelationshipClassInfo* relInfo) => (global::UGC.RelationshipClassInfo*)NativeStore.Get<IntPtr>(relInfo, "DefaultRelClassInfo");
+        internal static global::UGC.RelationshipClassInfo* GetDefaultRelClassInfo(global::UGC.RelationshipClassInfo* relInfo) => NativeStore.Child<global::UGC.RelationshipClassInfo>(relInfo, "DefaultRelClassInfo");
         internal static byte UGBuildRelationshipBySpatialRule(global::UGC.UGDatasetRelClass* m_pUGDataset) => default;
         internal static byte UGDelRelationship(global::UGC.UGDatasetRelClass* pUGDataset, int geoIDOrg, int geoIDDes) => default;
         internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
@@ -316,8 +319,8 @@ namespace SuperMap.Data
     internal static unsafe partial class UGDataUtilities
     {
         internal static global::UGC.UGRotateAction* ConstructRotateAction(global::UGC.UGRotateAction* pAction) => default;
-        internal static global::UGC.UGMarkerSymbolLib* GetSymbolFillInlineMarkerLib(global::UGC.UGFillSymbolLib* pUGFillSymbolLib) => (global::UGC.UGMarkerSymbolLib*)NativeStore.Get<IntPtr>(pUGFillSymbolLib, "SymbolFillInlineMarkerLib");
-        internal static global::UGC.UGMarkerSymbolLib* GetSymbolLineInlineMarkerLib(global::UGC.UGLineSymbolLib* pUGLineSymbolLib) => (global::UGC.UGMarkerSymbolLib*)NativeStore.Get<IntPtr>(pUGLineSymbolLib, "SymbolLineInlineMarkerLib");
+        internal static global::UGC.UGMarkerSymbolLib* GetSymbolFillInlineMarkerLib(global::UGC.UGFillSymbolLib* pUGFillSymbolLib) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(pUGFillSymbolLib, "SymbolFillInlineMarkerLib");
+        internal static global::UGC.UGMarkerSymbolLib* GetSymbolLineInlineMarkerLib(global::UGC.UGLineSymbolLib* pUGLineSymbolLib) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(pUGLineSymbolLib, "SymbolLineInlineMarkerLib");
     }
 
     internal static unsafe partial class UGMemoryProxy

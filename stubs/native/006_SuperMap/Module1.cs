@@ -56,7 +56,7 @@ internal unsafe partial class Module1
     internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsShadow");
     internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsVertical");
     internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextItalic");
-    internal static global::UGC.UGStyle* GetArtTextPatternStyle(global::UGC.UGGeoArtText* m_pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(m_pGeometry, "ArtTextPatternStyle");
+    internal static global::UGC.UGStyle* GetArtTextPatternStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Child<global::UGC.UGStyle>(m_pGeometry, "ArtTextPatternStyle");
     internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextPenColor");
     internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextPenStyle");
     internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextPenWidth");
@@ -64,7 +64,7 @@ internal unsafe partial class Module1
     internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
     internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
     internal static int GetBSplineControlPointCount(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPointCount");
-    internal static global::NativeLayouts.OgdcPoint2D* GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => (global::NativeLayouts.OgdcPoint2D*)NativeStore.Get<IntPtr>(m_pGeoBSpline, "BSplineControlPoints");
+    internal static global::NativeLayouts.OgdcPoint2D* GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Child<global::NativeLayouts.OgdcPoint2D>(m_pGeoBSpline, "BSplineControlPoints");
     internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
     internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
     internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
@@ -73,35 +73,35 @@ internal unsafe partial class Module1
     internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomWidth");
     internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxHeight");
     internal static global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase GetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase>(pTempGeometry, "CornerFillStartMode");
-    internal static global::UGC.UGTextStyle* GetCornerFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "CornerFillTextStyle");
+    internal static global::UGC.UGTextStyle* GetCornerFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "CornerFillTextStyle");
     internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetCornerFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "CornerFillType");
     internal static int GetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "CornerLineExtensionType");
-    internal static global::UGC.UGStyle* GetCornerLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "CornerLineStyle");
+    internal static global::UGC.UGStyle* GetCornerLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "CornerLineStyle");
     internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "DrawCornerLine");
     internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingPipeRadius");
     internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMajorAxis");
     internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMinorAxis");
     internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedBodyLength");
     internal static global::UGC.UGGeoMapDecorateBorder.UGRoteBase GetFillDirection(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGRoteBase>(pTempGeometry, "FillDirection");
-    internal static global::UGC.UGStyle* GetFillStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "FillStyle");
-    internal static global::UGC.UGTextStyle* GetFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "FillTextStyle");
+    internal static global::UGC.UGStyle* GetFillStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "FillStyle");
+    internal static global::UGC.UGTextStyle* GetFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "FillTextStyle");
     internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "FillType");
     internal static uint GetInFrameColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "InFrameColor");
     internal static int GetInFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "InFrameInterval");
-    internal static global::UGC.UGStyle* GetInFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "InFrameStyle");
+    internal static global::UGC.UGStyle* GetInFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "InFrameStyle");
     internal static double GetInFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "InFrameWidth");
     internal static uint GetInLineColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "InLineColor");
     internal static int GetInLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "InLineInterval");
-    internal static global::UGC.UGStyle* GetInLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "InLineStyle");
+    internal static global::UGC.UGStyle* GetInLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "InLineStyle");
     internal static double GetInLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "InLineWidth");
     internal static string GetLastErrorMessage(int p0) => default;
     internal static uint GetOutFrameColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "OutFrameColor");
     internal static int GetOutFrameInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutFrameInterval");
-    internal static global::UGC.UGStyle* GetOutFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "OutFrameStyle");
+    internal static global::UGC.UGStyle* GetOutFrameStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "OutFrameStyle");
     internal static double GetOutFrameWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutFrameWidth");
     internal static uint GetOutLineColor(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<uint>(pTempGeometry, "OutLineColor");
     internal static int GetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutLineInterval");
-    internal static global::UGC.UGStyle* GetOutLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "OutLineStyle");
+    internal static global::UGC.UGStyle* GetOutLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "OutLineStyle");
     internal static double GetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutLineWidth");
     internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "ParametricSurfaceMeshHasW");
     internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshUStep");
@@ -180,18 +180,11 @@ internal unsafe partial class Module1
     internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle) => default;
     internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) => default;
     internal static uint constructRGBA(byte R, byte G, byte B, byte A) => default;
-    internal static void cqar(global::NativeLayouts.le* ugcHandle, ulong index, long p2) { }
-    internal static void ctif(global::NativeLayouts.le* infosPtr, global::NativeLayouts.OgdcFieldInfo* ugcHandle) { }
-    internal static void ctii(global::NativeLayouts.le* ugcHandle) { }
-    internal static void ctij(global::NativeLayouts.le* m_pUGFieldInfos, ulong index, global::NativeLayouts.OgdcFieldInfo* ugcHandle, long p3) { }
     internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => default;
     internal static int cwxu(global::NativeLayouts.lc* m_pUGJoinItems, global::NativeLayouts.OgdcJoinItem* ugcHandle) => default;
     internal static void cwyc(global::NativeLayouts.lc* pUGJoinItems) { }
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => default;
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) => default;
-    internal static global::NativeLayouts.OgdcFieldInfo* deyo(global::NativeLayouts.OgdcFieldInfo* pNewFieldInfo) => default;
-    internal static void deyp(global::NativeLayouts.OgdcFieldInfo* pFieldInfo) { }
-    internal static void deyq(global::NativeLayouts.OgdcFieldInfo* ugFieldInfoPointer, global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) { }
     internal static void deyv(global::NativeLayouts.OgdcLinkItem* m_pLinkItem, global::NativeLayouts.OgdcLinkItem* pUGlinkItem) { }
     internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => default;
     internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { }
@@ -213,11 +206,8 @@ internal unsafe partial class Module1
     internal static global::UGC.UGIllegalMsg* dfju(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) => default;
     internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo) => default;
     internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) => default;
-    internal static void dfjw(global::NativeLayouts.OgdcFieldInfos* infosPtr, global::NativeLayouts.OgdcFieldInfos* m_pUGFieldInfos) { }
     internal static void dfjx(global::UGC.RelationshipClassInfo* pInfo) { }
     internal static void dfjz(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
-    internal static global::NativeLayouts.OgdcFieldInfos* dfka(global::NativeLayouts.OgdcFieldInfos* local2) => default;
-    internal static void dfkb(global::NativeLayouts.OgdcFieldInfos* m_pUGFieldInfos) { }
     internal static int dfkk(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
     internal static int dfkl() => default;
     internal static int dfkx(int p0) => default;
@@ -257,6 +247,7 @@ internal unsafe partial class Module1
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
     internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { }
     internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
     internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
     internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
@@ -407,7 +398,7 @@ internal unsafe partial class Module1
     internal static int diot() => default;
     internal static void diou(byte p0) { }
     internal static int diov() => default;
-    internal static int dioy(int ugcHandle) => default;
+    internal static int dioy(global::UGC.UGDsConnection* ugcHandle) => default;
     internal static int dipb() => default;
     internal static void dipd(int p0) { }
     internal static int dipp(global::UGC.UGDatasetRaster* handle) => default;

@@ -102,10 +102,8 @@ namespace NativeLayouts
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct OgdcFieldInfo
     {
-        private long storage;
         internal enum FieldSign
         {
             NodeID,
@@ -137,12 +135,6 @@ namespace NativeLayouts
             WideChar,
         }
 
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct OgdcFieldInfos
-    {
-        private long storage;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -9,6 +9,7 @@ namespace SuperMap.Data
     internal static unsafe class NativeStore
     {
         private static readonly Dictionary<IntPtr, Dictionary<string, object>> values = new Dictionary<IntPtr, Dictionary<string, object>>();
+        private static readonly HashSet<IntPtr> live = new HashSet<IntPtr>();
 
         /// <summary>A fresh zeroed block of the given size, as the engine's constructors return.</summary>
         internal static void* Alloc(int size)
@@ -16,16 +17,31 @@ namespace SuperMap.Data
             size = Math.Max(size, 8);
             byte* block = (byte*)Marshal.AllocHGlobal(size);
             for (int i = 0; i < size; i++) block[i] = 0;
+            lock (values) live.Add((IntPtr)block);
             return block;
         }
 
         internal static T* Alloc<T>() where T : unmanaged => (T*)Alloc(sizeof(T));
 
-        /// <summary>Frees a block and forgets what was stored for it.</summary>
+        /// <summary>The sub-object of the given name a native object owns: made (a zeroed block)
+        /// on first use, the same block after that.</summary>
+        internal static T* Child<T>(void* parent, string name) where T : unmanaged
+        {
+            IntPtr child = Get<IntPtr>(parent, name);
+            if (child == IntPtr.Zero && parent != null) Set(parent, name, child = (IntPtr)Alloc(sizeof(T)));
+            return (T*)child;
+        }
+
+        /// <summary>Frees a block and forgets what was stored for it. A block that is not a live
+        /// one of this store (freed already, or never allocated here) is left alone.</summary>
         internal static void Free(void* block)
         {
             if (block == null) return;
-            lock (values) values.Remove((IntPtr)block);
+            lock (values)
+            {
+                if (!live.Remove((IntPtr)block)) return;
+                values.Remove((IntPtr)block);
+            }
             Marshal.FreeHGlobal((IntPtr)block);
         }
 

@@ -64,6 +64,7 @@ namespace UGC
         private long storage;
         internal static void FreeUnicodeString(global::NativeLayouts.OgdcUnicodeString* wkt) { NativeStore.Free(wkt); }
         internal static void delete(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
+        internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -219,11 +220,8 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGAtomicSymbol
     {
-        private long storage;
-        internal static global::UGC.UGAtomicSymbol.UGAtomicSymbolType GetType(int p0) => default;
         internal enum UGAtomicSymbolType
         {
             FILL3DBASETYPE,
@@ -359,12 +357,29 @@ namespace UGC
     internal unsafe partial struct UGDataSource
     {
         private long storage;
+        internal static global::UGC.UGDataset* CopyDataset(global::UGC.UGDataSource* pDatasource, global::UGC.UGDataset* ugcHandle, string destDatasetName, global::UGC.UGDataCodec.CodecType p3) => default;
+        internal static int ExecuteSQL(global::UGC.UGDataSource* pDatasource, string sql) => default;
+        internal static global::UGC.UGDsConnection* GetConnection(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDsConnection>(pUGDatasource, "Connection");
+        internal static global::UGC.UGDomainManagerBase* GetDomainManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDomainManagerBase>(pUGDatasource, "DomainManager");
+        internal static global::UGC.UGEngineType GetEngineType(global::UGC.UGDataSource* Handle) => NativeStore.Get<global::UGC.UGEngineType>(Handle, "EngineType");
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGPrjCoordSys>(pUGDatasource, "PrjCoordSys");
+        internal static void* GetRelationManager(global::UGC.UGDataSource* m_pUGDatasource) => (void*)NativeStore.Get<IntPtr>(m_pUGDatasource, "RelationManager");
+        internal static global::UGC.UGDatasetGroup* GetRootGroup(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDatasetGroup>(pUGDatasource, "RootGroup");
+        internal static global::UGC.UGVersionManager* GetVersionManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGVersionManager>(pUGDatasource, "VersionManager");
+        internal static int IsConnected(global::UGC.UGDataSource* Handle) => NativeStore.Get<int>(Handle, "Connected");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGDataset
     {
         private long storage;
+        internal static void Close(global::UGC.UGDataset* pDataset) { }
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDataset* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
+        internal static string GetName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static string GetTableName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "TableName");
+        internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Open");
+        internal static int Open(global::UGC.UGDataset* Handle) => default;
         internal enum GeoStorageType
         {
             GeoStorageTypeSuperMap,
@@ -490,6 +505,26 @@ namespace UGC
     internal unsafe partial struct UGDatasetVector
     {
         private long storage;
+        internal static int Append(global::UGC.UGDatasetVector* pDataset, global::UGC.UGRecordset* ugcHandle) => default;
+        internal static int BuildSpatialIndex(global::UGC.UGDatasetVector* VectorHandle, global::UGC.UGSpatialIndexInfo* pSpatialIndexInfo) => default;
+        internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => default;
+        internal static global::UGC.UGRecordset* GetAllRecords(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
+        internal static global::UGC.UGRecordset* GetEmptyRecordset(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
+        internal static string GetFieldNameBySign(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcFieldInfo.FieldSign p1) => default;
+        internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
+        internal static int GetRecordCount(global::UGC.UGDatasetVector* pDataset) => NativeStore.Get<int>(pDataset, "RecordCount");
+        internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "SpatialIndexDirty");
+        internal static int IsSpatialIndexTypeSupported(global::UGC.UGDatasetVector* VectorHandle, global::UGC.IndexType p1) => default;
+        internal static global::UGC.UGRecordset* Query(global::UGC.UGDatasetVector* pDataset, global::UGC.UGQueryDef* ugcHandle) => default;
+        internal static global::UGC.UGRecordset* QueryByBounds(global::UGC.UGDatasetVector* VectorHandle, double Left, double Bottom, double Right, double Top, string p5, global::NativeLayouts.OgdcQueryDef.CursorType p6) => default;
+        internal static global::UGC.UGRecordset* QueryByBuffer(global::UGC.UGDatasetVector* pDataset, global::UGC.UGGeometry* p1, double bufferDistance, string p3, global::NativeLayouts.OgdcQueryDef.CursorType p4) => default;
+        internal static global::UGC.UGRecordset* QueryByFilter(global::UGC.UGDatasetVector* VectorHandle, string p1, global::NativeLayouts.OgdcQueryDef.CursorType p2) => default;
+        internal static void ReleaseRecordset(global::UGC.UGDatasetVector* m_pUGDataset, global::UGC.UGRecordset* ugcHandle) { }
+        internal static int SetFieldInfo(global::UGC.UGDatasetVector* VectorHandle, string name, global::NativeLayouts.OgdcFieldInfo* ugcHandle) => default;
+        internal static void SetToleranceToDefault(global::UGC.UGDatasetVector* VectorHandle) { }
+        internal static double Statistic(global::UGC.UGDatasetVector* pDataset, string fieldName, global::UGC.UGStatisticMode p2) => default;
+        internal static int UpdateField(global::UGC.UGDatasetVector* pDataset, string fieldName, object value, string p3) => default;
+        internal static int UpdateFieldEx(global::UGC.UGDatasetVector* pDataset, string fieldName, string p2, string p3) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -498,8 +533,16 @@ namespace UGC
         private long storage;
         internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
+        internal static string GetName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static int IsFileCache(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "FileCache");
         internal static global::UGC.UGDatasetVectorInfo* New() => (global::UGC.UGDatasetVectorInfo*)NativeStore.Alloc(sizeof(global::UGC.UGDatasetVectorInfo));
+        internal static void SetCodecType(global::UGC.UGDatasetVectorInfo* Handle, global::UGC.UGDataCodec.CodecType p1) { NativeStore.Set(Handle, "CodecType", p1); }
+        internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "DatasetType", type); }
+        internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "FileCache", p1); }
+        internal static void SetName(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, string name) { NativeStore.Set(m_pUGDatasetVectorInfo, "Name", name); }
         internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
     }
 
@@ -525,6 +568,11 @@ namespace UGC
     internal unsafe partial struct UGDomainBase
     {
         private long storage;
+        internal static int CheckValue(global::UGC.UGDomainBase* pDomain, object value) => default;
+        internal static global::UGC.UGCodeInfo* GetCodeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
+        internal static int GetCount(global::UGC.UGDomainBase* pDomain) => NativeStore.Get<int>(pDomain, "Count");
+        internal static global::UGC.UGDomainBase.DomainType GetDomainType(global::UGC.UGDomainBase* ugcHandle) => NativeStore.Get<global::UGC.UGDomainBase.DomainType>(ugcHandle, "DomainType");
+        internal static global::System.IntPtr GetRangeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
         internal enum DomainType
         {
             RANGE,
@@ -539,6 +587,32 @@ namespace UGC
     internal unsafe partial struct UGDomainManagerBase
     {
         private long storage;
+        internal static global::UGC.UGDomainBase* GetDomain(global::UGC.UGDomainManagerBase* m_pUGDomainManager, global::UGC.UGDataset* ugcHandle, string fieldName) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDsConnection
+    {
+        private long storage;
+        internal static void Delete(global::UGC.UGDsConnection* m_pUGDsConnection) { NativeStore.Free(m_pUGDsConnection); }
+        internal static string GetAlias(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Alias");
+        internal static string GetDatabase(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Database");
+        internal static string GetDriver(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Driver");
+        internal static global::UGC.UGEngineType GetEngineType(global::UGC.UGDsConnection* Handle) => NativeStore.Get<global::UGC.UGEngineType>(Handle, "EngineType");
+        internal static string GetPassword(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Password");
+        internal static string GetServer(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
+        internal static string GetUser(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "User");
+        internal static int IsReadOnly(global::UGC.UGDsConnection* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
+        internal static global::UGC.UGDsConnection* New() => (global::UGC.UGDsConnection*)NativeStore.Alloc(sizeof(global::UGC.UGDsConnection));
+        internal static void SetAlias(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Alias", p1); }
+        internal static void SetDatabase(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
+        internal static void SetDriver(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
+        internal static void SetEngineType(global::UGC.UGDsConnection* Handle, global::UGC.UGEngineType p1) { NativeStore.Set(Handle, "EngineType", p1); }
+        internal static void SetPassword(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Password", p1); }
+        internal static void SetReadOnly(global::UGC.UGDsConnection* Handle, byte p1) { NativeStore.Set(Handle, "ReadOnly", p1); }
+        internal static void SetServer(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
+        internal static void SetUser(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
+        internal static string ToXML(global::UGC.UGDsConnection* Handle) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -623,6 +697,7 @@ namespace UGC
     internal unsafe partial struct UGFeature
     {
         private long storage;
+        internal static int GetID(global::UGC.UGFeature* m_pFeature) => NativeStore.Get<int>(m_pFeature, "ID");
     }
 
     internal enum UGFill3DMode
@@ -639,7 +714,7 @@ namespace UGC
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int Get(global::UGC.UGFillSymbol* m_pUGSymbol, int p1) => default;
-        internal static int GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
+        internal static void* GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
         internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
         internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* pFill) => NativeStore.Get<int>(pFill, "FillSymbolCount");
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
@@ -799,7 +874,7 @@ namespace UGC
         private long storage;
         internal static void ClearPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) { }
         internal static int GetPoint2DCount(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2DCount");
-        internal static global::NativeLayouts.OgdcPoint2D* GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => (global::NativeLayouts.OgdcPoint2D*)NativeStore.Get<IntPtr>(m_pUGGeoCurve, "Point2Ds");
+        internal static global::NativeLayouts.OgdcPoint2D* GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Child<global::NativeLayouts.OgdcPoint2D>(m_pUGGeoCurve, "Point2Ds");
         internal static void Remove(global::UGC.UGGeoCurve* m_pUGGeoCurve, int index) { }
     }
 
@@ -924,15 +999,15 @@ namespace UGC
     internal unsafe partial struct UGGeoLegend
     {
         private long storage;
-        internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "BackGroundStyle");
+        internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGStyle>(pUGGeoLegend, "BackGroundStyle");
         internal static double GetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomMargin");
         internal static int GetColumnCount(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ColumnCount");
         internal static double GetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "LeftMargin");
         internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "NoteVectorCorner");
         internal static double GetRightMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "RightMargin");
-        internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "SubTextStyle");
-        internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TextStyle");
-        internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TitleTextStyle");
+        internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "SubTextStyle");
+        internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TextStyle");
+        internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TitleTextStyle");
         internal static double GetTopMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "TopMargin");
         internal static void SetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BottomMargin", value); }
         internal static void SetColumnCount(global::UGC.UGGeoLegend* m_pGeometry, int value) { NativeStore.Set(m_pGeometry, "ColumnCount", value); }
@@ -1026,23 +1101,23 @@ namespace UGC
     internal unsafe partial struct UGGeoMapMargin
     {
         private long storage;
-        internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "BorderLineStyle");
+        internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "BorderLineStyle");
         internal static int GetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetX");
         internal static int GetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetY");
         internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosType");
         internal static int GetGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "GridInfo");
-        internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridLineStyle");
-        internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridTextStyle");
+        internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "GridLineStyle");
+        internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "GridTextStyle");
         internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
         internal static int GetHorizontalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "HorizontalTextPosType");
         internal static int GetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelTextOffset");
         internal static int GetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelVisibleDirection");
-        internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MajorTickStyle");
+        internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MajorTickStyle");
         internal static int GetMapGridTextType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MapGridTextType");
         internal static int GetMarginType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MarginType");
         internal static int GetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MaxDisplayDecimalLength");
         internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorTickCount");
-        internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MinorTickStyle");
+        internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MinorTickStyle");
         internal static int GetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "NoteMaxLength");
         internal static int GetPrjGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PrjGridInfo");
         internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelVisibleDirection");
@@ -1121,7 +1196,7 @@ namespace UGC
         private long storage;
         internal static double GetArea(global::UGC.UGGeoModelPro* pUGCGeometry, int p1) => default;
         internal static int GetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry) => NativeStore.Get<int>(pUGCGeometry, "IsLonLat");
-        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(pUGCGeoModel, "NodeAnimationInfo");
+        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => NativeStore.Child<global::UGC.UGNodeAnimationInfo>(pUGCGeoModel, "NodeAnimationInfo");
         internal static void InitNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) { }
         internal static void SetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry, byte p1) { NativeStore.Set(pUGCGeometry, "IsLonLat", p1); }
         internal static void SetModel(global::UGC.UGGeoModelPro* m_pGeometry, global::UGC.UGModelNode* pModeNode, int p2) { }
@@ -1844,7 +1919,7 @@ namespace UGC
     {
         private long storage;
         internal static void Clone(global::UGC.UGModelNode* pModeNode, global::UGC.UGModelNode* ugcHandle) { }
-        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => (global::UGC.UGModelNode*)NativeStore.Get<IntPtr>(pNewModeNode, "ModelNode");
+        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => NativeStore.Child<global::UGC.UGModelNode>(pNewModeNode, "ModelNode");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1949,12 +2024,9 @@ namespace UGC
         opCommon,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGPrimeMeridian
     {
-        private long storage;
         internal static double GetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian) => NativeStore.Get<double>(m_pUGPrimeMeridian, "LongitudeValue");
-        internal static int GetType(int m_pUGPrimeMeridian) => default;
         internal static void SetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, double value) { NativeStore.Set(m_pUGPrimeMeridian, "LongitudeValue", value); }
         internal static void SetType(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, global::UGC.tagPJPrimeMeridianType value) { NativeStore.Set(m_pUGPrimeMeridian, "Type", value); }
     }
@@ -1985,11 +2057,8 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGProjection
     {
-        private long storage;
-        internal static int GetType(int m_pUGProjection) => default;
         internal static void SetType(global::UGC.UGProjection* m_pUGProjection, global::UGC.tagPJObjectType value) { NativeStore.Set(m_pUGProjection, "Type", value); }
     }
 
@@ -2023,6 +2092,29 @@ namespace UGC
     internal unsafe partial struct UGRecordset
     {
         private long storage;
+        internal static int AddNew(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
+        internal static int Delete(global::UGC.UGRecordset* Handle) => default;
+        internal static int DeleteAll(global::UGC.UGRecordset* Handle) => default;
+        internal static int Edit(global::UGC.UGRecordset* Handle) => default;
+        internal static void GetBounds(global::UGC.UGRecordset* Handle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
+        internal static global::UGC.UGFeature* GetFeature(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGFeature>(Handle, "Feature");
+        internal static object GetFieldValue(global::UGC.UGRecordset* Handle, string name) => default;
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGGeometry>(Handle, "Geometry");
+        internal static int GetID(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ID");
+        internal static int GetRecordCount(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "RecordCount");
+        internal static int IsBOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "BOF");
+        internal static int IsEOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "EOF");
+        internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
+        internal static int MoveFirst(global::UGC.UGRecordset* Handle) => default;
+        internal static int MoveLast(global::UGC.UGRecordset* Handle) => default;
+        internal static int MoveNext(global::UGC.UGRecordset* Handle) => default;
+        internal static int MovePrev(global::UGC.UGRecordset* Handle) => default;
+        internal static int Refresh(global::UGC.UGRecordset* Handle) => default;
+        internal static int SeekID(global::UGC.UGRecordset* Handle, int id) => default;
+        internal static int SetFieldValue(global::UGC.UGRecordset* Handle, string name, object value) => default;
+        internal static int SetGeometry(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
+        internal static int SetRepresentation(global::UGC.UGRecordset* Handle, string representationField, global::UGC.UGRepresentationElement* pElement, object customValue) => default;
+        internal static int Update(global::UGC.UGRecordset* Handle) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2075,12 +2167,9 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGRepresentationElementPro
     {
-        private long storage;
-        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(m_pUGRepresentationElement, "Geometry");
-        internal static int GetType(int m_pUGRepresentationElement) => default;
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGRepresentationElement, "Geometry");
         internal static void SetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGRepresentationElement, "Geometry", (IntPtr)p1); }
         internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "TypeDynamic", p1); }
     }
@@ -2172,13 +2261,10 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGSpheroid
     {
-        private long storage;
         internal static double GetAxis(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Axis");
         internal static double GetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Flatten");
-        internal static int GetType(int m_pUGSpheroid) => default;
         internal static void SetAxis(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Axis", value); }
         internal static void SetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Flatten", value); }
         internal static void SetType(global::UGC.UGSpheroid* m_pUGSpheroid, global::UGC.tagPJSpheroidType value) { NativeStore.Set(m_pUGSpheroid, "Type", value); }
@@ -2333,6 +2419,29 @@ namespace UGC
     internal unsafe partial struct UGWorkspace
     {
         private long storage;
+        internal static void Close(global::UGC.UGWorkspace* pWorkspace) { }
+        internal static void CloseDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDataSource* ugcHandle) { }
+        internal static global::UGC.UGDataSource* CreateDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
+        internal static void Delete(global::UGC.UGWorkspace* m_pUGWorkspace) { NativeStore.Free(m_pUGWorkspace); }
+        internal static string GetCaption(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Caption");
+        internal static global::UGC.UGWorkspaceConnection* GetConnection(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGWorkspaceConnection>(m_pUGWorkspace, "Connection");
+        internal static global::UGC.UGDataSource* GetDataSourceAt(global::UGC.UGWorkspace* pWorkspace, int i) => default;
+        internal static int GetDataSourceCount(global::UGC.UGWorkspace* pWorkspace) => NativeStore.Get<int>(pWorkspace, "DataSourceCount");
+        internal static string GetDescription(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Description");
+        internal static global::UGC.UGLayoutStorages* GetLayoutStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGLayoutStorages>(m_pUGWorkspace, "LayoutStorages");
+        internal static global::UGC.UGMapStorages* GetMapStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGMapStorages>(m_pUGWorkspace, "MapStorages");
+        internal static global::UGC.UGResources* GetResources(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGResources>(m_pUGWorkspace, "Resources");
+        internal static global::UGC.UGSceneStorages* GetSceneStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGSceneStorages>(m_pUGWorkspace, "SceneStorages");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspace* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
+        internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "Modified");
+        internal static global::UGC.UGWorkspace* New() => (global::UGC.UGWorkspace*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspace));
+        internal static int Open(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
+        internal static global::UGC.UGDataSource* OpenDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
+        internal static int Save(global::UGC.UGWorkspace* Handle) => default;
+        internal static int SaveAs(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
+        internal static void SetCaption(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Caption", p1); }
+        internal static void SetDescription(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Description", p1); }
+        internal static void SetModified(global::UGC.UGWorkspace* Handle, byte p1) { NativeStore.Set(Handle, "Modified", p1); }
         internal enum UGWorkspaceType
         {
             kDefault,
@@ -2352,10 +2461,26 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGWorkspaceConnection
     {
-        private long storage;
+        internal static void Delete(global::UGC.UGWorkspaceConnection* m_pUGWorkspaceConnection) { NativeStore.Free(m_pUGWorkspaceConnection); }
+        internal static string GetDatabase(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Database");
+        internal static string GetDriver(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Driver");
+        internal static string GetName(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static string GetPassword(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Password");
+        internal static string GetServer(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
+        internal static string GetUser(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "User");
+        internal static uint GetVersion(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<uint>(Handle, "Version");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
+        internal static global::UGC.UGWorkspaceConnection* New() => (global::UGC.UGWorkspaceConnection*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspaceConnection));
+        internal static void SetDatabase(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
+        internal static void SetDriver(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
+        internal static void SetName(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Name", p1); }
+        internal static void SetPassword(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Password", p1); }
+        internal static void SetServer(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
+        internal static void SetUser(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
+        internal static void SetVersion(global::UGC.UGWorkspaceConnection* Handle, uint p1) { NativeStore.Set(Handle, "Version", p1); }
+        internal static void SetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle, global::UGC.UGWorkspace.UGWorkspaceType p1) { NativeStore.Set(Handle, "WorkspaceType", p1); }
     }
 
     internal enum tagDatumType

@@ -8,5 +8,17 @@ namespace SuperMap.Data
         public unsafe GeoArtText(GeoArtText geoArtText) : this((UGC.UGGeoArtText*)Geometry.HandleOf(geoArtText, "geoArtText"), true)
         {
         }
+
+        /// <summary>
+        /// Detaches the pattern style wrapper; the native art text itself goes with the base.
+        /// </summary>
+        private void ReleaseResources()
+        {
+            if (this.m_patternStyle != null)
+            {
+                this.m_patternStyle.ClearHandle();
+                this.m_patternStyle = null;
+            }
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace SuperMap.Data
         {
             // The native record set pointer is zeroed before the geometries are released; any
             // member that uses m_pRecordset after this gets a zero pointer.
-            this.m_pRecordset = 0;
+            this.m_pRecordset = null;
 
             // Each geometry is marked disposable before its handle is cleared, then the list is
             // emptied so a second call finds nothing to release.
