@@ -44,7 +44,7 @@ namespace SuperMap.Mapping
         public ImageDisplayMode DisplayMode { get; set; }
         public ColorSpaceType DisplayColorSpace { get; set; }
         public int[] DisplayBandIndexes { get; set; } = new int[0];
-        public Colors ColorTable { get; set; } = new Colors();
+        public Colors ColorTable { get; set; } = Colors.CreateObjectsManagedInstance();
         public string[] AllSubLayers { get; } = new string[0];
 
         public string[] VisibleSubLayers
@@ -58,7 +58,7 @@ namespace SuperMap.Mapping
 
     public class LayerSettingGrid : LayerSetting
     {
-        public Colors ColorTable { get; set; } = new Colors();
-        public ColorDictionary ColorDictionary { get; set; } = new ColorDictionary();
+        public Colors ColorTable { get; set; } = Colors.CreateObjectsManagedInstance();
+        public ColorDictionary ColorDictionary { get; set; } = ColorDictionary.CreateObjectsManagedInstance();
     }
 }
