@@ -3,7 +3,7 @@
 // kept per object in the shared value store; reading field names and spatial references of data
 // and building caches are the engine's work, so they report nothing or failure (0).
 using SuperMap.Data;
-using OGDC;
+
 
 namespace UGC
 {

@@ -3,7 +3,7 @@
 // object in the shared value store; computing levels and building caches are the engine's work,
 // so they report failure (0).
 using SuperMap.Data;
-using OGDC;
+
 
 namespace UGC
 {

@@ -5,6 +5,8 @@ using System.Runtime.InteropServices;
 
 namespace UGC
 {
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGMap { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSpatialRef { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGImageCacheBuilder { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGlobalImageCacheBuilder { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGlobalCacheBuilder { private long storage; }
@@ -138,8 +140,6 @@ namespace UGC
 
 namespace OGDC
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct OgdcColorTable { private long storage; }
-
     /// <summary>A date and time as the engine keeps it: days since 30 December 1899, as a double.</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal struct OgdcTime
