@@ -25,7 +25,6 @@ namespace SuperMap.Data
     internal static unsafe partial class MarshalUGCEntity
     {
         internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => default;
-        internal static int UGC_DeleteTextPart(global::UGC.UGGeoText* m_pGeometry, int index) => default;
         internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => NativeStore.Child<global::UGC.UGGeometry>(pUGGeoPlacemark, "Geometry");
         internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "NameStyle");
         internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");
@@ -147,23 +146,24 @@ namespace SuperMap.Data
     internal static unsafe partial class OGDCNamespace
     {
         internal static void ugcGeoLineMCalibrate(global::UGC.UGGeoLineM* m_pGeometry, bool isIgnoreGap) { }
+        internal static bool ugcGeoLineMCalibrateByLineM(global::UGC.UGGeoLineM* m_pGeometry, global::UGC.UGGeoLineM* p1, int calibrateMode, bool isIgnoreGap) => default;
         internal static bool ugcGeoLineMCalibrateByUGPointArray(global::UGC.UGGeoLineM* m_pGeometry, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count, global::UGC.UGGeoLineM.UGCalibrateBy calibrateMode, int snapMode, bool isIgnoreGap, double tolerance, long isFibersonality) => default;
         internal static void ugcGeoLineMComputDistanceM(global::UGC.UGGeoLineM* m_pGeometry, double OriginM, double scale) { }
         internal static void ugcGeoLineMComputDistanceM(global::UGC.UGGeoLineM* m_pGeometry, double OriginM, double scale, bool isIgnoreGap, double p4, bool p5, double p6) { }
+        internal static bool ugcGeoLineMExtrapolateM(global::UGC.UGGeoLineM* m_pGeometry, double X, double Y, double X3, double Y4, double fromMeasure, double toMeasure, double tolerance, int calibrateMode) => default;
         internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, uint p2, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetMaxM(global::UGC.UGGeoLineM* m_pGeometry) => default;
         internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, int p2, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetMinM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static bool ugcGeoLineMInterpolateM(global::UGC.UGGeoLineM* m_pGeometry, double X, double Y, double X3, double Y4, double fromMeasure, double toMeasure, double tolerance, int calibrateMode) => default;
         internal static bool ugcGeoLineMJoint(global::UGC.UGGeoLineM* m_pGeometry, int PartCount, int Count, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count4) => default;
         internal static void ugcGeoLineMOffsetAllM(global::UGC.UGGeoLineM* m_pGeometry, double offset) { }
-        internal static bool ugcGeoLineMRemovePart(global::UGC.UGGeoLineM* m_pGeometry, int p1) => default;
         internal static int ugcGeoLineMReverseM(global::UGC.UGGeoLineM* m_pGeometry) => default;
         internal static int ugcGeoLineMReverseOrder(global::UGC.UGGeoLineM* m_pGeometry) => default;
-        internal static bool ugcGeoLineMSetPart(global::UGC.UGGeoLineM* m_pGeometry, int index, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int pointCount) => default;
+        internal static bool ugcGeoLineMUpdateMByPoints(global::UGC.UGGeoLineM* m_pGeometry, double X, double Y, double X3, double Y4, double fromMeasure, double toMeasure, double tolerance, int whereToCalibrate, int calibrateMode) => default;
         internal static bool ugcGeoLineMUpdateMByTwoPoint(global::UGC.UGGeoLineM* m_pGeometry, uint fromIndex, uint toIndex, double fromMeasure, double toMeasure, global::UGC.UGGeoLineM.UGWhereToComputeM whereToCalibrate, global::UGC.UGGeoLineM.UGCalibrateBy calibrateMode, uint fakeMArgin, uint tolerance, bool isFakeMObject) => default;
-        internal static global::UGC.UGGeometry* ugcGeometryClone(global::UGC.UGGeometry* pUGGeoLineM) => default;
     }
 
     internal static unsafe partial class UGCBase
@@ -184,8 +184,6 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGCTextPart3D
     {
-        internal static int GetPntPos(global::UGC.UGGeoText3D* ugcHandle, int indexInUser) => default;
-        internal static global::UGC.UGSubText3D* GetSubTextPtr(global::UGC.UGGeoText3D* ugcHandle, int index) => default;
         internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "PntZ", value); }
     }
 
@@ -209,12 +207,14 @@ namespace SuperMap.Data
         internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FiletEnabled");
         internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "Fill3DMode");
         internal static uint GetFillBackColor(global::UGC.UGStyle* pStyle) => NativeStore.Get<uint>(pStyle, "FillBackColor");
+        internal static uint GetFillForeColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "FillForeColor");
         internal static double GetFillGradientAngle(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "FillGradientAngle");
         internal static int GetFillGradientMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientMode");
         internal static int GetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioX");
         internal static int GetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioY");
         internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillStyle");
         internal static int GetIsMarker3D(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarker3D");
+        internal static uint GetLineColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "LineColor");
         internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineStyle");
         internal static double GetLineWidth(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "LineWidth");
         internal static double GetMarker3DRotateX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateX");
@@ -223,15 +223,19 @@ namespace SuperMap.Data
         internal static double GetMarker3DScaleX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleX");
         internal static double GetMarker3DScaleY(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleY");
         internal static double GetMarker3DScaleZ(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DScaleZ");
+        internal static uint GetMarkerColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "MarkerColor");
+        internal static string GetMarkerFile(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string>(m_pStyle, "MarkerFile");
         internal static double GetMarkerScale(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerScale");
         internal static double GetMarkerSize(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerSize");
         internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSizeFixed");
         internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerStyle");
         internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => NativeStore.Child<global::UGC.UGRenderParameter>(m_pUGScene3D, "RenderParameter");
+        internal static string[] GetSideTextureFiles(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string[]>(m_pStyle, "SideTextureFiles");
         internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "Tessellated");
         internal static global::UGC.UGTextureRepeatMode GetTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TextureRepeatMode");
         internal static double GetTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingU");
         internal static double GetTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingV");
+        internal static string GetTopTextureFile(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string>(m_pStyle, "TopTextureFile");
         internal static global::UGC.UGTextureRepeatMode GetTopTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TopTextureRepeatMode");
         internal static double GetTopTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TopTilingU");
         internal static double GetTopTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TopTilingV");
@@ -240,16 +244,23 @@ namespace SuperMap.Data
         internal static void Root3DSetScene(global::UGC.UGRoot3D* ugcHandle, global::UGC.UGScene3D* m_poldUGScene3D) { }
         internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "FiletEnabled", p1); }
         internal static void SetFillBackColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillBackColor", p1); }
+        internal static void SetFillForeColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillForeColor", p1); }
         internal static void SetFillGradientAngle(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "FillGradientAngle", value); }
         internal static void SetFillGradientMode(global::UGC.UGStyle* m_pStyle, int p1) { NativeStore.Set(m_pStyle, "FillGradientMode", p1); }
         internal static void SetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioX", value); }
         internal static void SetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioY", value); }
         internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillStyle", value); }
         internal static void SetIsMarker3D(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsMarker3D", p1); }
+        internal static void SetLineColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "LineColor", p1); }
         internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineStyle", value); }
         internal static void SetLineWidth(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "LineWidth", value); }
+        internal static void SetMarkerColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "MarkerColor", p1); }
+        internal static void SetMarkerFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "MarkerFile", p1); }
         internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerStyle", value); }
+        internal static void SetSideTextureFiles(global::UGC.UGStyle* m_pStyle, string[] p1) { NativeStore.Set(m_pStyle, "SideTextureFiles", p1); }
         internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "Tessellated", p1); }
+        internal static void SetTopTextureFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "TopTextureFile", p1); }
+        internal static string StyleToXML(global::UGC.UGStyle* m_pStyle) => default;
         internal static global::SuperMap.Data.FillGradientMode ToFillGradientMode(int p0) => default;
         internal static int ToUgFillGradientMode(global::SuperMap.Data.FillGradientMode value) => default;
         internal static global::UGC.UGMaterial* UGMaterialConstruct(global::UGC.UGMaterial* pMemory) => default;

@@ -44,6 +44,13 @@ namespace UGC
                 foreach (Part part in parts) copied.Add(NewPart((void*)part.Points, part.Count, size));
                 NativeStore.Set(copy, key, copied);
             }
+            List<IntPtr> children = NativeStore.Get<List<IntPtr>>(geometry, "Compound");
+            if (children != null)
+            {
+                List<IntPtr> copies = new List<IntPtr>();
+                foreach (IntPtr child in children) copies.Add((IntPtr)Clone((UGGeometry*)child));
+                NativeStore.Set(copy, "Compound", copies);
+            }
             IntPtr style = NativeStore.Get<IntPtr>(geometry, StyleKey);
             if (style != IntPtr.Zero)
             {
@@ -73,6 +80,8 @@ namespace UGC
         {
             if (geometry == null) return;
             ClearParts(geometry);
+            List<IntPtr> children = NativeStore.Get<List<IntPtr>>(geometry, "Compound");
+            if (children != null) foreach (IntPtr child in children) Delete((UGGeometry*)child);
             NativeStore.Free((void*)NativeStore.Get<IntPtr>(geometry, StyleKey));
             NativeStore.Free(geometry);
         }
@@ -286,4 +295,117 @@ internal unsafe partial class Module1
     internal static int dgks(UGC.UGGeoLine* line, int index, OgdcPoint2D* points, int count) => UGC.UGGeometry.InsertPart((UGC.UGGeometry*)line, index, points, count);
     internal static int dgkt(UGC.UGGeoLine* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
     internal static int dgku(UGC.UGGeoLine* line) => UGC.UGGeometry.ReversePart((UGC.UGGeometry*)line);
+}
+
+namespace UGC
+{
+    internal unsafe partial struct UGGeoLine3D
+    {
+        internal static int InsertPart(UGGeoLine3D* line, int index, OgdcPoint3D* points, int count) => UGGeometry.InsertPart((UGGeometry*)line, index, points, count);
+    }
+
+    internal unsafe partial struct UGGeoRegion3D
+    {
+        internal static int SetPart(UGGeoRegion3D* region, int index, OgdcPoint3D* points, int count) => UGGeometry.InsertPart((UGGeometry*)region, index, points, count);
+        internal static int RemovePart(UGGeoRegion3D* region, int index) => UGGeometry.RemovePart((UGGeometry*)region, index);
+    }
+}
+
+internal unsafe partial class Module1
+{
+    internal static int dgkz(UGC.UGGeoLine3D* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
+}
+
+namespace SuperMap.Data
+{
+    internal static unsafe partial class OGDCNamespace
+    {
+        internal static bool ugcGeoLineMSetPart(UGC.UGGeoLineM* line, int index, OgdcPoint3D* points, int count) => UGC.UGGeometry.InsertPart((UGC.UGGeometry*)line, index, points, count) != 0;
+        internal static bool ugcGeoLineMRemovePart(UGC.UGGeoLineM* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index) != 0;
+        internal static UGC.UGGeometry* ugcGeometryClone(UGC.UGGeometry* geometry) => UGC.UGGeometry.Clone(geometry);
+    }
+}
+
+namespace UGC
+{
+    /// <summary>A compound geometry keeps the geometries it owns as a list of handles.</summary>
+    internal unsafe partial struct UGGeoCompoundClient
+    {
+        private static List<IntPtr> Parts(UGGeoCompound* compound)
+        {
+            List<IntPtr> parts = NativeStore.Get<List<IntPtr>>(compound, "Compound");
+            if (parts == null) NativeStore.Set(compound, "Compound", parts = new List<IntPtr>());
+            return parts;
+        }
+
+        internal static int GetPartCount(UGGeoCompound* compound) => Parts(compound).Count;
+        internal static UGGeometry* dgge(UGGeoCompound* compound, int index) => (UGGeometry*)Parts(compound)[index];
+        internal static void dgfz(UGGeoCompound* compound, UGGeometry* part, int flag) => Parts(compound).Add((IntPtr)part);
+        internal static void dggb(UGGeoCompound* compound, int index, UGGeometry* part) => Parts(compound).Insert(index, (IntPtr)part);
+        internal static void dgga(UGGeoCompound* compound, int index, UGGeometry* part)
+        {
+            UGGeometry.Delete((UGGeometry*)Parts(compound)[index]);
+            Parts(compound)[index] = (IntPtr)part;
+        }
+        internal static void dggc(UGGeoCompound* compound, int index, int count)
+        {
+            for (int i = 0; i < count; i++) { UGGeometry.Delete((UGGeometry*)Parts(compound)[index]); Parts(compound).RemoveAt(index); }
+        }
+    }
+
+    internal unsafe partial struct UGGeometryClient
+    {
+        internal static UGGeometry* dfpe(UGGeometry* geometry) => UGGeometry.Clone(geometry);
+    }
+}
+
+namespace UGC
+{
+    /// <summary>A curve keeps its points as its one part.</summary>
+    internal unsafe partial struct UGGeoCurve
+    {
+        internal static OgdcPoint2D* GetPoint2Ds(UGGeoCurve* curve) => UGGeometry.GetPartPoints2D((UGGeometry*)curve, 0);
+        internal static int GetPoint2DCount(UGGeoCurve* curve) => UGGeometry.GetPartPointCount((UGGeometry*)curve, 0);
+        internal static void ClearPoint2Ds(UGGeoCurve* curve) { while (UGGeometry.GetPartCount((UGGeometry*)curve) > 0) UGGeometry.RemovePart((UGGeometry*)curve, 0); }
+        internal static void SetPoint2Ds(UGGeoCurve* curve, OgdcPoint2D* points, int count)
+        {
+            ClearPoint2Ds(curve);
+            UGGeometry.InsertPart((UGGeometry*)curve, 0, points, count);
+        }
+    }
+}
+
+internal unsafe partial class Module1
+{
+    /// <summary>A B-spline keeps its control points as its one part.</summary>
+    internal static OgdcPoint2D* GetBSplineControlPoints(UGC.UGGeoBSpline* spline) => UGC.UGGeometry.GetPartPoints2D((UGC.UGGeometry*)spline, 0);
+    internal static int GetBSplineControlPointCount(UGC.UGGeoBSpline* spline) => UGC.UGGeometry.GetPartPointCount((UGC.UGGeometry*)spline, 0);
+    internal static void ClearBSplineControlPoints(UGC.UGGeoBSpline* spline) => UGC.UGGeoCurve.ClearPoint2Ds((UGC.UGGeoCurve*)spline);
+    internal static void SetBSplineControlPoints(UGC.UGGeoBSpline* spline, OgdcPoint2D* points, int count) => UGC.UGGeoCurve.SetPoint2Ds((UGC.UGGeoCurve*)spline, points, count);
+    internal static void RemoveBSplineControlPoint(UGC.UGGeoBSpline* spline, int index)
+    {
+        int count = GetBSplineControlPointCount(spline);
+        if (index < 0 || index >= count) return;
+        OgdcPoint2D[] rest = new OgdcPoint2D[count - 1];
+        OgdcPoint2D* points = GetBSplineControlPoints(spline);
+        for (int i = 0, j = 0; i < count; i++) if (i != index) rest[j++] = points[i];
+        fixed (OgdcPoint2D* p = rest) SetBSplineControlPoints(spline, p, rest.Length);
+    }
+}
+
+namespace UGC
+{
+    /// <summary>The grid spacing a map grid keeps, read and written in place.</summary>
+    [System.Runtime.InteropServices.StructLayout(System.Runtime.InteropServices.LayoutKind.Sequential)]
+    internal struct UGGeoMapGridInfo
+    {
+        internal double dHDistance;
+        internal double dVDistance;
+    }
+
+    internal unsafe partial struct UGGeoMapMargin
+    {
+        internal static UGGeoMapGridInfo* GetGridInfo(UGGeoMapMargin* margin) => NativeStore.Child<UGGeoMapGridInfo>(margin, "GridInfo");
+        internal static UGGeoMapGridInfo* GetPrjGridInfo(UGGeoMapMargin* margin) => NativeStore.Child<UGGeoMapGridInfo>(margin, "PrjGridInfo");
+    }
 }

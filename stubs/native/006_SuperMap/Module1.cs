@@ -19,7 +19,6 @@ internal unsafe partial class Module1
     internal static void AssignCopyRImpl(global::NativeLayouts2.ContainerBaseR* e, global::NativeLayouts2.ContainerBaseR* right) { }
     internal static void AssignCopySImpl(global::NativeLayouts2.ContainerBaseS* e, global::NativeLayouts2.ContainerBaseS* right) { }
     internal static void AssignCopyVImpl(global::NativeLayouts2.ContainerBaseV* e, global::NativeLayouts2.ContainerBaseV* right) { }
-    internal static void ClearBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) { }
     internal static void DestructBlock038(global::NativeLayouts2.SizedNativeBlock038* e) { }
     internal static void DestructIaImpl(global::NativeLayouts2.SizedNativeBlock131* e) { }
     internal static void DestructIbImpl(global::NativeLayouts2.SizedNativeBlock061* e) { }
@@ -63,8 +62,6 @@ internal unsafe partial class Module1
     internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextShadowColor");
     internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
     internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
-    internal static int GetBSplineControlPointCount(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Get<int>(m_pGeoBSpline, "BSplineControlPointCount");
-    internal static global::NativeLayouts.OgdcPoint2D* GetBSplineControlPoints(global::UGC.UGGeoBSpline* m_pGeoBSpline) => NativeStore.Child<global::NativeLayouts.OgdcPoint2D>(m_pGeoBSpline, "BSplineControlPoints");
     internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
     internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
     internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
@@ -116,7 +113,6 @@ internal unsafe partial class Module1
     internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DRatio");
     internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusPipeRadius");
     internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusRingRadius");
-    internal static void RemoveBSplineControlPoint(global::UGC.UGGeoBSpline* m_pGeoBSpline, int index) { }
     internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextAngle", value); }
     internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextFillType", p1); }
     internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontHeight", value); }
@@ -321,7 +317,6 @@ internal unsafe partial class Module1
     internal static void dgbm(int p0, int value, int p2) { }
     internal static void dgbn(byte p0) { }
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
-    internal static int dgkz(global::UGC.UGGeoLine3D* m_pGeometry, int index) => default;
     internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => default;
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
     internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => default;

@@ -173,8 +173,8 @@ namespace NativeLayouts
         private long storage;
         internal global::NativeLayouts.OgdcRect* Construct() => (global::NativeLayouts.OgdcRect*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcRect));
         internal void Dispose() { }
-        internal int GetHeight() => default;
-        internal int GetWidth() => default;
+        internal int GetHeight() { fixed (global::NativeLayouts.OgdcRect* self = &this) return NativeStore.Get<int>(self, "Height"); }
+        internal int GetWidth() { fixed (global::NativeLayouts.OgdcRect* self = &this) return NativeStore.Get<int>(self, "Width"); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -207,6 +207,12 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCompound
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoLine
     {
         private long storage;
@@ -214,6 +220,12 @@ namespace NativeLayouts
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGStyle
+    {
+        private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGSubText
     {
         private long storage;
     }

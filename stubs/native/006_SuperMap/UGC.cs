@@ -53,8 +53,8 @@ namespace UGC
     internal unsafe partial struct ModelDataInfo
     {
         private long storage;
-        internal global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo() => default;
-        internal global::UGC.UGAnimation* GetUGAni() => default;
+        internal global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo() { fixed (global::UGC.ModelDataInfo* self = &this) return NativeStore.Child<global::UGC.UGNodeAnimationInfo>(self, "NodeAnimationInfo"); }
+        internal global::UGC.UGAnimation* GetUGAni() { fixed (global::UGC.ModelDataInfo* self = &this) return NativeStore.Child<global::UGC.UGAnimation>(self, "UGAni"); }
         internal void UpdateNodeAnimationInfo() { }
     }
 
@@ -86,11 +86,8 @@ namespace UGC
         DriverInsufficient,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct PInvokeBindMethod
     {
-        private long storage;
-        internal static global::UGC.UGTextStyle* CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
         internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
         internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
         internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => default;
@@ -141,8 +138,6 @@ namespace UGC
         internal static void UGTextStyle_setStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
         internal static void UGTextStyle_setUnderline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
         internal static void UGTextStyle_setWeight(global::UGC.UGTextStyle* m_pUGTextStyle, int value) { }
-        internal static void delete_Style(global::System.IntPtr p) { }
-        internal static global::System.IntPtr new_TextStyle() => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -408,9 +403,9 @@ namespace UGC
     internal unsafe partial struct UGDatasetRaster
     {
         private long storage;
-        internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() => default;
-        internal int GetHeight() => default;
-        internal int GetWidth() => default;
+        internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(self, "BlockSizeOption"); }
+        internal int GetHeight() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Height"); }
+        internal int GetWidth() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Width"); }
         internal enum ResamplingMethod
         {
             AVERAGE,
@@ -510,6 +505,7 @@ namespace UGC
         internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => default;
         internal static global::UGC.UGRecordset* GetAllRecords(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
         internal static global::UGC.UGRecordset* GetEmptyRecordset(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
+        internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pDataset, "FieldInfos");
         internal static string GetFieldNameBySign(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcFieldInfo.FieldSign p1) => default;
         internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
         internal static int GetRecordCount(global::UGC.UGDatasetVector* pDataset) => NativeStore.Get<int>(pDataset, "RecordCount");
@@ -774,6 +770,14 @@ namespace UGC
     internal unsafe partial struct UGGeoArc
     {
         private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoArc* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
+        internal static double GetRadius(global::UGC.UGGeoArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Radius");
+        internal static double GetStartAngle(global::UGC.UGGeoArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "StartAngle");
+        internal static double GetSweepAngle(global::UGC.UGGeoArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "SweepAngle");
+        internal static void SetCenter(global::UGC.UGGeoArc* pArc, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(pArc, "Center", p1); }
+        internal static void SetRadius(global::UGC.UGGeoArc* pArc, double radius) { NativeStore.Set(pArc, "Radius", radius); }
+        internal static void SetStartAngle(global::UGC.UGGeoArc* pArc, double startAngle) { NativeStore.Set(pArc, "StartAngle", startAngle); }
+        internal static void SetSweepAngle(global::UGC.UGGeoArc* pArc, double sweepAngle) { NativeStore.Set(pArc, "SweepAngle", sweepAngle); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -822,16 +826,9 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoCompoundClient
     {
-        private long storage;
-        internal static void dgfz(global::UGC.UGGeoCompound* m_pGeometry, global::UGC.UGGeometry* valueInitPtr, int p2) { }
-        internal static void dgga(global::UGC.UGGeoCompound* m_pGeometry, int index, global::UGC.UGGeometry* valueInitPtr) { }
-        internal static void dggb(global::UGC.UGGeoCompound* m_pGeometry, int index, global::UGC.UGGeometry* ptrOfUGGeometry) { }
-        internal static void dggc(global::UGC.UGGeoCompound* m_pGeometry, int index, int p2) { }
         internal static void dggd(global::UGC.UGGeoCompound* m_pGeometry, byte p1) { }
-        internal static global::UGC.UGGeometry* dgge(global::UGC.UGGeoCompound* m_pGeometry, int i) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -868,13 +865,8 @@ namespace UGC
         internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoCurve
     {
-        private long storage;
-        internal static void ClearPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) { }
-        internal static int GetPoint2DCount(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2DCount");
-        internal static global::NativeLayouts.OgdcPoint2D* GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Child<global::NativeLayouts.OgdcPoint2D>(m_pUGGeoCurve, "Point2Ds");
         internal static void Remove(global::UGC.UGGeoCurve* m_pUGGeoCurve, int index) { }
     }
 
@@ -894,14 +886,16 @@ namespace UGC
     internal unsafe partial struct UGGeoDirection
     {
         private long storage;
-        internal int GetDirectionType() => default;
-        internal double GetMagnetAngel() => default;
-        internal double GetMeridianAngel() => default;
-        internal double GetRotateAngleValue() => default;
-        internal global::UGC.UGStyle* GetStyle() => default;
-        internal void SetDirectionType(int p0) { }
-        internal void SetMagnetAngel(double value) { }
-        internal void SetMeridianAngel(double value) { }
+        internal int GetDirectionType() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Get<int>(self, "DirectionType"); }
+        internal string GetImageFile() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Get<string>(self, "ImageFile"); }
+        internal double GetMagnetAngel() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Get<double>(self, "MagnetAngel"); }
+        internal double GetMeridianAngel() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Get<double>(self, "MeridianAngel"); }
+        internal double GetRotateAngleValue() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Get<double>(self, "RotateAngleValue"); }
+        internal global::UGC.UGStyle* GetStyle() { fixed (global::UGC.UGGeoDirection* self = &this) return NativeStore.Child<global::UGC.UGStyle>(self, "Style"); }
+        internal void SetDirectionType(int p0) { fixed (global::UGC.UGGeoDirection* self = &this) NativeStore.Set(self, "DirectionType", p0); }
+        internal void SetImageFile(string p0) { fixed (global::UGC.UGGeoDirection* self = &this) NativeStore.Set(self, "ImageFile", p0); }
+        internal void SetMagnetAngel(double value) { fixed (global::UGC.UGGeoDirection* self = &this) NativeStore.Set(self, "MagnetAngel", value); }
+        internal void SetMeridianAngel(double value) { fixed (global::UGC.UGGeoDirection* self = &this) NativeStore.Set(self, "MeridianAngel", value); }
         internal enum DirectionType
         {
             ArrowWithShadow,
@@ -925,9 +919,11 @@ namespace UGC
         private long storage;
         internal static double GetAxisX(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisX");
         internal static double GetAxisY(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisY");
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoEllipse* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static double GetRotation(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "Rotation");
         internal static void SetAxisX(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisX", value); }
         internal static void SetAxisY(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisY", value); }
+        internal static void SetCenter(global::UGC.UGGeoEllipse* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
         internal static void SetRotation(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "Rotation", value); }
     }
 
@@ -947,11 +943,13 @@ namespace UGC
     internal unsafe partial struct UGGeoEllipticArc
     {
         private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static double GetEndAngle(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "EndAngle");
         internal static double GetRotation(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Rotation");
         internal static double GetSemimajorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "SemimajorAxis");
         internal static double GetSemiminorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "SemiminorAxis");
         internal static double GetStartAngle(global::UGC.UGGeoEllipticArc* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "StartAngle");
+        internal static void SetCenter(global::UGC.UGGeoEllipticArc* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
         internal static void SetEndAngle(global::UGC.UGGeoEllipticArc* m_pGeometry, double p1) { NativeStore.Set(m_pGeometry, "EndAngle", p1); }
         internal static void SetRotation(global::UGC.UGGeoEllipticArc* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Rotation", value); }
         internal static void SetSemimajorAxis(global::UGC.UGGeoEllipticArc* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "SemimajorAxis", value); }
@@ -981,10 +979,10 @@ namespace UGC
     internal unsafe partial struct UGGeoGroundOverlay
     {
         private long storage;
-        internal double GetHeight() => default;
-        internal double GetWidth() => default;
-        internal void SetHeight(double value) { }
-        internal void SetWidth(double value) { }
+        internal double GetHeight() { fixed (global::UGC.UGGeoGroundOverlay* self = &this) return NativeStore.Get<double>(self, "Height"); }
+        internal double GetWidth() { fixed (global::UGC.UGGeoGroundOverlay* self = &this) return NativeStore.Get<double>(self, "Width"); }
+        internal void SetHeight(double value) { fixed (global::UGC.UGGeoGroundOverlay* self = &this) NativeStore.Set(self, "Height", value); }
+        internal void SetWidth(double value) { fixed (global::UGC.UGGeoGroundOverlay* self = &this) NativeStore.Set(self, "Width", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1001,30 +999,29 @@ namespace UGC
         private long storage;
         internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGStyle>(pUGGeoLegend, "BackGroundStyle");
         internal static double GetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomMargin");
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static int GetColumnCount(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ColumnCount");
         internal static double GetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "LeftMargin");
         internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "NoteVectorCorner");
         internal static double GetRightMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "RightMargin");
         internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "SubTextStyle");
         internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TextStyle");
+        internal static string GetTitle(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<string>(m_pGeometry, "Title");
         internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TitleTextStyle");
         internal static double GetTopMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "TopMargin");
         internal static void SetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BottomMargin", value); }
+        internal static void SetCenter(global::UGC.UGGeoLegend* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
         internal static void SetColumnCount(global::UGC.UGGeoLegend* m_pGeometry, int value) { NativeStore.Set(m_pGeometry, "ColumnCount", value); }
         internal static void SetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "LeftMargin", value); }
+        internal static void SetMapName(global::UGC.UGGeoLegend* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "MapName", p1); }
         internal static void SetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "NoteVectorCorner", p1); }
         internal static void SetRightMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "RightMargin", value); }
+        internal static void SetTitle(global::UGC.UGGeoLegend* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "Title", p1); }
         internal static void SetTopMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "TopMargin", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoLine
-    {
-        private long storage;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct UGGeoLine3D
     {
         private long storage;
     }
@@ -1097,15 +1094,12 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoMapMargin
     {
-        private long storage;
         internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "BorderLineStyle");
         internal static int GetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetX");
         internal static int GetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetY");
         internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosType");
-        internal static int GetGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "GridInfo");
         internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "GridLineStyle");
         internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "GridTextStyle");
         internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
@@ -1119,7 +1113,6 @@ namespace UGC
         internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorTickCount");
         internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MinorTickStyle");
         internal static int GetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "NoteMaxLength");
-        internal static int GetPrjGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PrjGridInfo");
         internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelVisibleDirection");
         internal static int GetVerticalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalTextPosType");
         internal static void SetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "CornerTextOffsetX", value); }
@@ -1187,7 +1180,9 @@ namespace UGC
     internal unsafe partial struct UGGeoModel
     {
         private long storage;
-        internal global::UGC.ModelDataInfo* GetModelData() => default;
+        internal global::UGC.ModelDataInfo* GetModelData() { fixed (global::UGC.UGGeoModel* self = &this) return NativeStore.Child<global::UGC.ModelDataInfo>(self, "ModelData"); }
+        internal static string GetName(global::UGC.UGGeoModel* m_pGeometry) => NativeStore.Get<string>(m_pGeometry, "Name");
+        internal static void SetName(global::UGC.UGGeoModel* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "Name", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1196,6 +1191,7 @@ namespace UGC
         private long storage;
         internal static double GetArea(global::UGC.UGGeoModelPro* pUGCGeometry, int p1) => default;
         internal static int GetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry) => NativeStore.Get<int>(pUGCGeometry, "IsLonLat");
+        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGGeoModelPro* pGeoModel) => NativeStore.Child<global::UGC.UGModelNode>(pGeoModel, "ModelNode");
         internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => NativeStore.Child<global::UGC.UGNodeAnimationInfo>(pUGCGeoModel, "NodeAnimationInfo");
         internal static void InitNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) { }
         internal static void SetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry, byte p1) { NativeStore.Set(pUGCGeometry, "IsLonLat", p1); }
@@ -1219,53 +1215,63 @@ namespace UGC
     {
         private long storage;
         internal void Clear() { }
-        internal double GetHeight() => default;
-        internal double GetRotation() => default;
-        internal double GetWidth() => default;
-        internal void SetHeight(double value) { }
-        internal void SetRotation(double value) { }
-        internal void SetWidth(double value) { }
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoPicture* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
+        internal double GetHeight() { fixed (global::UGC.UGGeoPicture* self = &this) return NativeStore.Get<double>(self, "Height"); }
+        internal static global::System.Drawing.Bitmap GetImage(global::UGC.UGGeoPicture* m_pGeometry) => NativeStore.Get<global::System.Drawing.Bitmap>(m_pGeometry, "Image");
+        internal double GetRotation() { fixed (global::UGC.UGGeoPicture* self = &this) return NativeStore.Get<double>(self, "Rotation"); }
+        internal double GetWidth() { fixed (global::UGC.UGGeoPicture* self = &this) return NativeStore.Get<double>(self, "Width"); }
+        internal static void SetCenter(global::UGC.UGGeoPicture* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
+        internal void SetHeight(double value) { fixed (global::UGC.UGGeoPicture* self = &this) NativeStore.Set(self, "Height", value); }
+        internal static void SetImage(global::UGC.UGGeoPicture* m_pGeometry, global::System.Drawing.Bitmap p1) { NativeStore.Set(m_pGeometry, "Image", p1); }
+        internal void SetRotation(double value) { fixed (global::UGC.UGGeoPicture* self = &this) NativeStore.Set(self, "Rotation", value); }
+        internal void SetWidth(double value) { fixed (global::UGC.UGGeoPicture* self = &this) NativeStore.Set(self, "Width", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoPie
     {
         private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
+        internal static void SetCenter(global::UGC.UGGeoPie* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
+        internal static void SetStartAngle(global::UGC.UGGeoPie* m_pGeometry, double startAngle) { NativeStore.Set(m_pGeometry, "StartAngle", startAngle); }
+        internal static void SetSweepAngle(global::UGC.UGGeoPie* m_pGeometry, double sweepAngle) { NativeStore.Set(m_pGeometry, "SweepAngle", sweepAngle); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoPie3D
     {
         private long storage;
-        internal double GetEndAngle() => default;
-        internal double GetSemimajorAxis() => default;
-        internal double GetSemiminorAxis() => default;
-        internal double GetStartAngle() => default;
-        internal void SetEndAngle(double p0) { }
-        internal void SetSemimajorAxis(double value) { }
-        internal void SetSemiminorAxis(double value) { }
+        internal double GetEndAngle() { fixed (global::UGC.UGGeoPie3D* self = &this) return NativeStore.Get<double>(self, "EndAngle"); }
+        internal double GetSemimajorAxis() { fixed (global::UGC.UGGeoPie3D* self = &this) return NativeStore.Get<double>(self, "SemimajorAxis"); }
+        internal double GetSemiminorAxis() { fixed (global::UGC.UGGeoPie3D* self = &this) return NativeStore.Get<double>(self, "SemiminorAxis"); }
+        internal double GetStartAngle() { fixed (global::UGC.UGGeoPie3D* self = &this) return NativeStore.Get<double>(self, "StartAngle"); }
+        internal void SetEndAngle(double p0) { fixed (global::UGC.UGGeoPie3D* self = &this) NativeStore.Set(self, "EndAngle", p0); }
+        internal void SetSemimajorAxis(double value) { fixed (global::UGC.UGGeoPie3D* self = &this) NativeStore.Set(self, "SemimajorAxis", value); }
+        internal void SetSemiminorAxis(double value) { fixed (global::UGC.UGGeoPie3D* self = &this) NativeStore.Set(self, "SemiminorAxis", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoPieCylinder
     {
         private long storage;
-        internal double GetHeight() => default;
-        internal double GetSemimajorAxis() => default;
-        internal double GetSemiminorAxis() => default;
-        internal double GetStartAngle() => default;
-        internal double GetSweepAngle() => default;
-        internal void SetHeight(double value) { }
-        internal void SetSemimajorAxis(double value) { }
-        internal void SetSemiminorAxis(double value) { }
-        internal void SetStartAngle(double m_startAngle) { }
-        internal void SetSweepAngle(double p0) { }
+        internal double GetHeight() { fixed (global::UGC.UGGeoPieCylinder* self = &this) return NativeStore.Get<double>(self, "Height"); }
+        internal double GetSemimajorAxis() { fixed (global::UGC.UGGeoPieCylinder* self = &this) return NativeStore.Get<double>(self, "SemimajorAxis"); }
+        internal double GetSemiminorAxis() { fixed (global::UGC.UGGeoPieCylinder* self = &this) return NativeStore.Get<double>(self, "SemiminorAxis"); }
+        internal double GetStartAngle() { fixed (global::UGC.UGGeoPieCylinder* self = &this) return NativeStore.Get<double>(self, "StartAngle"); }
+        internal double GetSweepAngle() { fixed (global::UGC.UGGeoPieCylinder* self = &this) return NativeStore.Get<double>(self, "SweepAngle"); }
+        internal void SetHeight(double value) { fixed (global::UGC.UGGeoPieCylinder* self = &this) NativeStore.Set(self, "Height", value); }
+        internal void SetSemimajorAxis(double value) { fixed (global::UGC.UGGeoPieCylinder* self = &this) NativeStore.Set(self, "SemimajorAxis", value); }
+        internal void SetSemiminorAxis(double value) { fixed (global::UGC.UGGeoPieCylinder* self = &this) NativeStore.Set(self, "SemiminorAxis", value); }
+        internal void SetStartAngle(double m_startAngle) { fixed (global::UGC.UGGeoPieCylinder* self = &this) NativeStore.Set(self, "StartAngle", m_startAngle); }
+        internal void SetSweepAngle(double p0) { fixed (global::UGC.UGGeoPieCylinder* self = &this) NativeStore.Set(self, "SweepAngle", p0); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoPlacemark
     {
         private long storage;
+        internal static string GetName(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Get<string>(m_pGeometry, "Name");
+        internal static void SetName(global::UGC.UGGeoPlacemark* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "Name", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1294,35 +1300,40 @@ namespace UGC
     internal unsafe partial struct UGGeoPyramid
     {
         private long storage;
-        internal double GetBottomHeight() => default;
-        internal double GetBottomWidth() => default;
-        internal double GetHeight() => default;
-        internal void SetBottomHeight(double Height) { }
-        internal void SetBottomWidth(double Width) { }
-        internal void SetHeight(double value) { }
+        internal double GetBottomHeight() { fixed (global::UGC.UGGeoPyramid* self = &this) return NativeStore.Get<double>(self, "BottomHeight"); }
+        internal double GetBottomWidth() { fixed (global::UGC.UGGeoPyramid* self = &this) return NativeStore.Get<double>(self, "BottomWidth"); }
+        internal double GetHeight() { fixed (global::UGC.UGGeoPyramid* self = &this) return NativeStore.Get<double>(self, "Height"); }
+        internal void SetBottomHeight(double Height) { fixed (global::UGC.UGGeoPyramid* self = &this) NativeStore.Set(self, "BottomHeight", Height); }
+        internal void SetBottomWidth(double Width) { fixed (global::UGC.UGGeoPyramid* self = &this) NativeStore.Set(self, "BottomWidth", Width); }
+        internal void SetHeight(double value) { fixed (global::UGC.UGGeoPyramid* self = &this) NativeStore.Set(self, "Height", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoRect
     {
         private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoRect* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static double GetHeight(global::UGC.UGGeoRect* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
-        internal double GetHeight() => default;
+        internal double GetHeight() { fixed (global::UGC.UGGeoRect* self = &this) return NativeStore.Get<double>(self, "Height"); }
         internal static double GetRotation(global::UGC.UGGeoRect* pGeometry) => NativeStore.Get<double>(pGeometry, "Rotation");
         internal static double GetWidth(global::UGC.UGGeoRect* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Width");
-        internal double GetWidth() => default;
+        internal double GetWidth() { fixed (global::UGC.UGGeoRect* self = &this) return NativeStore.Get<double>(self, "Width"); }
+        internal void SetCenter(global::NativeLayouts.OgdcPoint2D p0) { fixed (global::UGC.UGGeoRect* self = &this) NativeStore.Set(self, "Center", p0); }
+        internal static void SetCenter(global::UGC.UGGeoRect* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
         internal static void SetHeight(global::UGC.UGGeoRect* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Height", value); }
-        internal void SetHeight(double value) { }
-        internal void SetRotateAngleValue(double value) { }
+        internal void SetHeight(double value) { fixed (global::UGC.UGGeoRect* self = &this) NativeStore.Set(self, "Height", value); }
+        internal void SetRotateAngleValue(double value) { fixed (global::UGC.UGGeoRect* self = &this) NativeStore.Set(self, "RotateAngleValue", value); }
         internal static void SetRotation(global::UGC.UGGeoRect* pGeometry, double value) { NativeStore.Set(pGeometry, "Rotation", value); }
         internal static void SetWidth(global::UGC.UGGeoRect* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Width", value); }
-        internal void SetWidth(double value) { }
+        internal void SetWidth(double value) { fixed (global::UGC.UGGeoRect* self = &this) NativeStore.Set(self, "Width", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoRectRound
     {
         private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoRectRound* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
+        internal static void SetCenter(global::UGC.UGGeoRectRound* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1336,14 +1347,6 @@ namespace UGC
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcPrj) => default;
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle, byte p2, int before, int after) => default;
         internal static int ugcIsCounterClockwise(global::UGC.UGGeoRegion* m_pGeometry, int index) => default;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct UGGeoRegion3D
-    {
-        private long storage;
-        internal static int RemovePart(global::UGC.UGGeoRegion3D* m_pGeometry, int p1) => default;
-        internal static int SetPart(global::UGC.UGGeoRegion3D* m_pGeometry, int index, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int pointCount) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1369,8 +1372,8 @@ namespace UGC
     internal unsafe partial struct UGGeoSphere
     {
         private long storage;
-        internal double GetRadius() => default;
-        internal void SetRadius(double value) { }
+        internal double GetRadius() { fixed (global::UGC.UGGeoSphere* self = &this) return NativeStore.Get<double>(self, "Radius"); }
+        internal void SetRadius(double value) { fixed (global::UGC.UGGeoSphere* self = &this) NativeStore.Set(self, "Radius", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1385,21 +1388,17 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoText
     {
-        private long storage;
-        internal static int GetPos(global::UGC.UGGeoText* ugcHandle, int index) => default;
-        internal static global::UGC.UGSubText* GetSubText(global::UGC.UGGeoText* ugcHandle, int tmpIndex) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoText3D
     {
         private long storage;
-        internal global::UGC.UGTextStyle* GetTextStyle() => default;
+        internal global::UGC.UGTextStyle* GetTextStyle() { fixed (global::UGC.UGGeoText3D* self = &this) return NativeStore.Child<global::UGC.UGTextStyle>(self, "TextStyle"); }
         internal int RemovePart(int index) => default;
-        internal void SetTextStyle(global::UGC.UGTextStyle* ugcHandle) { }
+        internal void SetTextStyle(global::UGC.UGTextStyle* ugcHandle) { fixed (global::UGC.UGGeoText3D* self = &this) NativeStore.Set(self, "TextStyle", (IntPtr)ugcHandle); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1516,13 +1515,6 @@ namespace UGC
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct UGGeometryClient
-    {
-        private long storage;
-        internal static global::UGC.UGGeometry* dfpe(global::UGC.UGGeometry* m_pGeometry) => default;
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeometryPro
     {
         private long storage;
@@ -1533,6 +1525,7 @@ namespace UGC
     internal unsafe partial struct UGGraphicCompound
     {
         private long storage;
+        internal static int GetPartCount(global::UGC.UGGraphicCompound* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PartCount");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1952,6 +1945,7 @@ namespace UGC
     internal unsafe partial struct UGNodeAnimationInfo
     {
         private long storage;
+        internal static void SetCallbackHandle(global::UGC.UGNodeAnimationInfo* pUGAnimation, long p1) { NativeStore.Set(pUGAnimation, "CallbackHandle", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2098,6 +2092,7 @@ namespace UGC
         internal static int Edit(global::UGC.UGRecordset* Handle) => default;
         internal static void GetBounds(global::UGC.UGRecordset* Handle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
         internal static global::UGC.UGFeature* GetFeature(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGFeature>(Handle, "Feature");
+        internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(Handle, "FieldInfos");
         internal static object GetFieldValue(global::UGC.UGRecordset* Handle, string name) => default;
         internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGGeometry>(Handle, "Geometry");
         internal static int GetID(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ID");
@@ -2291,15 +2286,23 @@ namespace UGC
     {
         private long storage;
         internal static void Destroy(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
+        internal static string GetDynamicText(global::UGC.UGSubText* Handler) => NativeStore.Get<string>(Handler, "DynamicText");
         internal static double GetRotation(global::UGC.UGSubText* Handler) => NativeStore.Get<double>(Handler, "Rotation");
         internal static int GetSign(global::UGC.UGSubText* Handler) => NativeStore.Get<int>(Handler, "Sign");
+        internal static string GetText(global::UGC.UGSubText* Handler) => NativeStore.Get<string>(Handler, "Text");
+        internal static global::UGC.UGSubText* New() => (global::UGC.UGSubText*)NativeStore.Alloc(sizeof(global::UGC.UGSubText));
+        internal static void SetDynamicText(global::UGC.UGSubText* Handler, string p1) { NativeStore.Set(Handler, "DynamicText", p1); }
         internal static void SetRotation(global::UGC.UGSubText* Handler, double value) { NativeStore.Set(Handler, "Rotation", value); }
+        internal static void SetText(global::UGC.UGSubText* Handler, string p1) { NativeStore.Set(Handler, "Text", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGSubText3D
     {
         private long storage;
+        internal static string GetText(global::UGC.UGSubText3D* Handler) => NativeStore.Get<string>(Handler, "Text");
+        internal static global::UGC.UGSubText3D* New() => (global::UGC.UGSubText3D*)NativeStore.Alloc(sizeof(global::UGC.UGSubText3D));
+        internal static void SetText(global::UGC.UGSubText3D* Handler, string p1) { NativeStore.Set(Handler, "Text", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2326,10 +2329,10 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGTextStyle
     {
-        private long storage;
+        internal static string GetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<string>(m_pUGTextStyle, "FaceName");
+        internal static void SetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle, string p1) { NativeStore.Set(m_pUGTextStyle, "FaceName", p1); }
     }
 
     internal enum UGTextureRepeatMode

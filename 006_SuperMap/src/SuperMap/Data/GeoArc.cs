@@ -4,7 +4,7 @@ using System;
 using System.Text;
 
 
-using UGNamespace;
+using UGC;
 
 namespace SuperMap.Data
 {

@@ -9,7 +9,7 @@ namespace SuperMap.Data
 	/// Billboard geometry whose members all go through the native billboard tool on the shared
 	/// geometry pointer.
 	/// </summary>
-	public class GeoBillboard : Geometry3D
+	public partial class GeoBillboard : Geometry3D
 	{
 		/// <summary>
 		/// Makes a deep native clone of the source geometry. If the argument check or the clone

@@ -193,7 +193,7 @@ namespace SuperMap.Data
         /// <summary>
         /// Adapter that lets Point2Ds read and edit the native curve's point array directly.
         /// </summary>
-        private class InternalPoints : IPoints<Point2D>
+        private partial class InternalPoints : IPoints<Point2D>
         {
             private unsafe UGC.UGGeoCurve* m_pUGGeoCurve;
 

@@ -34,7 +34,6 @@ namespace SuperMap.Data
         ///
         ///   cloneable:
         ///     指定是否保留原地理几何对象的保留性标识，它的默认值为 true。
-        [HandleProcessCorruptedStateExceptions]
         internal unsafe GeoEllipticArc(UGC.UGGeoEllipticArc* pellipticArc, bool cloneable)
         {
             // Stays false until the whole constructor body succeeds; the finally block uses it to

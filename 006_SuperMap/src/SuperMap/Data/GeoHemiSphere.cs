@@ -14,7 +14,6 @@ namespace SuperMap.Data
         /// </summary>
         /// <param name="geoHemiSphere">用于拷贝的半球对象。</param>
         /// <exception cref="System.ObjectDisposedException">对象已经释放。</exception>	
-        [HandleProcessCorruptedStateExceptions]
         public unsafe GeoHemiSphere(GeoHemiSphere geoHemiSphere)
         {
             // Set only after the clone succeeds; the finally block disposes the partly built copy
@@ -43,7 +42,6 @@ namespace SuperMap.Data
         }
 
         #region 内部函数
-        [HandleProcessCorruptedStateExceptions]
         internal unsafe GeoHemiSphere(UGC.UGGeoHemiSphere* pGeoHemiSphere, bool cloneable)
         {
             bool flag2 = false;

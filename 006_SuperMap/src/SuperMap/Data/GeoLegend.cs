@@ -91,7 +91,6 @@ namespace SuperMap.Data
         /// 用指定的地图、数据源与标题文字创建一个新的图例对象。
         /// </summary>
         /// </overloads>
-        [HandleProcessCorruptedStateExceptions]
         public GeoLegend(string mapName, Workspace workspace, string title)
             : this(mapName, workspace)
         {
@@ -115,7 +114,6 @@ namespace SuperMap.Data
         /// </summary>
         /// <param name="pUGGeoLegend">要封装的图例地理对象。</param>
         /// <param name="cloneable">指定是否保留地理几何对象的保留性标识，它的默认值为 true。</param>
-        [HandleProcessCorruptedStateExceptions]
         internal unsafe GeoLegend(UGC.UGGeoLegend* pUGGeoLegend, bool cloneable)
         {
             bool flag2 = false;

@@ -2,7 +2,7 @@ namespace SuperMap.Data
 {
 	using System;
 
-	public class GeoMap : Geometry
+	public partial class GeoMap : Geometry
 	{
 		private Geometry m_shape;
 

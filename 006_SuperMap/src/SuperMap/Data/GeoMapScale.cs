@@ -12,7 +12,7 @@ namespace SuperMap.Data
 	/// <para>地图比例尺要素(GeoMapScale) 是对象扩展库中对比例尺图形数据的一种表示，也是对地图整饰要素比例尺（MapScale ）的一种表示，其本质是一个面对象。
 	/// 用户可以在SuperMap SDX对象扩展库中获得对象，而不可以创建或改变地图比例尺要素的属性。地图比例尺要素对象中所有的属性与地图整饰要素比例尺完全对应</para>
 	/// </remarks>
-	public class GeoMapScale : Geometry
+	public partial class GeoMapScale : Geometry
 	{
 		private TextStyle m_textStyle;
 		private int m_bindingGeoMapID;

@@ -8,5 +8,121 @@ namespace SuperMap.Data
         public unsafe GeoRegion3D(GeoRegion3D geoRegion3D) : this((UGC.UGGeoRegion3D*)Geometry.HandleOf(geoRegion3D, "geoRegion3D"), true)
         {
         }
+
+        /// <summary>
+        /// 构造一个没有子对象的三维面对象。
+        /// </summary>
+        public unsafe GeoRegion3D() : this((UGC.UGGeoRegion3D*)UGC.UGGeometry.New(UGC.UGGeometry.Type.UGC_REGION3D), false)
+        {
+        }
+
+        /// <summary>
+        /// 获取子对象个数。
+        /// </summary>
+        public unsafe int PartCount
+        {
+            get
+            {
+                if (this.m_pGeometry == null)
+                {
+                    throw new System.ObjectDisposedException("GeoRegion3D", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                return UGC.UGGeometry.GetPartCount(this.m_pGeometry);
+            }
+        }
+
+        /// <summary>
+        /// 在末尾添加一个子对象，返回它的索引；插入失败时为 -1。
+        /// </summary>
+        public unsafe int AddPart(Point3Ds points)
+        {
+            int index = this.PartCount;
+            if (points == null)
+            {
+                throw new System.ArgumentNullException("points", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
+            }
+            NativeLayouts.OgdcPoint3D* pPoints = Point3Ds.ToUGPoint3DArray(points.ToArray());
+            bool inserted = UGC.UGGeoRegion3D.SetPart((UGC.UGGeoRegion3D*)this.m_pGeometry, index, pPoints, points.Count) != 0;
+            OGDCNamespace.FreeMemory(pPoints, 3);
+            if (!inserted)
+            {
+                return -1;
+            }
+            this.m_points.Add(new Point3Ds(new InternalPoints((UGC.UGGeoRegion3D*)this.m_pGeometry, index)));
+            return index;
+        }
+
+        private partial class InternalPoints
+        {
+            private void CheckAttached()
+            {
+                if (this.m_indexInGeoRegion3D < 0)
+                {
+                    throw new System.ObjectDisposedException("Point3Ds", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+            }
+
+            public virtual int Count
+            {
+                get
+                {
+                    this.CheckAttached();
+                    return this.GetPartFromUGC(this.m_indexInGeoRegion3D).Count;
+                }
+            }
+
+            public virtual Point3D this[int index]
+            {
+                get
+                {
+                    this.CheckAttached();
+                    System.Collections.Generic.List<Point3D> part = this.GetPartFromUGC(this.m_indexInGeoRegion3D);
+                    if (index < 0 || index >= part.Count)
+                    {
+                        throw new System.ArgumentOutOfRangeException("index", index, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                    }
+                    return part[index];
+                }
+                set
+                {
+                    this.CheckAttached();
+                    System.Collections.Generic.List<Point3D> part = this.GetPartFromUGC(this.m_indexInGeoRegion3D);
+                    if (index < 0 || index >= part.Count)
+                    {
+                        throw new System.ArgumentOutOfRangeException("index", index, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                    }
+                    part[index] = value;
+                    this.SetPartToUGC(part, this.m_indexInGeoRegion3D);
+                }
+            }
+
+            public virtual Point3D[] ToArray()
+            {
+                this.CheckAttached();
+                return this.GetPartFromUGC(this.m_indexInGeoRegion3D).ToArray();
+            }
+
+            /// <summary>
+            /// A managed copy of the points of native part index.
+            /// </summary>
+            internal unsafe System.Collections.Generic.List<Point3D> GetPartFromUGC(int index)
+            {
+                UGC.UGGeometry* pGeometry = (UGC.UGGeometry*)this.m_pGeoRegion3D;
+                return new System.Collections.Generic.List<Point3D>(Point3Ds.ToPoint3DArray(UGC.UGGeometry.GetPartPoints3D(pGeometry, index), UGC.UGGeometry.GetPartPointCount(pGeometry, index)));
+            }
+
+            /// <summary>
+            /// Writes the points back as native part index; returns the index of the last point, or
+            /// -1 when the engine refuses the part.
+            /// </summary>
+            internal unsafe int SetPartToUGC(System.Collections.Generic.List<Point3D> part, int index)
+            {
+                NativeLayouts.OgdcPoint3D* pPoints = Point3Ds.ToUGPoint3DArray(part);
+                bool written = UGC.UGGeoRegion3D.SetPart(this.m_pGeoRegion3D, index, pPoints, part.Count) != 0
+                    && UGC.UGGeoRegion3D.RemovePart(this.m_pGeoRegion3D, index + 1) != 0;
+                OGDCNamespace.FreeMemory(pPoints, 3);
+                return written ? part.Count - 1 : -1;
+            }
+        }
     }
 }

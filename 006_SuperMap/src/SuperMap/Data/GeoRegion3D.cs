@@ -57,7 +57,6 @@ namespace SuperMap.Data
             return false;
         }
 
-        [HandleProcessCorruptedStateExceptions]
         internal unsafe GeoRegion3D(UGC.UGGeoRegion3D* pUGGeoRegion3D, bool cloneable)
         {
             bool flag = false;

@@ -8,5 +8,12 @@ namespace SuperMap.Data
         public unsafe GeoUserDefined(GeoUserDefined geoUserDefined) : this((UGC.UGGeoUser*)Geometry.HandleOf(geoUserDefined, "geoUserDefined"), true)
         {
         }
+
+        /// <summary>
+        /// For subclasses that set the native geometry themselves.
+        /// </summary>
+        internal GeoUserDefined()
+        {
+        }
     }
 }

@@ -31,7 +31,7 @@ namespace SuperMap.Data
         /// <summary>
         /// 获取或设置几何对象的风格。设置时复制给定风格；设为 null 时恢复默认风格。
         /// </summary>
-        public unsafe GeoStyle Style
+        public virtual unsafe GeoStyle Style
         {
             get
             {

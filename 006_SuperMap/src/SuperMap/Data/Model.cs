@@ -9,7 +9,7 @@ namespace SuperMap.Data { /// <summary>
 /// 获得模型的骨架对象。
 /// </para>
 /// </summary>
-public class Model : IDisposable {
+public partial class Model : IDisposable {
 private bool m_isDisposable;
 private unsafe UGC.UGModelNode* m_pModelNode;
 /// <summary>

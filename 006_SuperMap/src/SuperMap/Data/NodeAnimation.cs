@@ -56,7 +56,7 @@ namespace SuperMap.Data
 	/// <summary>
 	/// 描述模型的动画信息。
 	/// </summary>
-	public class NodeAnimation
+	public partial class NodeAnimation
 	{
 		private unsafe UGC.UGNodeAnimationInfo* m_pUGAnimation;
 

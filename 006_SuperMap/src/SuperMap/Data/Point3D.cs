@@ -4,7 +4,7 @@ namespace SuperMap.Data
     /// <summary>
     /// Point3D 类型指定三维地理对象的点。
     /// </summary>
-    public struct Point3D
+    public partial struct Point3D
     {
         private double m_x;
         private double m_y;

@@ -5,7 +5,7 @@ namespace SuperMap.Data {
 /// <summary>
 /// 二维几何点
 /// </summary>
-public struct Point2D {
+public partial struct Point2D {
 /// <summary>
 /// 空的二维点
 /// </summary>
