@@ -35,8 +35,8 @@ namespace SuperMap.Mapping
             }
         }
 
-        /// <summary>The extent of the layer's data; empty without data.</summary>
-        public virtual Rectangle2D Bounds => m_dataset != null ? m_dataset.Bounds : Rectangle2D.Empty;
+        /// <summary>The extent of the layer's data: the engine's to read, so empty.</summary>
+        public Rectangle2D Bounds => Rectangle2D.Empty;
 
         public Theme Theme { get; set; }
 

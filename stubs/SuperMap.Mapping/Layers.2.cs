@@ -25,31 +25,5 @@ namespace SuperMap.Mapping
             Attach(layer, null, index);
             return layer;
         }
-
-        /// <summary>The union of the bounds of all layers, in groups too, that have any.</summary>
-        internal bool GetBounds(out Rectangle2D bounds)
-        {
-            return GetBounds(m_layers, out bounds);
-        }
-
-        private static bool GetBounds(System.Collections.Generic.List<Layer> layers, out Rectangle2D bounds)
-        {
-            bool found = false;
-            bounds = Rectangle2D.Empty;
-            foreach (Layer layer in layers)
-            {
-                Rectangle2D layerBounds;
-                bool has = layer is LayerGroup group ? GetBounds(group.Items, out layerBounds) : HasBounds(layerBounds = layer.Bounds);
-                if (!has) continue;
-                if (found) bounds.Union(layerBounds); else bounds = layerBounds;
-                found = true;
-            }
-            return found;
-        }
-
-        private static bool HasBounds(Rectangle2D bounds)
-        {
-            return bounds.Width > 0 || bounds.Height > 0;
-        }
     }
 }

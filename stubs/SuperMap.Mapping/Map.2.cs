@@ -81,9 +81,6 @@ namespace SuperMap.Mapping
             }
         }
 
-        /// <summary>The union of the bounds of the layers that have any; empty when none has.</summary>
-        public Rectangle2D Bounds => Layers.GetBounds(out Rectangle2D bounds) ? bounds : Rectangle2D.Empty;
-
         private int Width => Math.Max(m_imageSize.Width, 1);
         private int Height => Math.Max(m_imageSize.Height, 1);
 
@@ -93,11 +90,13 @@ namespace SuperMap.Mapping
             return false;
         }
 
-        /// <summary>Shows the custom bounds if enabled, else all the layers' bounds, and redraws.</summary>
+        /// <summary>
+        /// Shows the whole map and redraws. The layers' extent is the engine's to read, so only
+        /// enabled custom bounds change the view.
+        /// </summary>
         public void ViewEntire()
         {
-            Rectangle2D bounds = CustomBounds;
-            if (IsCustomBoundsEnabled || Layers.GetBounds(out bounds)) ViewBounds = bounds;
+            if (IsCustomBoundsEnabled) ViewBounds = CustomBounds;
             Refresh();
         }
 

@@ -49,11 +49,14 @@ namespace SuperMap.Mapping
             m_ids.Clear();
         }
 
-        /// <summary>The selected objects, read from the layer's vector dataset; null without one.</summary>
+        /// <summary>
+        /// The selected objects of the layer's vector dataset; null without one. Reading them is the
+        /// engine's query, so the result is the dataset's empty recordset.
+        /// </summary>
         public Recordset ToRecordset()
         {
             DatasetVector dataset = m_layer.Dataset as DatasetVector;
-            return dataset?.Query(m_ids.ToArray(), CursorType.Static);
+            return dataset?.GetRecordset(true, CursorType.Static);
         }
 
         /// <summary>Selects exactly the objects of the recordset.</summary>
