@@ -13,7 +13,8 @@ namespace SuperMap.Data.Processing
 			// the settings go to both so a change of TilingMode keeps them.
 			m_pUGCacheBuilder = (UGImageCacheBuilder*)OpenNetCacheBuilder.uCacheBuilder_New();
 			m_pUGGlobalImageBuilder = (UGGlobalImageCacheBuilder*)OpenNetCacheBuilder.uGlobalImageCacheBuilder_New();
-			m_colors = Colors.CreateObjectsManagedInstance();
+			// The colour table is the local builder's own, so ColorTable's Reset writes into it.
+			m_colors = Colors.CreateUGCManagedInstance(OpenNetCacheBuilder.uCacheBuilder_GetColorTable((void*)m_pUGCacheBuilder));
 			m_listGridValues = new List<double>();
 			m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 		}
@@ -72,6 +73,10 @@ namespace SuperMap.Data.Processing
 
 		private unsafe void Dispose_unmanaged()
 		{
+			if (m_colors != null)
+			{
+				m_colors.ClearHandle();
+			}
 			if (m_pUGCacheBuilder != null)
 			{
 				OpenNetCacheBuilder.uCacheBuilder_Destroy((void*)m_pUGCacheBuilder);

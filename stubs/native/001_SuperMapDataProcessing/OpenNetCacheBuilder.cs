@@ -29,9 +29,9 @@ namespace UGC
         internal static void uCacheBuilder_SetGlobalGrid(void* p, void* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void uCacheBuilder_SetGlobalGridImage(void* p, void* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void uCacheBuilder_SetGlobalGridMosaic(void* p, void* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
-        /// <summary>The grid value table the engine makes from a grid dataset: none here.</summary>
-        internal static OgdcColorTable* uCacheBuilder_GetGridValueTable(void* p) => null;
-        internal static OgdcColorTable* uCacheBuilder_GetImageGridValueTable(void* p) => null;
+        internal static OgdcColorTable* uCacheBuilder_GetColorTable(void* p) => &((UGImageCacheBuilder*)p)->colorTable;
+        internal static OgdcColorTable* uCacheBuilder_GetGridValueTable(void* p) => &((UGImageCacheBuilder*)p)->gridValueTable;
+        internal static OgdcColorTable* uCacheBuilder_GetImageGridValueTable(void* p) => &((UGGlobalImageCacheBuilder*)p)->gridValueTable;
         internal static void uColorTable_SetSpecialValue(OgdcColorTable* table, double value) => NativeStore.Set(table, "SpecialValue", value);
         internal static void uColorTable_SetSpecialValueColor(OgdcColorTable* table, double value) => NativeStore.Set(table, "SpecialValueColor", value);
 

@@ -7,8 +7,6 @@ namespace UGC
 {
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGMap { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSpatialRef { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGImageCacheBuilder { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGlobalImageCacheBuilder { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGlobalCacheBuilder { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGridTerrainCacheBuilder { private long storage; }
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGOSGBVolumeCacheBuilder { private long storage; }
@@ -29,6 +27,13 @@ namespace UGC
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTextureRemappingParam { private long storage; }
     /// <summary>A native list of strings (the field names a vector cache builder reports).</summary>
     [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct sm { private long storage; }
+
+    /// <summary>An image cache builder: its colour table and grid value table sit inside it.</summary>
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct UGImageCacheBuilder { private long storage; internal OgdcColorTable colorTable; internal OgdcColorTable gridValueTable; }
+
+    [StructLayout(LayoutKind.Sequential)]
+    internal struct UGGlobalImageCacheBuilder { private long storage; internal OgdcColorTable gridValueTable; }
 
     /// <summary>A 3D cache builder from models or from point-linked models: its tile parameters sit inside it.</summary>
     [StructLayout(LayoutKind.Sequential)]
