@@ -44,7 +44,7 @@ namespace UGC
         internal static int GetID(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "ID");
         internal static int GetStroke(global::UGC.UGMarkerSymbol* pMarkerSymbol, int i) => default;
         internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "StrokeCount");
-        internal static int GetStrokeType(int pUGStroke) => default;
+        internal static global::UGC.UGMarkerSymStroke.StorkeType GetStrokeType(int pUGStroke) => default;
         internal static void InsertStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
         internal static int RemoveStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, int p2) => default;
     }
@@ -53,7 +53,8 @@ namespace UGC
     internal unsafe partial struct ModelDataInfo
     {
         private long storage;
-        internal void* GetNodeAnimationInfo() => default;
+        internal global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo() => default;
+        internal global::UGC.UGAnimation* GetUGAni() => default;
         internal void UpdateNodeAnimationInfo() { }
     }
 
@@ -63,6 +64,7 @@ namespace UGC
         private long storage;
         internal static void FreeUnicodeString(global::NativeLayouts.OgdcUnicodeString* wkt) { NativeStore.Free(wkt); }
         internal static void delete(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
+        internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -88,7 +90,7 @@ namespace UGC
     internal unsafe partial struct PInvokeBindMethod
     {
         private long storage;
-        internal static int CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
+        internal static global::UGC.UGTextStyle* CXXTextStyle_shared_from_C(global::System.IntPtr p) => default;
         internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
         internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
         internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => default;
@@ -218,11 +220,8 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGAtomicSymbol
     {
-        private long storage;
-        internal static int GetType(int p0) => default;
         internal enum UGAtomicSymbolType
         {
             FILL3DBASETYPE,
@@ -358,12 +357,29 @@ namespace UGC
     internal unsafe partial struct UGDataSource
     {
         private long storage;
+        internal static global::UGC.UGDataset* CopyDataset(global::UGC.UGDataSource* pDatasource, global::UGC.UGDataset* ugcHandle, string destDatasetName, global::UGC.UGDataCodec.CodecType p3) => default;
+        internal static int ExecuteSQL(global::UGC.UGDataSource* pDatasource, string sql) => default;
+        internal static global::UGC.UGDsConnection* GetConnection(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDsConnection>(pUGDatasource, "Connection");
+        internal static global::UGC.UGDomainManagerBase* GetDomainManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDomainManagerBase>(pUGDatasource, "DomainManager");
+        internal static global::UGC.UGEngineType GetEngineType(global::UGC.UGDataSource* Handle) => NativeStore.Get<global::UGC.UGEngineType>(Handle, "EngineType");
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGPrjCoordSys>(pUGDatasource, "PrjCoordSys");
+        internal static void* GetRelationManager(global::UGC.UGDataSource* m_pUGDatasource) => (void*)NativeStore.Get<IntPtr>(m_pUGDatasource, "RelationManager");
+        internal static global::UGC.UGDatasetGroup* GetRootGroup(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDatasetGroup>(pUGDatasource, "RootGroup");
+        internal static global::UGC.UGVersionManager* GetVersionManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGVersionManager>(pUGDatasource, "VersionManager");
+        internal static int IsConnected(global::UGC.UGDataSource* Handle) => NativeStore.Get<int>(Handle, "Connected");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGDataset
     {
         private long storage;
+        internal static void Close(global::UGC.UGDataset* pDataset) { }
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDataset* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
+        internal static string GetName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static string GetTableName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "TableName");
+        internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Open");
+        internal static int Open(global::UGC.UGDataset* Handle) => default;
         internal enum GeoStorageType
         {
             GeoStorageTypeSuperMap,
@@ -489,6 +505,26 @@ namespace UGC
     internal unsafe partial struct UGDatasetVector
     {
         private long storage;
+        internal static int Append(global::UGC.UGDatasetVector* pDataset, global::UGC.UGRecordset* ugcHandle) => default;
+        internal static int BuildSpatialIndex(global::UGC.UGDatasetVector* VectorHandle, global::UGC.UGSpatialIndexInfo* pSpatialIndexInfo) => default;
+        internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => default;
+        internal static global::UGC.UGRecordset* GetAllRecords(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
+        internal static global::UGC.UGRecordset* GetEmptyRecordset(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
+        internal static string GetFieldNameBySign(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcFieldInfo.FieldSign p1) => default;
+        internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
+        internal static int GetRecordCount(global::UGC.UGDatasetVector* pDataset) => NativeStore.Get<int>(pDataset, "RecordCount");
+        internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "SpatialIndexDirty");
+        internal static int IsSpatialIndexTypeSupported(global::UGC.UGDatasetVector* VectorHandle, global::UGC.IndexType p1) => default;
+        internal static global::UGC.UGRecordset* Query(global::UGC.UGDatasetVector* pDataset, global::UGC.UGQueryDef* ugcHandle) => default;
+        internal static global::UGC.UGRecordset* QueryByBounds(global::UGC.UGDatasetVector* VectorHandle, double Left, double Bottom, double Right, double Top, string p5, global::NativeLayouts.OgdcQueryDef.CursorType p6) => default;
+        internal static global::UGC.UGRecordset* QueryByBuffer(global::UGC.UGDatasetVector* pDataset, global::UGC.UGGeometry* p1, double bufferDistance, string p3, global::NativeLayouts.OgdcQueryDef.CursorType p4) => default;
+        internal static global::UGC.UGRecordset* QueryByFilter(global::UGC.UGDatasetVector* VectorHandle, string p1, global::NativeLayouts.OgdcQueryDef.CursorType p2) => default;
+        internal static void ReleaseRecordset(global::UGC.UGDatasetVector* m_pUGDataset, global::UGC.UGRecordset* ugcHandle) { }
+        internal static int SetFieldInfo(global::UGC.UGDatasetVector* VectorHandle, string name, global::NativeLayouts.OgdcFieldInfo* ugcHandle) => default;
+        internal static void SetToleranceToDefault(global::UGC.UGDatasetVector* VectorHandle) { }
+        internal static double Statistic(global::UGC.UGDatasetVector* pDataset, string fieldName, global::UGC.UGStatisticMode p2) => default;
+        internal static int UpdateField(global::UGC.UGDatasetVector* pDataset, string fieldName, object value, string p3) => default;
+        internal static int UpdateFieldEx(global::UGC.UGDatasetVector* pDataset, string fieldName, string p2, string p3) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -497,8 +533,16 @@ namespace UGC
         private long storage;
         internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
-        internal static int New() => default;
+        internal static string GetName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static int IsFileCache(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "FileCache");
+        internal static global::UGC.UGDatasetVectorInfo* New() => (global::UGC.UGDatasetVectorInfo*)NativeStore.Alloc(sizeof(global::UGC.UGDatasetVectorInfo));
+        internal static void SetCodecType(global::UGC.UGDatasetVectorInfo* Handle, global::UGC.UGDataCodec.CodecType p1) { NativeStore.Set(Handle, "CodecType", p1); }
+        internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "DatasetType", type); }
+        internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "FileCache", p1); }
+        internal static void SetName(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, string name) { NativeStore.Set(m_pUGDatasetVectorInfo, "Name", name); }
         internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
     }
 
@@ -524,6 +568,11 @@ namespace UGC
     internal unsafe partial struct UGDomainBase
     {
         private long storage;
+        internal static int CheckValue(global::UGC.UGDomainBase* pDomain, object value) => default;
+        internal static global::UGC.UGCodeInfo* GetCodeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
+        internal static int GetCount(global::UGC.UGDomainBase* pDomain) => NativeStore.Get<int>(pDomain, "Count");
+        internal static global::UGC.UGDomainBase.DomainType GetDomainType(global::UGC.UGDomainBase* ugcHandle) => NativeStore.Get<global::UGC.UGDomainBase.DomainType>(ugcHandle, "DomainType");
+        internal static global::System.IntPtr GetRangeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
         internal enum DomainType
         {
             RANGE,
@@ -538,6 +587,32 @@ namespace UGC
     internal unsafe partial struct UGDomainManagerBase
     {
         private long storage;
+        internal static global::UGC.UGDomainBase* GetDomain(global::UGC.UGDomainManagerBase* m_pUGDomainManager, global::UGC.UGDataset* ugcHandle, string fieldName) => default;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGDsConnection
+    {
+        private long storage;
+        internal static void Delete(global::UGC.UGDsConnection* m_pUGDsConnection) { NativeStore.Free(m_pUGDsConnection); }
+        internal static string GetAlias(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Alias");
+        internal static string GetDatabase(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Database");
+        internal static string GetDriver(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Driver");
+        internal static global::UGC.UGEngineType GetEngineType(global::UGC.UGDsConnection* Handle) => NativeStore.Get<global::UGC.UGEngineType>(Handle, "EngineType");
+        internal static string GetPassword(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Password");
+        internal static string GetServer(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
+        internal static string GetUser(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "User");
+        internal static int IsReadOnly(global::UGC.UGDsConnection* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
+        internal static global::UGC.UGDsConnection* New() => (global::UGC.UGDsConnection*)NativeStore.Alloc(sizeof(global::UGC.UGDsConnection));
+        internal static void SetAlias(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Alias", p1); }
+        internal static void SetDatabase(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
+        internal static void SetDriver(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
+        internal static void SetEngineType(global::UGC.UGDsConnection* Handle, global::UGC.UGEngineType p1) { NativeStore.Set(Handle, "EngineType", p1); }
+        internal static void SetPassword(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Password", p1); }
+        internal static void SetReadOnly(global::UGC.UGDsConnection* Handle, byte p1) { NativeStore.Set(Handle, "ReadOnly", p1); }
+        internal static void SetServer(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
+        internal static void SetUser(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
+        internal static string ToXML(global::UGC.UGDsConnection* Handle) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -622,6 +697,7 @@ namespace UGC
     internal unsafe partial struct UGFeature
     {
         private long storage;
+        internal static int GetID(global::UGC.UGFeature* m_pFeature) => NativeStore.Get<int>(m_pFeature, "ID");
     }
 
     internal enum UGFill3DMode
@@ -638,7 +714,7 @@ namespace UGC
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int Get(global::UGC.UGFillSymbol* m_pUGSymbol, int p1) => default;
-        internal static int GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
+        internal static void* GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
         internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
         internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* pFill) => NativeStore.Get<int>(pFill, "FillSymbolCount");
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
@@ -692,6 +768,12 @@ namespace UGC
             internal static void DeleteObject(global::UGC.UGGeoAction* pAction) { NativeStore.Free(pAction); }
         }
 
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoArc
+    {
+        private long storage;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -772,7 +854,7 @@ namespace UGC
     internal unsafe partial struct UGGeoCoordSys
     {
         private long storage;
-        internal static int ugcGetType(int p0) => default;
+        internal static global::UGC.tagGeoCoordSysType ugcGetType(int p0) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -780,10 +862,10 @@ namespace UGC
     {
         private long storage;
         internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { }
-        internal static int dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.tagGeoCoordSysType dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
         internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
         internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
-        internal static int dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -792,7 +874,7 @@ namespace UGC
         private long storage;
         internal static void ClearPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) { }
         internal static int GetPoint2DCount(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2DCount");
-        internal static int GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Get<int>(m_pUGGeoCurve, "Point2Ds");
+        internal static global::NativeLayouts.OgdcPoint2D* GetPoint2Ds(global::UGC.UGGeoCurve* m_pUGGeoCurve) => NativeStore.Child<global::NativeLayouts.OgdcPoint2D>(m_pUGGeoCurve, "Point2Ds");
         internal static void Remove(global::UGC.UGGeoCurve* m_pUGGeoCurve, int index) { }
     }
 
@@ -816,7 +898,7 @@ namespace UGC
         internal double GetMagnetAngel() => default;
         internal double GetMeridianAngel() => default;
         internal double GetRotateAngleValue() => default;
-        internal int GetStyle() => default;
+        internal global::UGC.UGStyle* GetStyle() => default;
         internal void SetDirectionType(int p0) { }
         internal void SetMagnetAngel(double value) { }
         internal void SetMeridianAngel(double value) { }
@@ -917,15 +999,15 @@ namespace UGC
     internal unsafe partial struct UGGeoLegend
     {
         private long storage;
-        internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "BackGroundStyle");
+        internal static global::UGC.UGStyle* GetBackGroundStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGStyle>(pUGGeoLegend, "BackGroundStyle");
         internal static double GetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomMargin");
         internal static int GetColumnCount(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ColumnCount");
         internal static double GetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "LeftMargin");
         internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "NoteVectorCorner");
         internal static double GetRightMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "RightMargin");
-        internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "SubTextStyle");
-        internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TextStyle");
-        internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pUGGeoLegend, "TitleTextStyle");
+        internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "SubTextStyle");
+        internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TextStyle");
+        internal static global::UGC.UGTextStyle* GetTitleTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TitleTextStyle");
         internal static double GetTopMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "TopMargin");
         internal static void SetBottomMargin(global::UGC.UGGeoLegend* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BottomMargin", value); }
         internal static void SetColumnCount(global::UGC.UGGeoLegend* m_pGeometry, int value) { NativeStore.Set(m_pGeometry, "ColumnCount", value); }
@@ -1019,23 +1101,23 @@ namespace UGC
     internal unsafe partial struct UGGeoMapMargin
     {
         private long storage;
-        internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "BorderLineStyle");
+        internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "BorderLineStyle");
         internal static int GetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetX");
         internal static int GetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetY");
         internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosType");
         internal static int GetGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "GridInfo");
-        internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridLineStyle");
-        internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGTextStyle*)NativeStore.Get<IntPtr>(pGeometry, "GridTextStyle");
+        internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "GridLineStyle");
+        internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "GridTextStyle");
         internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
         internal static int GetHorizontalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "HorizontalTextPosType");
         internal static int GetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelTextOffset");
         internal static int GetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelVisibleDirection");
-        internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MajorTickStyle");
+        internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MajorTickStyle");
         internal static int GetMapGridTextType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MapGridTextType");
         internal static int GetMarginType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MarginType");
         internal static int GetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MaxDisplayDecimalLength");
         internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorTickCount");
-        internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => (global::UGC.UGStyle*)NativeStore.Get<IntPtr>(pGeometry, "MinorTickStyle");
+        internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MinorTickStyle");
         internal static int GetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "NoteMaxLength");
         internal static int GetPrjGridInfo(global::UGC.UGGeoMapMargin* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PrjGridInfo");
         internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelVisibleDirection");
@@ -1105,7 +1187,7 @@ namespace UGC
     internal unsafe partial struct UGGeoModel
     {
         private long storage;
-        internal void* GetModelData() => default;
+        internal global::UGC.ModelDataInfo* GetModelData() => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1114,7 +1196,7 @@ namespace UGC
         private long storage;
         internal static double GetArea(global::UGC.UGGeoModelPro* pUGCGeometry, int p1) => default;
         internal static int GetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry) => NativeStore.Get<int>(pUGCGeometry, "IsLonLat");
-        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(pUGCGeoModel, "NodeAnimationInfo");
+        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => NativeStore.Child<global::UGC.UGNodeAnimationInfo>(pUGCGeoModel, "NodeAnimationInfo");
         internal static void InitNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) { }
         internal static void SetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry, byte p1) { NativeStore.Set(pUGCGeometry, "IsLonLat", p1); }
         internal static void SetModel(global::UGC.UGGeoModelPro* m_pGeometry, global::UGC.UGModelNode* pModeNode, int p2) { }
@@ -1249,15 +1331,11 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeoRegion
     {
-        private long storage;
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcPrj) => default;
         internal static double ugcGetPreciseArea(global::UGC.UGGeoRegion* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle, byte p2, int before, int after) => default;
-        internal static int ugcInsertPart(global::UGC.UGGeoRegion* m_pGeometry, int index, global::NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount) => default;
         internal static int ugcIsCounterClockwise(global::UGC.UGGeoRegion* m_pGeometry, int index) => default;
-        internal static int ugcRemovePart(global::UGC.UGGeoRegion* m_pGeometry, int p1) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1319,7 +1397,7 @@ namespace UGC
     internal unsafe partial struct UGGeoText3D
     {
         private long storage;
-        internal int GetTextStyle() => default;
+        internal global::UGC.UGTextStyle* GetTextStyle() => default;
         internal int RemovePart(int index) => default;
         internal void SetTextStyle(global::UGC.UGTextStyle* ugcHandle) { }
     }
@@ -1363,14 +1441,8 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGGeometry
     {
-        private long storage;
-        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pUGGeoEllipse) => default;
-        internal int Clone() => default;
-        internal static global::UGC.UGGeometry* ugcClone(global::UGC.UGGeometry* pUGGeoRegion) => default;
-        internal static void ugcCopy(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
         internal enum Type
         {
             UGC_POINT,
@@ -1430,7 +1502,7 @@ namespace UGC
         {
             private long storage;
             internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeoBillboard* uGGeometryPointer) => default;
-            internal static int Get(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
+            internal static global::UGC.UGGeometry* Get(global::UGC.UGGeoBillboard* m_pGeometry, int index) => default;
             internal static int GetCount(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Count");
             internal static double GetHeight(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
             internal static int GetQuality(global::UGC.UGGeoBillboard* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Quality");
@@ -1467,6 +1539,7 @@ namespace UGC
     internal unsafe partial struct UGGraphics
     {
         private long storage;
+        internal static int DrawGeometry(global::System.IntPtr hdc, global::UGC.UGGeometry* ugcHandle, global::UGC.UGResources* ugcHandle2, uint p3) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1480,7 +1553,7 @@ namespace UGC
     {
         private long storage;
         internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { }
-        internal static int dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+        internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
         internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
     }
 
@@ -1650,6 +1723,11 @@ namespace UGC
     internal unsafe partial struct UGLogFile
     {
         private long storage;
+        internal static global::UGC.UGLogFile.LogLevelType GetLevel(global::UGC.UGLogFile* m_pUGLogFile) => NativeStore.Get<global::UGC.UGLogFile.LogLevelType>(m_pUGLogFile, "Level");
+        internal static int GetMaxSize(global::UGC.UGLogFile* m_pUGLogFile) => NativeStore.Get<int>(m_pUGLogFile, "MaxSize");
+        internal static void SetLevel(global::UGC.UGLogFile* m_pUGLogFile, global::UGC.UGLogFile.LogLevelType p1) { NativeStore.Set(m_pUGLogFile, "Level", p1); }
+        internal static void SetMaxSize(global::UGC.UGLogFile* m_pUGLogFile, int value) { NativeStore.Set(m_pUGLogFile, "MaxSize", value); }
+        internal static void SetTimeInterval(global::UGC.UGLogFile* m_pUGLogFile, global::UGC.UGLogFile.TimeInterval p1) { NativeStore.Set(m_pUGLogFile, "TimeInterval", p1); }
         internal enum LogLevelType
         {
             LOG_ALL,
@@ -1671,7 +1749,7 @@ namespace UGC
     internal unsafe partial struct UGMapInfo
     {
         private long storage;
-        internal static int ugcGetProjectionType(int p0) => default;
+        internal static global::UGC.tagPJObjectType ugcGetProjectionType(int p0) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1772,7 +1850,7 @@ namespace UGC
         internal static int GetImage(int p0) => default;
         internal static double GetShininess(global::UGC.UGMaterial* material) => NativeStore.Get<double>(material, "Shininess");
         internal static int GetSpecular(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Specular");
-        internal static int New() => default;
+        internal static global::UGC.UGMaterial* New() => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
         internal static void SetAmbient(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Ambient", (IntPtr)numPtr); }
         internal static void SetDiffuse(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Diffuse", (IntPtr)numPtr); }
         internal static void SetEmission(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Emission", (IntPtr)numPtr); }
@@ -1841,7 +1919,7 @@ namespace UGC
     {
         private long storage;
         internal static void Clone(global::UGC.UGModelNode* pModeNode, global::UGC.UGModelNode* ugcHandle) { }
-        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => (global::UGC.UGModelNode*)NativeStore.Get<IntPtr>(pNewModeNode, "ModelNode");
+        internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => NativeStore.Child<global::UGC.UGModelNode>(pNewModeNode, "ModelNode");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1861,7 +1939,7 @@ namespace UGC
     {
         private long storage;
         internal void Destroy() { }
-        internal static int New(int p0) => default;
+        internal static global::UGC.UGMutex* New(int p0) => (global::UGC.UGMutex*)NativeStore.Alloc(sizeof(global::UGC.UGMutex));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1883,7 +1961,7 @@ namespace UGC
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action) => default;
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy) => default;
         internal static global::UGC.UGGeoAction* Create(global::UGC.UGOffsetAction* action, double dx, double dy, double dz) => default;
-        internal static int New() => default;
+        internal static global::UGC.UGOffsetAction* New() => (global::UGC.UGOffsetAction*)NativeStore.Alloc(sizeof(global::UGC.UGOffsetAction));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1946,12 +2024,9 @@ namespace UGC
         opCommon,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGPrimeMeridian
     {
-        private long storage;
         internal static double GetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian) => NativeStore.Get<double>(m_pUGPrimeMeridian, "LongitudeValue");
-        internal static int GetType(int m_pUGPrimeMeridian) => default;
         internal static void SetLongitudeValue(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, double value) { NativeStore.Set(m_pUGPrimeMeridian, "LongitudeValue", value); }
         internal static void SetType(global::UGC.UGPrimeMeridian* m_pUGPrimeMeridian, global::UGC.tagPJPrimeMeridianType value) { NativeStore.Set(m_pUGPrimeMeridian, "Type", value); }
     }
@@ -1982,11 +2057,8 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGProjection
     {
-        private long storage;
-        internal static int GetType(int m_pUGProjection) => default;
         internal static void SetType(global::UGC.UGProjection* m_pUGProjection, global::UGC.tagPJObjectType value) { NativeStore.Set(m_pUGProjection, "Type", value); }
     }
 
@@ -2020,6 +2092,29 @@ namespace UGC
     internal unsafe partial struct UGRecordset
     {
         private long storage;
+        internal static int AddNew(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
+        internal static int Delete(global::UGC.UGRecordset* Handle) => default;
+        internal static int DeleteAll(global::UGC.UGRecordset* Handle) => default;
+        internal static int Edit(global::UGC.UGRecordset* Handle) => default;
+        internal static void GetBounds(global::UGC.UGRecordset* Handle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
+        internal static global::UGC.UGFeature* GetFeature(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGFeature>(Handle, "Feature");
+        internal static object GetFieldValue(global::UGC.UGRecordset* Handle, string name) => default;
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGGeometry>(Handle, "Geometry");
+        internal static int GetID(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ID");
+        internal static int GetRecordCount(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "RecordCount");
+        internal static int IsBOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "BOF");
+        internal static int IsEOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "EOF");
+        internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
+        internal static int MoveFirst(global::UGC.UGRecordset* Handle) => default;
+        internal static int MoveLast(global::UGC.UGRecordset* Handle) => default;
+        internal static int MoveNext(global::UGC.UGRecordset* Handle) => default;
+        internal static int MovePrev(global::UGC.UGRecordset* Handle) => default;
+        internal static int Refresh(global::UGC.UGRecordset* Handle) => default;
+        internal static int SeekID(global::UGC.UGRecordset* Handle, int id) => default;
+        internal static int SetFieldValue(global::UGC.UGRecordset* Handle, string name, object value) => default;
+        internal static int SetGeometry(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
+        internal static int SetRepresentation(global::UGC.UGRecordset* Handle, string representationField, global::UGC.UGRepresentationElement* pElement, object customValue) => default;
+        internal static int Update(global::UGC.UGRecordset* Handle) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2072,12 +2167,9 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGRepresentationElementPro
     {
-        private long storage;
-        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(m_pUGRepresentationElement, "Geometry");
-        internal static int GetType(int m_pUGRepresentationElement) => default;
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGRepresentationElement, "Geometry");
         internal static void SetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGRepresentationElement, "Geometry", (IntPtr)p1); }
         internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "TypeDynamic", p1); }
     }
@@ -2169,13 +2261,10 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGSpheroid
     {
-        private long storage;
         internal static double GetAxis(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Axis");
         internal static double GetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid) => NativeStore.Get<double>(m_pUGSpheroid, "Flatten");
-        internal static int GetType(int m_pUGSpheroid) => default;
         internal static void SetAxis(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Axis", value); }
         internal static void SetFlatten(global::UGC.UGSpheroid* m_pUGSpheroid, double value) { NativeStore.Set(m_pUGSpheroid, "Flatten", value); }
         internal static void SetType(global::UGC.UGSpheroid* m_pUGSpheroid, global::UGC.tagPJSpheroidType value) { NativeStore.Set(m_pUGSpheroid, "Type", value); }
@@ -2330,6 +2419,29 @@ namespace UGC
     internal unsafe partial struct UGWorkspace
     {
         private long storage;
+        internal static void Close(global::UGC.UGWorkspace* pWorkspace) { }
+        internal static void CloseDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDataSource* ugcHandle) { }
+        internal static global::UGC.UGDataSource* CreateDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
+        internal static void Delete(global::UGC.UGWorkspace* m_pUGWorkspace) { NativeStore.Free(m_pUGWorkspace); }
+        internal static string GetCaption(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Caption");
+        internal static global::UGC.UGWorkspaceConnection* GetConnection(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGWorkspaceConnection>(m_pUGWorkspace, "Connection");
+        internal static global::UGC.UGDataSource* GetDataSourceAt(global::UGC.UGWorkspace* pWorkspace, int i) => default;
+        internal static int GetDataSourceCount(global::UGC.UGWorkspace* pWorkspace) => NativeStore.Get<int>(pWorkspace, "DataSourceCount");
+        internal static string GetDescription(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Description");
+        internal static global::UGC.UGLayoutStorages* GetLayoutStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGLayoutStorages>(m_pUGWorkspace, "LayoutStorages");
+        internal static global::UGC.UGMapStorages* GetMapStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGMapStorages>(m_pUGWorkspace, "MapStorages");
+        internal static global::UGC.UGResources* GetResources(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGResources>(m_pUGWorkspace, "Resources");
+        internal static global::UGC.UGSceneStorages* GetSceneStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGSceneStorages>(m_pUGWorkspace, "SceneStorages");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspace* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
+        internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "Modified");
+        internal static global::UGC.UGWorkspace* New() => (global::UGC.UGWorkspace*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspace));
+        internal static int Open(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
+        internal static global::UGC.UGDataSource* OpenDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
+        internal static int Save(global::UGC.UGWorkspace* Handle) => default;
+        internal static int SaveAs(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
+        internal static void SetCaption(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Caption", p1); }
+        internal static void SetDescription(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Description", p1); }
+        internal static void SetModified(global::UGC.UGWorkspace* Handle, byte p1) { NativeStore.Set(Handle, "Modified", p1); }
         internal enum UGWorkspaceType
         {
             kDefault,
@@ -2349,10 +2461,26 @@ namespace UGC
 
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGWorkspaceConnection
     {
-        private long storage;
+        internal static void Delete(global::UGC.UGWorkspaceConnection* m_pUGWorkspaceConnection) { NativeStore.Free(m_pUGWorkspaceConnection); }
+        internal static string GetDatabase(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Database");
+        internal static string GetDriver(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Driver");
+        internal static string GetName(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static string GetPassword(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Password");
+        internal static string GetServer(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
+        internal static string GetUser(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "User");
+        internal static uint GetVersion(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<uint>(Handle, "Version");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
+        internal static global::UGC.UGWorkspaceConnection* New() => (global::UGC.UGWorkspaceConnection*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspaceConnection));
+        internal static void SetDatabase(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
+        internal static void SetDriver(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
+        internal static void SetName(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Name", p1); }
+        internal static void SetPassword(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Password", p1); }
+        internal static void SetServer(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
+        internal static void SetUser(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
+        internal static void SetVersion(global::UGC.UGWorkspaceConnection* Handle, uint p1) { NativeStore.Set(Handle, "Version", p1); }
+        internal static void SetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle, global::UGC.UGWorkspace.UGWorkspaceType p1) { NativeStore.Set(Handle, "WorkspaceType", p1); }
     }
 
     internal enum tagDatumType
