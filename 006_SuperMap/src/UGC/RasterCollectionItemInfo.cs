@@ -19,7 +19,7 @@ namespace UGC
         [SpecialName]
         public static void CopyItem(RasterCollectionItemInfo* destination, RasterCollectionItemInfo* source)
         {
-            NativeMethods.CopyRasterCollectionItemInfo(destination, source);
+            SuperMap.Data.NativeMethods.CopyRasterCollectionItemInfo(destination, source);
         }
     }
 

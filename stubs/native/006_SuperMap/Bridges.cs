@@ -73,7 +73,6 @@ namespace SuperMap.Data
         internal static void @delete(void* pMutex) { }
         internal static global::UGC.UGMarkerSymFill* @new(ulong p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
         internal static void AssignModelNode(global::UGC.UGModelNode* modelNode, global::UGC.UGModelNode* m_pModelNode) { }
-        internal static void ClearLinkItems(global::NativeLayouts.NativeLinkItems* items) { }
         internal static global::UGC.UGModelNode* ConstructModelNode(global::UGC.UGModelNode* buffer) => default;
         internal static global::UGC.UGMutex* ConstructMutex(global::UGC.UGMutex* pMutex, int p1) => default;
         internal static void ConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer) { }
@@ -82,6 +81,7 @@ namespace SuperMap.Data
         internal static global::UGC.UGVertexPackage* CopyConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer, global::UGC.UGVertexPackage* m_pVertexPack) => default;
         internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) => default;
         internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { }
+        internal static void CopyRasterCollectionItemInfo(global::UGC.RasterCollectionItemInfo* destination, global::UGC.RasterCollectionItemInfo* source) { }
         internal static global::UGC.UGDatasetMosaic* CreateDatasetMosaic(global::UGC.UGDataSource* pDatasource, string name, global::UGC.UGPrjCoordSys* pPrjCoordSys) => default;
         internal static global::UGC.UGDatasetVector* CreateDatasetVector(global::UGC.UGDataSource* pDatasource, global::UGC.UGDatasetVectorInfo* ugcHandle) => default;
         internal static int DeleteDataset(global::UGC.UGDataSource* pDatasource, string name) => default;
@@ -97,8 +97,12 @@ namespace SuperMap.Data
         internal static global::UGC.UGDataset* GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
         internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => NativeStore.Get<int>(pUGDataSource, "DatasetCount");
         internal static int GetHeight(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Height");
+        internal static int GetIndexAt(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet, int i) => default;
+        internal static int GetIndexCount(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet) => default;
         internal static global::UGC.UGLogFile* GetLogFileInstance() => default;
         internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "MapCount");
+        internal static string GetMapName(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
+        internal static string GetMapXML(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
         internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "MaterialParamType");
         internal static int GetModelNodeSkeletonCount(global::UGC.UGModelNode* m_pModelNode, int Lod) => default;
         internal static int GetRowBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "RowBlockCount");
@@ -116,11 +120,19 @@ namespace SuperMap.Data
         internal static void RemoveAllMaps(global::UGC.UGMapStorages* m_pUGMapStorages) { }
         internal static int RemoveMapAt(global::UGC.UGMapStorages* m_pUGMapStorages, int index, int p2) => default;
         internal static void RemoveModelNodeLOD(global::UGC.UGModelNode* modelNode) { }
+        internal static int RenameMap(global::UGC.UGMapStorages* m_pUGMapStorages, int index, string newName) => default;
         internal static void ResetNativeObject(global::NativeLayouts2.NativeObject* items) { }
+        internal static int SetMapXML(global::UGC.UGMapStorages* m_pUGMapStorages, int index, string xml) => default;
         internal static void SetModelNodeMatrix(global::UGC.UGModelNode* m_pModelNode, global::UGC.UGMatrix4d* matrixHandle) { NativeStore.Set(m_pModelNode, "ModelNodeMatrix", (IntPtr)matrixHandle); }
         internal static void SetQueryDef(global::UGC.UGRecordset* m_pRecordset, global::UGC.UGQueryDef* ugcHandle) { NativeStore.Set(m_pRecordset, "QueryDef", (IntPtr)ugcHandle); }
         internal static void SetSteppedCallback(void* p0, void* thisPointer) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)thisPointer); }
+        internal static int UGDatasetGroup_containsTable_sd(global::UGC.UGDatasetGroup* CheckedHandle, string tableName) => default;
+        internal static int UGDatasetGroup_deleteChildGroup_sd(global::UGC.UGDatasetGroup* m_pDatasetGroups, int index, bool isDeleteDatasets) => default;
         internal static int UGDatasetGroup_getCount_sd(global::UGC.UGDatasetGroup* pDatasetGroup) => default;
+        internal static string UGDatasetGroup_getDatasetName_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, int index) => default;
+        internal static string UGDatasetGroup_getName_sd(global::UGC.UGDatasetGroup* CheckedHandle) => default;
+        internal static int UGDatasetGroup_removeAt_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, int index, bool isDeleteDataset) => default;
+        internal static void UGDatasetGroup_setName_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, string value) { }
         internal static int UGDatasetGroups_getCount_sd(global::UGC.UGDatasetGroup* ugcHandle) => default;
         internal static global::UGC.UGDatasetGroup* UGDatasetGroups_getDatasetGroup_sd(global::UGC.UGDatasetGroup* ugcHandle, int i) => default;
         internal static void UGDatasetRasterInfo_delete_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
@@ -177,11 +189,6 @@ namespace SuperMap.Data
         internal static void UGSubText3DReset(global::UGC.UGSubText3D* pUGSubText) { }
     }
 
-    internal static unsafe partial class UGCMajorBridge
-    {
-        internal static void CloneUGCJoinItemPtr(global::NativeLayouts.OgdcJoinItem* m_pUGJoinItem, global::NativeLayouts.OgdcJoinItem* pUGJointItem) { }
-    }
-
     internal static unsafe partial class UGCTextPart3D
     {
         internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "PntZ", value); }
@@ -190,7 +197,7 @@ namespace SuperMap.Data
     internal static unsafe partial class UGCUtilityC
     {
         internal static void UGC_UGParticleEffect__AddChild(global::UGC.UGParticleEffect* m_pUGParticleEffect, global::UGC.UGParticleSystem* p1) { }
-        internal static int UGC_UGParticleEffect__GetChildAtIndex(global::UGC.UGParticleEffect* pUGParticleEffect, int index) => default;
+        internal static global::UGC.UGParticleSystem* UGC_UGParticleEffect__GetChildAtIndex(global::UGC.UGParticleEffect* pUGParticleEffect, int index) => default;
         internal static int UGC_UGParticleEffect__GetChildCount(global::UGC.UGParticleEffect* pUGParticleEffect) => default;
         internal static void UGC_UGParticleEffect__RemoveAllChild(global::UGC.UGParticleEffect* m_pUGParticleEffect) { }
         internal static void UGC_UGParticleEffect__RemoveChild(global::UGC.UGParticleEffect* m_pUGParticleEffect, int index) { }
@@ -283,20 +290,24 @@ namespace SuperMap.Data
         internal static int SymbolFillBase_IsForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
         internal static void SymbolFillBase_Set_BackColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
         internal static void SymbolFillBase_Set_ForeColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
-        internal static int SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static global::UGC.UGImageData* SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
         internal static global::UGC.UGMarkerSymFill* SymbolFillBase_getMarkerSymFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
         internal static int SymbolFillBase_resolution(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
         internal static void SymbolFillBase_setBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
-        internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, int p1) { }
+        internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGImageData* p1) { }
         internal static void SymbolFillBase_setForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
         internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { }
         internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) => default;
         internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { }
+        internal static global::UGC.UGSymbolGroup* SymbolGroup_createChildGroup(global::UGC.UGSymbolGroup* m_pSymbolGroups, string name) => default;
         internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount) => default;
+        internal static string SymbolGroup_getName(global::UGC.UGSymbolGroup* m_pSymbolGroup) => default;
         internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => default;
         internal static int SymbolGroup_getSymbolID(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index) => default;
         internal static int SymbolGroup_indexOfID(global::UGC.UGSymbolGroup* pSymbolGroup, int id) => default;
+        internal static int SymbolGroup_moveChildGroupTo(global::UGC.UGSymbolGroup* m_pSymbolGroups, int index, global::UGC.UGSymbolGroup* ugcHandle) => default;
         internal static int SymbolGroup_moveSymbolTo(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index, int p2, global::UGC.UGSymbolGroup* m_pSymbolGroup3) => default;
+        internal static void SymbolGroup_setName(global::UGC.UGSymbolGroup* m_pSymbolGroup, string value) { }
         internal static void SymbolLibrary_refresh(global::UGC.UGSymbolLib* ugcHandle, int p1) { }
         internal static global::SuperMap.Data.FillResolutionType ToFillResolutionType(global::UGC.UGFillSymbolBase.FS_RESOLUTION p0) => default;
         internal static int ToFsResolution(global::SuperMap.Data.FillResolutionType value) => default;
@@ -319,12 +330,22 @@ namespace SuperMap.Data
     {
         internal static global::UGC.RelationshipClassInfo* GetDefaultRelClassInfo(global::UGC.RelationshipClassInfo* relInfo) => NativeStore.Child<global::UGC.RelationshipClassInfo>(relInfo, "DefaultRelClassInfo");
         internal static byte UGBuildRelationshipBySpatialRule(global::UGC.UGDatasetRelClass* m_pUGDataset) => default;
+        internal static byte UGCreateRelField(global::UGC.UGDatasetRelClass* RelHandle, global::NativeLayouts.OgdcFieldInfo* ugcHandle) => default;
         internal static byte UGDelRelationship(global::UGC.UGDatasetRelClass* pUGDataset, int geoIDOrg, int geoIDDes) => default;
+        internal static byte UGDelRelationships(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
         internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
+        internal static byte UGDeleteRelField(global::UGC.UGDatasetRelClass* RelHandle, string Name) => default;
+        internal static global::NativeLayouts.OgdcFieldInfos* UGGetRelFieldInfos(global::UGC.UGDatasetRelClass* pUGDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pUGDataset, "RelFieldInfos");
+        internal static global::UGC.UGRelRule* UGGetRelRule(global::UGC.UGDatasetRelClass* pUGDatasetRel, int i) => default;
+        internal static int UGGetRelRuleCount(global::UGC.UGDatasetRelClass* pUGDatasetRel) => NativeStore.Get<int>(pUGDatasetRel, "RelRuleCount");
+        internal static global::UGC.RelObjects* UGGetRelatedObjects(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
         internal static void UGGetRelationshipInfo(global::UGC.UGDatasetRelClass* m_pUGDataset, global::UGC.RelationshipClassInfo* relInfo) { }
         internal static global::UGC.RelationshipClassInfo* UGNew(int p0) => (global::UGC.RelationshipClassInfo*)NativeStore.Alloc(sizeof(global::UGC.RelationshipClassInfo));
+        internal static void UGReleaseRelRecordset(global::UGC.UGDatasetRelClass* RelHandle, global::UGC.UGRecordset* ugcHandle) { }
+        internal static byte UGSetRelFieldInfo(global::UGC.UGDatasetRelClass* RelHandle, string name, global::NativeLayouts.OgdcFieldInfo* ugcHandle) => default;
         internal static byte UGSetRelationshipException(global::UGC.UGDatasetRelClass* pUGDataset, int geoID, byte isOrgDataset) => default;
         internal static byte UGSetRelationshipExceptionEx(global::UGC.UGDatasetRelClass* pUGDataset, int orgGeoID, int destGeoID) => default;
+        internal static global::System.IntPtr[] UGValidateRelationship(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
     }
 
     internal static unsafe partial class UGDataUtilities

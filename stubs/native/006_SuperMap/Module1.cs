@@ -177,11 +177,8 @@ internal unsafe partial class Module1
     internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) => default;
     internal static uint constructRGBA(byte R, byte G, byte B, byte A) => default;
     internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => default;
-    internal static int cwxu(global::NativeLayouts.lc* m_pUGJoinItems, global::NativeLayouts.OgdcJoinItem* ugcHandle) => default;
-    internal static void cwyc(global::NativeLayouts.lc* pUGJoinItems) { }
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => default;
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) => default;
-    internal static void deyv(global::NativeLayouts.OgdcLinkItem* m_pLinkItem, global::NativeLayouts.OgdcLinkItem* pUGlinkItem) { }
     internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => default;
     internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { }
     internal static void dfdu(global::UGC.UGStyle* pUGStyle2) { }
@@ -238,7 +235,7 @@ internal unsafe partial class Module1
     internal static int dfql(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) => default;
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
-    internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* p1, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
+    internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
     internal static int dfqp(global::UGC.UGGeometriesQuery* pQuery) => default;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
     internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { }

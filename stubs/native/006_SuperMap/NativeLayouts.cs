@@ -29,6 +29,7 @@ namespace NativeLayouts
     internal unsafe partial struct NativeLinkItems
     {
         private long storage;
+        internal static global::NativeLayouts.NativeLinkItems* New() => (global::NativeLayouts.NativeLinkItems*)NativeStore.Alloc(sizeof(global::NativeLayouts.NativeLinkItems));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -141,6 +142,15 @@ namespace NativeLayouts
     internal unsafe partial struct OgdcJoinItem
     {
         private long storage;
+        internal static string GetForeignTable(global::NativeLayouts.OgdcJoinItem* Handle) => NativeStore.Get<string>(Handle, "ForeignTable");
+        internal static string GetJoinFilter(global::NativeLayouts.OgdcJoinItem* Handle) => NativeStore.Get<string>(Handle, "JoinFilter");
+        internal static global::NativeLayouts.OgdcJoinItem.JoinType GetJoinType(global::NativeLayouts.OgdcJoinItem* Handle) => NativeStore.Get<global::NativeLayouts.OgdcJoinItem.JoinType>(Handle, "JoinType");
+        internal static string GetName(global::NativeLayouts.OgdcJoinItem* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static global::NativeLayouts.OgdcJoinItem* New() => (global::NativeLayouts.OgdcJoinItem*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcJoinItem));
+        internal static void SetForeignTable(global::NativeLayouts.OgdcJoinItem* Handle, string value) { NativeStore.Set(Handle, "ForeignTable", value); }
+        internal static void SetJoinFilter(global::NativeLayouts.OgdcJoinItem* Handle, string value) { NativeStore.Set(Handle, "JoinFilter", value); }
+        internal static void SetJoinType(global::NativeLayouts.OgdcJoinItem* Handle, global::NativeLayouts.OgdcJoinItem.JoinType p1) { NativeStore.Set(Handle, "JoinType", p1); }
+        internal static void SetName(global::NativeLayouts.OgdcJoinItem* Handle, string value) { NativeStore.Set(Handle, "Name", value); }
         internal enum JoinType
         {
             INNER_JOIN,
@@ -153,6 +163,20 @@ namespace NativeLayouts
     internal unsafe partial struct OgdcLinkItem
     {
         private long storage;
+        internal static global::UGC.UGDsConnection* GetConnection(global::NativeLayouts.OgdcLinkItem* pLinkItem) => NativeStore.Child<global::UGC.UGDsConnection>(pLinkItem, "Connection");
+        internal static string[] GetForeignKeys(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string[]>(Handle, "ForeignKeys");
+        internal static string GetForeignTable(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string>(Handle, "ForeignTable");
+        internal static string[] GetLinkFields(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string[]>(Handle, "LinkFields");
+        internal static string GetLinkFilter(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string>(Handle, "LinkFilter");
+        internal static string GetName(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static string[] GetPrimaryKeys(global::NativeLayouts.OgdcLinkItem* Handle) => NativeStore.Get<string[]>(Handle, "PrimaryKeys");
+        internal static global::NativeLayouts.OgdcLinkItem* New() => (global::NativeLayouts.OgdcLinkItem*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcLinkItem));
+        internal static void SetForeignKeys(global::NativeLayouts.OgdcLinkItem* Handle, string[] value) { NativeStore.Set(Handle, "ForeignKeys", value); }
+        internal static void SetForeignTable(global::NativeLayouts.OgdcLinkItem* Handle, string value) { NativeStore.Set(Handle, "ForeignTable", value); }
+        internal static void SetLinkFields(global::NativeLayouts.OgdcLinkItem* Handle, string[] value) { NativeStore.Set(Handle, "LinkFields", value); }
+        internal static void SetLinkFilter(global::NativeLayouts.OgdcLinkItem* Handle, string value) { NativeStore.Set(Handle, "LinkFilter", value); }
+        internal static void SetName(global::NativeLayouts.OgdcLinkItem* Handle, string value) { NativeStore.Set(Handle, "Name", value); }
+        internal static void SetPrimaryKeys(global::NativeLayouts.OgdcLinkItem* Handle, string[] value) { NativeStore.Set(Handle, "PrimaryKeys", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -234,6 +258,7 @@ namespace NativeLayouts
     internal unsafe partial struct lc
     {
         private long storage;
+        internal static global::NativeLayouts.lc* New() => (global::NativeLayouts.lc*)NativeStore.Alloc(sizeof(global::NativeLayouts.lc));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

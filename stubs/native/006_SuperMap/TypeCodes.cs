@@ -29,3 +29,12 @@ namespace UGC
         internal static tagPJPrimeMeridianType GetType(UGPrimeMeridian* meridian) => NativeStore.Get<tagPJPrimeMeridianType>(meridian, "Type");
     }
 }
+
+namespace UGC
+{
+    // A table's character set as the engine hands it over: read as the charset value it holds.
+    internal unsafe partial struct UGCharSet
+    {
+        public static implicit operator NativeLayouts.OGDCCharset.Charset(UGCharSet charset) => (NativeLayouts.OGDCCharset.Charset)(*(int*)&charset);
+    }
+}

@@ -36,16 +36,14 @@ namespace UGC
         UGC_IT_PRIMARY,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct MarkerLibrary
     {
-        private long storage;
         internal static void AddStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
         internal static int GetID(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "ID");
-        internal static int GetStroke(global::UGC.UGMarkerSymbol* pMarkerSymbol, int i) => default;
         internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "StrokeCount");
-        internal static global::UGC.UGMarkerSymStroke.StorkeType GetStrokeType(int pUGStroke) => default;
+        internal static global::UGC.UGMarkerSymStroke.StorkeType GetStrokeType(global::UGC.UGMarkerSymStroke* pUGStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.StorkeType>(pUGStroke, "StrokeType");
         internal static void InsertStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
+        internal static int MoveStroke(global::UGC.UGMarkerSymbol* MarkerHandle, int index, int targetIndex) => default;
         internal static int RemoveStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, int p2) => default;
     }
 
@@ -65,18 +63,6 @@ namespace UGC
         internal static void FreeUnicodeString(global::NativeLayouts.OgdcUnicodeString* wkt) { NativeStore.Free(wkt); }
         internal static void delete(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
         internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct OgdcQueryDef
-    {
-        private long storage;
-        internal enum CursorType
-        {
-            CT_DYNAMIC,
-            CT_STATIC,
-        }
-
     }
 
     internal enum OpenCLCapability
@@ -179,11 +165,17 @@ namespace UGC
         ATTRIBUTE,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct SymbolLibrary
     {
-        private long storage;
+        internal static int ChangeID(global::UGC.UGSymbolLib* ugcHandle, int oldID, int newID) => default;
+        internal static void Clear(global::UGC.UGSymbolLib* Handle) { }
+        internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => default;
+        internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => default;
+        internal static int FromFile(global::UGC.UGSymbolLib* Handle, string p1) => default;
+        internal static string GetLibPath() => default;
         internal static int GetSymbolMaxID(global::UGC.UGSymbolLib* ugcHandle) => NativeStore.Get<int>(ugcHandle, "SymbolMaxID");
+        internal static int Remove(global::UGC.UGSymbolLib* Handle, int id) => default;
+        internal static int ToFile(global::UGC.UGSymbolLib* Handle, string p1, int version) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -192,15 +184,32 @@ namespace UGC
         private long storage;
         internal static int ComputeDisplaySize(global::UGC.UGMarkerSymbol* m_pUGSymbol, int symbolSize) => default;
         internal static int ComputeSymbolSize(global::UGC.UGMarkerSymbol* pUGSymbol, int displaySize) => default;
+        internal static int FromGeoCompound(global::UGC.UGMarkerSymbol* MarkerHandle, global::UGC.UGGeometry* p1, double Left, double Bottom, double Right, double Top, byte p6) => default;
+        internal static int FromGeometry(global::UGC.UGMarkerSymbol* MarkerHandle, global::UGC.UGGeometry* p1, double Left, double Bottom, double Right, double Top) => default;
+        internal static int FromSVG(global::UGC.UGMarkerSymbol* MarkerHandle, string fileName) => default;
+        internal static void GetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
+        internal static void GetBounds(global::UGC.UGMarkerSymbol* MarkerHandle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
+        internal static void GetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
         internal static int GetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "Size");
+        internal static void SetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { }
+        internal static void SetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { }
         internal static void SetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol, int value) { NativeStore.Set(m_pUGSymbol, "Size", value); }
+        internal static global::UGC.UGGeometry* ToGeometry(global::UGC.UGMarkerSymbol* MarkerHandle, double Left, double Bottom, double Right, double Top, byte p5) => default;
+        internal static int ToSVG(global::UGC.UGMarkerSymbol* MarkerHandle, string fileName) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct SymbolObj
     {
         private long storage;
+        internal static global::UGC.UGSymbol* Clone(global::UGC.UGSymbol* pUGSymbol) => default;
+        internal static int Draw(global::UGC.UGGraphics* pUGGraphics, global::UGC.UGSymbol* m_pUGSymbol, global::UGC.UGSymbolLib* p2, global::NativeLayouts.OgdcPoint2D* pPoints, int Count, global::UGC.UGStyle* p5) => default;
+        internal static string GetName(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<string>(m_pUGSymbol, "Name");
+        internal static int GetSymbolType(global::UGC.UGSymbol* pUGSymbol) => NativeStore.Get<int>(pUGSymbol, "SymbolType");
+        internal static global::UGC.UGImageData* GetThumbnail(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Child<global::UGC.UGImageData>(m_pUGSymbol, "Thumbnail");
         internal static void SetID(global::UGC.UGSymbol* m_pUGSymbol, int newID) { NativeStore.Set(m_pUGSymbol, "ID", newID); }
+        internal static void SetName(global::UGC.UGSymbol* m_pUGSymbol, string value) { NativeStore.Set(m_pUGSymbol, "Name", value); }
+        internal static void SetThumbnail(global::UGC.UGSymbol* m_pUGSymbol, global::UGC.UGImageData* p1) { NativeStore.Set(m_pUGSymbol, "Thumbnail", (IntPtr)p1); }
     }
 
     internal enum UGAnchorOffsetMode
@@ -259,12 +268,6 @@ namespace UGC
             CudaDriverInsufficient,
         }
 
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct UGCharSet
-    {
-        private long storage;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -397,15 +400,24 @@ namespace UGC
     internal unsafe partial struct UGDatasetMosaic
     {
         private long storage;
+        internal static string AddFiles(global::UGC.UGDatasetMosaic* pDataset, string[] directoryPaths, string p2) => default;
+        internal static int BuildPyramid(global::UGC.UGDatasetMosaic* Handle, int type, int compressType, byte p3) => default;
+        internal static int Rebuild(global::UGC.UGDatasetMosaic* pDataset, bool isRebuildFootprint, bool isRebuildBoundary, global::UGC.UGGeometry* pRegion, bool isRebuildClip, string p5, bool isAutoContour, bool isExactClip, bool isOverwrite, int tolerance, int clipPixelLength) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGDatasetRaster
     {
         private long storage;
+        internal static int AddBand(global::UGC.UGDatasetRaster* pDataset, global::UGC.UGDatasetRaster* Handle) => default;
+        internal static int DeleteBand(global::UGC.UGDatasetRaster* pDataset, int index) => default;
+        internal static int GetBandCount(global::UGC.UGDatasetRaster* Handle) => NativeStore.Get<int>(Handle, "BandCount");
         internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(self, "BlockSizeOption"); }
+        internal static global::UGC.OgdcColorTable* GetColorTable(global::UGC.UGDatasetRaster* pUGDtRaster) => NativeStore.Child<global::UGC.OgdcColorTable>(pUGDtRaster, "ColorTable");
         internal int GetHeight() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Height"); }
+        internal static global::UGC.OgdcColorTable* GetPalette(global::UGC.UGDatasetRaster* pDataset, int bandIndex) => default;
         internal int GetWidth() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Width"); }
+        internal static int HasPyramid(global::UGC.UGDatasetRaster* Handle) => default;
         internal enum ResamplingMethod
         {
             AVERAGE,
@@ -418,6 +430,14 @@ namespace UGC
     internal unsafe partial struct UGDatasetRasterCollection
     {
         private long storage;
+        internal static int Add(global::UGC.UGDatasetRasterCollection* pCollection, string p1, string aliasName) => default;
+        internal static int Append(global::UGC.UGDatasetRasterCollection* pCollection, global::UGC.UGDatasetRasterCollection* CollectionHandle) => default;
+        internal static int ChangeOrder(global::UGC.UGDatasetRasterCollection* pCollection, string aliasName, int targetIndex) => default;
+        internal static string[] GetAliasNames(global::UGC.UGDatasetRasterCollection* CollectionHandle) => NativeStore.Get<string[]>(CollectionHandle, "AliasNames");
+        internal static global::UGC.OgdcColorTable* GetColorTable(global::UGC.UGDatasetRasterCollection* pUGDtRaster) => NativeStore.Child<global::UGC.OgdcColorTable>(pUGDtRaster, "ColorTable");
+        internal static int Remove(global::UGC.UGDatasetRasterCollection* pCollection, string aliasName) => default;
+        internal static int RemoveAll(global::UGC.UGDatasetRasterCollection* pCollection) => default;
+        internal static int Rename(global::UGC.UGDatasetRasterCollection* pCollection, string oldAliasName, string newAliasName) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -428,7 +448,14 @@ namespace UGC
         internal static void Dispose(global::UGC.UGDatasetRasterInfo* pVolumeInfo) { NativeStore.Free(pVolumeInfo); }
         internal static void Finalize(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) { }
         internal static int GetBandCount(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) => NativeStore.Get<int>(m_pUGDtRasterInfo, "BandCount");
+        internal static global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(CheckedHandle, "BlockSizeOption");
+        internal static void GetBounds(global::UGC.UGDatasetRasterInfo* CheckedHandle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(CheckedHandle, "CodecType");
+        internal static int GetHeight(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "Height");
+        internal static double GetMaxValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
+        internal static double GetMinValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
         internal static global::NativeLayouts.PixelFormat GetPixelFormat(global::UGC.UGDatasetRasterInfo* pUGRasterInfo, int p1) => default;
+        internal static int GetWidth(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "Width");
         internal static void SetPixelFormat(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat pixelFormat, int i) { }
         internal static void delete(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) { NativeStore.Free(m_pUGDtRasterInfo); }
         internal enum IBSizeOption
@@ -452,6 +479,10 @@ namespace UGC
     internal unsafe partial struct UGDatasetTopo
     {
         private long storage;
+        internal static global::UGC.UGDatasetVector* GetErrorLineDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorLineDataset");
+        internal static global::UGC.UGDatasetVector* GetErrorPointDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorPointDataset");
+        internal static global::UGC.UGDatasetVector* GetErrorRegionDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorRegionDataset");
+        internal static int GetRelationItemCount(global::UGC.UGDatasetTopo* ugcHandle) => NativeStore.Get<int>(ugcHandle, "RelationItemCount");
         internal enum TopoRuleMode
         {
             TRM_REGIONNOOVERLAP,
@@ -529,12 +560,14 @@ namespace UGC
         private long storage;
         internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
+        internal static string GetBlobTablespaceName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "BlobTablespaceName");
         internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
         internal static int GetDatasetType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
         internal static string GetName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "Name");
         internal static int IsFileCache(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "FileCache");
         internal static global::UGC.UGDatasetVectorInfo* New() => (global::UGC.UGDatasetVectorInfo*)NativeStore.Alloc(sizeof(global::UGC.UGDatasetVectorInfo));
+        internal static void SetBlobTablespaceName(global::UGC.UGDatasetVectorInfo* Handle, string value) { NativeStore.Set(Handle, "BlobTablespaceName", value); }
         internal static void SetCodecType(global::UGC.UGDatasetVectorInfo* Handle, global::UGC.UGDataCodec.CodecType p1) { NativeStore.Set(Handle, "CodecType", p1); }
         internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "DatasetType", type); }
         internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "FileCache", p1); }
@@ -690,6 +723,14 @@ namespace UGC
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGEnvironment
+    {
+        private long storage;
+        internal static int IsSceneAntialias() => default;
+        internal static void SetSceneAntialias(byte p0) { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGFeature
     {
         private long storage;
@@ -703,17 +744,14 @@ namespace UGC
         LineAndFill,
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGFillSymbol
     {
-        private long storage;
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
-        internal static int Get(global::UGC.UGFillSymbol* m_pUGSymbol, int p1) => default;
-        internal static void* GetAtomicSymbol(global::UGC.UGFillSymbol* pFill, int i) => default;
         internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
         internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* pFill) => NativeStore.Get<int>(pFill, "FillSymbolCount");
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
+        internal static global::UGC.UGFillSymbol* New() => (global::UGC.UGFillSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbol));
         internal static byte Remove(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int SendBackward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int SendToBack(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
@@ -723,8 +761,11 @@ namespace UGC
     internal unsafe partial struct UGFillSymbolBase
     {
         private long storage;
-        internal static uint GetBackColor(int p0) => default;
-        internal static void SetBackColor(int p0, uint p1) { }
+        internal static global::UGC.UGFillSymbolBase* Clone(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static void CopyTo(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase1) { }
+        internal static uint GetBackColor(global::UGC.UGFillSymbolBase* p0) => NativeStore.Get<uint>(p0, "BackColor");
+        internal static int GetBaseType(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase) => NativeStore.Get<int>(m_pUGFillSymbolBase, "BaseType");
+        internal static void SetBackColor(global::UGC.UGFillSymbolBase* p0, uint p1) { NativeStore.Set(p0, "BackColor", p1); }
         internal enum FS_RESOLUTION
         {
             DPI72,
@@ -982,6 +1023,7 @@ namespace UGC
         internal double GetHeight() { fixed (global::UGC.UGGeoGroundOverlay* self = &this) return NativeStore.Get<double>(self, "Height"); }
         internal double GetWidth() { fixed (global::UGC.UGGeoGroundOverlay* self = &this) return NativeStore.Get<double>(self, "Width"); }
         internal void SetHeight(double value) { fixed (global::UGC.UGGeoGroundOverlay* self = &this) NativeStore.Set(self, "Height", value); }
+        internal static void SetImage(global::UGC.UGGeoGroundOverlay* m_pGeometry, global::UGC.UGImageData* p1) { NativeStore.Set(m_pGeometry, "Image", (IntPtr)p1); }
         internal void SetWidth(double value) { fixed (global::UGC.UGGeoGroundOverlay* self = &this) NativeStore.Set(self, "Width", value); }
     }
 
@@ -1180,8 +1222,13 @@ namespace UGC
     internal unsafe partial struct UGGeoModel
     {
         private long storage;
+        internal static global::UGC.UGMesh* GetMeshAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
+        internal static int GetMeshCount(global::UGC.UGGeoModel* m_pGeoModel) => NativeStore.Get<int>(m_pGeoModel, "MeshCount");
+        internal static global::UGC.UGMaterial* GetMeshMaterialAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
         internal global::UGC.ModelDataInfo* GetModelData() { fixed (global::UGC.UGGeoModel* self = &this) return NativeStore.Child<global::UGC.ModelDataInfo>(self, "ModelData"); }
         internal static string GetName(global::UGC.UGGeoModel* m_pGeometry) => NativeStore.Get<string>(m_pGeometry, "Name");
+        internal static void InsertMesh(global::UGC.UGGeoModel* m_pGeoModel, int index, global::UGC.UGMesh* ugcHandle) { }
+        internal static void RemoveMesh(global::UGC.UGGeoModel* m_pGeoModel, int index) { }
         internal static void SetName(global::UGC.UGGeoModel* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "Name", p1); }
     }
 
@@ -1429,6 +1476,8 @@ namespace UGC
     internal unsafe partial struct UGGeometriesQuery
     {
         private long storage;
+        internal static int[] MatchGeometry(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int[] candidates) => default;
+        internal static int[] MatchPoint(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int[] candidates) => default;
         internal enum GriddingLevel
         {
             NONE,
@@ -1440,8 +1489,18 @@ namespace UGC
 
     }
 
+    internal unsafe partial struct UGGeometrist
+    {
+        internal static int HasOverlap(global::UGC.UGGeometry* p0, global::UGC.UGGeometry* p1) => default;
+        internal static int HasTouch(global::UGC.UGGeometry* p0, global::UGC.UGGeometry* p1) => default;
+        internal static global::UGC.UGGeometry* Overlay(int operation, global::UGC.UGGeometry* p1, global::UGC.UGGeometry* p2, double tolerance) => default;
+        internal static global::System.IntPtr[] SplitLine(global::UGC.UGGeometry* p0, global::UGC.UGGeometry* p1, double tolerance) => default;
+        internal static int SplitRegion(global::UGC.UGGeometry* p0, global::UGC.UGGeometry* p1, global::UGC.UGGeometry* p2, global::UGC.UGGeometry* p3) => default;
+    }
+
     internal unsafe partial struct UGGeometry
     {
+        internal static global::UGC.UGGeoModelPro* ConvertToGeoModel3D(global::UGC.UGGeometry* m_pGeometry, byte p1, int slices) => default;
         internal enum Type
         {
             UGC_POINT,
@@ -1532,7 +1591,9 @@ namespace UGC
     internal unsafe partial struct UGGraphics
     {
         private long storage;
+        internal static void Delete(global::UGC.UGGraphics* pUGGraphics) { NativeStore.Free(pUGGraphics); }
         internal static int DrawGeometry(global::System.IntPtr hdc, global::UGC.UGGeometry* ugcHandle, global::UGC.UGResources* ugcHandle2, uint p3) => default;
+        internal static global::UGC.UGGraphics* FromHDC(global::System.IntPtr hdc) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1566,6 +1627,18 @@ namespace UGC
     internal unsafe partial struct UGItemInfo
     {
         private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGLayoutStorage
+    {
+        private long storage;
+        internal static int GetCount(global::UGC.UGLayoutStorages* m_pLayoutStorages) => NativeStore.Get<int>(m_pLayoutStorages, "Count");
+        internal static string GetName(global::UGC.UGLayoutStorages* m_pLayoutStorages, int index) => default;
+        internal static string GetXML(global::UGC.UGLayoutStorages* m_pLayoutStorages, int index) => default;
+        internal static bool Remove(global::UGC.UGLayoutStorages* m_pLayoutStorages, int index) => default;
+        internal static bool Rename(global::UGC.UGLayoutStorages* m_pLayoutStorages, int index, string newName) => default;
+        internal static bool SetXML(global::UGC.UGLayoutStorages* m_pLayoutStorages, int index, string xml) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1651,7 +1724,15 @@ namespace UGC
     internal unsafe partial struct UGLineSymbol
     {
         private long storage;
+        internal static global::UGC.UGLineSymbolBase* GetBase(global::UGC.UGLineSymbol* LineHandle, int i) => default;
+        internal static int GetBaseCount(global::UGC.UGLineSymbol* LineHandle) => NativeStore.Get<int>(LineHandle, "BaseCount");
+        internal static void GetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, out int width, out int height, out int rotation, out int markerID, out global::UGC.UGLineSymbolExt.TokenID token) { width = default; height = default; rotation = default; markerID = default; token = default; }
+        internal static int InsertBase(global::UGC.UGLineSymbol* pLine, int index, global::UGC.UGLineSymbolBase* ugcHandle) => default;
         internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => NativeStore.Get<byte>(m_pUGSymbol, "Line3D");
+        internal static int MoveBase(global::UGC.UGLineSymbol* LineHandle, int index, int targetIndex) => default;
+        internal static global::UGC.UGLineSymbol* New() => (global::UGC.UGLineSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGLineSymbol));
+        internal static int RemoveBase(global::UGC.UGLineSymbol* pLine, int index) => default;
+        internal static void SetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, int Width, int Height, int Rotation, int MarkerID, global::UGC.UGLineSymbolExt.TokenID p6) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1661,6 +1742,22 @@ namespace UGC
         internal static global::UGC.UGLineSymbolBase* Construct(global::UGC.UGLineSymbolBase* pMemory) => default;
         internal static void CopyTo(global::UGC.UGLineSymbolBase* pUGLineSymbolBase, global::UGC.UGLineSymbolBase* pUGLineSymBase) { }
         internal static void Destroy(global::UGC.UGLineSymbolBase* pUGLineSymbolBase) { NativeStore.Free(pUGLineSymbolBase); }
+        internal static int GetCode(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Code");
+        internal static int GetHorizonOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "HorizonOffset");
+        internal static int GetRotation(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Rotation");
+        internal static int[] GetSolidPattern(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int[]>(Handle, "SolidPattern");
+        internal static int GetStartWithSolid(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "StartWithSolid");
+        internal static global::UGC.UGLineSymBaseData.StyleType GetStyleType(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>(Handle, "StyleType");
+        internal static int GetVerticalLength(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "VerticalLength");
+        internal static int GetVerticalOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "VerticalOffset");
+        internal static void SetCode(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Code", value); }
+        internal static void SetHorizonOffset(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "HorizonOffset", value); }
+        internal static void SetRotation(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Rotation", value); }
+        internal static void SetSolidPattern(global::UGC.UGLineSymbolBase* Handle, int[] p1) { NativeStore.Set(Handle, "SolidPattern", p1); }
+        internal static void SetStartWithSolid(global::UGC.UGLineSymbolBase* Handle, byte p1) { NativeStore.Set(Handle, "StartWithSolid", p1); }
+        internal static void SetStyleType(global::UGC.UGLineSymbolBase* Handle, global::UGC.UGLineSymBaseData.StyleType p1) { NativeStore.Set(Handle, "StyleType", p1); }
+        internal static void SetVerticalLength(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "VerticalLength", value); }
+        internal static void SetVerticalOffset(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "VerticalOffset", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1758,6 +1855,7 @@ namespace UGC
         internal static void Assign(global::UGC.UGMarkerSymFill* symFill, global::UGC.UGMarkerSymFill* pUGMarkerSymFill) { }
         internal static global::UGC.UGMarkerSymFill* Construct(global::UGC.UGMarkerSymFill* memory) => default;
         internal static void Destruct(global::UGC.UGMarkerSymFill* ptrType) { }
+        internal static global::System.Drawing.Point[] GetMarkerPoints(global::UGC.UGMarkerSymFill* m_pUGMarkerSymFill) => NativeStore.Get<global::System.Drawing.Point[]>(m_pUGMarkerSymFill, "MarkerPoints");
         internal static int Height(global::UGC.UGMarkerSymFill* symFill) => default;
         internal static double MarkerAngle(global::UGC.UGMarkerSymFill* symFill) => default;
         internal static int MarkerID(global::UGC.UGMarkerSymFill* symFill) => default;
@@ -1765,6 +1863,7 @@ namespace UGC
         internal static void SetHeight(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Height", value); }
         internal static void SetMarkerAngle(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerAngle", p1); }
         internal static void SetMarkerID(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "MarkerID", value); }
+        internal static void SetMarkerPoints(global::UGC.UGMarkerSymFill* m_pUGMarkerSymFill, global::System.Drawing.Point[] p1) { NativeStore.Set(m_pUGMarkerSymFill, "MarkerPoints", p1); }
         internal static void SetMarkerSize(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerSize", p1); }
         internal static void SetWidth(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Width", value); }
         internal static int Width(global::UGC.UGMarkerSymFill* symFill) => default;
@@ -1775,6 +1874,8 @@ namespace UGC
     {
         private long storage;
         internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => default;
+        internal static global::UGC.UGMaterial* GetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Child<global::UGC.UGMaterial>(m_pUGMarkerSymStroke, "Material");
+        internal static void SetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMaterial* p1) { NativeStore.Set(m_pUGMarkerSymStroke, "Material", (IntPtr)p1); }
         internal enum BrushStyle
         {
             Solid,
@@ -1821,6 +1922,10 @@ namespace UGC
     {
         private long storage;
         internal void GetBounds(global::NativeLayouts.OgdcRect* pRect) { }
+        internal static global::UGC.UGGeometry* GetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGSymbol, "GeoModel");
+        internal static global::UGC.UGMarkerSymbol* New() => (global::UGC.UGMarkerSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymbol));
+        internal static global::UGC.UGSymbol* New3D() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
+        internal static void SetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGSymbol, "GeoModel", (IntPtr)p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1829,26 +1934,20 @@ namespace UGC
         private long storage;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGMaterial
     {
-        private long storage;
         internal static void Assign(global::UGC.UGMaterial* m_pMaterial, global::UGC.UGMaterial* pMaterial) { }
         internal static global::UGC.UGMaterial* Copy(global::UGC.UGMaterial* material2, global::UGC.UGMaterial* m_pMaterial) => default;
         internal static global::UGC.UGMaterial* Create(global::UGC.UGMaterial* material) => default;
         internal static void Destroy(global::UGC.UGMaterial* material) { NativeStore.Free(material); }
-        internal static int GetAmbient(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Ambient");
-        internal static int GetDiffuse(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Diffuse");
-        internal static int GetEmission(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Emission");
-        internal static int GetImage(int p0) => default;
+        internal static global::UGC.UGImageData* GetImage(int p0) => default;
+        internal static string GetName(global::UGC.UGMaterial* m_pMaterial) => NativeStore.Get<string>(m_pMaterial, "Name");
         internal static double GetShininess(global::UGC.UGMaterial* material) => NativeStore.Get<double>(material, "Shininess");
-        internal static int GetSpecular(global::UGC.UGMaterial* material) => NativeStore.Get<int>(material, "Specular");
+        internal static string GetTextureFile(global::UGC.UGMaterial* m_pMaterial) => NativeStore.Get<string>(m_pMaterial, "TextureFile");
         internal static global::UGC.UGMaterial* New() => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
-        internal static void SetAmbient(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Ambient", (IntPtr)numPtr); }
-        internal static void SetDiffuse(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Diffuse", (IntPtr)numPtr); }
-        internal static void SetEmission(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Emission", (IntPtr)numPtr); }
+        internal static void SetName(global::UGC.UGMaterial* m_pMaterial, string value) { NativeStore.Set(m_pMaterial, "Name", value); }
         internal static void SetShininess(global::UGC.UGMaterial* material, float value) { NativeStore.Set(material, "Shininess", value); }
-        internal static void SetSpecular(global::UGC.UGMaterial* m_pMaterial, float* numPtr) { NativeStore.Set(m_pMaterial, "Specular", (IntPtr)numPtr); }
+        internal static void SetTextureFile(global::UGC.UGMaterial* m_pMaterial, string value) { NativeStore.Set(m_pMaterial, "TextureFile", value); }
     }
 
     internal enum UGMaterialParamType
@@ -1862,6 +1961,13 @@ namespace UGC
     internal unsafe partial struct UGMaterialSymFill
     {
         private long storage;
+        internal static int GetParameterCount(global::UGC.UGMaterialSymFill* pMaterialFill) => NativeStore.Get<int>(pMaterialFill, "ParameterCount");
+        internal static string GetParameterDescription(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static string GetParameterLabel(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static object GetParameterMaxValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static object GetParameterMinValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static string GetParameterName(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static object GetParameterValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1887,6 +1993,7 @@ namespace UGC
     internal unsafe partial struct UGMesh
     {
         private long storage;
+        internal static global::UGC.UGMesh* Clone(global::UGC.UGMesh* m_pMesh) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1899,6 +2006,7 @@ namespace UGC
     internal unsafe partial struct UGModelMaterial
     {
         private long storage;
+        internal static global::UGC.UGModelMaterial* Clone(global::UGC.UGModelMaterial* m_pMaterial) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1981,6 +2089,7 @@ namespace UGC
     internal unsafe partial struct UGParticleSystem
     {
         private long storage;
+        internal static global::UGC.UGParticleSystem* Clone(global::UGC.UGParticleSystem* pUGParticleSystem) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2029,6 +2138,13 @@ namespace UGC
     internal unsafe partial struct UGPrjCoordSys
     {
         private long storage;
+        internal static int FromXML(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, string xml, int version) => default;
+        internal static long GetCoordUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "CoordUnit");
+        internal static long GetDistanceUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "DistanceUnit");
+        internal static global::UGC.UGPrjCoordSys* New() => (global::UGC.UGPrjCoordSys*)NativeStore.Alloc(sizeof(global::UGC.UGPrjCoordSys));
+        internal static void SetCoordUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, long value) { NativeStore.Set(m_pUGPrjCoordSys, "CoordUnit", value); }
+        internal static void SetDistanceUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, long value) { NativeStore.Set(m_pUGPrjCoordSys, "DistanceUnit", value); }
+        internal static string ToXML(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int version) => default;
         internal static int ugcGetGeoCoordSys(global::UGC.UGPrjCoordSys* ugcHandle) => NativeStore.Get<int>(ugcHandle, "GeoCoordSys");
         internal static int ugcGetMapInfo(global::UGC.UGPrjCoordSys* ugcHandle) => NativeStore.Get<int>(ugcHandle, "MapInfo");
         internal enum PrjFileType
@@ -2051,6 +2167,13 @@ namespace UGC
         private long storage;
     }
 
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGPrjTranslator
+    {
+        private long storage;
+        internal static global::UGC.UGDataset* ConvertDataset(global::UGC.UGDataset* ugcHandle, global::UGC.UGPrjCoordSys* ugcHandle1, global::UGC.UGDataSource* ugcHandle2, string targetDatasetName, global::UGC.UGGeoTransParams* p4, int coordSysTransMethod, global::System.IntPtr runnableHandle) => default;
+    }
+
     internal unsafe partial struct UGProjection
     {
         internal static void SetType(global::UGC.UGProjection* m_pUGProjection, global::UGC.tagPJObjectType value) { NativeStore.Set(m_pUGProjection, "Type", value); }
@@ -2060,6 +2183,20 @@ namespace UGC
     internal unsafe partial struct UGQueryDef
     {
         private long storage;
+        internal static string GetAttributeFilter(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "AttributeFilter");
+        internal static global::NativeLayouts.OgdcQueryDef.CursorType GetCursorType(global::UGC.UGQueryDef* Handle) => NativeStore.Get<global::NativeLayouts.OgdcQueryDef.CursorType>(Handle, "CursorType");
+        internal static string GetGroupBy(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "GroupBy");
+        internal static bool GetHasGeometry(global::UGC.UGQueryDef* Handle) => NativeStore.Get<bool>(Handle, "HasGeometry");
+        internal static global::NativeLayouts.lc* GetJoinItems(global::UGC.UGQueryDef* m_pQueryDef) => NativeStore.Child<global::NativeLayouts.lc>(m_pQueryDef, "JoinItems");
+        internal static global::NativeLayouts.NativeLinkItems* GetLinkItems(global::UGC.UGQueryDef* m_pQueryDef) => NativeStore.Child<global::NativeLayouts.NativeLinkItems>(m_pQueryDef, "LinkItems");
+        internal static string GetOrderBy(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "OrderBy");
+        internal static string GetResultFields(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "ResultFields");
+        internal static void SetAttributeFilter(global::UGC.UGQueryDef* Handle, string value) { NativeStore.Set(Handle, "AttributeFilter", value); }
+        internal static void SetCursorType(global::UGC.UGQueryDef* Handle, global::NativeLayouts.OgdcQueryDef.CursorType p1) { NativeStore.Set(Handle, "CursorType", p1); }
+        internal static void SetGroupBy(global::UGC.UGQueryDef* Handle, string p1) { NativeStore.Set(Handle, "GroupBy", p1); }
+        internal static void SetHasGeometry(global::UGC.UGQueryDef* Handle, bool value) { NativeStore.Set(Handle, "HasGeometry", value); }
+        internal static void SetOrderBy(global::UGC.UGQueryDef* Handle, string p1) { NativeStore.Set(Handle, "OrderBy", p1); }
+        internal static void SetResultFields(global::UGC.UGQueryDef* Handle, string p1) { NativeStore.Set(Handle, "ResultFields", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2151,6 +2288,7 @@ namespace UGC
     internal unsafe partial struct UGRepresentationElement
     {
         private long storage;
+        internal static global::UGC.UGRepresentationElement* New() => (global::UGC.UGRepresentationElement*)NativeStore.Alloc(sizeof(global::UGC.UGRepresentationElement));
         internal enum UGRepresentationElementType
         {
             UGCRete_Original,
@@ -2173,6 +2311,13 @@ namespace UGC
     internal unsafe partial struct UGResources
     {
         private long storage;
+        internal static void CopyFillLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
+        internal static void CopyLineLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
+        internal static void CopyMarkerLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
+        internal static global::UGC.UGFillSymbolLib* GetFillLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGFillSymbolLib>(m_pUGResources, "FillLibrary");
+        internal static global::UGC.UGLineSymbolLib* GetLineLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGLineSymbolLib>(m_pUGResources, "LineLibrary");
+        internal static global::UGC.UGMarkerSymbolLib* GetMarkerLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(m_pUGResources, "MarkerLibrary");
+        internal static global::UGC.UGResources* New() => (global::UGC.UGResources*)NativeStore.Alloc(sizeof(global::UGC.UGResources));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2217,6 +2362,11 @@ namespace UGC
         private long storage;
         internal static void Clear(global::UGC.UGSceneStorages* m_pUGSceneStorages) { }
         internal static int GetCount(global::UGC.UGSceneStorages* m_pUGSceneStorages) => NativeStore.Get<int>(m_pUGSceneStorages, "Count");
+        internal static string GetName(global::UGC.UGSceneStorages* m_pUGSceneStorages, int index) => default;
+        internal static string GetXML(global::UGC.UGSceneStorages* m_pUGSceneStorages, int index) => default;
+        internal static bool Remove(global::UGC.UGSceneStorages* m_pUGSceneStorages, int index) => default;
+        internal static bool Rename(global::UGC.UGSceneStorages* m_pUGSceneStorages, int index, string newName) => default;
+        internal static bool SetXML(global::UGC.UGSceneStorages* m_pUGSceneStorages, int index, string xml) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2229,6 +2379,13 @@ namespace UGC
     internal unsafe partial struct UGSpatialIndexInfo
     {
         private long storage;
+        internal static void GetGridCenter(global::UGC.UGSpatialIndexInfo* CheckedHandle, out double x, out double y) { x = default; y = default; }
+        internal static double GetGridSize(global::UGC.UGSpatialIndexInfo* CheckedHandle, int p1) => default;
+        internal static global::UGC.IndexType GetIndexType(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<global::UGC.IndexType>(CheckedHandle, "IndexType");
+        internal static int GetLeafObjectCount(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "LeafObjectCount");
+        internal static string GetTileField(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<string>(CheckedHandle, "TileField");
+        internal static double GetTileHeight(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<double>(CheckedHandle, "TileHeight");
+        internal static double GetTileWidth(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<double>(CheckedHandle, "TileWidth");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2254,6 +2411,10 @@ namespace UGC
     internal unsafe partial struct UGSpatialTemporal
     {
         private long storage;
+        internal static void Copy(global::UGC.UGSpatialTemporal* m_pUGSpatialTemporal, global::UGC.UGSpatialTemporal* Handle) { }
+        internal static string GetName(global::UGC.UGSpatialTemporal* Handle) => NativeStore.Get<string>(Handle, "Name");
+        internal static global::UGC.UGSpatialTemporal* New() => (global::UGC.UGSpatialTemporal*)NativeStore.Alloc(sizeof(global::UGC.UGSpatialTemporal));
+        internal static void SetName(global::UGC.UGSpatialTemporal* Handle, string value) { NativeStore.Set(Handle, "Name", value); }
     }
 
     internal unsafe partial struct UGSpheroid
@@ -2394,16 +2555,29 @@ namespace UGC
     internal unsafe partial struct UGVersionInfo
     {
         private long storage;
+        internal static global::System.DateTime GetCreatedTime(global::UGC.UGVersionInfo* pUGVersionInfo) => NativeStore.Get<global::System.DateTime>(pUGVersionInfo, "CreatedTime");
+        internal static string GetDescription(global::UGC.UGVersionInfo* pUGVersionInfo) => NativeStore.Get<string>(pUGVersionInfo, "Description");
+        internal static int GetID(global::UGC.UGVersionInfo* pUGVersionInfo) => NativeStore.Get<int>(pUGVersionInfo, "ID");
+        internal static string GetName(global::UGC.UGVersionInfo* pUGVersionInfo) => NativeStore.Get<string>(pUGVersionInfo, "Name");
+        internal static int GetParentID(global::UGC.UGVersionInfo* pUGVersionInfo) => NativeStore.Get<int>(pUGVersionInfo, "ParentID");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGVersionManager
     {
         private long storage;
+        internal static int CheckInheritingRelationByName(global::UGC.UGVersionManager* Handle, string childVersionName, string ancestorVersionName) => default;
+        internal static global::UGC.UGVersionInfo* CreateVersionByName(global::UGC.UGVersionManager* Handle, string name, string parentVersionName, string description) => default;
+        internal static int[] GetChildVersionIDs(global::UGC.UGVersionManager* Handle, int versionID) => default;
+        internal static global::UGC.UGVersionInfo* GetCurrentVersion(global::UGC.UGVersionManager* pUGVersionManager) => NativeStore.Child<global::UGC.UGVersionInfo>(pUGVersionManager, "CurrentVersion");
         internal static global::UGC.UGRecordset* GetReconcileCommonRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
         internal static global::UGC.UGRecordset* GetReconcileCurrentRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
         internal static global::UGC.UGRecordset* GetReconcileTargetRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
+        internal static global::UGC.UGVersionInfo* GetRootVersion(global::UGC.UGVersionManager* pUGVersionManager) => NativeStore.Child<global::UGC.UGVersionInfo>(pUGVersionManager, "RootVersion");
+        internal static global::UGC.UGVersionInfo* GetVersionInfoByID(global::UGC.UGVersionManager* Handle, int versionID) => default;
+        internal static global::UGC.UGVersionInfo* GetVersionInfoByName(global::UGC.UGVersionManager* Handle, string versionName) => default;
         internal static int IsSaveNeededByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle) => default;
+        internal static int ReconcileByMAP(global::UGC.UGVersionManager* pUGVersionManager, global::UGC.UGDataset* ugcHandle, string targetVersionName, int option, out int[] conflictIds) { conflictIds = default; return default; }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

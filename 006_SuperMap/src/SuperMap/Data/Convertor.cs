@@ -6,7 +6,7 @@ using NativeLayouts;
 
 namespace SuperMap.Data
 {
-	internal static class Convertor
+	internal static partial class Convertor
 	{
 		public static unsafe string ToString(OgdcUnicodeString* str)
 		{

@@ -829,6 +829,14 @@ namespace SuperMap.Data
         /// </summary>
         public SymbolMarkerStroke this[int index]
         {
+            get
+            {
+                if (m_pUGSymbol == null)
+                {
+                    throw new ObjectDisposedException("SymbolMarker", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                return m_symbolMarkerStrokes[index];
+            }
             set
             {
                 if (m_pUGSymbol == null)

@@ -181,7 +181,7 @@ namespace SuperMap.Data
 
 namespace SuperMap.Data
 {
-    public  class DatasetGridCollection : Dataset
+    public  partial class DatasetGridCollection : Dataset
     {
         private  GeoRegion m_geoRegion;
 
@@ -536,7 +536,7 @@ namespace SuperMap.Data
 
 namespace SuperMap.Data
 {
-    public  class DatasetImageCollection : Dataset
+    public  partial class DatasetImageCollection : Dataset
     {
         private  GeoRegion m_geoRegion;
 

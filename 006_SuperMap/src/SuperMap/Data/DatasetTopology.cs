@@ -5,7 +5,7 @@ namespace SuperMap.Data
 	/// <summary>
 	/// 拓扑数据集类
 	/// </summary>
-	public class DatasetTopology : Dataset
+	public partial class DatasetTopology : Dataset
 	{
 		private DatasetVector m_pointDataset;
 		private DatasetVector m_lineDataset;

@@ -95,5 +95,20 @@ namespace SuperMap.Data
                 UGC.UGDatasetVectorInfo.SetFileCache(Handle, (byte)(value ? 1 : 0));
             }
         }
+
+        /// <summary>
+        /// 获取或设置数据集大字段所在的表空间名称。
+        /// </summary>
+        public unsafe string BlobTablespaceName
+        {
+            get
+            {
+                return UGC.UGDatasetVectorInfo.GetBlobTablespaceName(Handle);
+            }
+            set
+            {
+                UGC.UGDatasetVectorInfo.SetBlobTablespaceName(Handle, value);
+            }
+        }
     }
 }

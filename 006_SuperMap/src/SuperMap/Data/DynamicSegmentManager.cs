@@ -7,7 +7,7 @@ namespace SuperMap.Data
     /// <summary>
     /// 动态分段数据管理类
     /// </summary>
-    public class DynamicSegmentManager
+    public unsafe class DynamicSegmentManager
     {
         /// <summary>
         /// 移除指定的动态分段数据集的动态分段信息。

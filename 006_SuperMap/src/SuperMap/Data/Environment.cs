@@ -10,7 +10,7 @@ namespace SuperMap.Data
     /// 该类主要提供了用于对各种全局环境变量进行设置的方法，如最大等于零精度、最小等于零精度等。
     /// </para>
     /// </summary>
-    public static class Environment
+    public static partial class Environment
     {
         private static double m_maxEqualZeroPrecision;
         private static double m_minEqualZeroPrecision;

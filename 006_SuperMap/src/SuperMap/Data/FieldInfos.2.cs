@@ -5,6 +5,19 @@ namespace SuperMap.Data
 
     public partial class FieldInfos
     {
+        /// <summary>
+        /// The field list of a dataset: owned by it, and changes go through it.
+        /// </summary>
+        internal unsafe FieldInfos(NativeLayouts.OgdcFieldInfos* pUGFieldInfos, DatasetVector datasetVector)
+        {
+            this.Initialize(false, pUGFieldInfos, datasetVector);
+        }
+
+        internal unsafe FieldInfos(NativeLayouts.OgdcFieldInfos* pUGFieldInfos, DatasetRelationship datasetRel)
+        {
+            this.InitializeRel(false, pUGFieldInfos, datasetRel);
+        }
+
         private unsafe void InitializeVector(bool disposable, NativeLayouts.OgdcFieldInfos* pUGFieldInfos, DatasetVector datasetVector)
         {
             this.m_isDisposable = disposable;

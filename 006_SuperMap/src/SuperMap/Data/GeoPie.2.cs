@@ -42,7 +42,7 @@ namespace SuperMap.Data
         /// <summary>
         /// 根据中心点、长半轴、短半轴、起始角、圆心角和旋转角度构造扇形对象。
         /// </summary>
-        public GeoPie(Point2D center, double semimajorAxis, double semiminorAxis, double startAngle, double sweepAngle, double rotation) : this()
+        public unsafe GeoPie(Point2D center, double semimajorAxis, double semiminorAxis, double startAngle, double sweepAngle, double rotation) : this()
         {
             this.Center = center;
             this.SemimajorAxis = semimajorAxis;

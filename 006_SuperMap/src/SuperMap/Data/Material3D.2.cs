@@ -1,6 +1,20 @@
 namespace SuperMap.Data {
 public partial class Material3D {
 /// <summary>
+/// 根据给定的材质复制一个新的材质。
+/// </summary>
+public unsafe Material3D(Material3D material) {
+if (material == null) {
+throw new System.ArgumentNullException("material", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
+}
+if (material.m_pMaterial == null) {
+throw new System.ObjectDisposedException("material", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+}
+m_pMaterial = UGC.UGModelMaterial.Clone(material.m_pMaterial);
+m_pLineMaterial = material.m_pLineMaterial == null ? null : UGC.UGModelMaterial.Clone(material.m_pLineMaterial);
+m_arrUGTexture = null;
+}
+/// <summary>
 /// Frees each texture of the material, then forgets the array.
 /// </summary>
 private unsafe void ClearTextureHandle() {

@@ -20,6 +20,17 @@ namespace SuperMap.Data
         /// </summary>
         private DatasetRelationship m_datasetRel;
 
+        internal unsafe RelationshipRules(DatasetRelationship datasetRel)
+        {
+            m_datasetRel = datasetRel;
+            m_rules = new List<RelationshipRule>();
+            UGNamespace.UGDatasetRelClass* pUGDatasetRel = (UGNamespace.UGDatasetRelClass*)datasetRel.ugcHandle;
+            for (int i = 0; i < UGDataStruct.UGGetRelRuleCount(pUGDatasetRel); i++)
+            {
+                m_rules.Add(new RelationshipRule(UGDataStruct.UGGetRelRule(pUGDatasetRel, i)));
+            }
+        }
+
         /// <summary>
         /// 清空对象
         /// </summary>

@@ -112,5 +112,57 @@ namespace SuperMap.Data
                 return symbol.Draw(graphics, points, style);
             }
         }
+
+        /// <summary>
+        /// The engine's image as a 32-bit ARGB bitmap; null for no image.
+        /// </summary>
+        internal static unsafe Bitmap UGImageDataToBitMap(UGC.UGImageData* pImageData) {
+            if (pImageData == null) {
+                return null;
+            }
+            int width = UGC.UGImageData.GetWidth(pImageData);
+            int height = UGC.UGImageData.GetHeight(pImageData);
+            int[] pixels = UGC.UGImageData.GetPixels(pImageData);
+            if (width <= 0 || height <= 0 || pixels == null || pixels.Length < width * height) {
+                return null;
+            }
+            Bitmap bitmap = new Bitmap(width, height, System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            System.Drawing.Imaging.BitmapData data = bitmap.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.WriteOnly, bitmap.PixelFormat);
+            try {
+                for (int row = 0; row < height; row++) {
+                    System.Runtime.InteropServices.Marshal.Copy(pixels, row * width, data.Scan0 + row * data.Stride, width);
+                }
+            }
+            finally {
+                bitmap.UnlockBits(data);
+            }
+            return bitmap;
+        }
+
+        /// <summary>
+        /// A new engine image holding the bitmap's pixels as 32-bit ARGB; null for no bitmap.
+        /// </summary>
+        internal static unsafe UGC.UGImageData* BitMapToUGImageData(Bitmap bitmap) {
+            if (bitmap == null) {
+                return null;
+            }
+            int width = bitmap.Width, height = bitmap.Height;
+            int[] pixels = new int[width * height];
+            using (Bitmap argb = bitmap.Clone(new Rectangle(0, 0, width, height), System.Drawing.Imaging.PixelFormat.Format32bppArgb)) {
+                System.Drawing.Imaging.BitmapData data = argb.LockBits(new Rectangle(0, 0, width, height), System.Drawing.Imaging.ImageLockMode.ReadOnly, argb.PixelFormat);
+                try {
+                    for (int row = 0; row < height; row++) {
+                        System.Runtime.InteropServices.Marshal.Copy(data.Scan0 + row * data.Stride, pixels, row * width, width);
+                    }
+                }
+                finally {
+                    argb.UnlockBits(data);
+                }
+            }
+            UGC.UGImageData* pImageData = UGC.UGImageData.New();
+            UGC.UGImageData.SetSize(pImageData, width, height);
+            UGC.UGImageData.SetPixels(pImageData, pixels);
+            return pImageData;
+        }
     }
 }

@@ -22,7 +22,7 @@ namespace SuperMap.Data
     /// </list>
     /// </para> 
     /// </summary>
-    public class SymbolFill:Symbol
+    public partial class SymbolFill:Symbol
     {
         private List<SymbolFillBase> m_symbolFillBases;
 

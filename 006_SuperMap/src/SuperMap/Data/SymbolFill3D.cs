@@ -12,7 +12,7 @@ namespace SuperMap.Data
     /// <para> 面符号对象可包含一个或多个面符号填充对象。 </para>
     /// <para> 面符号是由复合方式、面符号填充对象构成，复合方式决定了多个面符号填充对象间的叠加方式。 </para>
     /// </remarks>
-    internal class SymbolFill3D : Symbol
+    internal partial class SymbolFill3D : Symbol
     {
         /// <summary>
         /// Holds only the atomic symbols of the 3D fill base type, so list indices differ from

@@ -24,7 +24,7 @@ namespace SuperMap.Data
     /// 在内连模式中，标记符号作为填充符号的笔刷，采用内嵌的形式与填充符号一起保存在符号库中。
     /// </para>
     /// </remarks>
-    public class SymbolFillLibrary : SymbolLibrary
+    public partial class SymbolFillLibrary : SymbolLibrary
     {
         /// <summary>
         /// Markers embedded in this library for fill symbols. Marker-fill layers refer to them by

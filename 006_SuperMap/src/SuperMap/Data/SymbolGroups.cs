@@ -14,7 +14,7 @@ namespace SuperMap.Data
 	/// 
 	/// </summary>
 	///
-	public class SymbolGroups : IEnumerable
+	public partial class SymbolGroups : IEnumerable
 	{
 		unsafe UGSymbolGroup* m_pSymbolGroups;
 		SymbolGroup m_parent;

@@ -7,7 +7,7 @@ namespace SuperMap.Data
     /// <summary>
     /// 线状符号。
     /// </summary>
-    public class SymbolLine:Symbol
+    public partial class SymbolLine:Symbol
     {
         /// <summary>
         /// Managed views of the line elements; they never own the native lines and are only

@@ -25,7 +25,7 @@ namespace SuperMap.Data
     /// 在内连模式中，标记符号作为填充符号的笔刷，采用内嵌的形式与填充符号一起保存在符号库中。
     /// </para>
     /// </remarks>
-    public class SymbolLineLibrary : SymbolLibrary
+    public partial class SymbolLineLibrary : SymbolLibrary
     {
         /// <summary>
         /// Markers embedded for line symbols. Customization layers refer to them through Code, and

@@ -3,7 +3,7 @@ namespace SuperMap.Data{
 	/// Marker3D symbol that hands all public drawing to a marker view built over the same native
 	/// marker and symbol library.
 	/// </summary>
-	public class SymbolMarker3D : Symbol{
+	public partial class SymbolMarker3D : Symbol{
 		internal override void ClearHandle(){
 			base.ClearHandle();
 		}

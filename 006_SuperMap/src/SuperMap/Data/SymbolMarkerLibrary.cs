@@ -14,7 +14,7 @@ namespace SuperMap.Data
     /// 除此之外，标记符号库对象还提供了一些与标记符号库相关的操作，如打开关闭标记符号库等。
     /// </para>
     /// </remarks>
-    public class SymbolMarkerLibrary : SymbolLibrary
+    public partial class SymbolMarkerLibrary : SymbolLibrary
     {
         /// <summary>
         /// Only the native pointer is held. A marker library has no inline library of its own.

@@ -27,7 +27,7 @@ namespace SuperMap.Data
     /// </para>
     /// </remarks>
     /// <seealso cref="SymbolMarkerGraphic"/>
-    public class SymbolMarkerStroke : IDisposable
+    public partial class SymbolMarkerStroke : IDisposable
     {
         private unsafe UGMarkerSymStroke* m_pUGMarkerSymStroke = null; //记录指针
         private Material m_material = null; // 缓存材质对象,用于获取材质的功能,材质也是相对描边器独立的,无需更改,不需要删除数据

@@ -5,18 +5,18 @@ namespace SuperMap.Data
 	/// </summary>
 	public enum Unit
 	{
-		Millimeter,
-		Centimeter,
-		Decimeter,
-		Meter,
-		Inch,
-		Foot,
-		Yard,
-		Kilometer,
-		Mile,
-		Second,
-		Minute,
-		Degree,
-		Radian,
+		Millimeter = 10,
+		Centimeter = 100,
+		Decimeter = 1000,
+		Meter = 10000,
+		Inch = 254,
+		Foot = 3048,
+		Yard = 9144,
+		Kilometer = 10000000,
+		Mile = 16090000,
+		Second = 1000000485,
+		Minute = 1000029089,
+		Degree = 1001745329,
+		Radian = 1100000000,
 	}
 }
