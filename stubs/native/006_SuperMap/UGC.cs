@@ -169,6 +169,7 @@ namespace UGC
     {
         internal static int ChangeID(global::UGC.UGSymbolLib* ugcHandle, int oldID, int newID) => default;
         internal static void Clear(global::UGC.UGSymbolLib* Handle) { }
+        internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1) { }
         internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => default;
         internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => default;
         internal static int FromFile(global::UGC.UGSymbolLib* Handle, string p1) => default;
@@ -187,6 +188,7 @@ namespace UGC
         internal static int FromGeoCompound(global::UGC.UGMarkerSymbol* MarkerHandle, global::UGC.UGGeometry* p1, double Left, double Bottom, double Right, double Top, byte p6) => default;
         internal static int FromGeometry(global::UGC.UGMarkerSymbol* MarkerHandle, global::UGC.UGGeometry* p1, double Left, double Bottom, double Right, double Top) => default;
         internal static int FromSVG(global::UGC.UGMarkerSymbol* MarkerHandle, string fileName) => default;
+        internal static global::UGC.UGMarkerSymbol* FromTrueType(string fontName, int code) => default;
         internal static void GetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
         internal static void GetBounds(global::UGC.UGMarkerSymbol* MarkerHandle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
         internal static void GetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
@@ -207,6 +209,8 @@ namespace UGC
         internal static string GetName(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<string>(m_pUGSymbol, "Name");
         internal static int GetSymbolType(global::UGC.UGSymbol* pUGSymbol) => NativeStore.Get<int>(pUGSymbol, "SymbolType");
         internal static global::UGC.UGImageData* GetThumbnail(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Child<global::UGC.UGImageData>(m_pUGSymbol, "Thumbnail");
+        internal static int LoadFromBytes(global::UGC.UGSymbol* m_pUGSymbol, byte[] data) => default;
+        internal static byte[] SaveToBytes(global::UGC.UGSymbol* m_pUGSymbol) => default;
         internal static void SetID(global::UGC.UGSymbol* m_pUGSymbol, int newID) { NativeStore.Set(m_pUGSymbol, "ID", newID); }
         internal static void SetName(global::UGC.UGSymbol* m_pUGSymbol, string value) { NativeStore.Set(m_pUGSymbol, "Name", value); }
         internal static void SetThumbnail(global::UGC.UGSymbol* m_pUGSymbol, global::UGC.UGImageData* p1) { NativeStore.Set(m_pUGSymbol, "Thumbnail", (IntPtr)p1); }
@@ -341,6 +345,8 @@ namespace UGC
     internal unsafe partial struct UGDataHistory
     {
         private long storage;
+        internal static int AddRecords(global::UGC.UGDataHistory* history, global::UGC.UGDataHistory.OptType p1, global::UGC.UGRecordset* ugcHandle, byte p3) => default;
+        internal static void BatchBegin(global::UGC.UGDataHistory* history) { }
         internal enum OptType
         {
             UGOP_NEW,
@@ -402,6 +408,7 @@ namespace UGC
         private long storage;
         internal static string AddFiles(global::UGC.UGDatasetMosaic* pDataset, string[] directoryPaths, string p2) => default;
         internal static int BuildPyramid(global::UGC.UGDatasetMosaic* Handle, int type, int compressType, byte p3) => default;
+        internal static int GetBandCount(global::UGC.UGDatasetMosaic* Handle) => NativeStore.Get<int>(Handle, "BandCount");
         internal static int Rebuild(global::UGC.UGDatasetMosaic* pDataset, bool isRebuildFootprint, bool isRebuildBoundary, global::UGC.UGGeometry* pRegion, bool isRebuildClip, string p5, bool isAutoContour, bool isExactClip, bool isOverwrite, int tolerance, int clipPixelLength) => default;
     }
 
@@ -749,9 +756,11 @@ namespace UGC
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
-        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* pFill) => NativeStore.Get<int>(pFill, "FillSymbolCount");
+        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "FillSymbolCount");
+        internal static int InsertBase(global::UGC.UGFillSymbol* m_pUGSymbol, int index, global::UGC.UGFillSymbolBase* ugcHandle) => default;
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
         internal static global::UGC.UGFillSymbol* New() => (global::UGC.UGFillSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbol));
+        internal static global::UGC.UGSymbol* New3D() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
         internal static byte Remove(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int SendBackward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int SendToBack(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
@@ -765,6 +774,7 @@ namespace UGC
         internal static void CopyTo(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase1) { }
         internal static uint GetBackColor(global::UGC.UGFillSymbolBase* p0) => NativeStore.Get<uint>(p0, "BackColor");
         internal static int GetBaseType(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase) => NativeStore.Get<int>(m_pUGFillSymbolBase, "BaseType");
+        internal static global::UGC.UGFillSymbolBase* New() => (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase));
         internal static void SetBackColor(global::UGC.UGFillSymbolBase* p0, uint p1) { NativeStore.Set(p0, "BackColor", p1); }
         internal enum FS_RESOLUTION
         {
@@ -859,6 +869,29 @@ namespace UGC
     internal unsafe partial struct UGGeoBox
     {
         private long storage;
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoChord
+    {
+        private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoChord* ChordHandle) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(ChordHandle, "Center");
+        internal static void SetCenter(global::UGC.UGGeoChord* pChord, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(pChord, "Center", p1); }
+        internal static void SetRotation(global::UGC.UGGeoChord* pChord, double rotation) { NativeStore.Set(pChord, "Rotation", rotation); }
+        internal static void SetSemimajorAxis(global::UGC.UGGeoChord* pChord, double semimajorAxis) { NativeStore.Set(pChord, "SemimajorAxis", semimajorAxis); }
+        internal static void SetSemiminorAxis(global::UGC.UGGeoChord* pChord, double semiminorAxis) { NativeStore.Set(pChord, "SemiminorAxis", semiminorAxis); }
+        internal static void SetStartAngle(global::UGC.UGGeoChord* pChord, double startAngle) { NativeStore.Set(pChord, "StartAngle", startAngle); }
+        internal static void SetSweepAngle(global::UGC.UGGeoChord* pChord, double sweepAngle) { NativeStore.Set(pChord, "SweepAngle", sweepAngle); }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal unsafe partial struct UGGeoCircle
+    {
+        private long storage;
+        internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoCircle* CircleHandle) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(CircleHandle, "Center");
+        internal static double GetRadius(global::UGC.UGGeoCircle* CircleHandle) => NativeStore.Get<double>(CircleHandle, "Radius");
+        internal static void SetCenter(global::UGC.UGGeoCircle* CircleHandle, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(CircleHandle, "Center", p1); }
+        internal static void SetRadius(global::UGC.UGGeoCircle* CircleHandle, double value) { NativeStore.Set(CircleHandle, "Radius", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1222,14 +1255,28 @@ namespace UGC
     internal unsafe partial struct UGGeoModel
     {
         private long storage;
+        internal static int DrawToImage(global::UGC.UGGeoModel* ModelHandle, global::UGC.UGImageData* pImage, global::UGC.UGStyle* p2) => default;
+        internal static int FromModelFile(global::UGC.UGGeoModel* ModelHandle, string p1) => default;
         internal static global::UGC.UGMesh* GetMeshAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
         internal static int GetMeshCount(global::UGC.UGGeoModel* m_pGeoModel) => NativeStore.Get<int>(m_pGeoModel, "MeshCount");
         internal static global::UGC.UGMaterial* GetMeshMaterialAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
         internal global::UGC.ModelDataInfo* GetModelData() { fixed (global::UGC.UGGeoModel* self = &this) return NativeStore.Child<global::UGC.ModelDataInfo>(self, "ModelData"); }
         internal static string GetName(global::UGC.UGGeoModel* m_pGeometry) => NativeStore.Get<string>(m_pGeometry, "Name");
+        internal static double GetRotationX(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "RotationX");
+        internal static double GetRotationY(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "RotationY");
+        internal static double GetRotationZ(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "RotationZ");
+        internal static double GetScaleX(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "ScaleX");
+        internal static double GetScaleY(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "ScaleY");
+        internal static double GetScaleZ(global::UGC.UGGeoModel* ModelHandle) => NativeStore.Get<double>(ModelHandle, "ScaleZ");
         internal static void InsertMesh(global::UGC.UGGeoModel* m_pGeoModel, int index, global::UGC.UGMesh* ugcHandle) { }
         internal static void RemoveMesh(global::UGC.UGGeoModel* m_pGeoModel, int index) { }
         internal static void SetName(global::UGC.UGGeoModel* m_pGeometry, string p1) { NativeStore.Set(m_pGeometry, "Name", p1); }
+        internal static void SetRotationX(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "RotationX", value); }
+        internal static void SetRotationY(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "RotationY", value); }
+        internal static void SetRotationZ(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "RotationZ", value); }
+        internal static void SetScaleX(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "ScaleX", value); }
+        internal static void SetScaleY(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "ScaleY", value); }
+        internal static void SetScaleZ(global::UGC.UGGeoModel* ModelHandle, double value) { NativeStore.Set(ModelHandle, "ScaleZ", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1874,8 +1921,12 @@ namespace UGC
     {
         private long storage;
         internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => default;
+        internal static int GetImageHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageHeight");
+        internal static int GetImageWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageWidth");
         internal static global::UGC.UGMaterial* GetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Child<global::UGC.UGMaterial>(m_pUGMarkerSymStroke, "Material");
+        internal static int GetTextHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "TextHeight");
         internal static void SetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMaterial* p1) { NativeStore.Set(m_pUGMarkerSymStroke, "Material", (IntPtr)p1); }
+        internal static void SetTextHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { NativeStore.Set(m_pUGMarkerSymStroke, "TextHeight", value); }
         internal enum BrushStyle
         {
             Solid,
@@ -1968,6 +2019,7 @@ namespace UGC
         internal static object GetParameterMinValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
         internal static string GetParameterName(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
         internal static object GetParameterValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
+        internal static global::UGC.UGFillSymbolBase* New(int effectType) => (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2440,6 +2492,8 @@ namespace UGC
     internal unsafe partial struct UGStyle
     {
         private long storage;
+        internal static global::UGC.UGSymbol* GetOwnSymbol(global::UGC.UGStyle* CheckedHandle, string kind) => default;
+        internal static void SetOwnSymbol(global::UGC.UGStyle* CheckedHandle, string kind, global::UGC.UGSymbol* p2) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -5,6 +5,12 @@ namespace SuperMap.Data
 {
     public partial class DatasetMosaic
     {
+        /// <summary>镶嵌数据集的波段数。</summary>
+        public unsafe int BandCount
+        {
+            get { return UGC.UGDatasetMosaic.GetBandCount((UGC.UGDatasetMosaic*)Handle); }
+        }
+
         private GCHandle m_weakHandle;
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace SuperMap.Data
 	/// <para>GeoStyle 封装了点、线和面几何对象的风格，如颜色、填充渐变角度等。
 	/// 所包含的属性信息可使几何对象在地图上显示出不同的符号化效果。</para>
 	/// </summary>
-	public class GeoStyle : IDisposable
+	public partial class GeoStyle : IDisposable
 	{
 		/// <summary>
 		/// Native style this wrapper points at. It is null after release, and every public member

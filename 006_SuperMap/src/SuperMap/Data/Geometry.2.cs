@@ -201,6 +201,8 @@ namespace SuperMap.Data
                 case GeometryType.GeoRectangle: return new GeoRectangle((UGC.UGGeoRect*)pUGGeometry, cloneable);
                 case GeometryType.GeoRoundRectangle: return new GeoRoundRectangle((UGC.UGGeoRectRound*)pUGGeometry, cloneable);
                 case GeometryType.GeoEllipse: return new GeoEllipse((UGC.UGGeoEllipse*)pUGGeometry, cloneable);
+                case GeometryType.GeoCircle: return new GeoCircle((UGC.UGGeoCircle*)pUGGeometry, cloneable);
+                case GeometryType.GeoChord: return new GeoChord((UGC.UGGeoChord*)pUGGeometry, cloneable);
                 case GeometryType.GeoPie: return new GeoPie((UGC.UGGeoPie*)pUGGeometry, cloneable);
                 case GeometryType.GeoArc: return new GeoArc((UGC.UGGeoArc*)pUGGeometry, cloneable);
                 case GeometryType.GeoEllipticArc: return new GeoEllipticArc((UGC.UGGeoEllipticArc*)pUGGeometry, cloneable);

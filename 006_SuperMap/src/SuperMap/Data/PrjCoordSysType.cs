@@ -1352,6 +1352,8 @@ namespace SuperMap.Data
 		Timbalai1948RSOBorneoMeters = 29873,
 		NonEarth = NoneEarth,
 		PCS_NON_EARTH = NoneEarth,
-		PCS_USER_DEFINED = UserDefined
+		PCS_USER_DEFINED = UserDefined,
+		Open = 65162,
+		Dotnet = 65163
 	}
 }

@@ -63,6 +63,30 @@ namespace SuperMap.Data
             }
         }
 
+        /// <summary>符号的全部内容存成字节流，可用 Load 读回。</summary>
+        public byte[] Save()
+        {
+            if (m_pUGSymbol == null)
+            {
+                throw new ObjectDisposedException("Symbol", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+            }
+            return UGNamespace.SymbolObj.SaveToBytes(m_pUGSymbol) ?? new byte[0];
+        }
+
+        /// <summary>从 Save 得到的字节流读回符号内容。</summary>
+        public bool Load(byte[] data)
+        {
+            if (m_pUGSymbol == null)
+            {
+                throw new ObjectDisposedException("Symbol", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+            }
+            if (data == null)
+            {
+                throw new ArgumentNullException("data", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
+            }
+            return UGNamespace.SymbolObj.LoadFromBytes(m_pUGSymbol, data) != 0;
+        }
+
         /// <summary>符号的缩略图；没有时为 null。</summary>
         public Bitmap GetThumbnail()
         {
