@@ -17,10 +17,7 @@ internal static unsafe class NativeMethods
     internal static void AssignSearchParams(TransitGraph._UGPTSearchParams* target, TransitGraph._UGPTSearchParams* source)
     {
         *target = *source;
-        foreach (string name in new[] { "StartStopID", "EndStopID", "SolutionCount", "Tactic", "Preference" })
-            NativeStore.Set(target, name, NativeStore.Get<long>(source, name));
-        foreach (string name in new[] { "StartX", "StartY", "EndX", "EndY", "WalkingRatio", "TravelTime" })
-            NativeStore.Set(target, name, NativeStore.Get<double>(source, name));
+        NativeStore.CopyValues(source, target);
     }
 
     internal static void SetSearchParamsStops(TransitGraph._UGPTSearchParams* block, long startStopID, long endStopID, double startX, double startY, double endX, double endY)
@@ -33,13 +30,13 @@ internal static unsafe class NativeMethods
         NativeStore.Set(block, "EndY", endY);
     }
 
-    internal static void SetSearchParamsSolutionCount(TransitGraph._UGPTSearchParams* block, int count) => NativeStore.Set(block, "SolutionCount", (long)count);
+    internal static void SetSearchParamsSolutionCount(TransitGraph._UGPTSearchParams* block, int count) => NativeStore.Set(block, "SolutionCount", count);
 
     internal static void SetSearchParamsWalkingRatio(TransitGraph._UGPTSearchParams* block, double ratio) => NativeStore.Set(block, "WalkingRatio", ratio);
 
-    internal static void SetSearchParamsTactic(TransitGraph._UGPTSearchParams* block, int tactic) => NativeStore.Set(block, "Tactic", (long)tactic);
+    internal static void SetSearchParamsTactic(TransitGraph._UGPTSearchParams* block, int tactic) => NativeStore.Set(block, "Tactic", tactic);
 
-    internal static void SetSearchParamsPreference(TransitGraph._UGPTSearchParams* block, int preference) => NativeStore.Set(block, "Preference", (long)preference);
+    internal static void SetSearchParamsPreference(TransitGraph._UGPTSearchParams* block, int preference) => NativeStore.Set(block, "Preference", preference);
 
     internal static void SetSearchParamsTravelTime(TransitGraph._UGPTSearchParams* block, double time) => NativeStore.Set(block, "TravelTime", time);
 }

@@ -198,9 +198,7 @@ namespace TransitGraph
             {
                 if (source == null) return;
                 *target = *source;
-                NativeStore.Set(target, "StopID", _UGPTStationInfo.GetStopID(source));
-                NativeStore.Set(target, "Name", _UGPTStationInfo.GetName(source));
-                NativeStore.Set(target, "AliasName", _UGPTStationInfo.GetAliasName(source));
+                NativeStore.CopyValues(source, target);
             }
         }
     }

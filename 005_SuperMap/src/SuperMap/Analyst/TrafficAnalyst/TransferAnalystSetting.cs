@@ -189,7 +189,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
                     case Unit.Minute:
                     case Unit.Second:
                     case Unit.Radian:
-                        throw new ArgumentException("Unit",RS.GetString(RS.ArgumentTypeInvalid));
+                        throw new ArgumentException(RS.GetString(RS.ArgumentTypeInvalid), "Unit");
                     default:
                         m_unitType = value;
                         break;

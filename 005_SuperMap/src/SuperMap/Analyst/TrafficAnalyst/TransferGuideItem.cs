@@ -44,7 +44,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
         private unsafe TransferGuideItem(TransitGraph.UGPTRouteInfo* p)
         {
             void* pRoute = TransitGraph.UGPTRouteInfo.GetRoute(p);
-            m_geoLine = pRoute == null ? null : new GeoLine((UGNamespace.UGGeoLine*)pRoute, true);
+            m_geoLine = pRoute == null ? null : new GeoLine((UGC.UGGeoLine*)pRoute, true);
             m_startPoint2D = new Point2D(TransitGraph.UGPTRouteInfo.GetStartX(p), TransitGraph.UGPTRouteInfo.GetStartY(p));
             m_endPoint2D = new Point2D(TransitGraph.UGPTRouteInfo.GetEndX(p), TransitGraph.UGPTRouteInfo.GetEndY(p));
             m_startIndex = TransitGraph.UGPTRouteInfo.GetStartIndex(p);
