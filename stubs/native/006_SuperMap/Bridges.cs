@@ -10,31 +10,31 @@ namespace SuperMap.Data
 {
     internal static unsafe partial class GeotypeUtils
     {
-        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) => default;
+        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) { if (pGeoModel == null) return null; var copy = (global::UGC.UGGeometry*)NativeStore.Alloc(sizeof(global::UGC.UGGeometry)); NativeStore.CopyValues(pGeoModel, copy); return copy; }
         internal static void SetGeometryValue(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { NativeStore.Set(m_pGeometry, "GeometryValue", (IntPtr)m_pGeometry1); }
     }
 
     internal static unsafe partial class IndexUtils
     {
-        internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "DatasetVectorInfo");
+        internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "GeoStoreType");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(int p0) => default;
-        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => NativeStore.Child<global::UGC.UGPrjCoordSys>(m_pUGDataset, "PrjCoordSys");
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => (global::UGC.UGPrjCoordSys*)NativeStore.Get<IntPtr>(m_pUGDataset, "PrjCoordSys");
         internal static void SetSteppedCallback(global::UGC.UGDataset* p0, void* handlePtr) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)handlePtr); }
     }
 
     internal static unsafe partial class MarshalUGCEntity
     {
-        internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => default;
-        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => NativeStore.Child<global::UGC.UGGeometry>(pUGGeoPlacemark, "Geometry");
+        internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoText, "Geometry");
+        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoPlacemark, "Geometry");
         internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "NameStyle");
         internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");
-        internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "PieRotation");
+        internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Rotation");
         internal static double UGC_GetPieStartAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieStartAngle");
         internal static double UGC_GetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusX");
         internal static double UGC_GetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusY");
-        internal static double UGC_GetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundHeight");
-        internal static double UGC_GetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundWidth");
-        internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RoundRectRotation");
+        internal static double UGC_GetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Height");
+        internal static double UGC_GetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Width");
+        internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Rotation");
         internal static double UGC_GetSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemimajorAxis");
         internal static double UGC_GetSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemiminorAxis");
         internal static global::UGC.UGTextStyle* UGC_GetTextStyle(global::UGC.UGGeoText* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "TextStyle");
@@ -43,12 +43,12 @@ namespace SuperMap.Data
         internal static void UGC_PutSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemiminorAxis", value); }
         internal static void UGC_ReplaceGeometry(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
         internal static void UGC_SetGeometry(global::UGC.UGGeoPlacemark* m_pGeometry, global::UGC.UGGeometry* pNewUGGeometry) { NativeStore.Set(m_pGeometry, "Geometry", (IntPtr)pNewUGGeometry); }
-        internal static void UGC_SetPieRotation(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "PieRotation", value); }
+        internal static void UGC_SetPieRotation(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Rotation", value); }
         internal static void UGC_SetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusX", value); }
         internal static void UGC_SetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusY", value); }
-        internal static void UGC_SetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundHeight", value); }
-        internal static void UGC_SetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundWidth", value); }
-        internal static void UGC_SetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RoundRectRotation", value); }
+        internal static void UGC_SetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Height", value); }
+        internal static void UGC_SetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Width", value); }
+        internal static void UGC_SetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Rotation", value); }
         internal static void UGC_SetTextStyle(global::UGC.UGGeoText* m_pGeometry, global::UGC.UGTextStyle* ugcHandle, bool p2) { }
     }
 
@@ -72,16 +72,16 @@ namespace SuperMap.Data
     {
         internal static void @delete(void* pMutex) { }
         internal static global::UGC.UGMarkerSymFill* @new(ulong p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
-        internal static void AssignModelNode(global::UGC.UGModelNode* modelNode, global::UGC.UGModelNode* m_pModelNode) { }
-        internal static global::UGC.UGModelNode* ConstructModelNode(global::UGC.UGModelNode* buffer) => default;
+        internal static void AssignModelNode(global::UGC.UGModelNode* modelNode, global::UGC.UGModelNode* m_pModelNode) { NativeStore.CopyValues(m_pModelNode, modelNode); }
+        internal static global::UGC.UGModelNode* ConstructModelNode(global::UGC.UGModelNode* buffer) => buffer;
         internal static global::UGC.UGMutex* ConstructMutex(global::UGC.UGMutex* pMutex, int p1) => default;
         internal static void ConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer) { }
         internal static void ConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer) { }
-        internal static global::UGC.UGModelSkeleton* CopyConstructModelSkeleton(global::UGC.UGModelSkeleton* skeletonBuffer, global::UGC.UGModelSkeleton* sourceSkeleton) => default;
-        internal static global::UGC.UGVertexPackage* CopyConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer, global::UGC.UGVertexPackage* m_pVertexPack) => default;
-        internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) => default;
-        internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { }
-        internal static void CopyRasterCollectionItemInfo(global::UGC.RasterCollectionItemInfo* destination, global::UGC.RasterCollectionItemInfo* source) { }
+        internal static global::UGC.UGModelSkeleton* CopyConstructModelSkeleton(global::UGC.UGModelSkeleton* skeletonBuffer, global::UGC.UGModelSkeleton* sourceSkeleton) { NativeStore.CopyValues(sourceSkeleton, skeletonBuffer); return skeletonBuffer; }
+        internal static global::UGC.UGVertexPackage* CopyConstructVertexPackage(global::UGC.UGVertexPackage* packBuffer, global::UGC.UGVertexPackage* m_pVertexPack) { NativeStore.CopyValues(m_pVertexPack, packBuffer); return packBuffer; }
+        internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) { NativeStore.CopyValues(m_pVertexPackExact, exactBuffer); return exactBuffer; }
+        internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { NativeStore.Set(m_pUGMatrix, "ugcUGMatrixHandle", (IntPtr)value); }
+        internal static void CopyRasterCollectionItemInfo(global::UGC.RasterCollectionItemInfo* destination, global::UGC.RasterCollectionItemInfo* source) { NativeStore.CopyValues(source, destination); }
         internal static global::UGC.UGDatasetMosaic* CreateDatasetMosaic(global::UGC.UGDataSource* pDatasource, string name, global::UGC.UGPrjCoordSys* pPrjCoordSys) => default;
         internal static global::UGC.UGDatasetVector* CreateDatasetVector(global::UGC.UGDataSource* pDatasource, global::UGC.UGDatasetVectorInfo* ugcHandle) => default;
         internal static int DeleteDataset(global::UGC.UGDataSource* pDatasource, string name) => default;
@@ -100,13 +100,13 @@ namespace SuperMap.Data
         internal static int GetIndexAt(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet, int i) => default;
         internal static int GetIndexCount(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet) => default;
         internal static global::UGC.UGLogFile* GetLogFileInstance() => default;
-        internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "MapCount");
+        internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "Count");
         internal static string GetMapName(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
         internal static string GetMapXML(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
-        internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "MaterialParamType");
+        internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "Type");
         internal static int GetModelNodeSkeletonCount(global::UGC.UGModelNode* m_pModelNode, int Lod) => default;
         internal static int GetRowBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "RowBlockCount");
-        internal static int GetTextureIndexCount(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "TextureIndexCount");
+        internal static int GetTextureIndexCount(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "TextureIndexes");
         internal static global::UGC.UGVertexPackage** GetVertexPackage(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackage**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackage");
         internal static global::UGC.UGVertexPackageExact** GetVertexPackageExact(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackageExact**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackageExact");
         internal static int GetWidth(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Width");
@@ -128,11 +128,11 @@ namespace SuperMap.Data
         internal static void SetSteppedCallback(void* p0, void* thisPointer) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)thisPointer); }
         internal static int UGDatasetGroup_containsTable_sd(global::UGC.UGDatasetGroup* CheckedHandle, string tableName) => default;
         internal static int UGDatasetGroup_deleteChildGroup_sd(global::UGC.UGDatasetGroup* m_pDatasetGroups, int index, bool isDeleteDatasets) => default;
-        internal static int UGDatasetGroup_getCount_sd(global::UGC.UGDatasetGroup* pDatasetGroup) => default;
+        internal static int UGDatasetGroup_getCount_sd(global::UGC.UGDatasetGroup* pDatasetGroup) => NativeStore.Get<int>(pDatasetGroup, "Count");
         internal static string UGDatasetGroup_getDatasetName_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, int index) => default;
-        internal static string UGDatasetGroup_getName_sd(global::UGC.UGDatasetGroup* CheckedHandle) => default;
+        internal static string UGDatasetGroup_getName_sd(global::UGC.UGDatasetGroup* CheckedHandle) => NativeStore.Get<string>(CheckedHandle, "Name");
         internal static int UGDatasetGroup_removeAt_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, int index, bool isDeleteDataset) => default;
-        internal static void UGDatasetGroup_setName_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, string value) { }
+        internal static void UGDatasetGroup_setName_sd(global::UGC.UGDatasetGroup* m_pDatasetGroup, string value) { NativeStore.Set(m_pDatasetGroup, "Name", value); }
         internal static int UGDatasetGroups_getCount_sd(global::UGC.UGDatasetGroup* ugcHandle) => default;
         internal static global::UGC.UGDatasetGroup* UGDatasetGroups_getDatasetGroup_sd(global::UGC.UGDatasetGroup* ugcHandle, int i) => default;
         internal static void UGDatasetRasterInfo_delete_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
@@ -141,16 +141,16 @@ namespace SuperMap.Data
         internal static global::NativeLayouts.PixelFormat UGDatasetRasterInfo_getPixelFormat_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => default;
         internal static void UGDatasetRasterInfo_setNoValue_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, double value, int p2, int p3) { }
         internal static void UGDatasetRasterInfo_setPixelFormat_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat p1, int p2) { }
-        internal static void UGNetCDFDatasetRasterInfo_CopyValueFrom_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo, global::UGC.UGNetCDFDatasetRasterInfo* m_pUGNetCDFDtInfo) { }
+        internal static void UGNetCDFDatasetRasterInfo_CopyValueFrom_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo, global::UGC.UGNetCDFDatasetRasterInfo* m_pUGNetCDFDtInfo) { NativeStore.CopyValues(m_pUGNetCDFDtInfo, pUGInfo); }
         internal static void UGNetCDFDatasetRasterInfo_Destroy_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
         internal static void UGNetCDFDatasetRasterInfo_delete_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
         internal static global::UGC.UGNetCDFDatasetRasterInfo* UGNetCDFDatasetRasterInfo_new_sd() => default;
-        internal static double UGRasterStatisticsInfo_getAverage_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static double UGRasterStatisticsInfo_getMaxValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static double UGRasterStatisticsInfo_getMedianValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static double UGRasterStatisticsInfo_getMinValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static double UGRasterStatisticsInfo_getStdDeviation_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
-        internal static double UGRasterStatisticsInfo_getVariance_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => default;
+        internal static double UGRasterStatisticsInfo_getAverage_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "Average");
+        internal static double UGRasterStatisticsInfo_getMaxValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "MaxValue");
+        internal static double UGRasterStatisticsInfo_getMedianValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "MedianValue");
+        internal static double UGRasterStatisticsInfo_getMinValue_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "MinValue");
+        internal static double UGRasterStatisticsInfo_getStdDeviation_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "StdDeviation");
+        internal static double UGRasterStatisticsInfo_getVariance_sd(global::UGC.UGRasterStatisticsInfo* pUGRasterStaticsticsInfo) => NativeStore.Get<double>(pUGRasterStaticsticsInfo, "Variance");
         internal static void delete(global::UGC.UGMarkerSymFill* memory) { NativeStore.Free(memory); }
         internal static void delete(global::NativeLayouts.NativeLinkItems* memory) { NativeStore.Free(memory); }
     }
@@ -165,10 +165,10 @@ namespace SuperMap.Data
         internal static bool ugcGeoLineMExtrapolateM(global::UGC.UGGeoLineM* m_pGeometry, double X, double Y, double X3, double Y4, double fromMeasure, double toMeasure, double tolerance, int calibrateMode) => default;
         internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetDistance(global::UGC.UGGeoLineM* m_pGeometry, double distance, uint p2, bool isIgnoreGap) => default;
-        internal static double ugcGeoLineMGetMaxM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static double ugcGeoLineMGetMaxM(global::UGC.UGGeoLineM* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "MaxM");
         internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, bool isIgnoreGap) => default;
         internal static double ugcGeoLineMGetMeasure(global::UGC.UGGeoLineM* m_pGeometry, double distance, int p2, bool isIgnoreGap) => default;
-        internal static double ugcGeoLineMGetMinM(global::UGC.UGGeoLineM* m_pGeometry) => default;
+        internal static double ugcGeoLineMGetMinM(global::UGC.UGGeoLineM* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "MinM");
         internal static bool ugcGeoLineMInterpolateM(global::UGC.UGGeoLineM* m_pGeometry, double X, double Y, double X3, double Y4, double fromMeasure, double toMeasure, double tolerance, int calibrateMode) => default;
         internal static bool ugcGeoLineMJoint(global::UGC.UGGeoLineM* m_pGeometry, int PartCount, int Count, global::NativeLayouts.OgdcPoint3D* pUGPoint3Ds, int Count4) => default;
         internal static void ugcGeoLineMOffsetAllM(global::UGC.UGGeoLineM* m_pGeometry, double offset) { }
@@ -180,7 +180,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGCBase
     {
-        internal static global::UGC.UGGeometry* UGObj_Clone(global::UGC.UGGeometry* tempPointer) => default;
+        internal static global::UGC.UGGeometry* UGObj_Clone(global::UGC.UGGeometry* tempPointer) { if (tempPointer == null) return null; var copy = (global::UGC.UGGeometry*)NativeStore.Alloc(sizeof(global::UGC.UGGeometry)); NativeStore.CopyValues(tempPointer, copy); return copy; }
     }
 
     internal static unsafe partial class UGCDll
@@ -191,7 +191,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGCTextPart3D
     {
-        internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "PntZ", value); }
+        internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "Z", value); }
     }
 
     internal static unsafe partial class UGCUtilityC
@@ -208,21 +208,21 @@ namespace SuperMap.Data
         internal static global::UGC.UGMaterial* @new(ulong p0) => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
         internal static global::UGC.AltitudeMode GetAltitudeMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.AltitudeMode>(pStyle, "AltitudeMode");
         internal static global::UGC.UGAnchorOffsetMode GetAnchorOffsetMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGAnchorOffsetMode>(pStyle, "AnchorOffsetMode");
-        internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "BillboardMode");
+        internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "MarkerBillboardMode");
         internal static double GetBottomAltitude(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "BottomAltitude");
         internal static double GetExtendedHeight(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "ExtendedHeight");
-        internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FiletEnabled");
-        internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "Fill3DMode");
+        internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsFiletEnabled");
+        internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "FillMode");
         internal static uint GetFillBackColor(global::UGC.UGStyle* pStyle) => NativeStore.Get<uint>(pStyle, "FillBackColor");
         internal static uint GetFillForeColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "FillForeColor");
         internal static double GetFillGradientAngle(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "FillGradientAngle");
         internal static int GetFillGradientMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientMode");
         internal static int GetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioX");
         internal static int GetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioY");
-        internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillStyle");
+        internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillSymbolID");
         internal static int GetIsMarker3D(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarker3D");
         internal static uint GetLineColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "LineColor");
-        internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineStyle");
+        internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineSymbolID");
         internal static double GetLineWidth(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "LineWidth");
         internal static double GetMarker3DRotateX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateX");
         internal static double GetMarker3DRotateY(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateY");
@@ -234,11 +234,11 @@ namespace SuperMap.Data
         internal static string GetMarkerFile(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string>(m_pStyle, "MarkerFile");
         internal static double GetMarkerScale(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerScale");
         internal static double GetMarkerSize(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerSize");
-        internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSizeFixed");
-        internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerStyle");
-        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => NativeStore.Child<global::UGC.UGRenderParameter>(m_pUGScene3D, "RenderParameter");
+        internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarkerSizeFixed");
+        internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSymbolID");
+        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => (global::UGC.UGRenderParameter*)NativeStore.Get<IntPtr>(m_pUGScene3D, "ugcHandle");
         internal static string[] GetSideTextureFiles(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string[]>(m_pStyle, "SideTextureFiles");
-        internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "Tessellated");
+        internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsTessellated");
         internal static global::UGC.UGTextureRepeatMode GetTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TextureRepeatMode");
         internal static double GetTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingU");
         internal static double GetTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingV");
@@ -249,31 +249,31 @@ namespace SuperMap.Data
         internal static int GetTubeSides(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "TubeSides");
         internal static void Root3DReleaseHandle(global::UGC.UGRoot3D* ugcHandle, long m_Handle) { }
         internal static void Root3DSetScene(global::UGC.UGRoot3D* ugcHandle, global::UGC.UGScene3D* m_poldUGScene3D) { }
-        internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "FiletEnabled", p1); }
+        internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsFiletEnabled", p1); }
         internal static void SetFillBackColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillBackColor", p1); }
         internal static void SetFillForeColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillForeColor", p1); }
         internal static void SetFillGradientAngle(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "FillGradientAngle", value); }
         internal static void SetFillGradientMode(global::UGC.UGStyle* m_pStyle, int p1) { NativeStore.Set(m_pStyle, "FillGradientMode", p1); }
         internal static void SetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioX", value); }
         internal static void SetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioY", value); }
-        internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillStyle", value); }
+        internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillSymbolID", value); }
         internal static void SetIsMarker3D(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsMarker3D", p1); }
         internal static void SetLineColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "LineColor", p1); }
-        internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineStyle", value); }
+        internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineSymbolID", value); }
         internal static void SetLineWidth(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "LineWidth", value); }
         internal static void SetMarkerColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "MarkerColor", p1); }
         internal static void SetMarkerFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "MarkerFile", p1); }
-        internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerStyle", value); }
+        internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerSymbolID", value); }
         internal static void SetSideTextureFiles(global::UGC.UGStyle* m_pStyle, string[] p1) { NativeStore.Set(m_pStyle, "SideTextureFiles", p1); }
-        internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "Tessellated", p1); }
+        internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsTessellated", p1); }
         internal static void SetTopTextureFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "TopTextureFile", p1); }
         internal static string StyleToXML(global::UGC.UGStyle* m_pStyle) => default;
         internal static global::SuperMap.Data.FillGradientMode ToFillGradientMode(int p0) => default;
         internal static int ToUgFillGradientMode(global::SuperMap.Data.FillGradientMode value) => default;
-        internal static global::UGC.UGMaterial* UGMaterialConstruct(global::UGC.UGMaterial* pMemory) => default;
-        internal static void UGMeshAssign(global::UGC.UGMesh* m_pMesh, global::UGC.UGMesh* m_pMesh1) { }
-        internal static void UGStyleAssign(global::UGC.UGStyle* m_pStyle, global::UGC.UGStyle* m_pStyle1) { }
-        internal static global::UGC.UGStyle* UGStyleConstruct(global::UGC.UGStyle* pMemory) => default;
+        internal static global::UGC.UGMaterial* UGMaterialConstruct(global::UGC.UGMaterial* pMemory) => pMemory;
+        internal static void UGMeshAssign(global::UGC.UGMesh* m_pMesh, global::UGC.UGMesh* m_pMesh1) { NativeStore.CopyValues(m_pMesh1, m_pMesh); }
+        internal static void UGStyleAssign(global::UGC.UGStyle* m_pStyle, global::UGC.UGStyle* m_pStyle1) { NativeStore.CopyValues(m_pStyle1, m_pStyle); }
+        internal static global::UGC.UGStyle* UGStyleConstruct(global::UGC.UGStyle* pMemory) => pMemory;
         internal static void UGStyleDestruct(global::UGC.UGStyle* pStyle) { }
         internal static void delete(global::UGC.UGMaterial* pMemory) { NativeStore.Free(pMemory); }
         internal static void delete(global::UGC.UGStyle* pMemory) { NativeStore.Free(pMemory); }
@@ -282,32 +282,32 @@ namespace SuperMap.Data
     internal static unsafe partial class UGDataBase
     {
         internal static global::UGC.UGMarkerSymFill* @new(int p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
-        internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { }
-        internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { }
-        internal static uint SymbolFillBase_Get_BackColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static uint SymbolFillBase_Get_ForeColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static int SymbolFillBase_IsBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static int SymbolFillBase_IsForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static void SymbolFillBase_Set_BackColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
-        internal static void SymbolFillBase_Set_ForeColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { }
+        internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { NativeStore.Set(m_pPipeNodePattern, "Value", value); }
+        internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { NativeStore.Set(m_pPipeNodePattern, "Value", value); }
+        internal static uint SymbolFillBase_Get_BackColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<uint>(pUGFillSymbolBase, "BackColor");
+        internal static uint SymbolFillBase_Get_ForeColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<uint>(pUGFillSymbolBase, "ForeColor");
+        internal static int SymbolFillBase_IsBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "IsBackColorFixed");
+        internal static int SymbolFillBase_IsForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "IsForeColorFixed");
+        internal static void SymbolFillBase_Set_BackColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { NativeStore.Set(m_pUGFillSymbolBase, "BackColor", p1); }
+        internal static void SymbolFillBase_Set_ForeColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { NativeStore.Set(m_pUGFillSymbolBase, "ForeColor", p1); }
         internal static global::UGC.UGImageData* SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
         internal static global::UGC.UGMarkerSymFill* SymbolFillBase_getMarkerSymFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static int SymbolFillBase_resolution(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static void SymbolFillBase_setBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
+        internal static int SymbolFillBase_resolution(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "Resolution");
+        internal static void SymbolFillBase_setBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { NativeStore.Set(pUGFillSymbolBase, "IsBackColorFixed", p1); }
         internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGImageData* p1) { }
-        internal static void SymbolFillBase_setForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { }
+        internal static void SymbolFillBase_setForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { NativeStore.Set(pUGFillSymbolBase, "IsForeColorFixed", p1); }
         internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { }
         internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) => default;
-        internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { }
+        internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { NativeStore.Set(m_pUGFillSymbolBase, "Resolution", p1); }
         internal static global::UGC.UGSymbolGroup* SymbolGroup_createChildGroup(global::UGC.UGSymbolGroup* m_pSymbolGroups, string name) => default;
         internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount) => default;
-        internal static string SymbolGroup_getName(global::UGC.UGSymbolGroup* m_pSymbolGroup) => default;
-        internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => default;
+        internal static string SymbolGroup_getName(global::UGC.UGSymbolGroup* m_pSymbolGroup) => NativeStore.Get<string>(m_pSymbolGroup, "Name");
+        internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => NativeStore.Get<int>(pSymbolGroup, "Count");
         internal static int SymbolGroup_getSymbolID(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index) => default;
         internal static int SymbolGroup_indexOfID(global::UGC.UGSymbolGroup* pSymbolGroup, int id) => default;
         internal static int SymbolGroup_moveChildGroupTo(global::UGC.UGSymbolGroup* m_pSymbolGroups, int index, global::UGC.UGSymbolGroup* ugcHandle) => default;
         internal static int SymbolGroup_moveSymbolTo(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index, int p2, global::UGC.UGSymbolGroup* m_pSymbolGroup3) => default;
-        internal static void SymbolGroup_setName(global::UGC.UGSymbolGroup* m_pSymbolGroup, string value) { }
+        internal static void SymbolGroup_setName(global::UGC.UGSymbolGroup* m_pSymbolGroup, string value) { NativeStore.Set(m_pSymbolGroup, "Name", value); }
         internal static void SymbolLibrary_refresh(global::UGC.UGSymbolLib* ugcHandle, int p1) { }
         internal static global::SuperMap.Data.FillResolutionType ToFillResolutionType(global::UGC.UGFillSymbolBase.FS_RESOLUTION p0) => default;
         internal static int ToFsResolution(global::SuperMap.Data.FillResolutionType value) => default;
@@ -335,7 +335,7 @@ namespace SuperMap.Data
         internal static byte UGDelRelationships(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
         internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
         internal static byte UGDeleteRelField(global::UGC.UGDatasetRelClass* RelHandle, string Name) => default;
-        internal static global::NativeLayouts.OgdcFieldInfos* UGGetRelFieldInfos(global::UGC.UGDatasetRelClass* pUGDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pUGDataset, "RelFieldInfos");
+        internal static global::NativeLayouts.OgdcFieldInfos* UGGetRelFieldInfos(global::UGC.UGDatasetRelClass* pUGDataset) => (global::NativeLayouts.OgdcFieldInfos*)NativeStore.Get<IntPtr>(pUGDataset, "FieldInfos");
         internal static global::UGC.UGRelRule* UGGetRelRule(global::UGC.UGDatasetRelClass* pUGDatasetRel, int i) => default;
         internal static int UGGetRelRuleCount(global::UGC.UGDatasetRelClass* pUGDatasetRel) => NativeStore.Get<int>(pUGDatasetRel, "RelRuleCount");
         internal static global::UGC.RelObjects* UGGetRelatedObjects(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
@@ -350,7 +350,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGDataUtilities
     {
-        internal static global::UGC.UGRotateAction* ConstructRotateAction(global::UGC.UGRotateAction* pAction) => default;
+        internal static global::UGC.UGRotateAction* ConstructRotateAction(global::UGC.UGRotateAction* pAction) => pAction;
         internal static global::UGC.UGMarkerSymbolLib* GetSymbolFillInlineMarkerLib(global::UGC.UGFillSymbolLib* pUGFillSymbolLib) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(pUGFillSymbolLib, "SymbolFillInlineMarkerLib");
         internal static global::UGC.UGMarkerSymbolLib* GetSymbolLineInlineMarkerLib(global::UGC.UGLineSymbolLib* pUGLineSymbolLib) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(pUGLineSymbolLib, "SymbolLineInlineMarkerLib");
     }
@@ -364,7 +364,7 @@ namespace SuperMap.Data
     internal static unsafe partial class UGStructConverter
     {
         internal static global::UGC.RasterStaticstics* CreateRasterStatisticsStruct() => (global::UGC.RasterStaticstics*)NativeStore.Alloc(sizeof(global::UGC.RasterStaticstics));
-        internal static void RasterStatisticsCopyStruct(global::UGC.RasterStaticstics* m_pUGRasterStaticsticsInfo, global::UGC.RasterStaticstics* pUGRasterStaticsticsInfo) { }
+        internal static void RasterStatisticsCopyStruct(global::UGC.RasterStaticstics* m_pUGRasterStaticsticsInfo, global::UGC.RasterStaticstics* pUGRasterStaticsticsInfo) { NativeStore.CopyValues(pUGRasterStaticsticsInfo, m_pUGRasterStaticsticsInfo); }
     }
 
 }

@@ -49,3 +49,13 @@ namespace UGC
         internal static double[] GetKeys(OgdcColorDictTable* table) => Items(table).Keys.ToArray();
     }
 }
+
+// A colour as the engine packs it: red in the low byte, then green, blue and alpha.
+internal unsafe partial class Module1
+{
+    internal static uint constructRGBA(byte R, byte G, byte B, byte A) => (uint)(R | G << 8 | B << 16 | A << 24);
+    internal static int getRValueRGBA(uint color) => (int)(color & 0xFF);
+    internal static int getGValueRGBA(uint color) => (int)(color >> 8 & 0xFF);
+    internal static int getBValueRGBA(uint color) => (int)(color >> 16 & 0xFF);
+    internal static int getAValueRGBA(uint color) => (int)(color >> 24 & 0xFF);
+}

@@ -8,17 +8,17 @@ using SuperMap.Data;
 
 internal unsafe partial class Module1
 {
-    internal static void AssignCopyEcImpl(global::NativeLayouts2.ContainerBaseEc* e, global::NativeLayouts2.ContainerBaseEc* right) { }
-    internal static void AssignCopyEfImpl(global::NativeLayouts2.ContainerBaseEf* e, global::NativeLayouts2.ContainerBaseEf* right) { }
-    internal static void AssignCopyEgImpl(global::NativeLayouts2.ContainerBaseEg* e, global::NativeLayouts2.ContainerBaseEg* right) { }
-    internal static void AssignCopyEiImpl(global::NativeLayouts2.ContainerBaseEi* e, global::NativeLayouts2.ContainerBaseEi* right) { }
-    internal static void AssignCopyEoImpl(global::NativeLayouts2.CedarBlock* e, global::NativeLayouts2.CedarBlock* right) { }
-    internal static void AssignCopyImpl(global::NativeLayouts2.HarborChunk* e, global::NativeLayouts2.HarborChunk* right) { }
-    internal static void AssignCopyKImpl(global::NativeLayouts2.DeltaChunk* e, global::NativeLayouts2.DeltaChunk* right) { }
-    internal static void AssignCopyOImpl(global::NativeLayouts2.NovaChunk* e, global::NativeLayouts2.NovaChunk* right) { }
-    internal static void AssignCopyRImpl(global::NativeLayouts2.ContainerBaseR* e, global::NativeLayouts2.ContainerBaseR* right) { }
-    internal static void AssignCopySImpl(global::NativeLayouts2.ContainerBaseS* e, global::NativeLayouts2.ContainerBaseS* right) { }
-    internal static void AssignCopyVImpl(global::NativeLayouts2.ContainerBaseV* e, global::NativeLayouts2.ContainerBaseV* right) { }
+    internal static void AssignCopyEcImpl(global::NativeLayouts2.ContainerBaseEc* e, global::NativeLayouts2.ContainerBaseEc* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyEfImpl(global::NativeLayouts2.ContainerBaseEf* e, global::NativeLayouts2.ContainerBaseEf* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyEgImpl(global::NativeLayouts2.ContainerBaseEg* e, global::NativeLayouts2.ContainerBaseEg* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyEiImpl(global::NativeLayouts2.ContainerBaseEi* e, global::NativeLayouts2.ContainerBaseEi* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyEoImpl(global::NativeLayouts2.CedarBlock* e, global::NativeLayouts2.CedarBlock* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyImpl(global::NativeLayouts2.HarborChunk* e, global::NativeLayouts2.HarborChunk* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyKImpl(global::NativeLayouts2.DeltaChunk* e, global::NativeLayouts2.DeltaChunk* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyOImpl(global::NativeLayouts2.NovaChunk* e, global::NativeLayouts2.NovaChunk* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyRImpl(global::NativeLayouts2.ContainerBaseR* e, global::NativeLayouts2.ContainerBaseR* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopySImpl(global::NativeLayouts2.ContainerBaseS* e, global::NativeLayouts2.ContainerBaseS* right) { NativeStore.CopyValues(right, e); }
+    internal static void AssignCopyVImpl(global::NativeLayouts2.ContainerBaseV* e, global::NativeLayouts2.ContainerBaseV* right) { NativeStore.CopyValues(right, e); }
     internal static void DestructBlock038(global::NativeLayouts2.SizedNativeBlock038* e) { }
     internal static void DestructIaImpl(global::NativeLayouts2.SizedNativeBlock131* e) { }
     internal static void DestructIbImpl(global::NativeLayouts2.SizedNativeBlock061* e) { }
@@ -46,39 +46,39 @@ internal unsafe partial class Module1
     internal static void DestructZImpl(global::NativeLayouts2.BlockZ* e) { }
     internal static int ExtractCacheFile(string sourceFileName, string targetFolderName, string p2) => default;
     internal static void FreeUnicodeString(int wkt) { }
-    internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextAngle");
-    internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextFillType");
-    internal static double GetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontHeight");
-    internal static double GetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontWidth");
-    internal static int GetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsHollow");
-    internal static int GetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsOverallScaling");
-    internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsShadow");
-    internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsVertical");
-    internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextItalic");
+    internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Angle");
+    internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "FillType");
+    internal static double GetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "FontHeight");
+    internal static double GetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "FontWidth");
+    internal static int GetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsHollow");
+    internal static int GetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsOverallScaling");
+    internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsShadow");
+    internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsVertical");
+    internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Italic");
     internal static global::UGC.UGStyle* GetArtTextPatternStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Child<global::UGC.UGStyle>(m_pGeometry, "ArtTextPatternStyle");
-    internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextPenColor");
-    internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextPenStyle");
-    internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextPenWidth");
-    internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextShadowColor");
-    internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
-    internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
-    internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
-    internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
-    internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
-    internal static int GetBorderType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "BorderType");
-    internal static double GetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomHeight");
-    internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomWidth");
-    internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxHeight");
+    internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "PenColor");
+    internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PenStyle");
+    internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PenWidth");
+    internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ShadowColor");
+    internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ShadowOffsetX");
+    internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ShadowOffsetY");
+    internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Angle");
+    internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Length");
+    internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Radius");
+    internal static int GetBorderType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "BordeType");
+    internal static double GetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomSize");
+    internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomSize");
+    internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
     internal static global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase GetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase>(pTempGeometry, "CornerFillStartMode");
     internal static global::UGC.UGTextStyle* GetCornerFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "CornerFillTextStyle");
     internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetCornerFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "CornerFillType");
     internal static int GetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "CornerLineExtensionType");
     internal static global::UGC.UGStyle* GetCornerLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "CornerLineStyle");
-    internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "DrawCornerLine");
-    internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingPipeRadius");
-    internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMajorAxis");
-    internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMinorAxis");
-    internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedBodyLength");
+    internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "IsDrawCornerLine");
+    internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
+    internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "SemiMajorAxis");
+    internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "SemiMinorAxis");
+    internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedLength");
     internal static global::UGC.UGGeoMapDecorateBorder.UGRoteBase GetFillDirection(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGRoteBase>(pTempGeometry, "FillDirection");
     internal static global::UGC.UGStyle* GetFillStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "FillStyle");
     internal static global::UGC.UGTextStyle* GetFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "FillTextStyle");
@@ -100,49 +100,49 @@ internal unsafe partial class Module1
     internal static int GetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutLineInterval");
     internal static global::UGC.UGStyle* GetOutLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "OutLineStyle");
     internal static double GetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutLineWidth");
-    internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "ParametricSurfaceMeshHasW");
-    internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshUStep");
-    internal static double GetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshVStep");
-    internal static double GetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingChamferRadius");
-    internal static double GetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingLength");
-    internal static double GetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingPipeRadius");
-    internal static double GetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingWidth");
-    internal static double GetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal1");
-    internal static double GetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal2");
-    internal static double GetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DHeight");
-    internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DRatio");
-    internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusPipeRadius");
-    internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusRingRadius");
-    internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextAngle", value); }
-    internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextFillType", p1); }
-    internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontHeight", value); }
-    internal static void SetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontWidth", value); }
-    internal static void SetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsHollow", p1); }
-    internal static void SetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsOverallScaling", p1); }
-    internal static void SetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsShadow", p1); }
-    internal static void SetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsVertical", p1); }
-    internal static void SetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextItalic", p1); }
-    internal static void SetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextPenColor", p1); }
-    internal static void SetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextPenStyle", p1); }
-    internal static void SetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextPenWidth", value); }
-    internal static void SetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextShadowColor", p1); }
-    internal static void SetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetX", value); }
-    internal static void SetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetY", value); }
-    internal static void SetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderAngle", value); }
-    internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderLength", value); }
-    internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderRadius", value); }
-    internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BorderType", p1); }
-    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
-    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
-    internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BoxHeight", value); }
+    internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "HasW");
+    internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "UStep");
+    internal static double GetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "VStep");
+    internal static double GetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "ChamferRadius");
+    internal static double GetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "Length");
+    internal static double GetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
+    internal static double GetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "Width");
+    internal static double GetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Diagonal1");
+    internal static double GetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Diagonal2");
+    internal static double GetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Height");
+    internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Ratio");
+    internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
+    internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "RingRadius");
+    internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Angle", value); }
+    internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "FillType", p1); }
+    internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "FontHeight", value); }
+    internal static void SetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "FontWidth", value); }
+    internal static void SetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsHollow", p1); }
+    internal static void SetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsOverallScaling", p1); }
+    internal static void SetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsShadow", p1); }
+    internal static void SetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsVertical", p1); }
+    internal static void SetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "Italic", p1); }
+    internal static void SetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "PenColor", p1); }
+    internal static void SetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "PenStyle", p1); }
+    internal static void SetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "PenWidth", value); }
+    internal static void SetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ShadowColor", p1); }
+    internal static void SetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ShadowOffsetX", value); }
+    internal static void SetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ShadowOffsetY", value); }
+    internal static void SetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Angle", value); }
+    internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Length", value); }
+    internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Radius", value); }
+    internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BordeType", p1); }
+    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BottomSize", Height); }
+    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BottomSize", Width); }
+    internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Height", value); }
     internal static void SetCloudLicenseText(string text) { }
     internal static void SetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase p1) { NativeStore.Set(m_pGeometry, "CornerFillStartMode", p1); }
     internal static void SetCornerFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "CornerFillType", p1); }
     internal static void SetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGCornerLineExtensionType p1) { NativeStore.Set(m_pGeometry, "CornerLineExtensionType", p1); }
-    internal static void SetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, byte p1) { NativeStore.Set(pTempGeometry, "DrawCornerLine", p1); }
-    internal static void SetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingPipeRadius", value); }
-    internal static void SetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMajorAxis", value); }
-    internal static void SetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMinorAxis", value); }
+    internal static void SetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, byte p1) { NativeStore.Set(pTempGeometry, "IsDrawCornerLine", p1); }
+    internal static void SetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
+    internal static void SetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "SemiMajorAxis", value); }
+    internal static void SetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "SemiMinorAxis", value); }
     internal static void SetFillDirection(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGRoteBase p1) { NativeStore.Set(m_pGeometry, "FillDirection", p1); }
     internal static void SetFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "FillType", p1); }
     internal static void SetInFrameColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "InFrameColor", p1); }
@@ -157,81 +157,79 @@ internal unsafe partial class Module1
     internal static void SetOutLineColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "OutLineColor", p1); }
     internal static void SetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "OutLineInterval", value); }
     internal static void SetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "OutLineWidth", value); }
-    internal static void SetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, byte p1) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshHasW", p1); }
-    internal static void SetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshUStep", value); }
-    internal static void SetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshVStep", value); }
-    internal static void SetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingChamferRadius", value); }
-    internal static void SetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingLength", value); }
-    internal static void SetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingPipeRadius", value); }
-    internal static void SetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingWidth", value); }
-    internal static void SetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal1", value); }
-    internal static void SetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal2", value); }
-    internal static void SetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DHeight", value); }
-    internal static void SetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DRatio", value); }
-    internal static void SetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusPipeRadius", value); }
-    internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusRingRadius", value); }
+    internal static void SetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, byte p1) { NativeStore.Set(mGeometry, "HasW", p1); }
+    internal static void SetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "UStep", value); }
+    internal static void SetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "VStep", value); }
+    internal static void SetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "ChamferRadius", value); }
+    internal static void SetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "Length", value); }
+    internal static void SetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
+    internal static void SetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "Width", value); }
+    internal static void SetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Diagonal1", value); }
+    internal static void SetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Diagonal2", value); }
+    internal static void SetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Height", value); }
+    internal static void SetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Ratio", value); }
+    internal static void SetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
+    internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "RingRadius", value); }
     internal static void blcz(global::NativeLayouts2.ts* pUGJoinItems) { }
     internal static void bldc(global::NativeLayouts2.ts* pJoinItems) { }
     internal static void cadv(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
-    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle) => default;
-    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) => default;
-    internal static uint constructRGBA(byte R, byte G, byte B, byte A) => default;
-    internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => default;
-    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => default;
-    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) => default;
-    internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => default;
-    internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { }
+    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle) => ugcHandle;
+    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) { NativeStore.CopyValues(timecondition, ugcHandle); return ugcHandle; }
+    internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => p;
+    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => pNewRule;
+    internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) { NativeStore.CopyValues(pUGRule, pNewRule); return pNewRule; }
+    internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => pMemory;
+    internal static void dfdt(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { NativeStore.CopyValues(m_pUGStyle1, m_pUGStyle); }
     internal static void dfdu(global::UGC.UGStyle* pUGStyle2) { }
-    internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => default;
+    internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
     internal static void dfdw(int p0) { }
-    internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => default;
+    internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
     internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
-    internal static int dffr(global::UGC.UGDatasetVector* pUGDataset) => default;
-    internal static int dfgb(global::UGC.UGDatasetRaster* p0) => default;
-    internal static int dfgc(global::UGC.UGDatasetRaster* p0) => default;
-    internal static global::UGC.UGDatasetRasterInfo.IBSizeOption dfgf(global::UGC.UGDatasetRaster* p0) => default;
+    internal static int dffr(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");
+    internal static int dfgb(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Width");
+    internal static int dfgc(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");
+    internal static global::UGC.UGDatasetRasterInfo.IBSizeOption dfgf(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(p0, "BlockSizeOption");
     internal static global::UGC.UGMutex* dfgl(global::UGC.UGMutex* pMemory, int p1) => default;
     internal static void dfgm(global::UGC.UGMutex* mutexToFree) { }
-    internal static int dfgs(global::UGC.UGDatasetRasterCollection* p0) => default;
-    internal static global::UGC.UGDatasetVector* dfha(global::UGC.UGDatasetRasterCollection* p0) => default;
-    internal static global::UGC.RelObjects* dfjs(global::UGC.RelObjects* pNewObjects, global::UGC.RelObjects* pRelObjecs) => default;
+    internal static int dfgs(global::UGC.UGDatasetRasterCollection* p0) => NativeStore.Get<int>(p0, "Count");
+    internal static global::UGC.UGDatasetVector* dfha(global::UGC.UGDatasetRasterCollection* p0) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(p0, "AttributeDataset");
+    internal static global::UGC.RelObjects* dfjs(global::UGC.RelObjects* pNewObjects, global::UGC.RelObjects* pRelObjecs) { NativeStore.CopyValues(pRelObjecs, pNewObjects); return pNewObjects; }
     internal static void dfjt(global::UGC.RelObjects* pObjects) { }
-    internal static global::UGC.UGIllegalMsg* dfju(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) => default;
-    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo) => default;
-    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) => default;
+    internal static global::UGC.UGIllegalMsg* dfju(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) { NativeStore.CopyValues(pRelMsg, ugIllMsgPointer2); return ugIllMsgPointer2; }
+    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo) => pNewInfo;
+    internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) { NativeStore.CopyValues(pSourceInfo, pNewInfo); return pNewInfo; }
     internal static void dfjx(global::UGC.RelationshipClassInfo* pInfo) { }
     internal static void dfjz(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
-    internal static int dfkk(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
-    internal static int dfkl() => default;
+    internal static int dfkk(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.Get<int>(m_pFieldInfo, "IsSystemField");
+    internal static int dfkl() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
     internal static int dfkx(int p0) => default;
-    internal static global::UGC.UGCharSet dfla(global::UGC.UGTable* pUGDataset) => default;
-    internal static global::UGC.UGDatasetVector* dfmm(global::UGC.UGDatasetVector* it) => default;
+    internal static global::UGC.UGCharSet dfla(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
     internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static void dfmo(global::UGC.UGDatasetVector* m_pUGDataset) { }
-    internal static void dfmp(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static void dfmp(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfmq(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmr(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static void dfmr(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfms(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmt(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static void dfmt(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfmu(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmv(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static void dfmv(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfmw(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmx(global::UGC.UGDatasetVector* m_pUGDataset, double value) { }
+    internal static void dfmx(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfmy(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
-    internal static int dfnb(global::UGC.UGDatasetVector* pUGDataset) => default;
+    internal static int dfnb(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
     internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
     internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpx(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpy(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }
     internal static void dfpz(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }
     internal static global::UGC.UGGeometry* dfqa(global::UGC.UGGraphicCompound* m_pGeometry, int i) => default;
-    internal static void dfqe(global::UGC.UGGraphicCompound* p0, byte p1) { }
-    internal static int dfqf(global::UGC.UGGraphicCompound* p0) => default;
+    internal static void dfqe(global::UGC.UGGraphicCompound* p0, byte p1) { NativeStore.Set(p0, "IsVisible", p1); }
+    internal static int dfqf(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");
     internal static global::UGC.UGGeometriesQuery* dfqh(global::UGC.UGGeometriesQuery* pMemory, int p1) => default;
     internal static void dfqi(global::UGC.UGGeometriesQuery* pQuery) { }
-    internal static void dfqj(global::UGC.UGGeometriesQuery* pQuery, double value) { }
-    internal static double dfqk(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static void dfqj(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }
+    internal static double dfqk(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<double>(pQuery, "Tolerance");
     internal static int dfql(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) => default;
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
@@ -239,15 +237,15 @@ internal unsafe partial class Module1
     internal static int dfqp(global::UGC.UGGeometriesQuery* pQuery) => default;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
     internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { }
-    internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => default;
+    internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
     internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => default;
-    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory) => default;
-    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory, global::UGC.UGModelTexture* pTexture) => default;
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pGeometry, "SVGXML");
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pGeometry, "FilePath");
+    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory) => pMemory;
+    internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory, global::UGC.UGModelTexture* pTexture) { NativeStore.CopyValues(pTexture, pMemory); return pMemory; }
     internal static void dftd(global::UGC.UGModelTexture* d) { }
-    internal static void dfug(global::UGC.UGMemRecordset* m_pRecordset, global::UGC.UGPrjCoordSys* ugcHandle) { }
+    internal static void dfug(global::UGC.UGMemRecordset* m_pRecordset, global::UGC.UGPrjCoordSys* ugcHandle) { NativeStore.Set(m_pRecordset, "Projection", (IntPtr)ugcHandle); }
     internal static global::UGC.UGModelEM* dfwa(global::UGC.UGModelEM* pEM2, int p1) => default;
     internal static void dfwb(global::UGC.UGModelEM* pEM3) { }
     internal static void dfwc(global::UGC.UGModelEM* pUGModelEM) { }
@@ -255,131 +253,131 @@ internal unsafe partial class Module1
     internal static void dfwm(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM, int p2) { }
     internal static void dfwn(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM) { }
     internal static void dfwp(global::UGC.UGDatasetVector* pDT, global::UGC.UGModelEM* pUGModelEM) { }
-    internal static int dfws(global::UGC.UGNodeAnimationInfo* pAnimation) => default;
-    internal static double dfwx(global::UGC.UGNodeAnimationInfo* p0) => default;
+    internal static int dfws(global::UGC.UGNodeAnimationInfo* pAnimation) => NativeStore.Get<int>(pAnimation, "PlayMode");
+    internal static double dfwx(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "TimePostition");
     internal static void dfwy(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { }
-    internal static double dfwz(global::UGC.UGNodeAnimationInfo* p0) => default;
-    internal static void dfxa(global::UGC.UGNodeAnimationInfo* p0, double value) { }
-    internal static int dfxb(global::UGC.UGNodeAnimationInfo* p0) => default;
-    internal static void dfxc(global::UGC.UGNodeAnimationInfo* p0, byte p1) { }
+    internal static double dfwz(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "Length");
+    internal static void dfxa(global::UGC.UGNodeAnimationInfo* p0, double value) { NativeStore.Set(p0, "Length", value); }
+    internal static int dfxb(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<int>(p0, "IsEnabled");
+    internal static void dfxc(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
     internal static void dfxd(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { }
     internal static int dfxj(global::UGC.UGPlane* m) => default;
     internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
-    internal static double dfxq(global::UGC.UGPlane* m_pPlane) => default;
-    internal static void dfxr(global::UGC.UGPlane* m_pPlane, double value) { }
+    internal static double dfxq(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
+    internal static void dfxr(global::UGC.UGPlane* m_pPlane, double value) { NativeStore.Set(m_pPlane, "Distance", value); }
     internal static int dfys(global::UGC.UGDataHistory* history) => default;
     internal static int dfyt(global::UGC.UGDataHistory* m_pUGHistory, int p1) => default;
-    internal static int dfyu(global::UGC.UGDataHistory* history) => default;
-    internal static int dfyv(global::UGC.UGDataHistory* history) => default;
-    internal static void dfyw(global::UGC.UGDataHistory* history, int value) { }
+    internal static int dfyu(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CurrentIndex");
+    internal static int dfyv(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
+    internal static void dfyw(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
     internal static int dfyx(global::UGC.UGDataHistory* m_pUGHistory, int index) => default;
     internal static void dfyz(global::UGC.UGDataHistory* history, int p1) { }
     internal static int dfzb(global::UGC.UGDataHistory* history) => default;
     internal static int dfzc(global::UGC.UGDataHistory* history) => default;
-    internal static int dfzd(global::UGC.UGDataHistory* history) => default;
-    internal static int dfze(global::UGC.UGDataHistory* history) => default;
-    internal static int dfzf(global::UGC.UGDataHistory* history) => default;
+    internal static int dfzd(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CanRedo");
+    internal static int dfze(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CanUndo");
+    internal static int dfzf(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Count");
     internal static int dfzn(int p0) => default;
     internal static void dfzp(int p0, byte p1) { }
     internal static int dfzq(int p0) => default;
     internal static global::UGC.UGCUDARaster.CUDACapability dfzr() => default;
-    internal static double dfzs() => default;
-    internal static int dfzt() => default;
-    internal static double dgae() => default;
+    internal static double dfzs() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
+    internal static int dfzt() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
+    internal static double dgae() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { }
-    internal static int dgag() => default;
+    internal static int dgag() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
     internal static long dgah(int p0) => default;
     internal static int dgai(int p0, long value) => default;
     internal static global::UGC.OpenCLCapability dgaj() => default;
-    internal static int dgan() => default;
-    internal static void dgap(double value) { }
-    internal static double dgat() => default;
-    internal static int dgau() => default;
-    internal static void dgav(byte p0) { }
-    internal static int dgaw() => default;
-    internal static void dgax(byte p0) { }
-    internal static int dgay() => default;
-    internal static void dgaz(byte p0) { }
-    internal static int dgba() => default;
-    internal static void dgbb(byte p0) { }
-    internal static void dgbc(int value) { }
-    internal static int dgbd() => default;
-    internal static void dgbe(int value) { }
-    internal static int dgbf() => default;
-    internal static void dgbg(int value) { }
-    internal static int dgbh() => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => default;
-    internal static int dgbk() => default;
+    internal static int dgan() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
+    internal static void dgap(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
+    internal static double dgat() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
+    internal static int dgau() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
+    internal static void dgav(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
+    internal static int dgaw() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");
+    internal static void dgax(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
+    internal static int dgay() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");
+    internal static void dgaz(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
+    internal static int dgba() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");
+    internal static void dgbb(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
+    internal static void dgbc(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }
+    internal static int dgbd() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
+    internal static void dgbe(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }
+    internal static int dgbf() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
+    internal static void dgbg(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
+    internal static int dgbh() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(NativeStore.Engine, "CurrentCulture");
+    internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
     internal static int dgbl(int p0) => default;
     internal static void dgbm(int p0, int value, int p2) { }
-    internal static void dgbn(byte p0) { }
-    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => default;
-    internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => default;
+    internal static void dgbn(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pFieldInfo, "DefaultValue");
+    internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
-    internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => default;
-    internal static uint dhdx(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhdy(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
-    internal static uint dhdz(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhea(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
-    internal static int dheb(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhec(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static uint dhed(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhee(global::UGC.UGStyle* m_pUGStyle, uint p1) { }
-    internal static int dhef(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dheg(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static double dheh(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhei(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static double dhej(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static double dhel(global::UGC.UGStyle* m_pUGStyle) => default;
+    internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");
+    internal static uint dhdx(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillBackColor");
+    internal static void dhdy(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillBackColor", p1); }
+    internal static uint dhdz(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillForeColor");
+    internal static void dhea(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillForeColor", p1); }
+    internal static int dheb(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillSymbolID");
+    internal static void dhec(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillSymbolID", p1); }
+    internal static uint dhed(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "LineColor");
+    internal static void dhee(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "LineColor", p1); }
+    internal static int dhef(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "LineSymbolID");
+    internal static void dheg(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "LineSymbolID", p1); }
+    internal static double dheh(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "LineWidth");
+    internal static void dhei(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "LineWidth", p1); }
+    internal static double dhej(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "MarkerAngle");
+    internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerAngle", p1); }
+    internal static double dhel(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
     internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static int dhen(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static int dhep(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dheq(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static int dher(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhes(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static byte dhet(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dheu(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static double dhev(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhew(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static int dhex(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static int dhez(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => default;
-    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { }
-    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => default;
-    internal static int dhfw(global::UGC.UGStyle* pUGStyle) => default;
-    internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { }
-    internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { }
-    internal static int dhph(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static int dhen(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "MarkerSymbolID");
+    internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "MarkerSymbolID", p1); }
+    internal static int dhep(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillBackOpaque");
+    internal static void dheq(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillBackOpaque", p1); }
+    internal static int dher(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillOpaqueRate");
+    internal static void dhes(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillOpaqueRate", p1); }
+    internal static byte dhet(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<byte>(pUGStyle, "FillGradientMode");
+    internal static void dheu(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientMode", p1); }
+    internal static double dhev(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "FillGradientAngle");
+    internal static void dhew(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "FillGradientAngle", p1); }
+    internal static int dhex(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioX");
+    internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioX", p1); }
+    internal static int dhez(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioY");
+    internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioY", p1); }
+    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
+    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
+    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
+    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
+    internal static int dhfw(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "AcrossLongtitude");
+    internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "AcrossLongtitude", p1); }
+    internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }
+    internal static int dhph(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "BillboardType");
     internal static void dhpj(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }
     internal static int dhpl(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
     internal static int dhpm(global::UGC.UGParticleSystem* pParticleSystem, int index) => default;
     internal static int dhpn(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static int dhps(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhpt(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
-    internal static void dhpu(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
-    internal static int dhpv(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhpw(global::UGC.UGParticleSystem* pParticleSystem, float value) { }
-    internal static float dhpx(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhpy(global::UGC.UGParticleSystem* pParticleSystem, float value) { }
-    internal static float dhpz(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhqg(global::UGC.UGParticleSystem* pParticleSystem, int value) { }
-    internal static int dhqh(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhqi(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { }
-    internal static int dhqj(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { }
-    internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { }
-    internal static int dhto(global::UGC.UGResources* m_pUGResources) => default;
+    internal static int dhps(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleLifeTime");
+    internal static void dhpt(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleLifeTime", value); }
+    internal static void dhpu(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleCountPerSecond", value); }
+    internal static int dhpv(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleCountPerSecond");
+    internal static void dhpw(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleWidth", value); }
+    internal static float dhpx(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleWidth");
+    internal static void dhpy(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleHeight", value); }
+    internal static float dhpz(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleHeight");
+    internal static void dhqg(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "MaxParticleCount", value); }
+    internal static int dhqh(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "MaxParticleCount");
+    internal static void dhqi(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { NativeStore.Set(pParticleSystem, "IsSorted", p1); }
+    internal static int dhqj(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "IsSorted");
+    internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
+    internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
+    internal static int dhto(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
     internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
     internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => default;
     internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => default;
     internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2) { }
-    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
-    internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => (global::UGC.UGSymbolGroup*)NativeStore.Get<IntPtr>(m_pUGSymbolLib, "RootGroup");
+    internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Get<int>(m_pUGSymbolLib, "SymbolCount");
     internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => default;
     internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => default;
     internal static int dicw(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
@@ -396,14 +394,10 @@ internal unsafe partial class Module1
     internal static int dipp(global::UGC.UGDatasetRaster* handle) => default;
     internal static int dipq(global::UGC.UGDatasetRaster* handle) => default;
     internal static void diqa(int id, byte p1) { }
-    internal static void diqb(int value) { }
-    internal static int diqc() => default;
+    internal static void diqb(int value) { NativeStore.Set(NativeStore.Engine, "ChartLicenseState", value); }
+    internal static int diqc() => NativeStore.Get<int>(NativeStore.Engine, "ChartLicenseState");
     internal static void diqd(int p0) { }
     internal static void diqe(byte p0) { }
-    internal static int getAValueRGBA(uint color) => default;
-    internal static int getBValueRGBA(uint color) => default;
-    internal static int getGValueRGBA(uint color) => default;
-    internal static int getRValueRGBA(uint color) => default;
     internal static global::NativeLayouts.OGDCCharset.Charset getSystemCharset() => default;
     internal static int getTimeDay(global::NativeLayouts.OgdcTime* time) => default;
     internal static int getTimeHour(global::NativeLayouts.OgdcTime* time) => default;
@@ -416,49 +410,49 @@ internal unsafe partial class Module1
     internal static void setColorValue3D(global::UGC.UGColorValue3D* ugcolor, double p1, double p2, double p3, double p4) { }
     internal static void setTimeValue(global::NativeLayouts.OgdcTime* ugtime, int Year, int Month, int Day, int Hour, int Minute, int Second) { }
     internal static double temp;
-    internal static void ugcMarkerSymStrokeCopy(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { }
-    internal static uint ugcMarkerSymStrokeGetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::UGC.UGMarkerSymStroke.BrushStyle ugcMarkerSymStrokeGetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static uint ugcMarkerSymStrokeGetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static byte ugcMarkerSymStrokeGetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static double ugcMarkerSymStrokeGetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static uint ugcMarkerSymStrokeGetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::UGC.UGMarkerSymStroke.PenStyle ugcMarkerSymStrokeGetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetText(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static uint ugcMarkerSymStrokeGetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static double ugcMarkerSymStrokeGetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static double ugcMarkerSymStrokeGetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static int ugcMarkerSymStrokeGetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::UGC.UGMarkerSymStroke.StorkeType ugcMarkerSymStrokeGetType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => default;
-    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew) => default;
+    internal static void ugcMarkerSymStrokeCopy(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { NativeStore.CopyValues(pUGMarkerSymStroke, m_pUGMarkerSymStroke); }
+    internal static uint ugcMarkerSymStrokeGetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "FillColor");
+    internal static global::UGC.UGMarkerSymStroke.BrushStyle ugcMarkerSymStrokeGetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.BrushStyle>(m_pUGMarkerSymStroke, "BrushStyle");
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pUGMarkerSymStroke, "FontName");
+    internal static uint ugcMarkerSymStrokeGetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "GradientBackColor");
+    internal static int ugcMarkerSymStrokeGetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "GradientHOffsetCenter");
+    internal static byte ugcMarkerSymStrokeGetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<byte>(m_pUGMarkerSymStroke, "GradientMode");
+    internal static double ugcMarkerSymStrokeGetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<double>(m_pUGMarkerSymStroke, "GradientRadian");
+    internal static int ugcMarkerSymStrokeGetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "GradientVOffsetCenter");
+    internal static int ugcMarkerSymStrokeGetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "IsFillColorFixed");
+    internal static int ugcMarkerSymStrokeGetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "IsLineColorFixed");
+    internal static int ugcMarkerSymStrokeGetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "IsTextColorFixed");
+    internal static int ugcMarkerSymStrokeGetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "IsTransPercentFixed");
+    internal static uint ugcMarkerSymStrokeGetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "LineColor");
+    internal static global::UGC.UGMarkerSymStroke.PenStyle ugcMarkerSymStrokeGetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.PenStyle>(m_pUGMarkerSymStroke, "PenStyle");
+    internal static int ugcMarkerSymStrokeGetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "LineWidth");
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetText(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pUGMarkerSymStroke, "Text");
+    internal static uint ugcMarkerSymStrokeGetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "TextColor");
+    internal static double ugcMarkerSymStrokeGetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<double>(m_pUGMarkerSymStroke, "TilingV");
+    internal static double ugcMarkerSymStrokeGetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<double>(m_pUGMarkerSymStroke, "TilingU");
+    internal static int ugcMarkerSymStrokeGetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "TransPercent");
+    internal static global::UGC.UGMarkerSymStroke.StorkeType ugcMarkerSymStrokeGetType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.StorkeType>(m_pUGMarkerSymStroke, "Type");
+    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew) => pNew;
     internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew, global::UGC.UGMarkerSymStroke* pStroke) => default;
-    internal static void ugcMarkerSymStrokeSetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
-    internal static void ugcMarkerSymStrokeSetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.BrushStyle p1) { }
-    internal static void ugcMarkerSymStrokeSetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
-    internal static void ugcMarkerSymStrokeSetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
-    internal static void ugcMarkerSymStrokeSetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
-    internal static void ugcMarkerSymStrokeSetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, double value) { }
-    internal static void ugcMarkerSymStrokeSetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
-    internal static void ugcMarkerSymStrokeSetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
-    internal static void ugcMarkerSymStrokeSetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
-    internal static void ugcMarkerSymStrokeSetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
-    internal static void ugcMarkerSymStrokeSetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { }
-    internal static void ugcMarkerSymStrokeSetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
-    internal static void ugcMarkerSymStrokeSetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.PenStyle p1) { }
-    internal static void ugcMarkerSymStrokeSetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte value) { }
+    internal static void ugcMarkerSymStrokeSetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "FillColor", p1); }
+    internal static void ugcMarkerSymStrokeSetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.BrushStyle p1) { NativeStore.Set(m_pUGMarkerSymStroke, "BrushStyle", p1); }
+    internal static void ugcMarkerSymStrokeSetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientBackColor", p1); }
+    internal static void ugcMarkerSymStrokeSetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientHOffsetCenter", value); }
+    internal static void ugcMarkerSymStrokeSetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientMode", p1); }
+    internal static void ugcMarkerSymStrokeSetGradientRadian(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, double value) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientRadian", value); }
+    internal static void ugcMarkerSymStrokeSetGradientVOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientVOffsetCenter", value); }
+    internal static void ugcMarkerSymStrokeSetIsFillColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { NativeStore.Set(m_pUGMarkerSymStroke, "IsFillColorFixed", p1); }
+    internal static void ugcMarkerSymStrokeSetIsLineColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { NativeStore.Set(m_pUGMarkerSymStroke, "IsLineColorFixed", p1); }
+    internal static void ugcMarkerSymStrokeSetIsTextColorFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { NativeStore.Set(m_pUGMarkerSymStroke, "IsTextColorFixed", p1); }
+    internal static void ugcMarkerSymStrokeSetIsTransPercentFixed(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte p1) { NativeStore.Set(m_pUGMarkerSymStroke, "IsTransPercentFixed", p1); }
+    internal static void ugcMarkerSymStrokeSetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "LineColor", p1); }
+    internal static void ugcMarkerSymStrokeSetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.PenStyle p1) { NativeStore.Set(m_pUGMarkerSymStroke, "PenStyle", p1); }
+    internal static void ugcMarkerSymStrokeSetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, byte value) { NativeStore.Set(m_pUGMarkerSymStroke, "LineWidth", value); }
     internal static void ugcMarkerSymStrokeSetSymbolFlag(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int p1) { }
-    internal static void ugcMarkerSymStrokeSetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { }
-    internal static void ugcMarkerSymStrokeSetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { }
-    internal static void ugcMarkerSymStrokeSetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { }
-    internal static void ugcMarkerSymStrokeSetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { }
+    internal static void ugcMarkerSymStrokeSetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "TextColor", p1); }
+    internal static void ugcMarkerSymStrokeSetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { NativeStore.Set(m_pUGMarkerSymStroke, "TilingV", value); }
+    internal static void ugcMarkerSymStrokeSetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, float value) { NativeStore.Set(m_pUGMarkerSymStroke, "TilingU", value); }
+    internal static void ugcMarkerSymStrokeSetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { NativeStore.Set(m_pUGMarkerSymStroke, "TransPercent", value); }
     internal static void ugcMarkerSymStrokeUninitialize(global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { }
     internal static void ugcMaterialUninitialize(global::UGC.UGMaterial* ugcMaterial) { }
 }

@@ -11,6 +11,9 @@ namespace SuperMap.Data
         private static readonly Dictionary<IntPtr, Dictionary<string, object>> values = new Dictionary<IntPtr, Dictionary<string, object>>();
         private static readonly HashSet<IntPtr> live = new HashSet<IntPtr>();
 
+        /// <summary>The engine's own settings, those it keeps for no object (environment, log).</summary>
+        internal static readonly void* Engine = Alloc(8);
+
         /// <summary>A fresh zeroed block of the given size, as the engine's constructors return.</summary>
         internal static void* Alloc(int size)
         {

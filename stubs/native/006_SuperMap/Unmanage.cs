@@ -23,21 +23,21 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
     {
         private long storage;
         internal static void delete(void* pMutex) { NativeStore.Free(pMutex); }
-        internal static void dffq(void* p0, void* p1) { }
+        internal static void dffq(void* p0, void* p1) { NativeStore.CopyValues(p1, p0); }
         internal static void dfgm(global::UGC.UGMutex* pMutex) { }
-        internal static int dfnk(global::UGC.UGDataSource* pUGDatasource) => default;
-        internal static int dfnm(global::UGC.UGDataSource* pUGDatasource) => default;
+        internal static int dfnk(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsOpened");
+        internal static int dfnm(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsModified");
         internal static void dfnn(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }
-        internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => default;
-        internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => default;
-        internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { }
-        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
+        internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
+        internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
+        internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
+        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "GeoCoordSys");
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
-        internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => default;
-        internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { }
+        internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
+        internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
         internal static global::UGC.UGProjection* dhcm(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dhqt(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
-        internal static void dhqw(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { }
+        internal static void dhqw(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }
         internal static global::UGC.UGPrjParams* dhqx(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dhrb(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dhrc(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int code) => default;

@@ -23,15 +23,15 @@ namespace SuperMap.Data
 
 		public static Color ToColor(uint color)
 		{
-			Color ret = Color.FromArgb((int)Module1.getRValueRGBA(color), (int)Module1.getGValueRGBA(color),
-				(int)Module1.getBValueRGBA(color), (int)Module1.getAValueRGBA(color));
+			Color ret = Color.FromArgb((int)Module1.getAValueRGBA(color), (int)Module1.getRValueRGBA(color),
+				(int)Module1.getGValueRGBA(color), (int)Module1.getBValueRGBA(color));
 			return ret;
 		}
 
 		public static Color ToColorRGBA(uint color)
 		{
-			Color ret = Color.FromArgb((int)Module1.getRValueRGBA(color), (int)Module1.getGValueRGBA(color),
-				(int)Module1.getBValueRGBA(color), (int)Module1.getAValueRGBA(color));
+			Color ret = Color.FromArgb((int)Module1.getAValueRGBA(color), (int)Module1.getRValueRGBA(color),
+				(int)Module1.getGValueRGBA(color), (int)Module1.getBValueRGBA(color));
 			return ret;
 		}
 

@@ -5,13 +5,13 @@ namespace SuperMap.Data
 	/// </summary>
 	public enum FillResolutionType
 	{
-		DPI72,
-		DPI81,
-		DPI96,
-		DPI127,
-		DPI150,
-		DPI200,
-		DPI254,
+		DPI72 = 72,
+		DPI81 = 81,
+		DPI96 = 96,
+		DPI127 = 127,
+		DPI150 = 150,
+		DPI200 = 200,
+		DPI254 = 254,
 		Dpi96 = DPI96,
 	}
 }

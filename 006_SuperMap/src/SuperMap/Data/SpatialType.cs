@@ -5,12 +5,12 @@ namespace SuperMap.Data
 	/// </summary>
 	public enum SpatialType
 	{
-		None,
-		Identity,
-		Disjoint,
-		Intersect,
-		Touch,
-		Within,
-		Contain,
+		None = -1,
+		Identity = 0,
+		Disjoint = 1,
+		Intersect = 2,
+		Touch = 3,
+		Within = 6,
+		Contain = 7,
 	}
 }

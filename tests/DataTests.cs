@@ -1,0 +1,169 @@
+using System;
+using LicenseException = System.ComponentModel.LicenseException;
+using System.Drawing;
+using System.IO;
+using SuperMap.Data;
+using License = SuperMap.Data.License;
+using Xunit;
+
+namespace Tests
+{
+    public class DataTests
+    {
+        [Fact]
+        public void WorkspaceStopsAtTheLicenceCheckAndSaysWhy()
+        {
+            int failedCode = 0;
+            EventHandler<LicenseVerifyFailedEventArgs> failed = (sender, e) => failedCode = e.ErrorCode;
+            License.VerifyFailed += failed;
+            try
+            {
+                LicenseException refused = Assert.Throws<LicenseException>(() => new Workspace());
+                Assert.Equal(License.GetErrorMessage(1), refused.Message);
+                Assert.Equal(1, failedCode);
+                Assert.Throws<LicenseException>(() => Toolkit.VerifyLicense(Toolkit.GetDataLicenses()));
+            }
+            finally
+            {
+                License.VerifyFailed -= failed;
+            }
+        }
+
+        [Fact]
+        public void NamesFollowTheDatasetAndFieldRules()
+        {
+            string message;
+            Assert.True(Toolkit.IsValidFieldInfoOrDatasetName("Roads_2", out message));
+            Assert.True(Toolkit.IsValidDatasetName("SmRoads", out message));
+            Assert.Throws<ArgumentNullException>(() => Toolkit.IsValidDatasetName(null, out message));
+            Assert.Throws<ArgumentNullException>(() => Toolkit.IsValidDatasetName("", out message));
+            foreach (string bad in new[] { "2roads", "_roads", "road s", "road-s", new string('a', 31) })
+            {
+                Assert.Throws<ArgumentException>(() => Toolkit.IsValidDatasetName(bad, out message));
+            }
+            Assert.Throws<ArgumentException>(() => Toolkit.IsValidFieldInfoOrDatasetName("SmRoads", out message));
+            Assert.Throws<ArgumentException>(() => new DatasetVectorInfo().Name = "1roads");
+        }
+
+        [Fact]
+        public void EnvironmentAndLogSettingsReadBackWhatWasSet()
+        {
+            SuperMap.Data.Environment.MaxEqualZeroPrecision = 1e-9;
+            Assert.Equal(1e-9, SuperMap.Data.Environment.MaxEqualZeroPrecision);
+            Assert.Equal(Path.GetDirectoryName(typeof(License).Assembly.Location), SuperMap.Data.Environment.GetBasePath());
+            LogFile.Level = LogLevel.Error;
+            LogFile.MaxSize = 2048;
+            LogFile.TimeInterval = LogTimeInterval.Day;
+            Assert.Equal(LogLevel.Error, LogFile.Level);
+            Assert.Equal(2048, LogFile.MaxSize);
+            Assert.Equal(LogTimeInterval.Day, LogFile.TimeInterval);
+        }
+
+        [Fact]
+        public void ConvertorsRoundTrip()
+        {
+            Color color = Color.FromArgb(200, 10, 20, 30);
+            Assert.Equal(color.ToArgb(), Convertor.ToColor(Convertor.ToUGColor(color)).ToArgb());
+            foreach (EngineType type in Enum.GetValues(typeof(EngineType)))
+            {
+                if (type != EngineType.Memory)
+                {
+                    Assert.Equal(type, SuperMap.Data.Module1.ToSuperMapEngineType(SuperMap.Data.Module1.ToUgcEngineType(type)));
+                }
+            }
+            foreach (Unit unit in Enum.GetValues(typeof(Unit)))
+            {
+                Assert.Equal(unit, SuperMap.Data.Module1.ToUnit((long)unit));
+            }
+            DatasourceConnectionInfo info = new DatasourceConnectionInfo();
+            info.EngineType = EngineType.UDB;
+            Assert.Equal(EngineType.UDB, info.EngineType);
+        }
+
+        [Fact]
+        public void QueryParameterKeepsItsClausesAndJoins()
+        {
+            QueryParameter query = new QueryParameter();
+            query.AttributeFilter = "SmID > 10";
+            query.OrderBy = new[] { "Name", "SmID desc" };
+            query.GroupBy = new string[0];
+            JoinItem join = new JoinItem();
+            join.ForeignTable = "Cities";
+            join.JoinType = JoinType.LeftJoin;
+            query.JoinItems.Add(join);
+            join.ForeignTable = "Changed";
+            Assert.Equal(new[] { "Name", "SmID desc" }, query.OrderBy);
+            Assert.Empty(query.GroupBy);
+            Assert.Equal(1, query.JoinItems.Count);
+            Assert.Equal("Cities", query.JoinItems[0].ForeignTable);
+            Assert.Equal(JoinType.LeftJoin, query.JoinItems[0].JoinType);
+            QueryParameter copy = new QueryParameter(query);
+            Assert.Equal("SmID > 10", copy.AttributeFilter);
+        }
+
+        [Fact]
+        public void LinesAndCirclesHoldTheirPoints()
+        {
+            GeoLine line = new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(3, 4) }));
+            Assert.Equal(1, line.AddPart(new Point2Ds(new[] { new Point2D(5, 5), new Point2D(6, 6), new Point2D(7, 5) })));
+            Assert.Equal(2, line.PartCount);
+            Assert.Equal(new Point2D(6, 6), line[1][1]);
+            GeoCircle circle = new GeoCircle(new Point2D(1, 2), new Point2D(3, 0), new Point2D(1, -2));
+            Assert.Equal(1, circle.Center.X, 9);
+            Assert.Equal(0, circle.Center.Y, 9);
+            Assert.Equal(2, circle.Radius, 9);
+            Assert.Throws<ArgumentException>(() => new GeoCircle(new Point2D(0, 0), new Point2D(1, 1), new Point2D(2, 2)));
+        }
+
+        [Fact]
+        public void PlaneGeometryOfGeometrist()
+        {
+            Assert.Equal(new Point2D(1, 1), Geometrist.IntersectLine(new Point2D(0, 0), new Point2D(2, 2), new Point2D(0, 2), new Point2D(2, 0), false));
+            Assert.Equal(Point2D.Empty, Geometrist.IntersectLine(new Point2D(0, 0), new Point2D(1, 1), new Point2D(3, 0), new Point2D(2, 1), false));
+            Assert.Equal(new Point2D(1.5, 1.5), Geometrist.IntersectLine(new Point2D(0, 0), new Point2D(1, 1), new Point2D(3, 0), new Point2D(2, 1), true));
+            Assert.True(Geometrist.IsPointOnLine(new Point2D(3, 3), new Point2D(0, 0), new Point2D(2, 2), true));
+            Assert.False(Geometrist.IsPointOnLine(new Point2D(3, 3), new Point2D(0, 0), new Point2D(2, 2), false));
+            GeoLine perpendicular = Geometrist.ComputePerpendicular(new Point2D(1, 1), new Point2D(0, 0), new Point2D(2, 0));
+            Assert.Equal(new Point2D(1, 0), perpendicular[0][1]);
+            Assert.Throws<ArgumentException>(() => Geometrist.ComputePerpendicular(new Point2D(1, 1), new Point2D(0, 0), new Point2D(0, 0)));
+        }
+
+        [Fact]
+        public void StylesAndSymbolsKeepWhatIsSet()
+        {
+            GeoStyle style = new GeoStyle();
+            style.LineColor = Color.FromArgb(255, 1, 2, 3);
+            style.LineWidth = 0.4;
+            Assert.Equal(Color.FromArgb(255, 1, 2, 3).ToArgb(), style.LineColor.ToArgb());
+            Assert.Equal(0.4, style.LineWidth);
+            SymbolMarker marker = new SymbolMarker();
+            marker.Name = "pin";
+            Assert.Equal("pin", new SymbolMarker(marker).Name);
+            SymbolLineBase lineBase = new SymbolLineBase();
+            lineBase.SolidPattern = new[] { 4, 2 };
+            lineBase.AddSolidPattern(new[] { 1, 1 });
+            Assert.Equal(new[] { 4, 2, 1, 1 }, lineBase.SolidPattern);
+        }
+
+        [Fact]
+        public void SpatioTemporalObjectsAreFoundByNameIgnoringCase()
+        {
+            SpatialTemporalObjects objects = new SpatialTemporalObjects();
+            SpatialTemporalObject chart = new SpatialTemporalObject();
+            chart.Name = "Flights";
+            objects.Add(chart);
+            chart.Name = "Renamed";
+            Assert.True(objects.IsExisted("FLIGHTS"));
+            Assert.False(objects.Remove("Renamed"));
+            Assert.True(objects.Remove("Flights"));
+            Assert.Equal(0, objects.Count);
+        }
+
+        [Fact]
+        public void ResourceStringsHaveText()
+        {
+            Assert.Equal("Has disposed.", RS.GetString(RS.HasDisposed));
+            Assert.Equal(ResourceStrings.GetString(ResourceStrings.ArgumentIsNull), RS.GetString(RS.ArgumentIsNull));
+        }
+    }
+}
