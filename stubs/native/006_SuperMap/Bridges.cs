@@ -16,25 +16,25 @@ namespace SuperMap.Data
 
     internal static unsafe partial class IndexUtils
     {
-        internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "GeoStoreType");
+        internal static int GetDatasetVectorInfo(global::UGC.UGDatasetVector* ptr) => NativeStore.Get<int>(ptr, "DatasetVectorInfo");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(int p0) => default;
-        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => (global::UGC.UGPrjCoordSys*)NativeStore.Get<IntPtr>(m_pUGDataset, "PrjCoordSys");
+        internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataset* m_pUGDataset) => NativeStore.Child<global::UGC.UGPrjCoordSys>(m_pUGDataset, "PrjCoordSys");
         internal static void SetSteppedCallback(global::UGC.UGDataset* p0, void* handlePtr) { NativeStore.Set(p0, "SteppedCallback", (IntPtr)handlePtr); }
     }
 
     internal static unsafe partial class MarshalUGCEntity
     {
         internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoText, "Geometry");
-        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoPlacemark, "Geometry");
+        internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => NativeStore.Child<global::UGC.UGGeometry>(pUGGeoPlacemark, "Geometry");
         internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "NameStyle");
         internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");
-        internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Rotation");
+        internal static double UGC_GetPieRotation(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "PieRotation");
         internal static double UGC_GetPieStartAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieStartAngle");
         internal static double UGC_GetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusX");
         internal static double UGC_GetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RadiusY");
-        internal static double UGC_GetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Height");
-        internal static double UGC_GetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Width");
-        internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "Rotation");
+        internal static double UGC_GetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundHeight");
+        internal static double UGC_GetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RectRoundWidth");
+        internal static double UGC_GetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "RoundRectRotation");
         internal static double UGC_GetSemimajorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemimajorAxis");
         internal static double UGC_GetSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_) => NativeStore.Get<double>(pugGeometry_, "SemiminorAxis");
         internal static global::UGC.UGTextStyle* UGC_GetTextStyle(global::UGC.UGGeoText* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "TextStyle");
@@ -43,12 +43,12 @@ namespace SuperMap.Data
         internal static void UGC_PutSemiminorAxis(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "SemiminorAxis", value); }
         internal static void UGC_ReplaceGeometry(global::UGC.UGGeometry* m_pGeometry, global::UGC.UGGeometry* m_pGeometry1) { }
         internal static void UGC_SetGeometry(global::UGC.UGGeoPlacemark* m_pGeometry, global::UGC.UGGeometry* pNewUGGeometry) { NativeStore.Set(m_pGeometry, "Geometry", (IntPtr)pNewUGGeometry); }
-        internal static void UGC_SetPieRotation(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Rotation", value); }
+        internal static void UGC_SetPieRotation(global::UGC.UGGeoPie* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "PieRotation", value); }
         internal static void UGC_SetRadiusX(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusX", value); }
         internal static void UGC_SetRadiusY(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RadiusY", value); }
-        internal static void UGC_SetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Height", value); }
-        internal static void UGC_SetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Width", value); }
-        internal static void UGC_SetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "Rotation", value); }
+        internal static void UGC_SetRectRoundHeight(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundHeight", value); }
+        internal static void UGC_SetRectRoundWidth(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RectRoundWidth", value); }
+        internal static void UGC_SetRoundRectRotation(global::UGC.UGGeoRectRound* pugGeometry_, double value) { NativeStore.Set(pugGeometry_, "RoundRectRotation", value); }
         internal static void UGC_SetTextStyle(global::UGC.UGGeoText* m_pGeometry, global::UGC.UGTextStyle* ugcHandle, bool p2) { }
     }
 
@@ -100,13 +100,13 @@ namespace SuperMap.Data
         internal static int GetIndexAt(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet, int i) => default;
         internal static int GetIndexCount(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet) => default;
         internal static global::UGC.UGLogFile* GetLogFileInstance() => default;
-        internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "Count");
+        internal static int GetMapCount(global::UGC.UGMapStorages* ptr) => NativeStore.Get<int>(ptr, "MapCount");
         internal static string GetMapName(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
         internal static string GetMapXML(global::UGC.UGMapStorages* m_pUGMapStorages, int index) => default;
-        internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "Type");
+        internal static global::UGC.UGMaterialParamType GetMaterialParamType(global::UGC.UGModelMaterial* m_pMaterial) => NativeStore.Get<global::UGC.UGMaterialParamType>(m_pMaterial, "MaterialParamType");
         internal static int GetModelNodeSkeletonCount(global::UGC.UGModelNode* m_pModelNode, int Lod) => default;
         internal static int GetRowBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "RowBlockCount");
-        internal static int GetTextureIndexCount(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "TextureIndexes");
+        internal static int GetTextureIndexCount(global::UGC.UGModelSkeleton* skeleton) => NativeStore.Get<int>(skeleton, "TextureIndexCount");
         internal static global::UGC.UGVertexPackage** GetVertexPackage(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackage**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackage");
         internal static global::UGC.UGVertexPackageExact** GetVertexPackageExact(global::UGC.UGModelSkeleton* m_pSkeleton) => (global::UGC.UGVertexPackageExact**)NativeStore.Get<IntPtr>(m_pSkeleton, "VertexPackageExact");
         internal static int GetWidth(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Width");
@@ -191,7 +191,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class UGCTextPart3D
     {
-        internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "Z", value); }
+        internal static void SetPntZ(global::UGC.UGSubText3D* Handler, double value) { NativeStore.Set(Handler, "PntZ", value); }
     }
 
     internal static unsafe partial class UGCUtilityC
@@ -208,21 +208,21 @@ namespace SuperMap.Data
         internal static global::UGC.UGMaterial* @new(ulong p0) => (global::UGC.UGMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGMaterial));
         internal static global::UGC.AltitudeMode GetAltitudeMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.AltitudeMode>(pStyle, "AltitudeMode");
         internal static global::UGC.UGAnchorOffsetMode GetAnchorOffsetMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGAnchorOffsetMode>(pStyle, "AnchorOffsetMode");
-        internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "MarkerBillboardMode");
+        internal static global::UGC.UGBillBoardMode GetBillboardMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGBillBoardMode>(pStyle, "BillboardMode");
         internal static double GetBottomAltitude(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "BottomAltitude");
         internal static double GetExtendedHeight(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "ExtendedHeight");
-        internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsFiletEnabled");
-        internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "FillMode");
+        internal static int GetFiletEnabled(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FiletEnabled");
+        internal static global::UGC.UGFill3DMode GetFill3DMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGFill3DMode>(pStyle, "Fill3DMode");
         internal static uint GetFillBackColor(global::UGC.UGStyle* pStyle) => NativeStore.Get<uint>(pStyle, "FillBackColor");
         internal static uint GetFillForeColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "FillForeColor");
         internal static double GetFillGradientAngle(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "FillGradientAngle");
         internal static int GetFillGradientMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientMode");
         internal static int GetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioX");
         internal static int GetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillGradientOffsetRatioY");
-        internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillSymbolID");
+        internal static int GetFillStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "FillStyle");
         internal static int GetIsMarker3D(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarker3D");
         internal static uint GetLineColor(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<uint>(m_pStyle, "LineColor");
-        internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineSymbolID");
+        internal static int GetLineStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "LineStyle");
         internal static double GetLineWidth(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "LineWidth");
         internal static double GetMarker3DRotateX(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateX");
         internal static double GetMarker3DRotateY(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "Marker3DRotateY");
@@ -234,11 +234,11 @@ namespace SuperMap.Data
         internal static string GetMarkerFile(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string>(m_pStyle, "MarkerFile");
         internal static double GetMarkerScale(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerScale");
         internal static double GetMarkerSize(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "MarkerSize");
-        internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsMarkerSizeFixed");
-        internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSymbolID");
-        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => (global::UGC.UGRenderParameter*)NativeStore.Get<IntPtr>(m_pUGScene3D, "ugcHandle");
+        internal static int GetMarkerSizeFixed(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerSizeFixed");
+        internal static int GetMarkerStyle(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "MarkerStyle");
+        internal static global::UGC.UGRenderParameter* GetRenderParameter(global::UGC.UGScene3D* m_pUGScene3D) => NativeStore.Child<global::UGC.UGRenderParameter>(m_pUGScene3D, "RenderParameter");
         internal static string[] GetSideTextureFiles(global::UGC.UGStyle* m_pStyle) => NativeStore.Get<string[]>(m_pStyle, "SideTextureFiles");
-        internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "IsTessellated");
+        internal static int GetTessellated(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "Tessellated");
         internal static global::UGC.UGTextureRepeatMode GetTextureRepeatMode(global::UGC.UGStyle* pStyle) => NativeStore.Get<global::UGC.UGTextureRepeatMode>(pStyle, "TextureRepeatMode");
         internal static double GetTilingU(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingU");
         internal static double GetTilingV(global::UGC.UGStyle* pStyle) => NativeStore.Get<double>(pStyle, "TilingV");
@@ -249,23 +249,23 @@ namespace SuperMap.Data
         internal static int GetTubeSides(global::UGC.UGStyle* pStyle) => NativeStore.Get<int>(pStyle, "TubeSides");
         internal static void Root3DReleaseHandle(global::UGC.UGRoot3D* ugcHandle, long m_Handle) { }
         internal static void Root3DSetScene(global::UGC.UGRoot3D* ugcHandle, global::UGC.UGScene3D* m_poldUGScene3D) { }
-        internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsFiletEnabled", p1); }
+        internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "FiletEnabled", p1); }
         internal static void SetFillBackColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillBackColor", p1); }
         internal static void SetFillForeColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillForeColor", p1); }
         internal static void SetFillGradientAngle(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "FillGradientAngle", value); }
         internal static void SetFillGradientMode(global::UGC.UGStyle* m_pStyle, int p1) { NativeStore.Set(m_pStyle, "FillGradientMode", p1); }
         internal static void SetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioX", value); }
         internal static void SetFillGradientOffsetRatioY(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioY", value); }
-        internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillSymbolID", value); }
+        internal static void SetFillStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "FillStyle", value); }
         internal static void SetIsMarker3D(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsMarker3D", p1); }
         internal static void SetLineColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "LineColor", p1); }
-        internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineSymbolID", value); }
+        internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineStyle", value); }
         internal static void SetLineWidth(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "LineWidth", value); }
         internal static void SetMarkerColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "MarkerColor", p1); }
         internal static void SetMarkerFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "MarkerFile", p1); }
-        internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerSymbolID", value); }
+        internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerStyle", value); }
         internal static void SetSideTextureFiles(global::UGC.UGStyle* m_pStyle, string[] p1) { NativeStore.Set(m_pStyle, "SideTextureFiles", p1); }
-        internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "IsTessellated", p1); }
+        internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "Tessellated", p1); }
         internal static void SetTopTextureFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "TopTextureFile", p1); }
         internal static string StyleToXML(global::UGC.UGStyle* m_pStyle) => default;
         internal static global::SuperMap.Data.FillGradientMode ToFillGradientMode(int p0) => default;
@@ -335,7 +335,7 @@ namespace SuperMap.Data
         internal static byte UGDelRelationships(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;
         internal static void UGDelete(global::UGC.RelationshipClassInfo* relInfo) { NativeStore.Free(relInfo); }
         internal static byte UGDeleteRelField(global::UGC.UGDatasetRelClass* RelHandle, string Name) => default;
-        internal static global::NativeLayouts.OgdcFieldInfos* UGGetRelFieldInfos(global::UGC.UGDatasetRelClass* pUGDataset) => (global::NativeLayouts.OgdcFieldInfos*)NativeStore.Get<IntPtr>(pUGDataset, "FieldInfos");
+        internal static global::NativeLayouts.OgdcFieldInfos* UGGetRelFieldInfos(global::UGC.UGDatasetRelClass* pUGDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pUGDataset, "RelFieldInfos");
         internal static global::UGC.UGRelRule* UGGetRelRule(global::UGC.UGDatasetRelClass* pUGDatasetRel, int i) => default;
         internal static int UGGetRelRuleCount(global::UGC.UGDatasetRelClass* pUGDatasetRel) => NativeStore.Get<int>(pUGDatasetRel, "RelRuleCount");
         internal static global::UGC.RelObjects* UGGetRelatedObjects(global::UGC.UGDatasetRelClass* RelHandle, int[] geoIDs, int Length, byte p3) => default;

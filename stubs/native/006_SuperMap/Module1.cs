@@ -46,39 +46,39 @@ internal unsafe partial class Module1
     internal static void DestructZImpl(global::NativeLayouts2.BlockZ* e) { }
     internal static int ExtractCacheFile(string sourceFileName, string targetFolderName, string p2) => default;
     internal static void FreeUnicodeString(int wkt) { }
-    internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Angle");
-    internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "FillType");
-    internal static double GetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "FontHeight");
-    internal static double GetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "FontWidth");
-    internal static int GetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsHollow");
-    internal static int GetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsOverallScaling");
-    internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsShadow");
-    internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsVertical");
-    internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "Italic");
+    internal static double GetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextAngle");
+    internal static int GetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextFillType");
+    internal static double GetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontHeight");
+    internal static double GetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextFontWidth");
+    internal static int GetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsHollow");
+    internal static int GetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsOverallScaling");
+    internal static int GetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsShadow");
+    internal static int GetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextIsVertical");
+    internal static int GetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextItalic");
     internal static global::UGC.UGStyle* GetArtTextPatternStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Child<global::UGC.UGStyle>(m_pGeometry, "ArtTextPatternStyle");
-    internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "PenColor");
-    internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "PenStyle");
-    internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PenWidth");
-    internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ShadowColor");
-    internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ShadowOffsetX");
-    internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ShadowOffsetY");
-    internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Angle");
-    internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Length");
-    internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "Radius");
-    internal static int GetBorderType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "BordeType");
-    internal static double GetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomSize");
-    internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BottomSize");
-    internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "Height");
+    internal static uint GetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextPenColor");
+    internal static int GetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ArtTextPenStyle");
+    internal static double GetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextPenWidth");
+    internal static uint GetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<uint>(m_pGeometry, "ArtTextShadowColor");
+    internal static double GetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetX");
+    internal static double GetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "ArtTextShadowOffsetY");
+    internal static double GetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderAngle");
+    internal static double GetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderLength");
+    internal static double GetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry) => NativeStore.Get<double>(mGeometry, "BendingCylinderRadius");
+    internal static int GetBorderType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "BorderType");
+    internal static double GetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomHeight");
+    internal static double GetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxBottomWidth");
+    internal static double GetBoxHeight(global::UGC.UGGeoBox* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "BoxHeight");
     internal static global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase GetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase>(pTempGeometry, "CornerFillStartMode");
     internal static global::UGC.UGTextStyle* GetCornerFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "CornerFillTextStyle");
     internal static global::UGC.UGGeoMapDecorateBorder.UGFillType GetCornerFillType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGFillType>(pTempGeometry, "CornerFillType");
     internal static int GetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "CornerLineExtensionType");
     internal static global::UGC.UGStyle* GetCornerLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "CornerLineStyle");
-    internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "IsDrawCornerLine");
-    internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
-    internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "SemiMajorAxis");
-    internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "SemiMinorAxis");
-    internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedLength");
+    internal static int GetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "DrawCornerLine");
+    internal static double GetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingPipeRadius");
+    internal static double GetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMajorAxis");
+    internal static double GetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry) => NativeStore.Get<double>(mGeometry, "EllipticRingSemiMinorAxis");
+    internal static double GetExtrudedBodyLength(global::UGC.UGGeoExtrudedBody* mGeometry) => NativeStore.Get<double>(mGeometry, "ExtrudedBodyLength");
     internal static global::UGC.UGGeoMapDecorateBorder.UGRoteBase GetFillDirection(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<global::UGC.UGGeoMapDecorateBorder.UGRoteBase>(pTempGeometry, "FillDirection");
     internal static global::UGC.UGStyle* GetFillStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "FillStyle");
     internal static global::UGC.UGTextStyle* GetFillTextStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "FillTextStyle");
@@ -100,49 +100,49 @@ internal unsafe partial class Module1
     internal static int GetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<int>(pTempGeometry, "OutLineInterval");
     internal static global::UGC.UGStyle* GetOutLineStyle(global::UGC.UGGeoMapDecorateBorder* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "OutLineStyle");
     internal static double GetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry) => NativeStore.Get<double>(pTempGeometry, "OutLineWidth");
-    internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "HasW");
-    internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "UStep");
-    internal static double GetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "VStep");
-    internal static double GetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "ChamferRadius");
-    internal static double GetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "Length");
-    internal static double GetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
-    internal static double GetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "Width");
-    internal static double GetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Diagonal1");
-    internal static double GetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Diagonal2");
-    internal static double GetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Height");
-    internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Ratio");
-    internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "PipeRadius");
-    internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "RingRadius");
-    internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Angle", value); }
-    internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "FillType", p1); }
-    internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "FontHeight", value); }
-    internal static void SetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "FontWidth", value); }
-    internal static void SetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsHollow", p1); }
-    internal static void SetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsOverallScaling", p1); }
-    internal static void SetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsShadow", p1); }
-    internal static void SetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "IsVertical", p1); }
-    internal static void SetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "Italic", p1); }
-    internal static void SetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "PenColor", p1); }
-    internal static void SetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "PenStyle", p1); }
-    internal static void SetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "PenWidth", value); }
-    internal static void SetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ShadowColor", p1); }
-    internal static void SetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ShadowOffsetX", value); }
-    internal static void SetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ShadowOffsetY", value); }
-    internal static void SetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Angle", value); }
-    internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Length", value); }
-    internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "Radius", value); }
-    internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BordeType", p1); }
-    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BottomSize", Height); }
-    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BottomSize", Width); }
-    internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "Height", value); }
+    internal static int GetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<int>(mGeometry, "ParametricSurfaceMeshHasW");
+    internal static double GetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshUStep");
+    internal static double GetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry) => NativeStore.Get<double>(mGeometry, "ParametricSurfaceMeshVStep");
+    internal static double GetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingChamferRadius");
+    internal static double GetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingLength");
+    internal static double GetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingPipeRadius");
+    internal static double GetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry) => NativeStore.Get<double>(mGeometry, "RectangularRingWidth");
+    internal static double GetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal1");
+    internal static double GetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DDiagonal2");
+    internal static double GetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DHeight");
+    internal static double GetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry) => NativeStore.Get<double>(mGeometry, "Table3DRatio");
+    internal static double GetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusPipeRadius");
+    internal static double GetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry) => NativeStore.Get<double>(mGeometry, "TorusRingRadius");
+    internal static void SetArtTextAngle(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextAngle", value); }
+    internal static void SetArtTextFillType(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextFillType", p1); }
+    internal static void SetArtTextFontHeight(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontHeight", value); }
+    internal static void SetArtTextFontWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextFontWidth", value); }
+    internal static void SetArtTextIsHollow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsHollow", p1); }
+    internal static void SetArtTextIsOverallScaling(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsOverallScaling", p1); }
+    internal static void SetArtTextIsShadow(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsShadow", p1); }
+    internal static void SetArtTextIsVertical(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextIsVertical", p1); }
+    internal static void SetArtTextItalic(global::UGC.UGGeoArtText* m_pGeometry, byte p1) { NativeStore.Set(m_pGeometry, "ArtTextItalic", p1); }
+    internal static void SetArtTextPenColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextPenColor", p1); }
+    internal static void SetArtTextPenStyle(global::UGC.UGGeoArtText* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "ArtTextPenStyle", p1); }
+    internal static void SetArtTextPenWidth(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextPenWidth", value); }
+    internal static void SetArtTextShadowColor(global::UGC.UGGeoArtText* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "ArtTextShadowColor", p1); }
+    internal static void SetArtTextShadowOffsetX(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetX", value); }
+    internal static void SetArtTextShadowOffsetY(global::UGC.UGGeoArtText* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "ArtTextShadowOffsetY", value); }
+    internal static void SetBendingCylinderAngle(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderAngle", value); }
+    internal static void SetBendingCylinderLength(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderLength", value); }
+    internal static void SetBendingCylinderRadius(global::UGC.UGGeoBendingCylindrical* mGeometry, double value) { NativeStore.Set(mGeometry, "BendingCylinderRadius", value); }
+    internal static void SetBorderType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGBorderType p1) { NativeStore.Set(m_pGeometry, "BorderType", p1); }
+    internal static void SetBoxBottomHeight(global::UGC.UGGeoBox* m_pGeometry, double Height) { NativeStore.Set(m_pGeometry, "BoxBottomHeight", Height); }
+    internal static void SetBoxBottomWidth(global::UGC.UGGeoBox* m_pGeometry, double Width) { NativeStore.Set(m_pGeometry, "BoxBottomWidth", Width); }
+    internal static void SetBoxHeight(global::UGC.UGGeoBox* m_pGeometry, double value) { NativeStore.Set(m_pGeometry, "BoxHeight", value); }
     internal static void SetCloudLicenseText(string text) { }
     internal static void SetCornerFillStartMode(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGZJRoteBase p1) { NativeStore.Set(m_pGeometry, "CornerFillStartMode", p1); }
     internal static void SetCornerFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "CornerFillType", p1); }
     internal static void SetCornerLineExtensionType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGCornerLineExtensionType p1) { NativeStore.Set(m_pGeometry, "CornerLineExtensionType", p1); }
-    internal static void SetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, byte p1) { NativeStore.Set(pTempGeometry, "IsDrawCornerLine", p1); }
-    internal static void SetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
-    internal static void SetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "SemiMajorAxis", value); }
-    internal static void SetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "SemiMinorAxis", value); }
+    internal static void SetDrawCornerLine(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, byte p1) { NativeStore.Set(pTempGeometry, "DrawCornerLine", p1); }
+    internal static void SetEllipticRingPipeRadius(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingPipeRadius", value); }
+    internal static void SetEllipticRingSemiMajorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMajorAxis", value); }
+    internal static void SetEllipticRingSemiMinorAxis(global::UGC.UGGeoEllipticRing* mGeometry, double value) { NativeStore.Set(mGeometry, "EllipticRingSemiMinorAxis", value); }
     internal static void SetFillDirection(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGRoteBase p1) { NativeStore.Set(m_pGeometry, "FillDirection", p1); }
     internal static void SetFillType(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, global::UGC.UGGeoMapDecorateBorder.UGFillType p1) { NativeStore.Set(m_pGeometry, "FillType", p1); }
     internal static void SetInFrameColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "InFrameColor", p1); }
@@ -157,19 +157,19 @@ internal unsafe partial class Module1
     internal static void SetOutLineColor(global::UGC.UGGeoMapDecorateBorder* m_pGeometry, uint p1) { NativeStore.Set(m_pGeometry, "OutLineColor", p1); }
     internal static void SetOutLineInterval(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, int value) { NativeStore.Set(pTempGeometry, "OutLineInterval", value); }
     internal static void SetOutLineWidth(global::UGC.UGGeoMapDecorateBorder* pTempGeometry, double value) { NativeStore.Set(pTempGeometry, "OutLineWidth", value); }
-    internal static void SetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, byte p1) { NativeStore.Set(mGeometry, "HasW", p1); }
-    internal static void SetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "UStep", value); }
-    internal static void SetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "VStep", value); }
-    internal static void SetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "ChamferRadius", value); }
-    internal static void SetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "Length", value); }
-    internal static void SetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
-    internal static void SetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "Width", value); }
-    internal static void SetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Diagonal1", value); }
-    internal static void SetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Diagonal2", value); }
-    internal static void SetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Height", value); }
-    internal static void SetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Ratio", value); }
-    internal static void SetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "PipeRadius", value); }
-    internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "RingRadius", value); }
+    internal static void SetParametricSurfaceMeshHasW(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, byte p1) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshHasW", p1); }
+    internal static void SetParametricSurfaceMeshUStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshUStep", value); }
+    internal static void SetParametricSurfaceMeshVStep(global::UGC.UGGeoParametricSurfaceMesh* mGeometry, double value) { NativeStore.Set(mGeometry, "ParametricSurfaceMeshVStep", value); }
+    internal static void SetRectangularRingChamferRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingChamferRadius", value); }
+    internal static void SetRectangularRingLength(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingLength", value); }
+    internal static void SetRectangularRingPipeRadius(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingPipeRadius", value); }
+    internal static void SetRectangularRingWidth(global::UGC.UGGeoRectangularRing* mGeometry, double value) { NativeStore.Set(mGeometry, "RectangularRingWidth", value); }
+    internal static void SetTable3DDiagonal1(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal1", value); }
+    internal static void SetTable3DDiagonal2(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DDiagonal2", value); }
+    internal static void SetTable3DHeight(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DHeight", value); }
+    internal static void SetTable3DRatio(global::UGC.UGGeoTable3D* mGeometry, double value) { NativeStore.Set(mGeometry, "Table3DRatio", value); }
+    internal static void SetTorusPipeRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusPipeRadius", value); }
+    internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusRingRadius", value); }
     internal static void blcz(global::NativeLayouts2.ts* pUGJoinItems) { }
     internal static void bldc(global::NativeLayouts2.ts* pJoinItems) { }
     internal static void cadv(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }

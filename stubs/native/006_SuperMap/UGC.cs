@@ -40,7 +40,7 @@ namespace UGC
     {
         internal static void AddStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
         internal static int GetID(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "ID");
-        internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "Count");
+        internal static int GetStrokeCount(global::UGC.UGMarkerSymbol* pMarkerSymbol) => NativeStore.Get<int>(pMarkerSymbol, "StrokeCount");
         internal static global::UGC.UGMarkerSymStroke.StorkeType GetStrokeType(global::UGC.UGMarkerSymStroke* pUGStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.StorkeType>(pUGStroke, "StrokeType");
         internal static void InsertStroke(global::UGC.UGMarkerSymbol* m_pUGSymbol, int index, global::UGC.UGMarkerSymStroke* pMarkerSymStroke) { }
         internal static int MoveStroke(global::UGC.UGMarkerSymbol* MarkerHandle, int index, int targetIndex) => default;
@@ -367,10 +367,10 @@ namespace UGC
         internal static global::UGC.UGDomainManagerBase* GetDomainManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDomainManagerBase>(pUGDatasource, "DomainManager");
         internal static global::UGC.UGEngineType GetEngineType(global::UGC.UGDataSource* Handle) => NativeStore.Get<global::UGC.UGEngineType>(Handle, "EngineType");
         internal static global::UGC.UGPrjCoordSys* GetPrjCoordSys(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGPrjCoordSys>(pUGDatasource, "PrjCoordSys");
-        internal static void* GetRelationManager(global::UGC.UGDataSource* m_pUGDatasource) => (void*)NativeStore.Get<IntPtr>(m_pUGDatasource, "HandleManager");
+        internal static void* GetRelationManager(global::UGC.UGDataSource* m_pUGDatasource) => (void*)NativeStore.Get<IntPtr>(m_pUGDatasource, "RelationManager");
         internal static global::UGC.UGDatasetGroup* GetRootGroup(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDatasetGroup>(pUGDatasource, "RootGroup");
         internal static global::UGC.UGVersionManager* GetVersionManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGVersionManager>(pUGDatasource, "VersionManager");
-        internal static int IsConnected(global::UGC.UGDataSource* Handle) => NativeStore.Get<int>(Handle, "IsConnected");
+        internal static int IsConnected(global::UGC.UGDataSource* Handle) => NativeStore.Get<int>(Handle, "Connected");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -378,11 +378,11 @@ namespace UGC
     {
         private long storage;
         internal static void Close(global::UGC.UGDataset* pDataset) { }
-        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDataset* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "EncodeType");
-        internal static int GetDatasetType(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Type");
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDataset* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static string GetName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "Name");
         internal static string GetTableName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "TableName");
-        internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "IsOpen");
+        internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Open");
         internal static int Open(global::UGC.UGDataset* Handle) => default;
         internal enum GeoStorageType
         {
@@ -418,7 +418,7 @@ namespace UGC
         private long storage;
         internal static int AddBand(global::UGC.UGDatasetRaster* pDataset, global::UGC.UGDatasetRaster* Handle) => default;
         internal static int DeleteBand(global::UGC.UGDatasetRaster* pDataset, int index) => default;
-        internal static int GetBandCount(global::UGC.UGDatasetRaster* Handle) => NativeStore.Get<int>(Handle, "SliceCount");
+        internal static int GetBandCount(global::UGC.UGDatasetRaster* Handle) => NativeStore.Get<int>(Handle, "BandCount");
         internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(self, "BlockSizeOption"); }
         internal static global::UGC.OgdcColorTable* GetColorTable(global::UGC.UGDatasetRaster* pUGDtRaster) => NativeStore.Child<global::UGC.OgdcColorTable>(pUGDtRaster, "ColorTable");
         internal int GetHeight() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Height"); }
@@ -457,7 +457,7 @@ namespace UGC
         internal static int GetBandCount(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) => NativeStore.Get<int>(m_pUGDtRasterInfo, "BandCount");
         internal static global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(CheckedHandle, "BlockSizeOption");
         internal static void GetBounds(global::UGC.UGDatasetRasterInfo* CheckedHandle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
-        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(CheckedHandle, "EncodeType");
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(CheckedHandle, "CodecType");
         internal static int GetHeight(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "Height");
         internal static double GetMaxValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
         internal static double GetMinValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
@@ -486,10 +486,10 @@ namespace UGC
     internal unsafe partial struct UGDatasetTopo
     {
         private long storage;
-        internal static global::UGC.UGDatasetVector* GetErrorLineDataset(global::UGC.UGDatasetTopo* Handle) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(Handle, "ErrorLineDataset");
-        internal static global::UGC.UGDatasetVector* GetErrorPointDataset(global::UGC.UGDatasetTopo* Handle) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(Handle, "ErrorPointDataset");
-        internal static global::UGC.UGDatasetVector* GetErrorRegionDataset(global::UGC.UGDatasetTopo* Handle) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(Handle, "ErrorRegionDataset");
-        internal static int GetRelationItemCount(global::UGC.UGDatasetTopo* ugcHandle) => NativeStore.Get<int>(ugcHandle, "Count");
+        internal static global::UGC.UGDatasetVector* GetErrorLineDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorLineDataset");
+        internal static global::UGC.UGDatasetVector* GetErrorPointDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorPointDataset");
+        internal static global::UGC.UGDatasetVector* GetErrorRegionDataset(global::UGC.UGDatasetTopo* Handle) => NativeStore.Child<global::UGC.UGDatasetVector>(Handle, "ErrorRegionDataset");
+        internal static int GetRelationItemCount(global::UGC.UGDatasetTopo* ugcHandle) => NativeStore.Get<int>(ugcHandle, "RelationItemCount");
         internal enum TopoRuleMode
         {
             TRM_REGIONNOOVERLAP,
@@ -543,11 +543,11 @@ namespace UGC
         internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => default;
         internal static global::UGC.UGRecordset* GetAllRecords(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
         internal static global::UGC.UGRecordset* GetEmptyRecordset(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
-        internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => (global::NativeLayouts.OgdcFieldInfos*)NativeStore.Get<IntPtr>(pDataset, "FieldInfos");
+        internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pDataset, "FieldInfos");
         internal static string GetFieldNameBySign(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcFieldInfo.FieldSign p1) => default;
-        internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => (global::UGC.UGDataset*)NativeStore.Get<IntPtr>(pDataset, "ParentDataset");
+        internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
         internal static int GetRecordCount(global::UGC.UGDatasetVector* pDataset) => NativeStore.Get<int>(pDataset, "RecordCount");
-        internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "IsSpatialIndexDirty");
+        internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "SpatialIndexDirty");
         internal static int IsSpatialIndexTypeSupported(global::UGC.UGDatasetVector* VectorHandle, global::UGC.IndexType p1) => default;
         internal static global::UGC.UGRecordset* Query(global::UGC.UGDatasetVector* pDataset, global::UGC.UGQueryDef* ugcHandle) => default;
         internal static global::UGC.UGRecordset* QueryByBounds(global::UGC.UGDatasetVector* VectorHandle, double Left, double Bottom, double Right, double Top, string p5, global::NativeLayouts.OgdcQueryDef.CursorType p6) => default;
@@ -568,18 +568,18 @@ namespace UGC
         internal static void Delete(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static void Dispose(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) { NativeStore.Free(pDatasetVectorInfo); }
         internal static string GetBlobTablespaceName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "BlobTablespaceName");
-        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "EncodeType");
-        internal static int GetDatasetType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "Type");
+        internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
+        internal static int GetDatasetType(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static global::UGC.UGDataset.GeoStorageType GetGeoStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo) => NativeStore.Get<global::UGC.UGDataset.GeoStorageType>(pDatasetVectorInfo, "GeoStoreType");
         internal static string GetName(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<string>(Handle, "Name");
-        internal static int IsFileCache(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "IsFileCache");
+        internal static int IsFileCache(global::UGC.UGDatasetVectorInfo* Handle) => NativeStore.Get<int>(Handle, "FileCache");
         internal static global::UGC.UGDatasetVectorInfo* New() => (global::UGC.UGDatasetVectorInfo*)NativeStore.Alloc(sizeof(global::UGC.UGDatasetVectorInfo));
         internal static void SetBlobTablespaceName(global::UGC.UGDatasetVectorInfo* Handle, string value) { NativeStore.Set(Handle, "BlobTablespaceName", value); }
-        internal static void SetCodecType(global::UGC.UGDatasetVectorInfo* Handle, global::UGC.UGDataCodec.CodecType p1) { NativeStore.Set(Handle, "EncodeType", p1); }
-        internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "Type", type); }
-        internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "IsFileCache", p1); }
+        internal static void SetCodecType(global::UGC.UGDatasetVectorInfo* Handle, global::UGC.UGDataCodec.CodecType p1) { NativeStore.Set(Handle, "CodecType", p1); }
+        internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "DatasetType", type); }
+        internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "FileCache", p1); }
         internal static void SetName(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, string name) { NativeStore.Set(m_pUGDatasetVectorInfo, "Name", name); }
-        internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "GeoStoreType", p1); }
+        internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -607,7 +607,7 @@ namespace UGC
         internal static int CheckValue(global::UGC.UGDomainBase* pDomain, object value) => default;
         internal static global::UGC.UGCodeInfo* GetCodeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
         internal static int GetCount(global::UGC.UGDomainBase* pDomain) => NativeStore.Get<int>(pDomain, "Count");
-        internal static global::UGC.UGDomainBase.DomainType GetDomainType(global::UGC.UGDomainBase* ugcHandle) => NativeStore.Get<global::UGC.UGDomainBase.DomainType>(ugcHandle, "Type");
+        internal static global::UGC.UGDomainBase.DomainType GetDomainType(global::UGC.UGDomainBase* ugcHandle) => NativeStore.Get<global::UGC.UGDomainBase.DomainType>(ugcHandle, "DomainType");
         internal static global::System.IntPtr GetRangeInfoAt(global::UGC.UGDomainBase* pDomain, int i) => default;
         internal enum DomainType
         {
@@ -638,14 +638,14 @@ namespace UGC
         internal static string GetPassword(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Password");
         internal static string GetServer(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
         internal static string GetUser(global::UGC.UGDsConnection* Handle) => NativeStore.Get<string>(Handle, "User");
-        internal static int IsReadOnly(global::UGC.UGDsConnection* Handle) => NativeStore.Get<int>(Handle, "IsReadOnly");
+        internal static int IsReadOnly(global::UGC.UGDsConnection* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
         internal static global::UGC.UGDsConnection* New() => (global::UGC.UGDsConnection*)NativeStore.Alloc(sizeof(global::UGC.UGDsConnection));
         internal static void SetAlias(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Alias", p1); }
         internal static void SetDatabase(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
         internal static void SetDriver(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
         internal static void SetEngineType(global::UGC.UGDsConnection* Handle, global::UGC.UGEngineType p1) { NativeStore.Set(Handle, "EngineType", p1); }
         internal static void SetPassword(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Password", p1); }
-        internal static void SetReadOnly(global::UGC.UGDsConnection* Handle, byte p1) { NativeStore.Set(Handle, "IsReadOnly", p1); }
+        internal static void SetReadOnly(global::UGC.UGDsConnection* Handle, byte p1) { NativeStore.Set(Handle, "ReadOnly", p1); }
         internal static void SetServer(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
         internal static void SetUser(global::UGC.UGDsConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
         internal static string ToXML(global::UGC.UGDsConnection* Handle) => default;
@@ -673,7 +673,7 @@ namespace UGC
         internal static double GetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "OffsetAngle");
         internal static void SetEmitterLFTime(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
         internal static void SetEmitterRPTimeRange(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
-        internal static void SetMaxParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MinParticleLifeTime", value); }
+        internal static void SetMaxParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MaxParticleLifeTime", value); }
         internal static void SetMinParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MinParticleLifeTime", value); }
         internal static void SetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter, float value) { NativeStore.Set(m_pUGEmitter, "OffsetAngle", value); }
         internal static void SetParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxSpeed) { }
@@ -690,8 +690,8 @@ namespace UGC
     internal unsafe partial struct UGEnvironment
     {
         private long storage;
-        internal static int IsSceneAntialias() => NativeStore.Get<int>(NativeStore.Engine, "IsSceneAntialias");
-        internal static void SetSceneAntialias(byte p0) { NativeStore.Set(NativeStore.Engine, "IsSceneAntialias", p0); }
+        internal static int IsSceneAntialias() => default;
+        internal static void SetSceneAntialias(byte p0) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -713,7 +713,7 @@ namespace UGC
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
-        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "Count");
+        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "FillSymbolCount");
         internal static int InsertBase(global::UGC.UGFillSymbol* m_pUGSymbol, int index, global::UGC.UGFillSymbolBase* ugcHandle) => default;
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
         internal static global::UGC.UGFillSymbol* New() => (global::UGC.UGFillSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbol));
@@ -728,7 +728,7 @@ namespace UGC
         internal static global::UGC.UGFillSymbolBase* Clone(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) { if (pUGFillSymbolBase == null) return null; var copy = (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase)); NativeStore.CopyValues(pUGFillSymbolBase, copy); return copy; }
         internal static void CopyTo(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase1) { NativeStore.CopyValues(m_pUGFillSymbolBase1, m_pUGFillSymbolBase); }
         internal static uint GetBackColor(global::UGC.UGFillSymbolBase* p0) => NativeStore.Get<uint>(p0, "BackColor");
-        internal static int GetBaseType(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase) => NativeStore.Get<int>(m_pUGFillSymbolBase, "Type");
+        internal static int GetBaseType(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase) => NativeStore.Get<int>(m_pUGFillSymbolBase, "BaseType");
         internal static global::UGC.UGFillSymbolBase* New() => (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase));
         internal static void SetBackColor(global::UGC.UGFillSymbolBase* p0, uint p1) { NativeStore.Set(p0, "BackColor", p1); }
     }
@@ -743,7 +743,7 @@ namespace UGC
     internal unsafe partial struct UGGeoAction
     {
         private long storage;
-        internal static int GetActionTypeByMAP(global::UGC.UGGeoAction* pGeoAction) => NativeStore.Get<int>(pGeoAction, "ActionType");
+        internal static int GetActionTypeByMAP(global::UGC.UGGeoAction* pGeoAction) => NativeStore.Get<int>(pGeoAction, "ActionTypeByMAP");
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal unsafe partial struct UGDeleteActionTool
         {
@@ -935,12 +935,12 @@ namespace UGC
     internal unsafe partial struct UGGeoEllipse
     {
         private long storage;
-        internal static double GetAxisX(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "SemimajorAxis");
-        internal static double GetAxisY(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "SemiminorAxis");
+        internal static double GetAxisX(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisX");
+        internal static double GetAxisY(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisY");
         internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoEllipse* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static double GetRotation(global::UGC.UGGeoEllipse* pGeometry) => NativeStore.Get<double>(pGeometry, "Rotation");
-        internal static void SetAxisX(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "SemimajorAxis", value); }
-        internal static void SetAxisY(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "SemiminorAxis", value); }
+        internal static void SetAxisX(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisX", value); }
+        internal static void SetAxisY(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisY", value); }
         internal static void SetCenter(global::UGC.UGGeoEllipse* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
         internal static void SetRotation(global::UGC.UGGeoEllipse* pGeometry, double value) { NativeStore.Set(pGeometry, "Rotation", value); }
     }
@@ -949,12 +949,12 @@ namespace UGC
     internal unsafe partial struct UGGeoEllipsoid
     {
         private long storage;
-        internal static double GetAxisX(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "SemiAxisX");
-        internal static double GetAxisY(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "SemiAxisY");
-        internal static double GetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "SemiAxisZ");
-        internal static void SetAxisX(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "SemiAxisX", value); }
-        internal static void SetAxisY(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "SemiAxisY", value); }
-        internal static void SetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "SemiAxisZ", value); }
+        internal static double GetAxisX(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisX");
+        internal static double GetAxisY(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisY");
+        internal static double GetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry) => NativeStore.Get<double>(pGeometry, "AxisZ");
+        internal static void SetAxisX(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisX", value); }
+        internal static void SetAxisY(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisY", value); }
+        internal static void SetAxisZ(global::UGC.UGGeoEllipsoid* pGeometry, double value) { NativeStore.Set(pGeometry, "AxisZ", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1021,7 +1021,7 @@ namespace UGC
         internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static int GetColumnCount(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "ColumnCount");
         internal static double GetLeftMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "LeftMargin");
-        internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "IsNoteLeft");
+        internal static int GetNoteVectorCorner(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<int>(m_pGeometry, "NoteVectorCorner");
         internal static double GetRightMargin(global::UGC.UGGeoLegend* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "RightMargin");
         internal static global::UGC.UGTextStyle* GetSubTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "SubTextStyle");
         internal static global::UGC.UGTextStyle* GetTextStyle(global::UGC.UGGeoLegend* pUGGeoLegend) => NativeStore.Child<global::UGC.UGTextStyle>(pUGGeoLegend, "TextStyle");
@@ -1118,37 +1118,37 @@ namespace UGC
         internal static global::UGC.UGStyle* GetBorderLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "BorderLineStyle");
         internal static int GetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetX");
         internal static int GetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextOffsetY");
-        internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosition");
+        internal static int GetCornerTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "CornerTextPosType");
         internal static global::UGC.UGStyle* GetGridLineStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "GridLineStyle");
         internal static global::UGC.UGTextStyle* GetGridTextStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(pGeometry, "GridTextStyle");
-        internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridLineType");
-        internal static int GetHorizontalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "HorizontalTextPosition");
+        internal static int GetGridType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
+        internal static int GetHorizontalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "HorizontalTextPosType");
         internal static int GetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelTextOffset");
-        internal static int GetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelVisibleDirections");
+        internal static int GetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "LabelVisibleDirection");
         internal static global::UGC.UGStyle* GetMajorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MajorTickStyle");
         internal static int GetMapGridTextType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MapGridTextType");
-        internal static int GetMarginType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "GridType");
+        internal static int GetMarginType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MarginType");
         internal static int GetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MaxDisplayDecimalLength");
-        internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorDivisionTicksCount");
+        internal static int GetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "MinorTickCount");
         internal static global::UGC.UGStyle* GetMinorTickStyle(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Child<global::UGC.UGStyle>(pGeometry, "MinorTickStyle");
         internal static int GetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "NoteMaxLength");
-        internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelDirections");
-        internal static int GetVerticalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalTextPosition");
+        internal static int GetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalLabelVisibleDirection");
+        internal static int GetVerticalTextPosType(global::UGC.UGGeoMapMargin* pGeometry) => NativeStore.Get<int>(pGeometry, "VerticalTextPosType");
         internal static void SetCornerTextOffsetX(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "CornerTextOffsetX", value); }
         internal static void SetCornerTextOffsetY(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "CornerTextOffsetY", value); }
-        internal static void SetCornerTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "CornerTextPosition", p1); }
-        internal static void SetGridType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "GridLineType", p1); }
-        internal static void SetHorizontalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "HorizontalTextPosition", p1); }
+        internal static void SetCornerTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "CornerTextPosType", p1); }
+        internal static void SetGridType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "GridType", p1); }
+        internal static void SetHorizontalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "HorizontalTextPosType", p1); }
         internal static void SetLabelTextOffset(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "LabelTextOffset", value); }
-        internal static void SetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "LabelVisibleDirections", value); }
+        internal static void SetLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "LabelVisibleDirection", value); }
         internal static void SetMapGridTextType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "MapGridTextType", p1); }
-        internal static void SetMarginType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "GridType", p1); }
+        internal static void SetMarginType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "MarginType", p1); }
         internal static void SetMaxDisplayDecimalLength(global::UGC.UGGeoMapMargin* pGeometry, uint value) { NativeStore.Set(pGeometry, "MaxDisplayDecimalLength", value); }
-        internal static void SetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "MinorDivisionTicksCount", value); }
+        internal static void SetMinorTickCount(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "MinorTickCount", value); }
         internal static void SetNoteMaxLength(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "NoteMaxLength", value); }
         internal static void SetPrjCoordSys(global::UGC.UGGeoMapMargin* m_pGeometry, global::UGC.UGPrjCoordSys* ugcHandle) { NativeStore.Set(m_pGeometry, "PrjCoordSys", (IntPtr)ugcHandle); }
-        internal static void SetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "VerticalLabelDirections", value); }
-        internal static void SetVerticalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "VerticalTextPosition", p1); }
+        internal static void SetVerticalLabelVisibleDirection(global::UGC.UGGeoMapMargin* pGeometry, int value) { NativeStore.Set(pGeometry, "VerticalLabelVisibleDirection", value); }
+        internal static void SetVerticalTextPosType(global::UGC.UGGeoMapMargin* m_pGeometry, int p1) { NativeStore.Set(m_pGeometry, "VerticalTextPosType", p1); }
         internal enum CornerTextPosType
         {
             Out,
@@ -1230,7 +1230,7 @@ namespace UGC
         internal static double GetArea(global::UGC.UGGeoModelPro* pUGCGeometry, int p1) => default;
         internal static int GetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry) => NativeStore.Get<int>(pUGCGeometry, "IsLonLat");
         internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGGeoModelPro* pGeoModel) => NativeStore.Child<global::UGC.UGModelNode>(pGeoModel, "ModelNode");
-        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(pUGCGeoModel, "NodeAnimation");
+        internal static global::UGC.UGNodeAnimationInfo* GetNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) => NativeStore.Child<global::UGC.UGNodeAnimationInfo>(pUGCGeoModel, "NodeAnimationInfo");
         internal static void InitNodeAnimationInfo(global::UGC.UGGeoModelPro* pUGCGeoModel) { }
         internal static void SetIsLonLat(global::UGC.UGGeoModelPro* pUGCGeometry, byte p1) { NativeStore.Set(pUGCGeometry, "IsLonLat", p1); }
         internal static void SetModel(global::UGC.UGGeoModelPro* m_pGeometry, global::UGC.UGModelNode* pModeNode, int p2) { }
@@ -1737,16 +1737,16 @@ namespace UGC
         internal static int GetHorizonOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "HorizonOffset");
         internal static int GetRotation(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Rotation");
         internal static int[] GetSolidPattern(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int[]>(Handle, "SolidPattern");
-        internal static int GetStartWithSolid(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "IsStartWithSolid");
-        internal static global::UGC.UGLineSymBaseData.StyleType GetStyleType(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>(Handle, "Type");
+        internal static int GetStartWithSolid(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "StartWithSolid");
+        internal static global::UGC.UGLineSymBaseData.StyleType GetStyleType(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>(Handle, "StyleType");
         internal static int GetVerticalLength(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "VerticalLength");
         internal static int GetVerticalOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "VerticalOffset");
         internal static void SetCode(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Code", value); }
         internal static void SetHorizonOffset(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "HorizonOffset", value); }
         internal static void SetRotation(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Rotation", value); }
         internal static void SetSolidPattern(global::UGC.UGLineSymbolBase* Handle, int[] p1) { NativeStore.Set(Handle, "SolidPattern", p1); }
-        internal static void SetStartWithSolid(global::UGC.UGLineSymbolBase* Handle, byte p1) { NativeStore.Set(Handle, "IsStartWithSolid", p1); }
-        internal static void SetStyleType(global::UGC.UGLineSymbolBase* Handle, global::UGC.UGLineSymBaseData.StyleType p1) { NativeStore.Set(Handle, "Type", p1); }
+        internal static void SetStartWithSolid(global::UGC.UGLineSymbolBase* Handle, byte p1) { NativeStore.Set(Handle, "StartWithSolid", p1); }
+        internal static void SetStyleType(global::UGC.UGLineSymbolBase* Handle, global::UGC.UGLineSymBaseData.StyleType p1) { NativeStore.Set(Handle, "StyleType", p1); }
         internal static void SetVerticalLength(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "VerticalLength", value); }
         internal static void SetVerticalOffset(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "VerticalOffset", value); }
     }
@@ -1865,8 +1865,8 @@ namespace UGC
     {
         private long storage;
         internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => ugcHandle;
-        internal static int GetImageHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageSize");
-        internal static int GetImageWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageSize");
+        internal static int GetImageHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageHeight");
+        internal static int GetImageWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageWidth");
         internal static global::UGC.UGMaterial* GetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Child<global::UGC.UGMaterial>(m_pUGMarkerSymStroke, "Material");
         internal static int GetTextHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "TextHeight");
         internal static void SetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMaterial* p1) { NativeStore.Set(m_pUGMarkerSymStroke, "Material", (IntPtr)p1); }
@@ -2230,9 +2230,9 @@ namespace UGC
         internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGGeometry>(Handle, "Geometry");
         internal static int GetID(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ID");
         internal static int GetRecordCount(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "RecordCount");
-        internal static int IsBOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "IsBOF");
-        internal static int IsEOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "IsEOF");
-        internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "IsReadOnly");
+        internal static int IsBOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "BOF");
+        internal static int IsEOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "EOF");
+        internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
         internal static int MoveFirst(global::UGC.UGRecordset* Handle) => default;
         internal static int MoveLast(global::UGC.UGRecordset* Handle) => default;
         internal static int MoveNext(global::UGC.UGRecordset* Handle) => default;
@@ -2281,9 +2281,9 @@ namespace UGC
 
     internal unsafe partial struct UGRepresentationElementPro
     {
-        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(m_pUGRepresentationElement, "Geometry");
+        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGRepresentationElement, "Geometry");
         internal static void SetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGRepresentationElement, "Geometry", (IntPtr)p1); }
-        internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "Type", p1); }
+        internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "TypeDynamic", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2360,7 +2360,7 @@ namespace UGC
         private long storage;
         internal static void GetGridCenter(global::UGC.UGSpatialIndexInfo* CheckedHandle, out double x, out double y) { x = default; y = default; }
         internal static double GetGridSize(global::UGC.UGSpatialIndexInfo* CheckedHandle, int p1) => default;
-        internal static global::UGC.IndexType GetIndexType(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<global::UGC.IndexType>(CheckedHandle, "Type");
+        internal static global::UGC.IndexType GetIndexType(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<global::UGC.IndexType>(CheckedHandle, "IndexType");
         internal static int GetLeafObjectCount(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "LeafObjectCount");
         internal static string GetTileField(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<string>(CheckedHandle, "TileField");
         internal static double GetTileHeight(global::UGC.UGSpatialIndexInfo* CheckedHandle) => NativeStore.Get<double>(CheckedHandle, "TileHeight");
@@ -2473,8 +2473,8 @@ namespace UGC
 
     internal unsafe partial struct UGTextStyle
     {
-        internal static string GetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<string>(m_pUGTextStyle, "FontName");
-        internal static void SetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle, string p1) { NativeStore.Set(m_pUGTextStyle, "FontName", p1); }
+        internal static string GetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<string>(m_pUGTextStyle, "FaceName");
+        internal static void SetFaceName(global::UGC.UGTextStyle* m_pUGTextStyle, string p1) { NativeStore.Set(m_pUGTextStyle, "FaceName", p1); }
     }
 
     internal enum UGTextureRepeatMode
@@ -2590,8 +2590,8 @@ namespace UGC
         internal static global::UGC.UGMapStorages* GetMapStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGMapStorages>(m_pUGWorkspace, "MapStorages");
         internal static global::UGC.UGResources* GetResources(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGResources>(m_pUGWorkspace, "Resources");
         internal static global::UGC.UGSceneStorages* GetSceneStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGSceneStorages>(m_pUGWorkspace, "SceneStorages");
-        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspace* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "Type");
-        internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "IsModified");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspace* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
+        internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "Modified");
         internal static global::UGC.UGWorkspace* New() => (global::UGC.UGWorkspace*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspace));
         internal static int Open(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
         internal static global::UGC.UGDataSource* OpenDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
@@ -2599,7 +2599,7 @@ namespace UGC
         internal static int SaveAs(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
         internal static void SetCaption(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Caption", p1); }
         internal static void SetDescription(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Description", p1); }
-        internal static void SetModified(global::UGC.UGWorkspace* Handle, byte p1) { NativeStore.Set(Handle, "IsModified", p1); }
+        internal static void SetModified(global::UGC.UGWorkspace* Handle, byte p1) { NativeStore.Set(Handle, "Modified", p1); }
         internal enum UGWorkspaceType
         {
             kDefault,
@@ -2629,7 +2629,7 @@ namespace UGC
         internal static string GetServer(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "Server");
         internal static string GetUser(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<string>(Handle, "User");
         internal static uint GetVersion(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<uint>(Handle, "Version");
-        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "Type");
+        internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
         internal static global::UGC.UGWorkspaceConnection* New() => (global::UGC.UGWorkspaceConnection*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspaceConnection));
         internal static void SetDatabase(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Database", p1); }
         internal static void SetDriver(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Driver", p1); }
@@ -2638,7 +2638,7 @@ namespace UGC
         internal static void SetServer(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "Server", p1); }
         internal static void SetUser(global::UGC.UGWorkspaceConnection* Handle, string p1) { NativeStore.Set(Handle, "User", p1); }
         internal static void SetVersion(global::UGC.UGWorkspaceConnection* Handle, uint p1) { NativeStore.Set(Handle, "Version", p1); }
-        internal static void SetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle, global::UGC.UGWorkspace.UGWorkspaceType p1) { NativeStore.Set(Handle, "Type", p1); }
+        internal static void SetWorkspaceType(global::UGC.UGWorkspaceConnection* Handle, global::UGC.UGWorkspace.UGWorkspaceType p1) { NativeStore.Set(Handle, "WorkspaceType", p1); }
     }
 
     internal enum tagDatumType

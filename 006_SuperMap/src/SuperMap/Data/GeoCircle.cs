@@ -5,7 +5,7 @@ namespace SuperMap.Data
     /// <summary>
     /// 圆几何对象类，由圆心和半径确定。
     /// </summary>
-    public partial class GeoCircle : Geometry
+    public unsafe partial class GeoCircle : Geometry
     {
         internal unsafe GeoCircle(UGC.UGGeoCircle* pUGGeoCircle, bool cloneable)
         {
@@ -76,6 +76,28 @@ namespace SuperMap.Data
                 }
                 UGC.UGGeoCircle.SetRadius(CircleHandle, value);
             }
+        }
+
+        /// <summary>把圆转为由 segmentCount 段组成的线对象。</summary>
+        public GeoLine ConvertToLine(int segmentCount)
+        {
+            UGC.UGGeoCircle* pCircle = CircleHandle;
+            if (segmentCount < 2)
+            {
+                throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.CannotLessTwo), "segmentCount");
+            }
+            return base.ToLine(segmentCount);
+        }
+
+        /// <summary>把圆转为由 segmentCount 段组成的面对象。</summary>
+        public GeoRegion ConvertToRegion(int segmentCount)
+        {
+            UGC.UGGeoCircle* pCircle = CircleHandle;
+            if (segmentCount < 2)
+            {
+                throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.CannotLessTwo), "segmentCount");
+            }
+            return base.ToRegion(segmentCount);
         }
 
         public override Geometry Clone()
