@@ -18,7 +18,7 @@ namespace Tests
         private static DatasetVector MakeDataset(Datasource datasource, string name, DatasetType type)
         {
             UGC.UGDataset* p = (UGC.UGDataset*)NativeStore.Alloc(8);
-            NativeStore.Set(p, "Type", (int)type);
+            NativeStore.Set(p, "DatasetType", (int)type);
             NativeStore.Set(p, "Name", name);
             return (DatasetVector)datasource.Datasets.Add(p);
         }
