@@ -5,12 +5,15 @@ namespace SuperMap.Analyst.NetworkAnalyst
 {
     public partial class FacilityAnalyst
     {
+        /// <summary>
+        /// Takes the network licence first: a refused licence throws LicenseException before any
+        /// native object is made; Load checks the licence again.
+        /// </summary>
         public unsafe FacilityAnalyst()
         {
+            m_license = Toolkit.VerifyLicense(Toolkit.GetNetworkLicenses());
             m_pUGUtilityAnalyst = GeoComponents.UGUtilityAnalystApi.New();
             m_analystSetting = new FacilityAnalystSetting();
-            m_license = new SuperMap.Data.License();
-            m_license.VerifyLicenses(Toolkit.GetNetworkLicenses());
         }
 
         private unsafe void ReleaseHandle()

@@ -9,8 +9,13 @@ namespace SuperMap.Analyst.NetworkAnalyst
     /// </summary>
     public partial class TransportationAnalyst
     {
+        /// <summary>
+        /// Takes the network licence first: a refused licence throws LicenseException before any
+        /// native object is made; VerifyLicense checks the licence again on each load.
+        /// </summary>
         public unsafe TransportationAnalyst()
         {
+            m_license = Toolkit.VerifyLicense(Toolkit.GetNetworkLicenses());
             m_pUGNetworkAnalyst = GeoComponents.UGNetworkAnalyst.New();
             m_pUGPathAnalyst = GeoComponents.UGPathAnalyst.New(m_pUGNetworkAnalyst);
             m_pUGAllocationAnalyst = GeoComponents.UGAllocationAnalyst.New(m_pUGNetworkAnalyst);
@@ -18,13 +23,6 @@ namespace SuperMap.Analyst.NetworkAnalyst
             m_pUGMultiNetworkAnalyst = GeoComponents.UGMultiNetworkAnalyst.New();
             m_analystSetting = new TransportationAnalystSetting(this);
             m_multiAnalystSetting = new MultiTransportationAnalystSetting(this);
-            // The licence is connected once for every analyst; VerifyLicense checks it on each load.
-            if (sm_license == null)
-            {
-                sm_license = new SuperMap.Data.License();
-                sm_license.VerifyLicenses(Toolkit.GetNetworkLicenses());
-            }
-            m_license = sm_license;
         }
 
         ~TransportationAnalyst()
@@ -46,6 +44,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 m_pUGLogisticsAnalyst = null;
                 m_pUGMultiNetworkAnalyst = null;
                 m_pUGNetworkAnalyst = null;
+            }
+            if (m_license != null)
+            {
+                m_license.Dispose();
+                m_license = null;
             }
         }
 

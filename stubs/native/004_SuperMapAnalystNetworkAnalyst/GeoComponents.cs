@@ -59,7 +59,7 @@ namespace GeoComponents
         internal static int GetPathGuideCount(tagUGResultInfo* p) => 0;
         internal static UGPathGuide* GetPathGuide(tagUGResultInfo* p, int index) => null;
         internal static int GetServiceRegionCount(tagUGResultInfo* p) => 0;
-        internal static UGNamespace.UGGeoRegion* GetServiceRegion(tagUGResultInfo* p, int index) => null;
+        internal static global::UGC.UGGeoRegion* GetServiceRegion(tagUGResultInfo* p, int index) => null;
         internal static int[] GetServiceRouteCounts(tagUGResultInfo* p) => new int[0];
     }
 

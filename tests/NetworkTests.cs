@@ -1,0 +1,103 @@
+using System;
+using System.ComponentModel;
+using SuperMap.Analyst.NetworkAnalyst;
+using SuperMap.Data;
+using Xunit;
+
+namespace Tests
+{
+    public class NetworkTests
+    {
+        [Fact]
+        public void TransportationJobsStopAtTheLicenceCheckWhenTheAnalystIsMade()
+        {
+            // Loading, best path, TSP, VRP, service area, location-allocation, group analysis and
+            // the network check all start from a TransportationAnalyst.
+            Assert.Throws<LicenseException>(() => new TransportationAnalyst());
+        }
+
+        [Fact]
+        public void ResultFlagsAreSetAndClearedOneByOne()
+        {
+            using (TransportationAnalystParameter parameter = new TransportationAnalystParameter())
+            using (MultiTransportationAnalystParameter multi = new MultiTransportationAnalystParameter())
+            {
+                parameter.IsNodesReturn = true;
+                parameter.IsStopIndexesReturn = true;
+                parameter.IsNodesReturn = false;
+                parameter.IsNodesReturn = false;
+                Assert.False(parameter.IsNodesReturn);
+                Assert.True(parameter.IsStopIndexesReturn);
+                Assert.False(parameter.IsEdgesReturn);
+
+                multi.IsStopIndexesReturn = true;
+                multi.IsEdgesReturn = true;
+                multi.IsEdgesReturn = false;
+                Assert.True(multi.IsStopIndexesReturn);
+                Assert.False(multi.IsEdgesReturn);
+                Assert.False(multi.IsRoutesReturn);
+            }
+        }
+
+        [Fact]
+        public void FacilityTracesStopAtTheLicenceCheckWhenTheAnalystIsMade()
+        {
+            Assert.Throws<LicenseException>(() => new FacilityAnalyst());
+        }
+
+        [Fact]
+        public void BuildingAndRepairingANetworkStopAtTheLicenceCheck()
+        {
+            TypeInitializationException e = Assert.Throws<TypeInitializationException>(() => NetworkBuilder.BuildNetwork(null, "Network"));
+            Assert.IsType<LicenseException>(e.InnerException);
+        }
+
+        [Fact]
+        public void SscPathAnalysisStopsAtTheEngineLoadingTheFile()
+        {
+            using (SSCPathAnalyst analyst = new SSCPathAnalyst())
+            using (SSCPathAnalystSetting setting = new SSCPathAnalystSetting())
+            {
+                setting.SSCFilePath = "roads.ssc";
+                Assert.False(analyst.Connect(setting));
+                Assert.Throws<ArgumentException>(() => analyst.FindPath(new SSCPathAnalystParameter { StartPoint = new Point2D(0, 0) }));
+                Assert.False(analyst.FindPath(new SSCPathAnalystParameter { StartPoint = new Point2D(0, 0), EndPoint = new Point2D(5, 5) }));
+                Assert.Equal(0.0, analyst.GetPathLength());
+            }
+        }
+
+        [Fact]
+        public void MapMatchingStopsAtTheEngineLoadingThePathSetting()
+        {
+            using (MapMatching matching = new MapMatching())
+            {
+                Assert.Throws<ArgumentException>(() => matching.PathAnalystSetting = new SSCPathAnalystSetting());
+                Assert.Throws<ArgumentNullException>(() => matching.Match(new TrackPoint[0]));
+            }
+        }
+
+        [Fact]
+        public void MapMatchingConvertsOnlyPositiveSpeedsToMetresPerSecond()
+        {
+            using (MapMatching matching = new MapMatching())
+            {
+                matching.MaxLimitedSpeed = 72.0;
+                Assert.Equal(72.0, matching.MaxLimitedSpeed, 9);
+                matching.MaxLimitedSpeed = -10.0;
+                Assert.Equal(-36.0, matching.MaxLimitedSpeed, 9);
+                Assert.Throws<ArgumentException>(() => matching.MeasurementError = 0.0);
+            }
+        }
+
+        [Fact]
+        public void TrajectoryPreprocessingStopsAtTheEngineStandIn()
+        {
+            using (TrajectoryPreprocessing preprocessing = new TrajectoryPreprocessing())
+            {
+                Assert.Throws<ArgumentException>(() => preprocessing.MeasurementError = 0.0);
+                Assert.Throws<ArgumentNullException>(() => preprocessing.Rectify(null));
+                Assert.Null(preprocessing.Rectify(new[] { new TrackPoint(0, 0, DateTime.Now), new TrackPoint(5, 5, DateTime.Now) }));
+            }
+        }
+    }
+}
