@@ -77,6 +77,27 @@ namespace Tests
         }
 
         [Fact]
+        public void MapMatchingChecksATransportationPathSettingBeforeLoadingIt()
+        {
+            using (MapMatching matching = new MapMatching())
+            {
+                ArgumentNullException e = Assert.Throws<ArgumentNullException>(() => matching.PathAnalystSetting = new TransportationPathAnalystSetting());
+                Assert.Equal("AnalystSetting.NetworkDataset", e.ParamName);
+            }
+        }
+
+        [Fact]
+        public void AMatchedTrackBecomesALineOnlyFromTwoPointsOn()
+        {
+            Point2D[] track = { new Point2D(0, 0), new Point2D(3, 4), new Point2D(6, 8) };
+            GeoLine line = new MapMatchingResult(null, track, null).GetTrackLine();
+            Assert.Equal(1, line.PartCount);
+            Assert.Equal(3, line[0].Count);
+            Assert.Equal(new Point2D(3, 4), line[0][1]);
+            Assert.Null(new MapMatchingResult(null, new[] { new Point2D(1, 1) }, null).GetTrackLine());
+        }
+
+        [Fact]
         public void MapMatchingConvertsOnlyPositiveSpeedsToMetresPerSecond()
         {
             using (MapMatching matching = new MapMatching())
