@@ -492,12 +492,12 @@ namespace UGC
         internal static int GetRelationItemCount(global::UGC.UGDatasetTopo* ugcHandle) => NativeStore.Get<int>(ugcHandle, "RelationItemCount");
         internal enum TopoRuleMode
         {
-            TRM_REGIONNOOVERLAP,
+            TRM_REGIONNOOVERLAP = 1,
             TRM_REGIONNOGAPS,
             TRM_REGIONNOOVERLAPWITH,
             TRM_REGIONCOVEREDBYREGIONCLASS,
             TRM_REGIONCOVEREDBYREGION,
-            TRM_REGIONBOUNDARYCOVEREDBYLINE,
+            TRM_REGIONBOUNDARYCOVEREDBYLINE = 7,
             TRM_REGIONBOUNDARYCOVEREDBYREGIONBOUNDARY,
             TRM_REGIONCONTAINPOINT,
             TRM_LINENOINTERSECTION,
