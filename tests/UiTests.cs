@@ -160,5 +160,31 @@ namespace Tests
                 Assert.True(changes > 0);
             }
         }
+
+        [Fact]
+        public void SnapSettingsComeBackFromTheDialogAsSet()
+        {
+            SnapSetting setting = new SnapSetting();
+            setting[SnapMode.POINT_ON_MIDPOINT] = true;
+            setting[SnapMode.LINE_WITH_PARALLEL] = true;
+            setting.Tolerance = 5;
+            setting.FixedAngle = 30;
+            setting.MaxSnappedCount = 7;
+            setting.IsSnappedLineBroken = true;
+            using (MapSnapSettingForm form = new MapSnapSettingForm())
+            {
+                form.SnapSetting = setting;
+                MapSnapSettingControl control = (MapSnapSettingControl)form.Controls["panel1"].Controls[0];
+                control.PrepareMapSnapSettingResult();
+            }
+            Assert.True(setting[SnapMode.POINT_ON_MIDPOINT]);
+            Assert.True(setting[SnapMode.LINE_WITH_PARALLEL]);
+            Assert.False(setting[SnapMode.POINT_ON_ENDPOINT]);
+            Assert.Equal(5, setting.Tolerance);
+            Assert.Equal(30, setting.FixedAngle);
+            // the dialog holds the count of snapped objects to its least, 20
+            Assert.Equal(20, setting.MaxSnappedCount);
+            Assert.True(setting.IsSnappedLineBroken);
+        }
     }
 }

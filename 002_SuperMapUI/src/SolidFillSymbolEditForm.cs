@@ -110,7 +110,7 @@ namespace SuperMap.UI
                 // value, which is false if it was never set.
                 if (this._isNeedMessage && this.Resources.FillLibrary.Contains(newid))
                 {
-                    String warning = String.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + Environment.NewLine + StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, newid);
+                    String warning = String.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine + StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, newid);
                     // Cancel is the default button, so pressing Enter does not confirm an
                     // overwrite.
                     DialogResult result = MessageBox.Show(warning, StringResources.String_MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button3);
