@@ -76,54 +76,54 @@ namespace UGC
     {
         internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
         internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
-        internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static uint UGTextStyle_getBackColor(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getBold(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static double UGTextStyle_getFontHeight(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static double UGTextStyle_getFontScale(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static double UGTextStyle_getFontWidth(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static uint UGTextStyle_getForeColor(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getItalic(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static double UGTextStyle_getItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static int UGTextStyle_getOutline(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static double UGTextStyle_getRotation(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getShadow(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static uint UGTextStyle_getShadowColor(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static double UGTextStyle_getShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static double UGTextStyle_getShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle) => default;
-        internal static int UGTextStyle_getStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static ushort UGTextStyle_getStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getUnderline(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_getWeight(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static int UGTextStyle_isSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle) => default;
-        internal static void UGTextStyle_setAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setBackColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { }
-        internal static void UGTextStyle_setBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setBold(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
-        internal static void UGTextStyle_setFontHeight(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setFontScale(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setFontWidth(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setForeColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { }
-        internal static void UGTextStyle_setItalic(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
-        internal static void UGTextStyle_setOutline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { }
-        internal static void UGTextStyle_setRotation(global::UGC.UGTextStyle* m_pUGTextStyle, double nRotation) { }
-        internal static void UGTextStyle_setShadow(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setShadowColor(global::UGC.UGTextStyle* pUGTextStyle, uint p1) { }
-        internal static void UGTextStyle_setShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle, double value) { }
-        internal static void UGTextStyle_setSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setUnderline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { }
-        internal static void UGTextStyle_setWeight(global::UGC.UGTextStyle* m_pUGTextStyle, int value) { }
+        internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<ushort>(pUGTextStyle, "Alignment");
+        internal static uint UGTextStyle_getBackColor(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<uint>(m_pUGTextStyle, "BackColor");
+        internal static int UGTextStyle_getBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "BackOpaque");
+        internal static int UGTextStyle_getBold(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Bold");
+        internal static int UGTextStyle_getBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<int>(pUGTextStyle, "BorderSpacingWidth");
+        internal static double UGTextStyle_getFontHeight(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<double>(m_pUGTextStyle, "FontHeight");
+        internal static double UGTextStyle_getFontScale(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<double>(pUGTextStyle, "FontScale");
+        internal static double UGTextStyle_getFontWidth(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<double>(m_pUGTextStyle, "FontWidth");
+        internal static uint UGTextStyle_getForeColor(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<uint>(m_pUGTextStyle, "ForeColor");
+        internal static int UGTextStyle_getItalic(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Italic");
+        internal static double UGTextStyle_getItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<double>(m_pUGTextStyle, "ItalicAngle");
+        internal static int UGTextStyle_getOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<int>(pUGTextStyle, "OpaqueRate");
+        internal static int UGTextStyle_getOutline(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Outline");
+        internal static int UGTextStyle_getOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<int>(pUGTextStyle, "OutlineWidth");
+        internal static double UGTextStyle_getRotation(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<double>(m_pUGTextStyle, "Rotation");
+        internal static int UGTextStyle_getShadow(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Shadow");
+        internal static uint UGTextStyle_getShadowColor(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<uint>(pUGTextStyle, "ShadowColor");
+        internal static double UGTextStyle_getShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<double>(pUGTextStyle, "ShadowOffsetX");
+        internal static double UGTextStyle_getShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<double>(pUGTextStyle, "ShadowOffsetY");
+        internal static int UGTextStyle_getStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Strikeout");
+        internal static ushort UGTextStyle_getStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<ushort>(m_pUGTextStyle, "AlignmentString");
+        internal static int UGTextStyle_getUnderline(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Underline");
+        internal static int UGTextStyle_getWeight(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "Weight");
+        internal static int UGTextStyle_isSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "IsSizeFixed");
+        internal static void UGTextStyle_setAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Alignment", p1); }
+        internal static void UGTextStyle_setBackColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { NativeStore.Set(m_pUGTextStyle, "BackColor", p1); }
+        internal static void UGTextStyle_setBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "BackOpaque", p1); }
+        internal static void UGTextStyle_setBold(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Bold", p1); }
+        internal static void UGTextStyle_setBorderSpacingWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { NativeStore.Set(pUGTextStyle, "BorderSpacingWidth", value); }
+        internal static void UGTextStyle_setFontHeight(global::UGC.UGTextStyle* pUGTextStyle, double value) { NativeStore.Set(pUGTextStyle, "FontHeight", value); }
+        internal static void UGTextStyle_setFontScale(global::UGC.UGTextStyle* pUGTextStyle, double value) { NativeStore.Set(pUGTextStyle, "FontScale", value); }
+        internal static void UGTextStyle_setFontWidth(global::UGC.UGTextStyle* pUGTextStyle, double value) { NativeStore.Set(pUGTextStyle, "FontWidth", value); }
+        internal static void UGTextStyle_setForeColor(global::UGC.UGTextStyle* m_pUGTextStyle, uint p1) { NativeStore.Set(m_pUGTextStyle, "ForeColor", p1); }
+        internal static void UGTextStyle_setItalic(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Italic", p1); }
+        internal static void UGTextStyle_setItalicAngle(global::UGC.UGTextStyle* m_pUGTextStyle, double value) { NativeStore.Set(m_pUGTextStyle, "ItalicAngle", value); }
+        internal static void UGTextStyle_setOpaqueRate(global::UGC.UGTextStyle* pUGTextStyle, int value) { NativeStore.Set(pUGTextStyle, "OpaqueRate", value); }
+        internal static void UGTextStyle_setOutline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Outline", p1); }
+        internal static void UGTextStyle_setOutlineWidth(global::UGC.UGTextStyle* pUGTextStyle, int value) { NativeStore.Set(pUGTextStyle, "OutlineWidth", value); }
+        internal static void UGTextStyle_setRotation(global::UGC.UGTextStyle* m_pUGTextStyle, double nRotation) { NativeStore.Set(m_pUGTextStyle, "Rotation", nRotation); }
+        internal static void UGTextStyle_setShadow(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Shadow", p1); }
+        internal static void UGTextStyle_setShadowColor(global::UGC.UGTextStyle* pUGTextStyle, uint p1) { NativeStore.Set(pUGTextStyle, "ShadowColor", p1); }
+        internal static void UGTextStyle_setShadowOffsetX(global::UGC.UGTextStyle* pUGTextStyle, double value) { NativeStore.Set(pUGTextStyle, "ShadowOffsetX", value); }
+        internal static void UGTextStyle_setShadowOffsetY(global::UGC.UGTextStyle* pUGTextStyle, double value) { NativeStore.Set(pUGTextStyle, "ShadowOffsetY", value); }
+        internal static void UGTextStyle_setSizeFixed(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "IsSizeFixed", p1); }
+        internal static void UGTextStyle_setStrikeout(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Strikeout", p1); }
+        internal static void UGTextStyle_setStringAlign(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "AlignmentString", p1); }
+        internal static void UGTextStyle_setUnderline(global::UGC.UGTextStyle* m_pUGTextStyle, byte p1) { NativeStore.Set(m_pUGTextStyle, "Underline", p1); }
+        internal static void UGTextStyle_setWeight(global::UGC.UGTextStyle* m_pUGTextStyle, int value) { NativeStore.Set(m_pUGTextStyle, "Weight", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -169,7 +169,7 @@ namespace UGC
     {
         internal static int ChangeID(global::UGC.UGSymbolLib* ugcHandle, int oldID, int newID) => default;
         internal static void Clear(global::UGC.UGSymbolLib* Handle) { }
-        internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1) { }
+        internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1) { NativeStore.CopyValues(ugcHandle1, ugcHandle); }
         internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => default;
         internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => default;
         internal static int FromFile(global::UGC.UGSymbolLib* Handle, string p1) => default;
@@ -204,7 +204,7 @@ namespace UGC
     internal unsafe partial struct SymbolObj
     {
         private long storage;
-        internal static global::UGC.UGSymbol* Clone(global::UGC.UGSymbol* pUGSymbol) => default;
+        internal static global::UGC.UGSymbol* Clone(global::UGC.UGSymbol* pUGSymbol) { if (pUGSymbol == null) return null; var copy = (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol)); NativeStore.CopyValues(pUGSymbol, copy); return copy; }
         internal static int Draw(global::UGC.UGGraphics* pUGGraphics, global::UGC.UGSymbol* m_pUGSymbol, global::UGC.UGSymbolLib* p2, global::NativeLayouts.OgdcPoint2D* pPoints, int Count, global::UGC.UGStyle* p5) => default;
         internal static string GetName(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<string>(m_pUGSymbol, "Name");
         internal static int GetSymbolType(global::UGC.UGSymbol* pUGSymbol) => NativeStore.Get<int>(pUGSymbol, "SymbolType");
@@ -424,7 +424,7 @@ namespace UGC
         internal int GetHeight() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Height"); }
         internal static global::UGC.OgdcColorTable* GetPalette(global::UGC.UGDatasetRaster* pDataset, int bandIndex) => default;
         internal int GetWidth() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Width"); }
-        internal static int HasPyramid(global::UGC.UGDatasetRaster* Handle) => default;
+        internal static int HasPyramid(global::UGC.UGDatasetRaster* Handle) => NativeStore.Get<int>(Handle, "HasPyramid");
         internal enum ResamplingMethod
         {
             AVERAGE,
@@ -492,12 +492,12 @@ namespace UGC
         internal static int GetRelationItemCount(global::UGC.UGDatasetTopo* ugcHandle) => NativeStore.Get<int>(ugcHandle, "RelationItemCount");
         internal enum TopoRuleMode
         {
-            TRM_REGIONNOOVERLAP,
+            TRM_REGIONNOOVERLAP = 1,
             TRM_REGIONNOGAPS,
             TRM_REGIONNOOVERLAPWITH,
             TRM_REGIONCOVEREDBYREGIONCLASS,
             TRM_REGIONCOVEREDBYREGION,
-            TRM_REGIONBOUNDARYCOVEREDBYLINE,
+            TRM_REGIONBOUNDARYCOVEREDBYLINE = 7,
             TRM_REGIONBOUNDARYCOVEREDBYREGIONBOUNDARY,
             TRM_REGIONCONTAINPOINT,
             TRM_LINENOINTERSECTION,
@@ -686,49 +686,6 @@ namespace UGC
 
     }
 
-    internal enum UGEngineType
-    {
-        MongoDB,
-        SDE,
-        ImgPlugins,
-        OracleSpatial,
-        OraclePlus,
-        SQLPlus,
-        DMPlus,
-        DB2,
-        Kingbase,
-        OGC,
-        MySQL,
-        VectorFile,
-        UDB,
-        PostgreSQL,
-        GoogleMaps,
-        SuperMapCloud,
-        iServerRest,
-        BaiduMaps,
-        OpenStreetMaps,
-        SCV,
-        BingMaps,
-        BeyonDB,
-        GBase,
-        HighGo,
-        Altibase,
-        KDB,
-        MySQLPlus,
-        DRDS,
-        GBase8T,
-        Kadb,
-        ES,
-        SQLSpatial,
-        Tibero,
-        UDBX,
-        ShenTong,
-        HWPostgreSQL,
-        Ganos,
-        AtlasDB,
-        DMSpatial,
-    }
-
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGEnvironment
     {
@@ -766,27 +723,14 @@ namespace UGC
         internal static int SendToBack(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGFillSymbolBase
     {
-        private long storage;
-        internal static global::UGC.UGFillSymbolBase* Clone(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static void CopyTo(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase1) { }
+        internal static global::UGC.UGFillSymbolBase* Clone(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) { if (pUGFillSymbolBase == null) return null; var copy = (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase)); NativeStore.CopyValues(pUGFillSymbolBase, copy); return copy; }
+        internal static void CopyTo(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase1) { NativeStore.CopyValues(m_pUGFillSymbolBase1, m_pUGFillSymbolBase); }
         internal static uint GetBackColor(global::UGC.UGFillSymbolBase* p0) => NativeStore.Get<uint>(p0, "BackColor");
         internal static int GetBaseType(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase) => NativeStore.Get<int>(m_pUGFillSymbolBase, "BaseType");
         internal static global::UGC.UGFillSymbolBase* New() => (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase));
         internal static void SetBackColor(global::UGC.UGFillSymbolBase* p0, uint p1) { NativeStore.Set(p0, "BackColor", p1); }
-        internal enum FS_RESOLUTION
-        {
-            DPI72,
-            DPI81,
-            DPI96,
-            DPI127,
-            DPI150,
-            DPI200,
-            DPI254,
-        }
-
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -804,14 +748,14 @@ namespace UGC
         internal unsafe partial struct UGDeleteActionTool
         {
             private long storage;
-            internal static global::UGC.UGDeleteAction* CreateObject(global::UGC.UGDeleteAction* pGeoAction) => default;
+            internal static global::UGC.UGDeleteAction* CreateObject(global::UGC.UGDeleteAction* pGeoAction) => pGeoAction;
         }
 
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal unsafe partial struct UGGeoActionTool
         {
             private long storage;
-            internal static global::UGC.UGGeoAction* CreateObject(global::UGC.UGGeoAction* pGeoAction) => default;
+            internal static global::UGC.UGGeoAction* CreateObject(global::UGC.UGGeoAction* pGeoAction) => pGeoAction;
             internal static void DeleteObject(global::UGC.UGGeoAction* pAction) { NativeStore.Free(pAction); }
         }
 
@@ -915,10 +859,10 @@ namespace UGC
     internal unsafe partial struct UGGeoConeClient
     {
         private long storage;
-        internal static double dggh(global::UGC.UGGeoCone* tempPointer) => default;
-        internal static void dggi(global::UGC.UGGeoCone* tempPointer, double value) { }
-        internal static double dggj(global::UGC.UGGeoCone* tempPointer) => default;
-        internal static void dggk(global::UGC.UGGeoCone* tempPointer, double value) { }
+        internal static double dggh(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "BottomRadius");
+        internal static void dggi(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "BottomRadius", value); }
+        internal static double dggj(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "Height");
+        internal static void dggk(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "Height", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -932,11 +876,11 @@ namespace UGC
     internal unsafe partial struct UGGeoCoordSysClient
     {
         private long storage;
-        internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { }
-        internal static global::UGC.tagGeoCoordSysType dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { NativeStore.Set(m_pUGGeoCoordSys, "Type", value); }
+        internal static global::UGC.tagGeoCoordSysType dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagGeoCoordSysType>(m_pUGGeoCoordSys, "Type");
         internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
         internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
-        internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagPJSpatialRefType>(m_pUGGeoCoordSys, "GeoSpatialRefType");
     }
 
     internal unsafe partial struct UGGeoCurve
@@ -1624,7 +1568,7 @@ namespace UGC
     internal unsafe partial struct UGGeometryPro
     {
         private long storage;
-        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) => default;
+        internal static global::UGC.UGGeometry* Clone(global::UGC.UGGeometry* pGeoModel) { if (pGeoModel == null) return null; var copy = (global::UGC.UGGeometry*)NativeStore.Alloc(sizeof(global::UGC.UGGeometry)); NativeStore.CopyValues(pGeoModel, copy); return copy; }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1653,8 +1597,8 @@ namespace UGC
     internal unsafe partial struct UGHorizonDatumClient
     {
         private long storage;
-        internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { }
-        internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+        internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { NativeStore.Set(m_pUGDatum, "Type", value); }
+        internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Get<global::UGC.tagDatumType>(m_pUGDatum, "Type");
         internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
     }
 
@@ -1786,8 +1730,8 @@ namespace UGC
     internal unsafe partial struct UGLineSymbolBase
     {
         private long storage;
-        internal static global::UGC.UGLineSymbolBase* Construct(global::UGC.UGLineSymbolBase* pMemory) => default;
-        internal static void CopyTo(global::UGC.UGLineSymbolBase* pUGLineSymbolBase, global::UGC.UGLineSymbolBase* pUGLineSymBase) { }
+        internal static global::UGC.UGLineSymbolBase* Construct(global::UGC.UGLineSymbolBase* pMemory) => pMemory;
+        internal static void CopyTo(global::UGC.UGLineSymbolBase* pUGLineSymbolBase, global::UGC.UGLineSymbolBase* pUGLineSymBase) { NativeStore.CopyValues(pUGLineSymBase, pUGLineSymbolBase); }
         internal static void Destroy(global::UGC.UGLineSymbolBase* pUGLineSymbolBase) { NativeStore.Free(pUGLineSymbolBase); }
         internal static int GetCode(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Code");
         internal static int GetHorizonOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "HorizonOffset");
@@ -1899,28 +1843,28 @@ namespace UGC
     internal unsafe partial struct UGMarkerSymFill
     {
         private long storage;
-        internal static void Assign(global::UGC.UGMarkerSymFill* symFill, global::UGC.UGMarkerSymFill* pUGMarkerSymFill) { }
-        internal static global::UGC.UGMarkerSymFill* Construct(global::UGC.UGMarkerSymFill* memory) => default;
+        internal static void Assign(global::UGC.UGMarkerSymFill* symFill, global::UGC.UGMarkerSymFill* pUGMarkerSymFill) { NativeStore.CopyValues(pUGMarkerSymFill, symFill); }
+        internal static global::UGC.UGMarkerSymFill* Construct(global::UGC.UGMarkerSymFill* memory) => memory;
         internal static void Destruct(global::UGC.UGMarkerSymFill* ptrType) { }
         internal static global::System.Drawing.Point[] GetMarkerPoints(global::UGC.UGMarkerSymFill* m_pUGMarkerSymFill) => NativeStore.Get<global::System.Drawing.Point[]>(m_pUGMarkerSymFill, "MarkerPoints");
-        internal static int Height(global::UGC.UGMarkerSymFill* symFill) => default;
-        internal static double MarkerAngle(global::UGC.UGMarkerSymFill* symFill) => default;
-        internal static int MarkerID(global::UGC.UGMarkerSymFill* symFill) => default;
-        internal static double MarkerSize(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static int Height(global::UGC.UGMarkerSymFill* symFill) => NativeStore.Get<int>(symFill, "Height");
+        internal static double MarkerAngle(global::UGC.UGMarkerSymFill* symFill) => NativeStore.Get<double>(symFill, "MarkerAngle");
+        internal static int MarkerID(global::UGC.UGMarkerSymFill* symFill) => NativeStore.Get<int>(symFill, "MarkerID");
+        internal static double MarkerSize(global::UGC.UGMarkerSymFill* symFill) => NativeStore.Get<double>(symFill, "MarkerSize");
         internal static void SetHeight(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Height", value); }
         internal static void SetMarkerAngle(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerAngle", p1); }
         internal static void SetMarkerID(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "MarkerID", value); }
         internal static void SetMarkerPoints(global::UGC.UGMarkerSymFill* m_pUGMarkerSymFill, global::System.Drawing.Point[] p1) { NativeStore.Set(m_pUGMarkerSymFill, "MarkerPoints", p1); }
         internal static void SetMarkerSize(global::UGC.UGMarkerSymFill* symFill, double p1) { NativeStore.Set(symFill, "MarkerSize", p1); }
         internal static void SetWidth(global::UGC.UGMarkerSymFill* symFill, int value) { NativeStore.Set(symFill, "Width", value); }
-        internal static int Width(global::UGC.UGMarkerSymFill* symFill) => default;
+        internal static int Width(global::UGC.UGMarkerSymFill* symFill) => NativeStore.Get<int>(symFill, "Width");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGMarkerSymStroke
     {
         private long storage;
-        internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => default;
+        internal global::UGC.UGMarkerSymStroke* Copy(global::UGC.UGMarkerSymStroke* ugcHandle) => ugcHandle;
         internal static int GetImageHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageHeight");
         internal static int GetImageWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "ImageWidth");
         internal static global::UGC.UGMaterial* GetMaterial(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Child<global::UGC.UGMaterial>(m_pUGMarkerSymStroke, "Material");
@@ -1987,9 +1931,9 @@ namespace UGC
 
     internal unsafe partial struct UGMaterial
     {
-        internal static void Assign(global::UGC.UGMaterial* m_pMaterial, global::UGC.UGMaterial* pMaterial) { }
-        internal static global::UGC.UGMaterial* Copy(global::UGC.UGMaterial* material2, global::UGC.UGMaterial* m_pMaterial) => default;
-        internal static global::UGC.UGMaterial* Create(global::UGC.UGMaterial* material) => default;
+        internal static void Assign(global::UGC.UGMaterial* m_pMaterial, global::UGC.UGMaterial* pMaterial) { NativeStore.CopyValues(pMaterial, m_pMaterial); }
+        internal static global::UGC.UGMaterial* Copy(global::UGC.UGMaterial* material2, global::UGC.UGMaterial* m_pMaterial) { NativeStore.CopyValues(m_pMaterial, material2); return material2; }
+        internal static global::UGC.UGMaterial* Create(global::UGC.UGMaterial* material) => material;
         internal static void Destroy(global::UGC.UGMaterial* material) { NativeStore.Free(material); }
         internal static global::UGC.UGImageData* GetImage(int p0) => default;
         internal static string GetName(global::UGC.UGMaterial* m_pMaterial) => NativeStore.Get<string>(m_pMaterial, "Name");
@@ -2045,7 +1989,7 @@ namespace UGC
     internal unsafe partial struct UGMesh
     {
         private long storage;
-        internal static global::UGC.UGMesh* Clone(global::UGC.UGMesh* m_pMesh) => default;
+        internal static global::UGC.UGMesh* Clone(global::UGC.UGMesh* m_pMesh) { if (m_pMesh == null) return null; var copy = (global::UGC.UGMesh*)NativeStore.Alloc(sizeof(global::UGC.UGMesh)); NativeStore.CopyValues(m_pMesh, copy); return copy; }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2058,7 +2002,7 @@ namespace UGC
     internal unsafe partial struct UGModelMaterial
     {
         private long storage;
-        internal static global::UGC.UGModelMaterial* Clone(global::UGC.UGModelMaterial* m_pMaterial) => default;
+        internal static global::UGC.UGModelMaterial* Clone(global::UGC.UGModelMaterial* m_pMaterial) { if (m_pMaterial == null) return null; var copy = (global::UGC.UGModelMaterial*)NativeStore.Alloc(sizeof(global::UGC.UGModelMaterial)); NativeStore.CopyValues(m_pMaterial, copy); return copy; }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2071,7 +2015,7 @@ namespace UGC
     internal unsafe partial struct UGModelNodePro
     {
         private long storage;
-        internal static void Clone(global::UGC.UGModelNode* pModeNode, global::UGC.UGModelNode* ugcHandle) { }
+        internal static void Clone(global::UGC.UGModelNode* pModeNode, global::UGC.UGModelNode* ugcHandle) { NativeStore.Set(pModeNode, "Model", (IntPtr)ugcHandle); }
         internal static global::UGC.UGModelNode* GetModelNode(global::UGC.UGModelNode* pNewModeNode) => NativeStore.Child<global::UGC.UGModelNode>(pNewModeNode, "ModelNode");
     }
 
@@ -2141,7 +2085,7 @@ namespace UGC
     internal unsafe partial struct UGParticleSystem
     {
         private long storage;
-        internal static global::UGC.UGParticleSystem* Clone(global::UGC.UGParticleSystem* pUGParticleSystem) => default;
+        internal static global::UGC.UGParticleSystem* Clone(global::UGC.UGParticleSystem* pUGParticleSystem) { if (pUGParticleSystem == null) return null; var copy = (global::UGC.UGParticleSystem*)NativeStore.Alloc(sizeof(global::UGC.UGParticleSystem)); NativeStore.CopyValues(pUGParticleSystem, copy); return copy; }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2314,23 +2258,6 @@ namespace UGC
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct UGRelRule
-    {
-        private long storage;
-        internal enum SpatialType
-        {
-            NONESPATIALREL,
-            IDENTITYSPATIALREL,
-            DISJOINTSPATIALREL,
-            INTERSECTSPATIALREL,
-            TOUCHSPATIALREL,
-            WITHINSPATIALREL,
-            CONTAINSPATIALREL,
-        }
-
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
     internal unsafe partial struct UGRenderParameter
     {
         private long storage;
@@ -2363,9 +2290,9 @@ namespace UGC
     internal unsafe partial struct UGResources
     {
         private long storage;
-        internal static void CopyFillLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
-        internal static void CopyLineLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
-        internal static void CopyMarkerLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { }
+        internal static void CopyFillLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { NativeStore.CopyValues(ugcHandle, m_pUGResources); }
+        internal static void CopyLineLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { NativeStore.CopyValues(ugcHandle, m_pUGResources); }
+        internal static void CopyMarkerLibrary(global::UGC.UGResources* m_pUGResources, global::UGC.UGResources* ugcHandle) { NativeStore.CopyValues(ugcHandle, m_pUGResources); }
         internal static global::UGC.UGFillSymbolLib* GetFillLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGFillSymbolLib>(m_pUGResources, "FillLibrary");
         internal static global::UGC.UGLineSymbolLib* GetLineLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGLineSymbolLib>(m_pUGResources, "LineLibrary");
         internal static global::UGC.UGMarkerSymbolLib* GetMarkerLibrary(global::UGC.UGResources* m_pUGResources) => NativeStore.Child<global::UGC.UGMarkerSymbolLib>(m_pUGResources, "MarkerLibrary");
@@ -2463,7 +2390,7 @@ namespace UGC
     internal unsafe partial struct UGSpatialTemporal
     {
         private long storage;
-        internal static void Copy(global::UGC.UGSpatialTemporal* m_pUGSpatialTemporal, global::UGC.UGSpatialTemporal* Handle) { }
+        internal static void Copy(global::UGC.UGSpatialTemporal* m_pUGSpatialTemporal, global::UGC.UGSpatialTemporal* Handle) { NativeStore.CopyValues(Handle, m_pUGSpatialTemporal); }
         internal static string GetName(global::UGC.UGSpatialTemporal* Handle) => NativeStore.Get<string>(Handle, "Name");
         internal static global::UGC.UGSpatialTemporal* New() => (global::UGC.UGSpatialTemporal*)NativeStore.Alloc(sizeof(global::UGC.UGSpatialTemporal));
         internal static void SetName(global::UGC.UGSpatialTemporal* Handle, string value) { NativeStore.Set(Handle, "Name", value); }
