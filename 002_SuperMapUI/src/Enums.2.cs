@@ -191,6 +191,7 @@ namespace SuperMap.UI
     {
         Marker = 0,
         Model = 1,
+        Section = Marker,
     }
 
     /// <summary>
@@ -250,7 +251,8 @@ namespace SuperMap.UI
     internal enum StyleType
     {
         Style,
-        Style3D
+        Style3D,
+        PointStyle
     }
 
     /// <summary>

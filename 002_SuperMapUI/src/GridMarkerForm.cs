@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.Resources;
 using SuperMap.Data;
 using SuperMap.UI.Properties;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {
@@ -405,7 +406,7 @@ namespace SuperMap.UI
             // and the dialog still closes with OK.
             if (m_symbolMarker.Count > 0 && int.TryParse(textBoxID.Text, out iD))
             {
-                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.NONE)
+                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     System.Windows.Forms.MessageBox.Show(
                     string.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError,

@@ -190,7 +190,7 @@ namespace SuperMap.UI
                     }
                     else
                     {
-                        bitmap = BuildImage(layer.Dataset.Type, null, null, backColor);
+                        bitmap = BuildImage(layer.Dataset.Type, (SymbolLibrary)null, null, backColor);
                     }
                 }
                 else

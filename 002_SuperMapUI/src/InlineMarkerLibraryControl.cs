@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI.Properties;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {

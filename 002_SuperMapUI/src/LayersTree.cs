@@ -14,7 +14,6 @@ using System.IO;
 
 using SuperMap.UI.Properties;
 using SuperMap.Realspace;
-using SuperMap.UI.TimeFlow.Controls;
 
 
 

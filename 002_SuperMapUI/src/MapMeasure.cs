@@ -430,10 +430,10 @@ namespace SuperMap.UI
             {
                 m_mapControl.Tracking += MapControl_Tracking;
                 m_mapControl.Tracked += MapControl_Tracked;
-                ((Control)m_mapControl).ParentForm.FormClosing += formMap_FormClosing;
+                m_mapControl.ParentForm.FormClosing += formMap_FormClosing;
                 //按键事件
-                ((Control)m_mapControl).ParentForm.KeyDown += ParentForm_KeyDown;
-                ((Control)m_mapControl).ParentForm.KeyUp += MapControl_KeyUp;
+                m_mapControl.ParentForm.KeyDown += ParentForm_KeyDown;
+                m_mapControl.ParentForm.KeyUp += MapControl_KeyUp;
                 //鼠标点击事件
                 ((Control)m_mapControl).MouseDown += MapControl_MouseClick;
                 //监听action的切换
@@ -448,8 +448,8 @@ namespace SuperMap.UI
                     m_mapControl.Tracking -= MapControl_Tracking;
                     m_mapControl.Tracked -= MapControl_Tracked;
                     //按键事件
-                    ((Control)m_mapControl).ParentForm.KeyDown -= ParentForm_KeyDown;
-                    ((Control)m_mapControl).ParentForm.KeyUp -= MapControl_KeyUp;
+                    m_mapControl.ParentForm.KeyDown -= ParentForm_KeyDown;
+                    m_mapControl.ParentForm.KeyUp -= MapControl_KeyUp;
                     //鼠标点击事件
                     ((Control)m_mapControl).MouseDown -= MapControl_MouseClick;
                     //监听action的切换

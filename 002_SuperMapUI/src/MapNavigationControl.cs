@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using SuperMap.Data;
+using SuperMap.Mapping;
 
 namespace SuperMap.UI
 {

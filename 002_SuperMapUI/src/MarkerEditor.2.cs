@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using SuperMap.Data;
 using SuperMap.Mapping;
-using SuperMap.UI.Controls.Design;
 using SuperMap.Realspace;
 using System.Collections.Generic;
 using SuperMap.UI.Properties;

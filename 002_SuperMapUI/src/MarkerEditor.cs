@@ -6,8 +6,6 @@ using System.Drawing;
 
 using SuperMap.Data;
 using SuperMap.Mapping;
-using SuperMap.UI.Controls.Docking;
-using SuperMap.UI.Mapping;
 
 
 namespace SuperMap.UI

@@ -9,6 +9,7 @@ using System.Drawing.Text;
 using System.Windows.Forms;
 using UIBase = SuperMap.UI;
 using System.ComponentModel;
+using PenType = SuperMap.Data.PenType;
 
 namespace SuperMap.UI
 {

@@ -16,6 +16,8 @@ using SuperMap.Realspace;
 using System.Diagnostics;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
+using Environment = System.Environment;
+using StringAlignment = System.Drawing.StringAlignment;
 
 namespace SuperMap.UI
 {
@@ -809,6 +811,32 @@ namespace SuperMap.UI
         }
 
         /// <summary>
+        /// 将区类型的Geometry转换为线，不能转换的返回null
+        /// </summary>
+        public static GeoLine ConvertToLine(Geometry geometry)
+        {
+            GeoLine line = null;
+            if (geometry != null && IsRegionGeometry(geometry))
+            {
+                line = geometry.ToLine(g_segmentCount);
+            }
+            return line;
+        }
+
+        /// <summary>
+        /// 将线类型的Geometry转换为区，不能转换的返回null
+        /// </summary>
+        public static GeoRegion ConvertToRegion(Geometry geometry)
+        {
+            GeoRegion region = null;
+            if (geometry != null && IsLineGeometry(geometry))
+            {
+                region = geometry.ToRegion(g_segmentCount);
+            }
+            return region;
+        }
+
+        /// <summary>
         /// 获得制定符号类型在符号风格中的符号
         /// </summary>
         /// <param name="style">符号风格</param>
@@ -851,7 +879,7 @@ namespace SuperMap.UI
         /// <param name="resources">符号库</param>
         /// <returns></returns>
         public static Bitmap SymbolToBitmap(Symbol symbol, int imageWidth, int imageHeight,
-            Point2Ds points, GeoStyle geoStyle, Resources resources)
+            Point2Ds points, GeoStyle geoStyle, Resources resources = null)
         {
             Bitmap img = new Bitmap(imageWidth, imageHeight);
             try

@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.Mapping;
 using SuperMap.Realspace;
-using SuperMap.UI.Action.Realspace;
 
 namespace SuperMap.UI
 {

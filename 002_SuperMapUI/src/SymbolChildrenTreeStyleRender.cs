@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using SuperMap.Realspace.SymbolSystem;
 using System.Drawing;
 
 namespace SuperMap.UI

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using System.Runtime;
-using SuperMap.UI.Design;
 using SuperMap.UI.Properties;
 using SuperMap.Data;
 

@@ -6,6 +6,7 @@ using System.Text;
 using System.IO;
 using SuperMap.Mapping;
 using SuperMap.UI.Properties;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {

@@ -86,9 +86,9 @@ namespace SuperMap.UI
 		{
 			EditSelectedSymbol();
 			// The handler is raised only after the edit has finished.
-			if (bi != null)
+			if (SymbolEdited != null)
 			{
-				bi(this, null);
+				SymbolEdited(this, null);
 			}
 		}
 

@@ -5,7 +5,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Windows.Forms.Design;
 using SuperMap.Data;
-using SuperMap.UI.Dialog;
 using SuperMap.UI.Properties;
 
 namespace SuperMap.UI

@@ -11,7 +11,6 @@ using SuperMap.UI.Properties;
 
 namespace SuperMap.UI
 {
-    [ToolboxBitmap(typeof(SymbolLibraryControl))]
     internal partial class SymbolLibraryControl : UserControl
     {
         #region 事件
@@ -725,7 +724,7 @@ namespace SuperMap.UI
         {
             // The selected symbols are collected only when a handler is attached. IDs that are no
             // longer in the library are dropped.
-            if (bk != null)
+            if (SymbolMenuStripOpening != null)
             {
                 //符号管理界面下，选中的符号对象
                 List<Symbol> symbols = new List<Symbol>();
@@ -742,13 +741,13 @@ namespace SuperMap.UI
                         }
                     }
                 }
-                bk(sender, new MenuStripOpeningEventArgs(symbols));
+                SymbolMenuStripOpening(sender, new MenuStripOpeningEventArgs(symbols));
             }
         }
 
         private void m_menuStripGroupItem_Opening(object sender, CancelEventArgs e)
         {
-            if (bj != null)
+            if (SymbolGroupMenuStripOpening != null)
             {
                 //符号管理界面下，选中的符号地分组对象
                 SymbolGroup symbolGroup = null;
@@ -757,7 +756,7 @@ namespace SuperMap.UI
                 {
                     symbolGroup = m_treeViewSymbolGroup.SelectedNode.Tag as SymbolGroup;
                 }
-                bj(sender, new MenuStripOpeningEventArgs(symbolGroup));
+                SymbolGroupMenuStripOpening(sender, new MenuStripOpeningEventArgs(symbolGroup));
             }
         }
         #endregion 方法

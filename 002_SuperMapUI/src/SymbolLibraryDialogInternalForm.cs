@@ -689,7 +689,7 @@ namespace SuperMap.UI
     {
         private object[] m_appointedTypes;
 
-        public JudgeSymbolType(object[] appointedTypes)
+        public JudgeSymbolType(params object[] appointedTypes)
         {
             m_appointedTypes = appointedTypes;
         }

@@ -6,6 +6,7 @@ using SuperMap.Data;
 using System.Drawing.Drawing2D;
 using SuperMap.UI.Properties;
 using System.Text;
+using StringAlignment = System.Drawing.StringAlignment;
 
 namespace SuperMap.UI
 {

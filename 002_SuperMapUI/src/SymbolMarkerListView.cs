@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI.Properties;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {

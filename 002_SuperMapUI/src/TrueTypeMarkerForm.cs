@@ -7,6 +7,7 @@ namespace SuperMap.UI
     using SuperMap.Data;
     using SuperMap.Mapping;
     using System.Drawing.Drawing2D;
+    using Environment = System.Environment;
 
     /// <summary>
     /// trueType符号编辑窗口
@@ -351,7 +352,7 @@ namespace SuperMap.UI
             {
                 // Out-of-range IDs, as reported by the text box, keep the dialog open and show the
                 // allowed range.
-                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.RT_NO_ERROR)
+                if (textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     System.Windows.Forms.MessageBox.Show(String.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, textBoxID.MinInt32Value, textBoxID.MaxInt32Value), Properties.StringResources.String_MessageBoxCaption, System.Windows.Forms.MessageBoxButtons.OK,
                        System.Windows.Forms.MessageBoxIcon.Information);

@@ -407,7 +407,7 @@ namespace SuperMap.UI
                 Dataset dataset = datasets[e.DatasetName];
                 if (WorkspaceTree.InvokeRequired)
                 {
-                    WorkspaceTree.Invoke(new Action(() =>
+                    WorkspaceTree.Invoke(new System.Action(() =>
                       {
                           WorkspaceTreeNodeBase childNode = WorkspaceTreeNodeDataset.BulidNode(dataset, this);
                           AddChildNode(childNode);
