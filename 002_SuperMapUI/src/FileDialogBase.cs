@@ -8,7 +8,8 @@ namespace SuperMap.UI
     /// <summary>
     /// An open or save file dialog with the options of a derived control: ShowDialog shows
     /// <see cref="MSDialog"/> (made from FileDialogType when none is given) with the filter, title
-    /// and file check set here, then keeps the chosen file name and filter index.
+    /// and file check set here, then keeps the chosen file name and filter index; a derived
+    /// control with options of its own is then shown for them, with <see cref="Message"/> below.
     /// </summary>
     internal class FileDialogBase : UserControl
     {
@@ -19,6 +20,7 @@ namespace SuperMap.UI
         private string m_fileName;
         private string m_filter;
         private string m_title;
+        private Label m_labelMessage;
 
         public event FilterChangedEventHandler EventFilterChanged;
 
@@ -71,6 +73,24 @@ namespace SuperMap.UI
             set { this.m_title = value; }
         }
 
+        /// <summary>
+        /// A hint shown under the options, such as what is still to be filled in.
+        /// </summary>
+        public string Message
+        {
+            get { return this.m_labelMessage == null ? string.Empty : this.m_labelMessage.Text; }
+            set
+            {
+                if (this.m_labelMessage == null)
+                {
+                    this.m_labelMessage = new Label();
+                    this.m_labelMessage.AutoSize = true;
+                    this.m_labelMessage.ForeColor = System.Drawing.Color.Red;
+                }
+                this.m_labelMessage.Text = value;
+            }
+        }
+
         public FileDialog MSDialog
         {
             get { return this.m_dialog; }
@@ -98,8 +118,58 @@ namespace SuperMap.UI
                     this.m_filterIndex = this.m_dialog.FilterIndex;
                     this.OnFilterChanged(this.m_filterIndex);
                 }
+                if (this.Controls.Count > 0)
+                {
+                    result = this.ShowOptions();
+                }
             }
             return result;
+        }
+
+        /// <summary>
+        /// Shows the derived control's options in a small dialog of their own.
+        /// </summary>
+        private DialogResult ShowOptions()
+        {
+            using (Form form = new Form())
+            {
+                Button buttonOK = new Button();
+                Button buttonCancel = new Button();
+                buttonOK.Text = Properties.StringResources.String_Button_OK;
+                buttonOK.DialogResult = DialogResult.OK;
+                buttonCancel.Text = Properties.StringResources.String_Button_Cancel;
+                buttonCancel.DialogResult = DialogResult.Cancel;
+                this.Location = new System.Drawing.Point(0, 0);
+                form.Controls.Add(this);
+                int top = this.Height + 4;
+                if (this.m_labelMessage != null)
+                {
+                    this.m_labelMessage.Location = new System.Drawing.Point(8, top);
+                    form.Controls.Add(this.m_labelMessage);
+                    top += 20;
+                }
+                buttonCancel.Location = new System.Drawing.Point(Math.Max(this.Width, 180) - buttonCancel.Width - 8, top);
+                buttonOK.Location = new System.Drawing.Point(buttonCancel.Left - buttonOK.Width - 6, top);
+                form.Controls.Add(buttonOK);
+                form.Controls.Add(buttonCancel);
+                form.AcceptButton = buttonOK;
+                form.CancelButton = buttonCancel;
+                form.Text = this.m_title;
+                form.FormBorderStyle = FormBorderStyle.FixedDialog;
+                form.MaximizeBox = false;
+                form.MinimizeBox = false;
+                form.ShowInTaskbar = false;
+                form.StartPosition = FormStartPosition.CenterParent;
+                form.ClientSize = new System.Drawing.Size(Math.Max(this.Width, 180), top + buttonOK.Height + 8);
+                DialogResult result = form.ShowDialog();
+                // The control and its message belong to the caller, not to the dialog.
+                form.Controls.Remove(this);
+                if (this.m_labelMessage != null)
+                {
+                    form.Controls.Remove(this.m_labelMessage);
+                }
+                return result;
+            }
         }
 
         protected virtual void OnFilterChanged(int index)

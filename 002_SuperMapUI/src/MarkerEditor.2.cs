@@ -800,12 +800,12 @@ namespace SuperMap.UI
             this.RefreshButtonState(listLineConvertResult.ToArray());
             if (listLineConvertResult.Count > 0)
             {
-                if (this.GeometryConvertCompleted != null)
+                if (this.GeometryConverted != null)
                 {
                     // The IDs of the converted geometries are handed to subscribers through Tag.
                     // Tag is cleared afterwards, whether or not anyone subscribed.
                     this.Tag = listLineConvertResult;
-                    this.GeometryConvertCompleted(this, null);
+                    this.GeometryConverted(this, null);
                 }
                 this.Tag = null;
             }
@@ -818,10 +818,10 @@ namespace SuperMap.UI
             this.RefreshButtonState(listRegionConvertResult.ToArray());
             if (listRegionConvertResult.Count > 0)
             {
-                if (this.GeometryConvertCompleted != null)
+                if (this.GeometryConverted != null)
                 {
                     this.Tag = listRegionConvertResult;
-                    this.GeometryConvertCompleted(this, null);
+                    this.GeometryConverted(this, null);
                 }
                 this.Tag = null;
             }

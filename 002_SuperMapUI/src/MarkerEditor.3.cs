@@ -519,11 +519,11 @@ namespace SuperMap.UI
         {
             if (_isSetOrigin)
             {
-                if (this.cs != null)
+                if (this.OriginInputed != null)
                 {
                     //将坐标转换到左下角为原点的坐标系统中
                     e.Y = UIBase.SymbolMarker.MAP_VIEWBOUNDS - e.Y;
-                    cs(this, e);
+                    OriginInputed(this, e);
                 }
                 m_markerEditField.TrackAction = Action.Select2;
                 // Removing with a new delegate of the same method and target detaches the handler

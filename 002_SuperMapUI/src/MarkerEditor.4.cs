@@ -355,9 +355,9 @@ namespace SuperMap.UI
         {
             if (m_multiDeleting)
             {
-                if (ct != null)
+                if (MultiDeleted != null)
                 {
-                    ct.Invoke(this, new MultiDeletedEventArgs(deletingIndexes));
+                    MultiDeleted.Invoke(this, new MultiDeletedEventArgs(deletingIndexes));
                 }
             }
 
@@ -420,7 +420,7 @@ namespace SuperMap.UI
         /// </summary>
         private void DoGeometriesModified()
         {
-            if (co != null)
+            if (GeometryModified != null)
             {
                 Layer editLayer = m_markerEditField.MarkerEditorModel.EditLayer;
                 Selection selectedGeometryIDs = editLayer.Selection;
@@ -433,7 +433,7 @@ namespace SuperMap.UI
                     // which index is being reported.
                     m_processingIndex = m_markerEditField.MarkerEditorModel.GetIndexFromID(id);
                     e.SetID(id);
-                    co(this, e);
+                    GeometryModified(this, e);
                 }
                 m_markerEditField.MapControl.Map.Refresh();
             }
@@ -444,7 +444,7 @@ namespace SuperMap.UI
         /// </summary>
         private void DoAllGeometriesModified()
         {
-            if (co != null)
+            if (GeometryModified != null)
             {
                 Layer editLayer = m_markerEditField.MarkerEditorModel.EditLayer;
 
@@ -455,7 +455,7 @@ namespace SuperMap.UI
                     int id = m_markerEditField.MarkerEditorModel.GetIDFromIndex(i);
                     m_processingIndex = i;
                     e.SetID(id);
-                    co(this, e);
+                    GeometryModified(this, e);
 
                 }
                 m_markerEditField.MapControl.Map.Refresh();
@@ -464,9 +464,9 @@ namespace SuperMap.UI
 
         internal void DoGeometrySelectChanged()
         {
-            if (cp != null)
+            if (GeometrySelectChanged != null)
             {
-                cp(this, new GeometrySelectChangedEventArgs(0));
+                GeometrySelectChanged(this, new GeometrySelectChangedEventArgs(0));
             }
         }
 
@@ -879,9 +879,9 @@ namespace SuperMap.UI
                     selectionRecordset.Update();
 
                     e.SetID(geometryID);
-                    if (cn != null)
+                    if (GeometryDeleted != null)
                     {
-                        cn(this, e);
+                        GeometryDeleted(this, e);
                     }
 
                     selectionRecordset.MovePrev();
@@ -891,9 +891,9 @@ namespace SuperMap.UI
                 m_markerEditField.MapControl.EditHistory.Add(EditType.AddNew, m_markerEditField.MarkerEditorModel.Recordset, true);
 
                 e.SetID(geometryID);
-                if (cm != null)
+                if (GeometryAdded != null)
                 {
-                    cm(this, e);
+                    GeometryAdded(this, e);
                 }
 
                 m_markerEditField.MapControl.EditHistory.BatchEnd();
@@ -928,9 +928,9 @@ namespace SuperMap.UI
                         m_markerEditField.MapControl.EditHistory.Add(EditType.AddNew, m_markerEditField.MarkerEditorModel.Recordset, true);
 
                         e.SetID(oriGeometryID);
-                        if (cm != null)
+                        if (GeometryAdded != null)
                         {
-                            cm(this, e);
+                            GeometryAdded(this, e);
                         }
                     }
                     // The parts are added before the compound is removed, so each part's own ID is
@@ -939,9 +939,9 @@ namespace SuperMap.UI
                     m_markerEditField.MarkerEditorModel.Remove(oriGeometryID);
 
                     e.SetID(oriGeometryID);
-                    if (cn != null)
+                    if (GeometryDeleted != null)
                     {
-                        cn(this, e);
+                        GeometryDeleted(this, e);
                     }
                 }
                 m_markerEditField.MapControl.EditHistory.BatchEnd();
@@ -961,9 +961,9 @@ namespace SuperMap.UI
             // The label and image show the unit the button will switch to, not the current one.
             toolStripButtonRulerUnit.Text = UseMarkerSizeRuler ? StringResources.String_MarkerEditor_PercentRuler : StringResources.String_MarkerEditor_MarkerSizeRuler;
             toolStripButtonRulerUnit.Image = (Image) (UseMarkerSizeRuler ? ControlsResources.Image_RulerPercent : ControlsResources.Image_RulerReal);
-            if (cw != null)
+            if (RulerUnitChanged != null)
             {
-                cw(this, e);
+                RulerUnitChanged(this, e);
             }
         }
         #endregion

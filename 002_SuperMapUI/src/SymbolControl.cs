@@ -1502,12 +1502,12 @@ namespace SuperMap.UI
                         symbolSetting.Dock = System.Windows.Forms.DockStyle.Fill;
                         m_currentSetting = symbolSetting;
                     }
-                    else if (m_curStyleType == StyleType.Style3D && !(m_currentSetting is SymbolMarker3DSetting))
+                    else if (m_curStyleType == StyleType.Style3D && !(m_currentSetting is SymbolMarkerSettingForGeoStyle3D))
                     {
                         DisposeCurrentSymbolSetting(m_currentSetting);
                         m_panelSetting.Controls.Clear();
                         //重新创建符号设置控件
-                        SymbolMarker3DSetting symbolSetting = new SymbolMarker3DSetting();
+                        SymbolMarkerSettingForGeoStyle3D symbolSetting = new SymbolMarkerSettingForGeoStyle3D();
                         symbolSetting.AutoScroll = true;
                         symbolSetting.GeoStyle3D = this.m_symbolGeoStyle3D;
                         symbolSetting.Enabled = SymbolSettingEnable;
@@ -1705,9 +1705,9 @@ namespace SuperMap.UI
                 (currentSetting as SymbolLineSetting).Dispose();
                 return;
             }
-            if (currentSetting is SymbolMarker3DSetting)
+            if (currentSetting is SymbolMarkerSettingForGeoStyle3D)
             {
-                (currentSetting as SymbolMarker3DSetting).Dispose();
+                (currentSetting as SymbolMarkerSettingForGeoStyle3D).Dispose();
                 return;
             }
             if (currentSetting is SymbolMarkerSettingForGeoStyle3D)

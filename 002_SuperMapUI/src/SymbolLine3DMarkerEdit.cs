@@ -6,6 +6,7 @@ using SuperMap.Mapping;
 using SuperMap.UI.Properties;
 using System.Collections.Generic;
 using System.ComponentModel;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {

@@ -6,6 +6,7 @@ using SuperMap.Data;
 using SuperMap.UI.Properties;
 using SuperMap.Realspace;
 using SuperMap.Mapping;
+using Environment = System.Environment;
 
 namespace SuperMap.UI
 {
