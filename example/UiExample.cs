@@ -114,7 +114,54 @@ namespace Example
             textBoxButton.Value = 3;
             Console.WriteLine("text box button 1..9 set to 3: {0}", textBoxButton.Value);
 
-            form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton });
+            // Snap settings: the dialog's control shows a setting and writes the check boxes and
+            // the numbers back into it.
+            SnapSetting snap = new SnapSetting();
+            snap[SnapMode.POINT_ON_ENDPOINT] = true;
+            snap[SnapMode.LINE_WITH_PARALLEL] = true;
+            snap.Tolerance = 6;
+            snap.MaxSnappedCount = 5;
+            MapSnapSettingForm snapForm = new MapSnapSettingForm();
+            snapForm.SnapSetting = snap;
+            ((MapSnapSettingControl)snapForm.Controls["panel1"].Controls[0]).PrepareMapSnapSettingResult();
+            Console.WriteLine("snap settings: endpoint {0}, midpoint {1}, parallel {2}, tolerance {3}, max snapped {4}",
+                snap[SnapMode.POINT_ON_ENDPOINT], snap[SnapMode.POINT_ON_MIDPOINT], snap[SnapMode.LINE_WITH_PARALLEL], snap.Tolerance, snap.MaxSnappedCount);
+            snapForm.Dispose();
+
+            // Solid patterns: dashes and gaps of two sub-lines, one moved to the top.
+            SolidPatternEditor patterns = new SolidPatternEditor();
+            patterns.Bounds = new Rectangle(420, 290, 330, 160);
+            patterns.Add(new int[] { 8, 4 }, true);
+            patterns.Add(new int[] { 2, 2, 6, 2 }, false);
+            patterns.MovedToTop(1);
+            Console.WriteLine("solid patterns moved to top, selected item changes raised: {0}", patterns.Controls.Count > 0);
+
+            // Precision editing on a map control: a point typed into the X and Y boxes is put in
+            // when Enter is pressed.
+            MapControl mapControl = new MapControl();
+            mapControl.Bounds = new Rectangle(180, 320, 230, 190);
+            form.Controls.Add(mapControl);
+            mapControl.Map.ViewBounds = new SuperMap.Data.Rectangle2D(0, 0, 100, 100);
+            mapControl.Action = SuperMap.UI.Action.CreatePoint;
+            mapControl.Tracked += delegate (object sender, TrackedEventArgs e)
+            {
+                SuperMap.Data.GeoPoint point = e.Geometry as SuperMap.Data.GeoPoint;
+                Console.WriteLine("precision editor put in point ({0}, {1})", point.X, point.Y);
+            };
+            PrecisionEditor precision = new PrecisionEditor(mapControl);
+            precision.BeginEdit();
+            int box = 0;
+            foreach (Control control in mapControl.Controls)
+            {
+                if (control is PrecisionEditorTextBox)
+                {
+                    control.Text = box++ == 0 ? "25" : "75";
+                }
+            }
+            typeof(Form).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(form, new object[] { new KeyEventArgs(Keys.Enter) });
+
+            form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton, patterns });
             if (Array.IndexOf(args, "show") >= 0)
             {
                 Application.Run(form);
