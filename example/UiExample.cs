@@ -134,7 +134,12 @@ namespace Example
             patterns.Add(new int[] { 8, 4 }, true);
             patterns.Add(new int[] { 2, 2, 6, 2 }, false);
             patterns.MovedToTop(1);
-            Console.WriteLine("solid patterns moved to top, selected item changes raised: {0}", patterns.Controls.Count > 0);
+            patterns.Add(new int[] { 4, 4 }, true);
+            patterns.ItemSelectedChanged += delegate (object sender, SolidPatternEditor.SolidPatternChangedEventArgs e)
+            {
+                Console.WriteLine("solid pattern editor: after removing the top sub-line, sub-line {0} is selected", e.Index);
+            };
+            patterns.Remove(0);
 
             // Precision editing on a map control: a point typed into the X and Y boxes is put in
             // when Enter is pressed.
