@@ -60,6 +60,19 @@ namespace SuperMap.Realspace
             m_pBubble = pUGBubble;
         }
 
+        /// <summary>
+        /// Lets go of the native bubble and of the text style over it.
+        /// </summary>
+        unsafe internal void ClearHandle()
+        {
+            if (m_textStyle != null)
+            {
+                m_textStyle.ClearHandle();
+                m_textStyle = null;
+            }
+            m_pBubble = null;
+        }
+
         #endregion
 
         #region 属性及公共方法

@@ -24,6 +24,14 @@ namespace SuperMap.Realspace
         /// 设置正在编辑的点集中的某个点的ID并促使显示成高亮状态。
         /// </summary>
         /// <param name="pointId">点在要素的ID。</param>
+        /// <summary>
+        /// The feature the layer is editing, or null when none is being edited.
+        /// </summary>
+        private unsafe UGC.UGRenderEditFeature* GetEditFeature()
+        {
+            return m_pUGLayer3D == null ? null : Module1.GetLayer3DEditFeature(m_pUGLayer3D);
+        }
+
         unsafe public void SetEditPoint(int pointId)
         {
             // If no edit feature is active, the call does nothing and no highlight is shown.

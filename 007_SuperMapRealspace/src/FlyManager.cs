@@ -152,6 +152,22 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
+        /// The fly manager of a scene: it drives the native manager the scene holds, with the
+        /// same routes and polling timer as a manager made on its own.
+        /// </summary>
+        private unsafe FlyManager(bool isDisposable, Scene scene)
+        {
+            m_pUGFlyManager = (UGC.UGFlyManager*)UGCOMAPI.cpnm(scene.ugcHandle);
+            m_isDisposable = isDisposable;
+            m_scene = scene;
+            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnc(m_pUGFlyManager), this);
+            m_timer = new Timer();
+            m_timer.Interval = 50;
+            m_timer.Tick += new EventHandler(FlyMonitor);
+            m_timer.Start();
+        }
+
+        /// <summary>
         /// 获取或设置当前飞行时间
         /// </summary>
         public unsafe double Duration

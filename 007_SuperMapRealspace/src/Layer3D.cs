@@ -6,6 +6,7 @@ namespace SuperMap.Realspace
    using System.Runtime.CompilerServices;
    using System.Runtime.InteropServices;
    using SuperMap.Data;
+   using Module1 = global::Module1;
 
    /// <summary>
    /// <para>三维图层类，用于表示三维场景中的某个特定图层、图层组、以及一种或多种特定类型的数据所组成的集合，当前支持的数据格式有模型数据、影像数据、KML数据、点数据集、线数据集以及面数据集、体数据等。三维图层类继承了<see cref="Layer3D"/> 类，是对<see cref="Layer3D"/> 的进一步封装，用户可以方便地选择图层、设置当前可编辑图层，打开图层的编辑状态并进行编辑。
@@ -25,7 +26,7 @@ namespace SuperMap.Realspace
       /// Native layer pointer. It is zero for a layer built by name and after ClearHandle, and
       /// every member that checks it throws ObjectDisposedException while it is zero.
       /// </summary>
-      private protected unsafe UGC.UGLayer3D* m_pUGLayer3D;
+      internal unsafe UGC.UGLayer3D* m_pUGLayer3D;
       private protected Feature3Ds m_feature3Ds;
       private protected Selection3D m_selection;
       /// <summary>
@@ -60,7 +61,7 @@ namespace SuperMap.Realspace
       {
          m_pUGLayer3D = pUGLayer3D;
          m_layers = layers;
-         m_feature3Ds = null;
+         m_feature3Ds = Feature3Ds.CreateUGCManagedInstance(Module1.GetLayer3DFeatures(pUGLayer3D));
          weakSelfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
          m_parentGroup = null;
          Module1.SetRibbonTrailKeyPosReachedFunc(pUGLayer3D, s_ribbonTrailKeyPosReached, GCHandle.ToIntPtr(weakSelfHandle).ToInt64());
@@ -93,7 +94,8 @@ namespace SuperMap.Realspace
                SuperMap.Mapping.Map map = null;
                if (workspace != null)
                {
-                  map = new SuperMap.Mapping.Map(workspace);
+                  map = new SuperMap.Mapping.Map();
+                  map.Workspace = workspace;
                   map.Open(Module1.GetLayer3DDataName(pUGLayer3D));
                }
                return new Layer3DMap(pUGLayer3D, layers, map);
@@ -245,7 +247,7 @@ namespace SuperMap.Realspace
       /// <summary>
       /// 重新读取图层的数据。
       /// </summary>
-      public unsafe void UpdateData()
+      public virtual unsafe void UpdateData()
       {
          if (m_pUGLayer3D == null)
          {

@@ -28,6 +28,19 @@ namespace SuperMap.Realspace
         private GCHandle m_selfHandle;
         private SteppedEventHandler m_stepped;
 
+        /// <summary>
+        /// Wraps a dataset layer: its dataset, a filter query copied from the layer's, the
+        /// hypsometric setting the layer holds, and the weak handle the stepped callback gets.
+        /// </summary>
+        internal unsafe Layer3DDataset(UGLayer3D* pUGLayer3D, Layer3Ds layers, Dataset dataset)
+            : base(pUGLayer3D, layers)
+        {
+            m_dataset = dataset;
+            m_query = new QueryParameter(Module1.GetLayer3DDisplayFilter(pUGLayer3D));
+            m_hypsometricSetting = new HypsometricSetting(pUGLayer3D->GetHypsometricSetting());
+            m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+        }
+
         #region 清除handle
 
         /// <summary>
@@ -99,7 +112,7 @@ namespace SuperMap.Realspace
         {
             add
             {
-
+                this.m_stepped += value;
             }
             // When the last handler goes, the native callback is cleared with a null function
             // pointer so native code stops calling back into this layer.

@@ -28,6 +28,17 @@ namespace SuperMap.Realspace
 		private Effect3D m_effect;
 
 		/// <summary>
+		/// Wraps an S3M layer: its style, object colours and hypsometric setting are the layer's own.
+		/// </summary>
+		internal Layer3DOSGBFile(UGLayer3D* pUGLayer3D, Layer3Ds layers)
+			: base(pUGLayer3D, layers)
+		{
+			m_geoStyle3D = SuperMap.Data.GeoStyle3D.CreateUGCManagedInstance(Module1.GetLayer3DStyle(pUGLayer3D));
+			m_objectsColor = new ObjectsColorDictionary(this);
+			m_hypsometricSetting = new HypsometricSetting(pUGLayer3D->GetHypsometricSetting());
+		}
+
+		/// <summary>
 		/// Runs when the native layer goes away. The style has its handle cleared before the
 		/// reference is dropped, so a caller still holding it gets ObjectDisposedException instead
 		/// of touching freed memory. The colour dictionary is only dereferenced.

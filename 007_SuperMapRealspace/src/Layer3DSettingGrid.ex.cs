@@ -4,6 +4,7 @@ namespace SuperMap.Realspace
     using System.Runtime.ExceptionServices;
     using System.Runtime.InteropServices;
     using SuperMap.Data;
+    using Module1 = global::Module1;
     using System;
     using System.Collections.Generic;
     using System.Drawing;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using SuperMap.Data;
+using UGC;
 using System.Runtime.InteropServices;
 
 namespace SuperMap.Realspace
@@ -10,6 +11,29 @@ namespace SuperMap.Realspace
     {
         private GeoStyle3D m_geoStyle3D;
         private Layer3DSetting m_layer3DSetting;
+
+        /// <summary>
+        /// Wraps a vector file layer; its style is the layer's own native style.
+        /// </summary>
+        internal unsafe Layer3DVectorFile(UGLayer3D* pUGLayer3D, Layer3Ds layers)
+            : base(pUGLayer3D, layers)
+        {
+            m_geoStyle3D = GeoStyle3D.CreateUGCManagedInstance(Module1.GetLayer3DStyle(pUGLayer3D));
+        }
+
+        /// <summary>
+        /// 矢量文件中数据的类型。
+        /// </summary>
+        public unsafe Layer3DVectorFileDataType DataType
+        {
+            get
+            {
+                UGLayer3D* pUGLayer3D = m_pUGLayer3D;
+                if ((void*)pUGLayer3D == null)
+                    throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
+                return (Layer3DVectorFileDataType)Module1.GetLayer3DVectorFileDataType((UGLayer3DVector*)(void*)pUGLayer3D);
+            }
+        }
 
         /// <summary>
         /// The base handle is cleared before the style is released, the reverse of the order in

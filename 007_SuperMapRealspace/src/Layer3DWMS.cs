@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using SuperMap.Data;
+using UGC;
 
 namespace SuperMap.Realspace
 {

@@ -962,14 +962,47 @@ namespace SuperMap.Realspace
 		/// <summary>
 		/// 添加数据集图层，并按三维专题图显示。
 		/// </summary>
-		public Layer3DDataset Add(Data.Dataset dataset, Theme3D theme3D, bool addToHead)
+		public unsafe Layer3DDataset Add(Data.Dataset dataset, Theme3D theme3D, bool addToHead)
 		{
+			if (theme3D != null && theme3D.ugcHandle == null)
+			{
+				throw new ObjectDisposedException("theme3D", Data.RS.GetString(Data.RS.HasDisposed));
+			}
 			Layer3DDataset layer = Add(dataset, (Layer3DSetting)null, addToHead);
 			if (layer != null && theme3D != null)
 			{
-				layer.Theme = theme3D;
+				// The layer shows a copy of the theme, made by the engine.
+				Module1.SetLayer3DTheme(layer.ugcHandle, theme3D.ugcHandle);
 			}
 			return layer;
+		}
+
+		/// <summary>
+		/// Puts a layer taken out of a group back into the collection at the given index (-1 for
+		/// the end), natively and as a wrapper.
+		/// </summary>
+		internal unsafe void MoveBackLayerFromGroup(int index, Layer3D layer)
+		{
+			if (index < 0 || index > Count)
+			{
+				index = Count;
+			}
+			Module1.InsertLayer3D(GetUGLayer3Ds(), index, layer.ugcHandle);
+			InternalInsert(index, layer);
+		}
+
+		/// <summary>
+		/// Takes a layer out of the collection without deleting it, as when it goes into a group.
+		/// </summary>
+		internal unsafe void Moveout(Layer3D layer)
+		{
+			int index = m_layer3Ds == null ? -1 : m_layer3Ds.IndexOf(layer);
+			if (index >= 0)
+			{
+				Module1.TakeLayer3D(GetUGLayer3Ds(), index);
+				m_layer3Ds.RemoveAt(index);
+				OnLayer3DRemoved(new Layer3DRemovedEventArgs(layer, layer.Name, index));
+			}
 		}
 
 		public virtual System.Collections.IEnumerator GetEnumerator()

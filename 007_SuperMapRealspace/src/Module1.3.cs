@@ -5,6 +5,7 @@ using SuperMap.UI;
 using SuperMap.Realspace;
 using System.ComponentModel;
 using SuperMap.Data;
+using Splitter = SuperMap.Realspace.Splitter;
 
 #region SceneControl回调
 internal partial class Module1
@@ -282,7 +283,7 @@ internal partial class Module1
 			// The geometry is wrapped around the native pointer passed in, so it is only valid
 			// while the engine keeps that object alive; what the true flag controls is defined by
 			// Geometry.CreateInstance.
-			Geometry geometry = Geometry.CreateInstance(pGeometry, true);
+			Geometry geometry = Geometry.CreateInstance((UGC.UGGeometry*)pGeometry, true);
 			// The controller wraps the native trail pointer as given, so handlers that keep it
 			// beyond the event depend on the engine keeping that trail alive.
 			RibbonTrailController ribbonTrail3D = new RibbonTrailController(pRibbonTrail3D);

@@ -2,6 +2,7 @@ using System;
 using System.Runtime.ExceptionServices;
 using System.Runtime.InteropServices;
 using SuperMap.Data;
+using UGC;
 
 namespace SuperMap.Realspace
 {

@@ -10,6 +10,15 @@ namespace SuperMap.Realspace
         private unsafe UGC.UGRibbonTrail3D* m_pUGRibbonTrail3D;
         private System.Runtime.InteropServices.GCHandle m_selfHandle;
 
+        /// <summary>
+        /// Wraps the trail the engine hands to the key-position callback, by its address.
+        /// </summary>
+        internal unsafe RibbonTrailController(long pRibbonTrail3D)
+        {
+            m_pUGRibbonTrail3D = (UGC.UGRibbonTrail3D*)pRibbonTrail3D;
+            m_selfHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
+        }
+
         #region destructors
 
         /// <summary>

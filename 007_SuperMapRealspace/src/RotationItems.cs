@@ -149,6 +149,19 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
+        /// Rebuilds the items from the ones the native stop holds, in order.
+        /// </summary>
+        internal unsafe void InitializeManagedFields()
+        {
+            m_RotationItems = new List<RotationItem>();
+            for (int i = 0; i < Count; i++)
+            {
+                m_RotationItems.Add(new RotationItem(ModuleRE.GetRotationItemHeading(m_pUGRouteStop, i), ModuleRE.GetRotationItemAltitude(m_pUGRouteStop, i),
+                    ModuleRE.GetRotationItemTilt(m_pUGRouteStop, i), ModuleRE.IsRotationItemClockWise(m_pUGRouteStop, i) != 0));
+            }
+        }
+
+        /// <summary>
         /// 根据索引返回指定的旋转项。
         /// </summary>
         /// <param name="index">旋转项的索引。</param>

@@ -211,6 +211,37 @@ namespace SuperMap.Realspace
         /// <para>获取站点的旋转条目集合。</para>
         /// </summary>
         /// <value>站点的旋转条目集合。</value>
+        /// <summary>
+        /// 飞行站点的名称。
+        /// </summary>
+        public unsafe string Name
+        {
+            get
+            {
+                if (this.m_pUGFlyRouteStop == null)
+                {
+                    throw new ObjectDisposedException("RouteStop", RS.GetString(RS.HasDisposed));
+                }
+                return SMPInvoker.UGFlyRouteStop_GetName(this.m_pUGFlyRouteStop);
+            }
+            set
+            {
+                if (this.m_pUGFlyRouteStop == null)
+                {
+                    throw new ObjectDisposedException("RouteStop", RS.GetString(RS.HasDisposed));
+                }
+                if (value == null)
+                {
+                    throw new ArgumentNullException("value", RS.GetString(RS.ArgumentIsNull));
+                }
+                SMPInvoker.UGFlyRouteStop_SetName(this.m_pUGFlyRouteStop, value);
+                if (this.m_flyManager != null)
+                {
+                    this.m_flyManager.SendPropertiesChanged(FlyEventType.StopPropertiesChanged);
+                }
+            }
+        }
+
         public unsafe RotationItems RotationItems
         {
             get

@@ -226,7 +226,7 @@ namespace SuperMap.Realspace
             m_ocean = Ocean.CreateUGCManagedInstance(UGCOMAPI.GetOcean(m_pUGScene));
             m_oceanEffect = OceanEffect.CreateUGCManagedInstance(UGCOMAPI.GetTritonOcean(m_pUGScene));
             m_bloomEffect = BloomSetting.CreateUGCManagedInstance(UGCOMAPI.GetBloomSetting(m_pUGScene));
-            m_underground = Underground.CreateUGCManagedInstance(UGCOMAPI.GetUnderground(m_pUGScene));
+            m_underground = Underground.CreateUGCMangedInstance(UGCOMAPI.GetUnderground(m_pUGScene));
             m_globalImage = GlobalImage.CreateUGCManagedInstance(UGCOMAPI.GetGlobalImage(m_pUGScene));
             m_sun = Sun.CreateUGCManagedInstance(UGCOMAPI.GetSunLight(m_pUGScene));
             m_latLonGrid = LatLonGrid.CreateUGCManagedInstance(UGCOMAPI.GetLatLongGrid(m_pUGScene));
@@ -477,9 +477,7 @@ namespace SuperMap.Realspace
 
                 return m_workspace;
             }
-            // The workspace is set only from inside the class, in the constructor here, so it
-            // never changes after construction.
-            private set
+            set
             {
                 m_workspace = value;
             }
@@ -770,6 +768,20 @@ namespace SuperMap.Realspace
         public Bitmap OutputSceneToBitmap()
         {
             return OutputSceneToBitmap(true);
+        }
+
+        /// <summary>
+        /// <para type="method">将场景输出为位图；参数指定背景是否透明。</para>
+        /// </summary>
+        /// <returns>场景输出的位图；场景未能输出时为 null。</returns>
+        public unsafe Bitmap OutputSceneToBitmap(bool isBackTransparent)
+        {
+            if (m_pUGScene == null)
+            {
+                throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+            }
+            IntPtr hBitmap = UGCOMAPI.OutputSceneToBitmap(m_pUGScene, isBackTransparent ? (byte)1 : (byte)0);
+            return hBitmap == IntPtr.Zero ? null : Image.FromHbitmap(hBitmap);
         }
 
         /// <summary>

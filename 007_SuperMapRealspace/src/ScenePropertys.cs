@@ -96,7 +96,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.UGStereo3DType type = UGCOMAPI.cqtv(m_pUGScene);
+                UGC.StereoMode type = UGCOMAPI.cqtv(m_pUGScene);
                 // The native stereo type is mapped through SpaceConvertor in both directions. A
                 // mode that has no mapping there cannot round-trip through this property.
                 return SpaceConvertor.ToStereoMode(type);
@@ -204,7 +204,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.UGStereoParallacticMode ugMode = UGCOMAPI.cqtz(m_pUGScene);
+                UGC.ParallaxMode ugMode = UGCOMAPI.cqtz(m_pUGScene);
                 // The parallax mode is stored natively. The enum is converted on every get and
                 // set, with no managed copy kept.
                 return SpaceConvertor.ToParallaxMode(ugMode);

@@ -34,6 +34,28 @@ namespace SuperMap.Realspace
 			m_pSelection = pSelection;
 			m_layer = layer;
 			m_isDisposable = false;
+			m_style = GeoStyle3D.CreateUGCManagedInstance(ug_Selection3D_GetStyle(pSelection));
+		}
+
+		/// <summary>
+		/// Takes over the IDs and the style of another selection.
+		/// </summary>
+		internal unsafe void Reset(Selection3D selection)
+		{
+			ug_Selection3D_RemoveRange(m_pSelection, 0, Count);
+			for (int i = 0; i < selection.Count; i++)
+			{
+				ug_Selection3D_AddUID(m_pSelection, (uint)selection[i]);
+			}
+			m_style.Reset(selection.Style);
+		}
+
+		/// <summary>
+		/// The native selection belongs to its layer, so releasing the wrapper only detaches it.
+		/// </summary>
+		private void DisposeManagedResource()
+		{
+			ClearHandle();
 		}
 
 		internal static unsafe Selection3D CreateUGCManagedInstance(UGSelection3D* pSelection, Layer3D layer)

@@ -21,6 +21,18 @@ namespace SuperMap.Realspace {
         internal GCHandle m_selfHandle;
         private ValueChangedEventHandler m_valueChanged;
 
+        private static readonly Action<long, double> s_valueChangedCallBack = Module1.ValueChangedCallBack;
+
+        /// <summary>
+        /// Wraps a slider the scene holds and hands the engine the handle ValueChangedCallBack
+        /// turns back into this slider.
+        /// </summary>
+        private unsafe Slider (UGC.UGSlider* pUGSlider) {
+            m_pUGSlider = pUGSlider;
+            m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+            Module1.SetSliderValueChangedFunc(pUGSlider, s_valueChangedCallBack, GCHandle.ToIntPtr(m_selfHandle).ToInt64());
+        }
+
         internal unsafe static Slider CreateUGCManagedInstance (UGC.UGSlider* m_pUGSlider) {
             return new Slider(m_pUGSlider);
         }

@@ -62,6 +62,11 @@ namespace SuperMap.Realspace
             this.ClearHandle();
         }
 
+        internal unsafe void ClearHandle()
+        {
+            m_pUGSlopeSetting = null;
+        }
+
         /// <summary>
         /// 显示模式。
         /// </summary>

@@ -9,6 +9,26 @@ namespace SuperMap.Realspace
     internal static class SpaceConvertor
     {
         /// <summary>
+        /// The workspace kind the scene's coordinates follow: 2 takes them as they are, any other
+        /// value takes them as degrees. Nothing sets it, so it stays 0.
+        /// </summary>
+        internal static int ugWorkSpaceTye;
+
+        /// <summary>
+        /// The native string map of a theme's memory data as a dictionary, key by key.
+        /// </summary>
+        internal static unsafe System.Collections.Generic.Dictionary<string, string> ToDictionary(void* pMap)
+        {
+            System.Collections.Generic.Dictionary<string, string> dictionary = new System.Collections.Generic.Dictionary<string, string>();
+            int count = pMap == null ? 0 : Module1.GetMemoryDataCount(pMap);
+            for (int i = 0; i < count; i++)
+            {
+                dictionary[Module1.GetMemoryDataKey(pMap, i)] = Module1.GetMemoryDataValue(pMap, i);
+            }
+            return dictionary;
+        }
+
+        /// <summary>
         /// Inverse of ComputeDistance, from the law of cosines on the triangle formed by the Earth
         /// centre, the looked-at surface point and the camera: (R + altitude)^2 = R^2 + distance^2
         /// - 2*R*distance*cos(PI - tilt). The result is the camera's height above a sphere of

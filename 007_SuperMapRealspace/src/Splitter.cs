@@ -13,6 +13,19 @@ namespace SuperMap.Realspace
         unsafe private UGC.UGSplitter* m_pUGSplitter;
         internal GCHandle m_selfHandle;
 
+        private static readonly Action<long, float> s_splitRatioChangedCallBack = Module1.SplitRatioChangedCallBack;
+
+        /// <summary>
+        /// Wraps a splitter the scene holds and hands the engine the handle
+        /// SplitRatioChangedCallBack turns back into this splitter.
+        /// </summary>
+        private unsafe Splitter(UGC.UGSplitter* pUGSplitter)
+        {
+            m_pUGSplitter = pUGSplitter;
+            m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
+            Module1.SetSplitRatioChangedFunc(pUGSplitter, s_splitRatioChangedCallBack, GCHandle.ToIntPtr(m_selfHandle).ToInt64());
+        }
+
         internal static unsafe Splitter CreateUGCManagedInstance(UGC.UGSplitter* m_pUGSplitter)
         {
             Splitter splitter = new Splitter(m_pUGSplitter);

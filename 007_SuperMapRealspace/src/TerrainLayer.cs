@@ -322,7 +322,7 @@ namespace SuperMap.Realspace
     /// <summary>
     /// 叠加在地表上的地形图层。
     /// </summary>
-    public class TerrainLayer
+    public partial class TerrainLayer
     {
         private unsafe UGC.UGTerrainAccessor* m_pTerrainAccessor;
         private TerrainLayers m_terrainLayers;

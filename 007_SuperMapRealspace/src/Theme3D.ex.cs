@@ -2,6 +2,7 @@ namespace SuperMap.Realspace
 {
     using System.Data;
     using SuperMap.Data;
+    using Module1 = global::Module1;
     using System;
     using System.Collections.Generic;
     using System.Runtime.ExceptionServices;

@@ -4,6 +4,7 @@ namespace SuperMap.Realspace
     using System.Data;
     using System.Text;
     using SuperMap.Data;
+    using Module1 = global::Module1;
     using System;
     using System.Collections.Generic;
     using System.Globalization;

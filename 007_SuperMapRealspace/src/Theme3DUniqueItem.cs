@@ -285,6 +285,16 @@ namespace SuperMap.Realspace
         //     style 已释放（style.IsDisposed = true）时引发的异常。
         public unsafe GeoStyle3D Style
         {
+            get
+            {
+                // A theme-bound item shows the theme's style for its index.
+                if (this.m_themeUnique3D != null)
+                {
+                    int num = this.GetIndexInThemeUnique();
+                    return GeoStyle3D.CreateUGCManagedInstance(this.m_themeUnique3D.GetStyle(num));
+                }
+                return this.m_style;
+            }
             set
             {
                 if (value == null)

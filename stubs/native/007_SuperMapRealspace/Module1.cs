@@ -8,6 +8,12 @@ using SuperMap.Data;
 internal unsafe partial class Module1
 {
     internal static void delete(void* p0) => NativeStore.Free(p0);
+    internal static void* @new(ulong size) => NativeStore.Alloc((int)size);
+
+    // The engine's global switch for the licensed effects: nonzero while they are on.
+    internal static readonly sbyte* bamc = (sbyte*)NativeStore.Alloc(1);
+
+    internal static string GetMemoryDataKey(void* pMap, int index) => NativeStore.Get<string>(pMap, "MemoryDataKey" + index);
 
     private static List<IntPtr> LayerList(UGC.UGLayer3Ds* layers)
     {
@@ -33,6 +39,16 @@ internal unsafe partial class Module1
         LayerList(layers).Insert(addToHead != 0 ? 0 : LayerList(layers).Count, (IntPtr)layer);
         return layer;
     }
+
+    /// <summary>Puts a layer the collection does not hold at the index.</summary>
+    internal static void InsertLayer3D(UGC.UGLayer3Ds* layers, int index, UGC.UGLayer3D* layer) => LayerList(layers).Insert(index, (IntPtr)layer);
+
+    /// <summary>Takes the layer at the index out of the collection without deleting it.</summary>
+    internal static void TakeLayer3D(UGC.UGLayer3Ds* layers, int index) => LayerList(layers).RemoveAt(index);
+
+    // A layer is visible in every viewport until it is hidden in one.
+    internal static int cpzh(UGC.UGLayer3D* layer, short viewport) => NativeStore.Get(layer, "VisibleInViewport" + viewport, 1);
+    internal static void cpzi(UGC.UGLayer3D* layer, short viewport, byte visible) => NativeStore.Set(layer, "VisibleInViewport" + viewport, (int)visible);
 
     internal static void MoveLayer3D(UGC.UGLayer3Ds* layers, int from, int to)
     {
@@ -64,6 +80,34 @@ internal unsafe partial class Module1
         NativeStore.Set(layer, "RibbonTrailOwner", owner);
     }
     internal static UGC.UGTheme3D* GetLayer3DTheme(UGC.UGLayer3D* layer) => NativeStore.Get(layer, "Theme", IntPtr.Zero) == IntPtr.Zero ? null : (UGC.UGTheme3D*)NativeStore.Get(layer, "Theme", IntPtr.Zero);
-    internal static int GetFeature3DsCount(UGC.UGFeature3Ds* features) => NativeStore.Get<List<IntPtr>>(features, "Features")?.Count ?? 0;
     internal static int Theme3DFromXML(UGC.UGTheme3D* theme, string xml) => 0;
+}
+
+// The scene's output, its sliders, splitters and edit state; rendering is the engine's work.
+internal static unsafe partial class UGCOMAPI
+{
+    internal static IntPtr OutputSceneToBitmap(UGC.UGScene3D* scene, byte isBackTransparent) => IntPtr.Zero;
+}
+
+internal unsafe partial class Module1
+{
+    internal static UGC.UGRenderEditFeature* GetLayer3DEditFeature(UGC.UGLayer3D* layer) => (UGC.UGRenderEditFeature*)NativeStore.Get<IntPtr>(layer, "EditFeature");
+
+    // A slider and a splitter tell their owner when their value changes.
+    internal static void SetSliderValueChangedFunc(UGC.UGSlider* slider, Action<long, double> callBack, long owner)
+    {
+        NativeStore.Set(slider, "ValueChangedCallBack", callBack);
+        NativeStore.Set(slider, "ValueChangedOwner", owner);
+    }
+    internal static double crcs(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
+    internal static void crct(UGC.UGSlider* slider, double value)
+    {
+        NativeStore.Set(slider, "Value", value);
+        NativeStore.Get<Action<long, double>>(slider, "ValueChangedCallBack")?.Invoke(NativeStore.Get<long>(slider, "ValueChangedOwner"), value);
+    }
+    internal static void SetSplitRatioChangedFunc(UGC.UGSplitter* splitter, Action<long, float> callBack, long owner)
+    {
+        NativeStore.Set(splitter, "SplitRatioChangedCallBack", callBack);
+        NativeStore.Set(splitter, "SplitRatioChangedOwner", owner);
+    }
 }

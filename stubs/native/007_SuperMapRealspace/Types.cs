@@ -3,40 +3,40 @@ using System.Runtime.InteropServices;
 
 namespace UGC
 {
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSceneEditorWnd { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGScene3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGScale { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGCross { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGFog { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGAtmosphere { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSkyDome { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTrueSky { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGOcean { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTritonOcean { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGBloomSetting { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGUnderground { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGGlobalImage { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSunLight { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGLatLongGrid { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSceneOverlapDisplayedOptions { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTrackingLayer3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGScreenLayer3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGCoDesignerLayer3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSlider { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSplitter { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGLayer3Ds { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGLayer3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGSelection3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3DUnique { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3DRange { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3DGraph { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3DLabel { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGTheme3DCustom { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGBubble { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGEffect3D { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 8)] internal struct UGFeature3Ds { private long storage; }
-    [StructLayout(LayoutKind.Sequential, Size = 304)] internal struct UGFlyManager { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSceneEditorWnd { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGScene3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGScale { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGCross { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGFog { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGAtmosphere { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSkyDome { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTrueSky { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGOcean { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTritonOcean { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGBloomSetting { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGUnderground { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGGlobalImage { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSunLight { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGLatLongGrid { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSceneOverlapDisplayedOptions { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTrackingLayer3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGScreenLayer3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGCoDesignerLayer3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSlider { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSplitter { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGLayer3Ds { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGLayer3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGSelection3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3DUnique { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3DRange { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3DGraph { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3DLabel { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGTheme3DCustom { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGBubble { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGEffect3D { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 8)] internal partial struct UGFeature3Ds { private long storage; }
+    [StructLayout(LayoutKind.Sequential, Size = 304)] internal partial struct UGFlyManager { private long storage; }
 
     // The engine's user actions in the scene window; no member is used yet.
     internal enum UGSceneUserAction { }

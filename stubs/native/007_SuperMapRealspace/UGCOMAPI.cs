@@ -76,3 +76,59 @@ internal static unsafe partial class UGCOMAPI
     internal static UGC.UGSplitter* GetSplitter(UGC.UGScene3D* scene, int index) => null;
     internal static string GetSplitterName(UGC.UGScene3D* scene, int index) => null;
 }
+
+internal static unsafe partial class UGCOMAPI
+{
+    /// <summary>Moves the camera to the target at once; the flight is then complete, as the
+    /// registered flown callback is told.</summary>
+    internal static void FlyToCamera(UGC.UGScene3D* scene, double* values, byte isDirectly)
+    {
+        SetCamera(scene, values);
+        NativeStore.Get<Action<long>>(scene, "FlownCallBack")?.Invoke(NativeStore.Get<long>(scene, "FlownOwner"));
+    }
+    // Drawing a preview is the engine's work: nothing is drawn.
+    internal static void RenderRibbonTrail(UGC.UGScene3D* scene, void* line, void* symbol, void* style, void* resources) { }
+    internal static int IsPermissionLogoShown(UGC.UGScene3D* scene) => NativeStore.Get(scene, "PermissionLogo", 1);
+    internal static void SetPermissionLogoShown(UGC.UGScene3D* scene, byte shown) => NativeStore.Set(scene, "PermissionLogo", (int)shown);
+}
+
+internal static unsafe partial class UGCOMAPI
+{
+    /// <summary>Closing a scene empties it: its layers and terrain layers are deleted.</summary>
+    internal static void cqsu(UGC.UGScene3D* scene)
+    {
+        UGC.UGLayer3Ds* layers = GetLayer3Ds(scene);
+        while (Module1.GetLayer3DCount(layers) > 0) Module1.RemoveLayer3D(layers, 0);
+        NativeStore.Set(scene, "TerrainLayers", new System.Collections.Generic.List<IntPtr>());
+    }
+
+    // Degrees to radians, and the angle at the earth's centre between two points given in radians.
+    internal static double cqwb(double degrees) => degrees * Math.PI / 180.0;
+    internal static double cqwf(double longitude1, double latitude1, double longitude2, double latitude2)
+    {
+        double cosAngle = Math.Sin(latitude1) * Math.Sin(latitude2) + Math.Cos(latitude1) * Math.Cos(latitude2) * Math.Cos(longitude2 - longitude1);
+        return Math.Acos(Math.Max(-1.0, Math.Min(1.0, cosAngle)));
+    }
+
+    // The scene's terrain layers, in order; terrain is opened by the engine, so none is added here.
+    private static System.Collections.Generic.List<IntPtr> TerrainList(UGC.UGScene3D* scene)
+    {
+        System.Collections.Generic.List<IntPtr> list = NativeStore.Get<System.Collections.Generic.List<IntPtr>>(scene, "TerrainLayers");
+        if (list == null) NativeStore.Set(scene, "TerrainLayers", list = new System.Collections.Generic.List<IntPtr>());
+        return list;
+    }
+    internal static int GetTerrainLayerCount(UGC.UGScene3D* scene) => TerrainList(scene).Count;
+    internal static UGC.UGTerrainAccessor* GetTerrainLayerAt(UGC.UGScene3D* scene, int index) => (UGC.UGTerrainAccessor*)TerrainList(scene)[index];
+    internal static void RemoveTerrainLayer(UGC.UGScene3D* scene, int index)
+    {
+        NativeStore.Free((void*)TerrainList(scene)[index]);
+        TerrainList(scene).RemoveAt(index);
+    }
+    internal static void MoveTerrainLayer(UGC.UGScene3D* scene, int from, int to)
+    {
+        IntPtr layer = TerrainList(scene)[from];
+        TerrainList(scene).RemoveAt(from);
+        TerrainList(scene).Insert(to, layer);
+    }
+    internal static void TerrainLayersChanged(UGC.UGScene3D* scene) { }
+}
