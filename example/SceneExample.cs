@@ -1,19 +1,182 @@
 using System;
+using System.Drawing;
+using System.Windows.Forms;
+using SuperMap.Data;
 using SuperMap.Realspace;
+using SuperMap.UI;
 
 namespace Example
 {
-    /// <summary>The scene part as a host uses it. For now: the cache-type codes the cache builders hand over.</summary>
+    /// <summary>The scene part as a host uses it: a scene control in a form, and each job run on its
+    /// scene, printing what came back or where it stopped (the licence check, or the engine
+    /// stand-in's empty answer). `scene show` keeps the form open.</summary>
     public static class SceneExample
     {
         public static int Run(string[] args)
         {
-            foreach (int code in new[] { 505, 511, 515, 516 })
+            Form form = new Form { Text = "scene", ClientSize = new Size(640, 480) };
+#if SCENE_BUILDS
+            SceneControl control = new SceneControl();
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+#endif
+            form.Show();
+#if SCENE_BUILDS
+            Scene scene = control.Scene;
+#endif
+
+            Job("cache types", () =>
             {
-                CacheFileType type = ConversionCacheFileType.ToCacheFileType(code);
-                Console.WriteLine("cache code " + code + " -> " + type + " -> " + ConversionCacheFileType.ToUGOSGBCacheFileType(type));
+                string text = "";
+                foreach (int code in new[] { 505, 511, 515, 516 })
+                {
+                    CacheFileType type = ConversionCacheFileType.ToCacheFileType(code);
+                    text += code + " -> " + type + " -> " + ConversionCacheFileType.ToUGOSGBCacheFileType(type) + "; ";
+                }
+                return text;
+            });
+#if SCENE_BUILDS
+            // The scene jobs wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the
+            // layer collection calls; until it lands the scene part is under not building yet.
+            Job("scene", () =>
+            {
+                scene.Name = "City";
+                scene.Camera = new Camera(116.39, 39.91, 2000) { Heading = 30, Tilt = 45 };
+                Camera camera = scene.Camera;
+                return "name " + scene.Name + ", type " + scene.Type + ", camera " + camera.Longitude + "," + camera.Latitude + "," + camera.Altitude
+                    + " heading " + camera.Heading + ", Beijing-Shanghai " + Math.Round(scene.ComputeSphericalDistance(new Point2D(116.39, 39.91), new Point2D(121.47, 31.23))) + " m"
+                    + ", height there " + scene.GetHeight(116.39, 39.91) + "; workspace -> " + Stops(() => new Workspace()) + "; open -> " + Stops(() => scene.Open("City"));
+            });
+            Job("layers", () => "count " + scene.Layers.Count
+                + "; add roads.kml -> " + Stops(() => scene.Layers.Add("roads.kml", Layer3DType.KML, true))
+                + "; insert -> " + Stops(() => scene.Layers.Insert(0, "buildings.osgb", Layer3DType.OSGB)));
+            Job("layer settings", () =>
+            {
+                Layer3DSettingImage image = new Layer3DSettingImage();
+                image.IsTransparent = true;
+                image.TransparentColor = Color.Black;
+                image.TransparentColorTolerance = 10;
+                Layer3DSettingImage copy = new Layer3DSettingImage(image);
+                return "image copy: transparent " + copy.IsTransparent + ", colour " + copy.TransparentColor.Name + ", tolerance " + copy.TransparentColorTolerance
+                    + "; vector setting off a layer -> " + Stops(() => new Layer3DSettingVector().ToXML());
+            });
+            Job("themes", () =>
+            {
+                Theme3DRangeItem item = new Theme3DRangeItem(0, 10, new GeoStyle3D(), "low");
+                return "range item " + item + "; start 10 -> " + Stops(() => item.Start = 10)
+                    + "; unique item " + new Theme3DUniqueItem("A", new GeoStyle3D(), "a").Caption + "; a default theme needs a dataset, from a workspace -> " + Stops(() => new Workspace());
+            });
+            Job("terrain", () => "count " + scene.TerrainLayers.Count + ", remove \"dem\" -> " + scene.TerrainLayers.Remove("dem") + ", move to top -> " + scene.TerrainLayers.MoveToTop(0));
+            Job("fly", () =>
+            {
+                FlyManager manager = scene.FlyManager;
+                Route route = new Route();
+                route.Name = "tour";
+                foreach (string name in new[] { "gate", "tower" })
+                {
+                    RouteStop stop = new RouteStop();
+                    stop.Name = name;
+                    stop.WaitTime = 2;
+                    route.Stops.Add(stop);
+                }
+                manager.Routes.Add(route);
+                manager.Routes.CurrentRouteIndex = 0;
+                string arrived = "none", changes = "";
+                manager.StopArrived += (sender, e) => arrived = e.RouteStop.Name;
+                manager.StatusChanged += (sender, e) => changes += " " + e.PreStatus + "->" + e.CurrentStatus;
+                manager.Play();
+                FlyStatus status = manager.Status;
+                manager.CurrentStopIndex = 1;
+                DateTime until = DateTime.Now.AddSeconds(1);
+                while (arrived == "none" && DateTime.Now < until)
+                {
+                    Application.DoEvents();
+                }
+                manager.Stop();
+                return "routes " + manager.Routes.Count + ", stops " + manager.Routes[0].Stops.Count + ", status " + status + ", polled arrival at " + arrived + ", then " + manager.Status + "; status changes:" + changes;
+            });
+            Job("effects", () =>
+            {
+                scene.Fog.Density = 0.5;
+                scene.Fog.Mode = FogMode.LINEAR;
+                scene.Fog.IsEnabled = false;
+                scene.Fog.IsEnabled = true;
+                scene.Sky.WindSpeed = 12;
+                scene.OceanEffect.SeaLevel = 3;
+                scene.Underground.Depth = 50;
+                scene.IsHDREnabled = true;
+                scene.ShadowDarkness = 0.4f;
+                return "fog " + scene.Fog.Mode + " density " + scene.Fog.Density + " enabled " + scene.Fog.IsEnabled + "; density 2 -> " + Stops(() => scene.Fog.Density = 2)
+                    + "; wind " + scene.Sky.WindSpeed + ", sea level " + scene.OceanEffect.SeaLevel + ", underground " + scene.Underground.Depth
+                    + ", HDR " + scene.IsHDREnabled + ", shadow " + scene.ShadowDarkness;
+            });
+            Job("selection", () => "selections with objects " + scene.FindSelection(true).Length);
+            Job("screen and tracking layers", () =>
+            {
+                int tracked = scene.TrackingLayer.Add(new GeoPoint3D(116.39, 39.91, 50), "pin");
+                int shown = scene.ScreenLayer.Add(new GeoPoint(20, 20), "logo");
+                return "tracking: added at " + tracked + ", pin at " + scene.TrackingLayer.IndexOf("pin") + ", removed " + scene.TrackingLayer.Remove(tracked)
+                    + ", count " + scene.TrackingLayer.Count + "; screen: " + scene.ScreenLayer.Count + " object tagged " + scene.ScreenLayer.GetTag(shown)
+                    + ", blank tag -> " + Stops(() => scene.ScreenLayer.Add(new GeoPoint(1, 1), " "));
+            });
+            Job("split screen", () =>
+            {
+                scene.MultiViewportMode = MultiViewportMode.Horizontal;
+                control.NavigationControl.IsVisible = false;
+                return "viewports " + scene.MultiViewportMode + ", navigation visible " + control.NavigationControl.IsVisible + ", slider \"s1\" " + (scene.GetSlider("s1") == null ? "none" : "found");
+            });
+            Job("stereo", () =>
+            {
+                scene.IsStereoEnabled = true;
+                scene.StereoMode = StereoMode.Anaglyphic;
+                scene.ParallaxMode = ParallaxMode.PositiveParallax;
+                scene.StereoEyeAngle = 2;
+                return "stereo " + scene.IsStereoEnabled + " " + scene.StereoMode + " " + scene.ParallaxMode + ", eye angle " + scene.StereoEyeAngle
+                    + "; autostereoscopic resolution -> " + Stops(() => scene.SetAutostereoscopic3DResolution(1920, 1080));
+            });
+            Job("performance", () =>
+            {
+                PerformanceResult result = new Performance3D().Check(scene);
+                return result.WholeEvaluate + " | " + string.Join(" | ", result.EachEvaluate);
+            });
+
+#endif
+            if (Array.IndexOf(args, "show") >= 0)
+            {
+                Application.Run(form);
+            }
+            else
+            {
+                form.Close();
             }
             return 0;
+        }
+
+        private static void Job(string name, Func<string> job)
+        {
+            string result;
+            try
+            {
+                result = job();
+            }
+            catch (Exception e)
+            {
+                result = "stopped: " + e.GetType().Name + ": " + e.Message;
+            }
+            Console.WriteLine(name + ": " + result);
+        }
+
+        private static string Stops(System.Action action)
+        {
+            try
+            {
+                action();
+                return "ok";
+            }
+            catch (Exception e)
+            {
+                return e.GetType().Name + " (" + e.Message + ")";
+            }
         }
     }
 }

@@ -1,4 +1,9 @@
+using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+using SuperMap.Data;
 using SuperMap.Realspace;
 using Xunit;
 
@@ -6,6 +11,25 @@ namespace Tests
 {
     public class SceneTests
     {
+#if SCENE_BUILDS
+        // The scene tests wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the layer
+        // collection calls; until it lands the scene part is under not building yet.
+        /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
+        private static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
+        {
+            UGC.UGLayer3D* layer = NativeStore.Alloc<UGC.UGLayer3D>();
+            NativeStore.Set(layer, "Type", type);
+            NativeStore.Set(layer, "Name", name);
+            NativeStore.Set(layer, "Caption", name);
+            NativeStore.Set(layer, "DataName", dataName);
+            NativeStore.Set(layer, "Visible", (byte)1);
+            NativeStore.Get<List<IntPtr>>(scene.Layers.ugcHandle, "Layers").Add((IntPtr)layer);
+            scene.Layers.Reset();
+            return scene.Layers[name];
+        }
+
+#endif
+
         [Fact]
         public void CacheFileTypeConvertsBothWays()
         {
@@ -14,5 +38,221 @@ namespace Tests
             Assert.Equal(CacheFileType.S3MB, ConversionCacheFileType.ToCacheFileType(515));
             Assert.Throws<InvalidEnumArgumentException>(() => ConversionCacheFileType.ToCacheFileType(510));
         }
+
+#if SCENE_BUILDS
+        [Fact]
+        public void SceneMeasuresOnTheSphereAndStopsAtTheLicence()
+        {
+            Scene scene = new Scene();
+            double a = 39.91 * Math.PI / 180, b = 31.23 * Math.PI / 180, d = (121.47 - 116.39) * Math.PI / 180;
+            double expected = Math.Acos(Math.Sin(a) * Math.Sin(b) + Math.Cos(a) * Math.Cos(b) * Math.Cos(d)) * 6378137.0;
+            Assert.Equal(expected, scene.ComputeSphericalDistance(new Point2D(116.39, 39.91), new Point2D(121.47 + 360, 31.23)), 3);
+            scene.Camera = new Camera(116.39, 39.91, 2000) { Heading = 30 };
+            Assert.Equal(30, scene.Camera.Heading);
+            // The licence is checked before the name, so a null name never reaches the argument check.
+            Exception stopped = Record.Exception(() => scene.Open(null));
+            Assert.NotNull(stopped);
+            Assert.IsNotType<ArgumentNullException>(stopped);
+        }
+
+        [Fact]
+        public void LayersMoveAndRemoveInOrder()
+        {
+            Scene scene = new Scene();
+            foreach (string name in new[] { "A", "B", "C" })
+                Load(scene, name, UGC.UGLayer3DType.tlUGC3DLayerTypeModel, name + ".sci");
+            Assert.True(scene.Layers.MoveToBottom(0));
+            Assert.True(scene.Layers.MoveUp(2));
+            Assert.Equal("B A C", string.Join(" ", scene.Layers[0].Name, scene.Layers[1].Name, scene.Layers[2].Name));
+            int removedAt = -1;
+            scene.Layers.Layer3DRemoved += (sender, e) => removedAt = e.Index;
+            Assert.True(scene.Layers.Remove("a"));
+            Assert.Equal(1, removedAt);
+            Assert.False(scene.Layers.MoveTo(0, 5));
+            Assert.Equal(2, scene.Layers.Count);
+        }
+
+        [Fact]
+        public void VectorSettingWritesItsFieldsToXml()
+        {
+            Scene scene = new Scene();
+            Layer3DVectorFile layer = (Layer3DVectorFile)Load(scene, "Buildings", UGC.UGLayer3DType.tlUGC3DLayerTypeVector, "buildings.sci");
+            Layer3DSettingVector setting = (Layer3DSettingVector)layer.AdditionalSetting;
+            setting.BottomAltitudeField = "Floor";
+            setting.ExtendedHeightField = "Height";
+            string xml = setting.ToXML();
+            Assert.Contains("<sml:BaseHeightField>Floor</sml:BaseHeightField>", xml);
+            Assert.Contains("<sml:ExtendHeightField>Height</sml:ExtendHeightField>", xml);
+            Assert.Equal("Height", new Layer3DSettingVector(setting).ExtendedHeightField);
+            Assert.Throws<ObjectDisposedException>(() => new Layer3DSettingVector().ToXML());
+        }
+
+        [Fact]
+        public void ThemeItemsKeepTheirRules()
+        {
+            Theme3DRangeItem item = new Theme3DRangeItem(0, 10, new GeoStyle3D(), "low");
+            Assert.Throws<ArgumentException>(() => item.Start = 10);
+            item.Start = 9.5;
+            Assert.Equal(9.5, new Theme3DRangeItem(item).Start);
+            Assert.Throws<ArgumentException>(() => item.Caption = "  ");
+            Assert.Equal("a", new Theme3DUniqueItem(new Theme3DUniqueItem("A", new GeoStyle3D(), "a")).Caption);
+        }
+
+        [Fact]
+        public void TerrainLayersTreatNothingToDoAsDone()
+        {
+            Scene scene = new Scene();
+            Assert.Equal(0, scene.TerrainLayers.Count);
+            Assert.True(scene.TerrainLayers.Remove("dem"));
+            Assert.True(scene.TerrainLayers.MoveToTop(0));
+            Assert.False(scene.TerrainLayers.MoveTo(0, 1));
+        }
+
+        [Fact]
+        public void FlyManagerReportsTheStopItReaches()
+        {
+            Scene scene = new Scene();
+            FlyManager manager = scene.FlyManager;
+            Route route = new Route();
+            foreach (string name in new[] { "gate", "tower" })
+            {
+                RouteStop stop = new RouteStop();
+                stop.Name = name;
+                route.Stops.Add(stop);
+            }
+            manager.Routes.Add(route);
+            manager.Routes.CurrentRouteIndex = 0;
+            List<string> arrived = new List<string>();
+            manager.StopArrived += (sender, e) => arrived.Add(e.RouteStop.Name);
+            manager.Play();
+            Assert.Equal(FlyStatus.Play, manager.Status);
+            manager.CurrentStopIndex = 5;
+            Pump(200);
+            manager.CurrentStopIndex = 1;
+            DateTime until = DateTime.Now.AddSeconds(2);
+            while (arrived.Count == 0 && DateTime.Now < until)
+                Pump(20);
+            Assert.Equal(new[] { "tower" }, arrived);
+            Assert.Equal(1, manager.Routes[0].Stops.IndexOf("tower"));
+        }
+
+        private static void Pump(int milliseconds)
+        {
+            DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
+            while (DateTime.Now < until)
+                Application.DoEvents();
+        }
+
+        [Fact]
+        public void FogComesBackWithItsModeAndKeepsDensityInRange()
+        {
+            Scene scene = new Scene();
+            scene.Fog.Mode = FogMode.LINEAR;
+            Assert.False(scene.Fog.IsEnabled);
+            scene.Fog.IsEnabled = true;
+            scene.Fog.IsEnabled = false;
+            scene.Fog.IsEnabled = true;
+            Assert.Equal(FogMode.LINEAR, scene.Fog.Mode);
+            Assert.Throws<ArgumentOutOfRangeException>(() => scene.Fog.Density = 1.5);
+        }
+
+        [Fact]
+        public void SelectionKeepsDistinctIdsAndFindSelectionSkipsEmptyOnes()
+        {
+            Scene scene = new Scene();
+            Layer3D layer = Load(scene, "Pois", UGC.UGLayer3DType.tlUGC3DLayerTypePoint, "Pois@City");
+            Assert.Equal(0, layer.Selection.Add(7));
+            Assert.Equal(0, layer.Selection.Add(7));
+            Assert.Throws<ArgumentException>(() => layer.Selection.Add(0));
+            Assert.Single(scene.FindSelection(true));
+            Assert.True(layer.Selection.Remove(7));
+            Assert.Empty(scene.FindSelection(true));
+            Assert.Single(scene.FindSelection(false));
+        }
+
+        [Fact]
+        public void TrackingAndScreenLayersKeepTaggedObjects()
+        {
+            Scene scene = new Scene();
+            int index = scene.TrackingLayer.Add(new GeoPoint3D(1, 2, 3), "pin");
+            Assert.Equal(index, scene.TrackingLayer.IndexOf("pin"));
+            Assert.True(scene.TrackingLayer.Remove(index));
+            Assert.Equal(-1, scene.TrackingLayer.IndexOf("pin"));
+            string added = null;
+            scene.ScreenLayer.Added += (sender, e) => added = e.Tag;
+            scene.ScreenLayer.Add(new GeoPoint(5, 5), "logo");
+            Assert.Equal("logo", added);
+            Assert.Throws<ArgumentException>(() => scene.ScreenLayer.Add(new GeoPoint(1, 1), " "));
+            Assert.Equal(1, scene.ScreenLayer.Count);
+        }
+
+        [Fact]
+        public void ViewportModesAndPerViewportVisibilityRoundTrip()
+        {
+            Scene scene = new Scene();
+            foreach (MultiViewportMode mode in Enum.GetValues(typeof(MultiViewportMode)))
+            {
+                scene.MultiViewportMode = mode;
+                Assert.Equal(mode, scene.MultiViewportMode);
+            }
+            Layer3D layer = Load(scene, "City", UGC.UGLayer3DType.tLUGC3DLayerTypeOSGB, "city.scp");
+            layer.SetVisibleInViewport(1, false);
+            Assert.False(layer.GetVisibleInViewport(1));
+            Assert.True(layer.GetVisibleInViewport(0));
+        }
+
+        [Fact]
+        public void StereoModesRoundTrip()
+        {
+            Scene scene = new Scene();
+            scene.IsStereoEnabled = true;
+            foreach (StereoMode mode in new[] { StereoMode.Anaglyphic, StereoMode.QuadBuffer, StereoMode.HorizontalSplit, StereoMode.VerticalSplit })
+            {
+                scene.StereoMode = mode;
+                Assert.Equal(mode, scene.StereoMode);
+            }
+            scene.ParallaxMode = ParallaxMode.NegativeParallax;
+            Assert.Equal(ParallaxMode.NegativeParallax, scene.ParallaxMode);
+        }
+
+        [Fact]
+        public void PerformanceCheckWeighsImageCachesAndAltitudes()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "scene-tests");
+            Directory.CreateDirectory(dir);
+            string png = Path.Combine(dir, "png.sci"), dxtz = Path.Combine(dir, "dxtz.sci");
+            File.WriteAllText(png, "<sml:Cache xmlns:sml=\"x\"><sml:FileExtentName>png</sml:FileExtentName></sml:Cache>");
+            File.WriteAllText(dxtz, "<sml:Cache xmlns:sml=\"x\"><sml:FileExtentName>dxtz</sml:FileExtentName></sml:Cache>");
+            Scene scene = new Scene();
+            Load(scene, "Photo", UGC.UGLayer3DType.tlUGC3DLayerTypeImage, png);
+            Load(scene, "Compressed", UGC.UGLayer3DType.tlUGC3DLayerTypeImage, dxtz).MaxVisibleAltitude = 5000;
+
+            PerformanceResult result = new Performance3D().Check(scene);
+            // The png cache costs 10 (important); only Photo lacks a visible altitude range (advice, 2).
+            Assert.Equal(88, result.Value);
+            Assert.Contains("Photo", result.EachEvaluate[0]);
+            Assert.Contains("Photo", result.EachEvaluate[1]);
+            Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Compressed"));
+        }
+
+        [Fact]
+        public void PerformanceCheckWeighsLargeKmlLayers()
+        {
+            Scene scene = new Scene();
+            Load(scene, "Small", UGC.UGLayer3DType.tlUGC3DLayerTypeKML, "small.kml");
+            Layer3DKML large = (Layer3DKML)Load(scene, "Large", UGC.UGLayer3DType.tlUGC3DLayerTypeKML, "large.kml");
+            Layer3DKML small = (Layer3DKML)scene.Layers["Small"];
+            for (int i = 0; i < 20; i++)
+                small.Features.Insert(0, new Feature3D());
+            for (int i = 0; i < 201; i++)
+                large.Features.Insert(0, new Feature3D());
+            small.MaxVisibleAltitude = large.MaxVisibleAltitude = 1000;
+
+            PerformanceResult result = new Performance3D().Check(scene);
+            // 20 features is within the limit; 201 weighs twice the base of 5.
+            Assert.Equal(90, result.Value);
+            Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Small"));
+        }
+#endif
     }
 }

@@ -243,6 +243,30 @@ internal partial class Module1
         return (Scene)(global::System.Runtime.InteropServices.GCHandle.FromIntPtr(new global::System.IntPtr(pWnd))).Target;
     }
 
+    /// <summary>
+    /// Returns null when the handle belongs to no managed control, or when the control is not a
+    /// SceneControl.
+    /// </summary>
+    internal static SuperMap.Realspace.FlyManager ToFlyManager(long pWnd)
+    {
+        IntPtr intPtr = new IntPtr(pWnd);
+        SuperMap.UI.SceneControl sceneControl = System.Windows.Forms.Control.FromHandle(intPtr) as SuperMap.UI.SceneControl;
+        return sceneControl != null ? sceneControl.Scene.FlyManager : null;
+    }
+
+    /// <summary>
+    /// Callback from native code. A status change for a window that no longer maps to a
+    /// SceneControl is dropped silently.
+    /// </summary>
+    internal static void StatusChangedCallBack(long pWnd, UGC.UGFlyStatus oldStatus, UGC.UGFlyStatus newStatus)
+    {
+        SuperMap.Realspace.FlyManager flyManager = ToFlyManager(pWnd);
+        if (flyManager != null)
+        {
+            flyManager.SendFlyStatusChanged(oldStatus, newStatus);
+        }
+    }
+
     internal static void FlownCallBack(long pWnd)
     {
         Scene scene = Module1.ToScene(pWnd);

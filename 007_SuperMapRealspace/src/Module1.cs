@@ -348,29 +348,6 @@ internal partial class Module1
 		return target;
 	}
 
-	/// <summary>
-	/// Returns null when the handle belongs to no managed control, or when the control is not a
-	/// SceneControl.
-	/// </summary>
-	internal static SuperMap.Realspace.FlyManager ToFlyManager(long pWnd)
-	{
-		IntPtr intPtr = new IntPtr(pWnd);
-		SuperMap.UI.SceneControl sceneControl = System.Windows.Forms.Control.FromHandle(intPtr) as SuperMap.UI.SceneControl;
-		return sceneControl != null ? sceneControl.Scene.FlyManager : null;
-	}
-
-	/// <summary>
-	/// Callback from native code. A status change for a window that no longer maps to a
-	/// SceneControl is dropped silently.
-	/// </summary>
-	internal static void StatusChangedCallBack(long pWnd, UGC.UGFlyStatus oldStatus, UGC.UGFlyStatus newStatus)
-	{
-		SuperMap.Realspace.FlyManager flyManager = ToFlyManager(pWnd);
-		if (flyManager != null)
-		{
-			flyManager.SendFlyStatusChanged(oldStatus, newStatus);
-		}
-	}
 
 	/// <summary>
 	/// Always runs the destructor. The memory itself is freed only when bit 0 of flags is set, so

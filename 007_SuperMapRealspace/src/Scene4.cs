@@ -216,6 +216,7 @@ namespace SuperMap.Realspace
             m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
             UGCOMAPI.SetFlownFunc(m_pUGScene, s_flownCallBack, GCHandle.ToIntPtr(m_selfHandle).ToInt64());
             m_license = new SuperMap.Data.License();
+            m_license.VerifyLicenses(Toolkit.GetSpaceLicenses());
             m_pUGScale = UGCOMAPI.GetScale(m_pUGScene);
             m_pUGCross = UGCOMAPI.GetCross(m_pUGScene);
             m_layer3Ds = new Layer3Ds(this);

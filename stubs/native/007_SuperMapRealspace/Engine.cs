@@ -11,7 +11,6 @@ internal unsafe partial class Module1
     internal static global::UGC.UGTextStyle* GetGraph3DTextStyleNative(global::UGC.UGTheme3DGraph* m_pUGTheme3D) => global::SuperMap.Data.NativeStore.Child<global::UGC.UGTextStyle>(m_pUGTheme3D, "Graph3DTextStyle");
     internal static global::UGC.UG3DGraph.UGGraphType GetGraph3DTypeNative(global::UGC.UGTheme3DGraph* pThemeGraph) => global::SuperMap.Data.NativeStore.Get<global::UGC.UG3DGraph.UGGraphType>(pThemeGraph, "Graph3DType");
     internal static global::UGC.OgdcColorTable* GetLayer3DColorTableNative(global::UGC.UGLayer3D* ugcHandle) => global::SuperMap.Data.NativeStore.Child<global::UGC.OgdcColorTable>(ugcHandle, "Layer3DColorTable");
-    internal static global::SuperMap.Data.QueryParameter GetLayer3DDisplayFilter(global::UGC.UGLayer3D* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<global::SuperMap.Data.QueryParameter>(pUGLayer3D, "Layer3DDisplayFilter");
     internal static global::UGC.UGStyle* GetLayer3DStyle(global::UGC.UGLayer3D* ugcHandle) => global::SuperMap.Data.NativeStore.Child<global::UGC.UGStyle>(ugcHandle, "Layer3DStyle");
     internal static int GetLayer3DTransparentColorNative(global::UGC.UGLayer3D* ugcHandle) => global::SuperMap.Data.NativeStore.Get<int>(ugcHandle, "Layer3DTransparentColor");
     internal static int GetLayer3DTransparentColorToleranceNative(global::UGC.UGLayer3D* ugcHandle) => global::SuperMap.Data.NativeStore.Get<int>(ugcHandle, "Layer3DTransparentColorTolerance");
@@ -446,15 +445,6 @@ namespace UGC
     internal unsafe partial struct UGFlyRouteStops
     {
         private long storage;
-    }
-    internal enum UGFlyStatus
-    {
-        USPlaying,
-        USPaused,
-        USStopped,
-        Stop,
-        Pause,
-        Play,
     }
     internal unsafe partial struct UGFog
     {

@@ -6,6 +6,20 @@ using System;
 using System.Collections.Generic;
 using SuperMap.Data;
 
+namespace UGC
+{
+    // The fly manager's states; the converters spell them without the prefix.
+    internal enum UGFlyStatus
+    {
+        USPlaying,
+        USPaused,
+        USStopped,
+        Play = USPlaying,
+        Pause = USPaused,
+        Stop = USStopped,
+    }
+}
+
 namespace UGC.IServerM
 {
     internal static unsafe partial class UGCServerM
@@ -26,9 +40,19 @@ namespace UGC.IServerM
         internal static UGFlyRoutes* cpnc(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
 
         internal static UGFlyStatus cpne(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
-        internal static void cpmq(UGFlyManager* p) => NativeStore.Set(p, "Status", UGFlyStatus.USPlaying);
-        internal static void cpmr(UGFlyManager* p) => NativeStore.Set(p, "Status", UGFlyStatus.USPaused);
-        internal static void cpms(UGFlyManager* p) => NativeStore.Set(p, "Status", UGFlyStatus.USStopped);
+        internal static void cpmq(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
+        internal static void cpmr(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
+        internal static void cpms(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
+
+        /// <summary>Changes the status and tells the window of the manager's scene, when one listens.</summary>
+        private static void SetStatus(UGFlyManager* p, UGFlyStatus status)
+        {
+            UGFlyStatus old = cpne(p);
+            NativeStore.Set(p, "Status", status);
+            void* scene = (void*)NativeStore.Get<IntPtr>(p, "Scene");
+            Action<long, UGFlyStatus, UGFlyStatus> callBack = NativeStore.Get<Action<long, UGFlyStatus, UGFlyStatus>>(scene, "StatusChangedCallBack");
+            if (callBack != null && old != status) callBack(NativeStore.Get<long>(scene, "StatusChangedOwner"), old, status);
+        }
         internal static void cpmv(UGFlyManager* p) { }
 
         internal static int cpmx(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
@@ -85,7 +109,17 @@ internal static unsafe partial class UGCOMAPI
 {
     internal static UGC.UGFlyManager* cpmo(UGC.UGFlyManager* pMemory) => UGC.IServerM.UGCServerM.cpmo(pMemory);
     internal static UGC.UGFlyManager* cpnm(UGC.UGScene3D* scene) => (UGC.UGFlyManager*)NativeStore.Get<IntPtr>(scene, "FlyManager");
-    internal static void cquf(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager) => NativeStore.Set(scene, "FlyManager", (IntPtr)flyManager);
+    internal static void cquf(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager)
+    {
+        NativeStore.Set(scene, "FlyManager", (IntPtr)flyManager);
+        if (flyManager != null) NativeStore.Set(flyManager, "Scene", (IntPtr)scene);
+    }
+    internal static void SetFlyStatusChangedFunc(UGC.UGSceneEditorWnd* wnd, Action<long, UGC.UGFlyStatus, UGC.UGFlyStatus> callBack, long owner)
+    {
+        UGC.UGScene3D* scene = GetSceneWindowScene(wnd);
+        NativeStore.Set(scene, "StatusChangedCallBack", callBack);
+        NativeStore.Set(scene, "StatusChangedOwner", owner);
+    }
 }
 
 internal unsafe partial class Module1

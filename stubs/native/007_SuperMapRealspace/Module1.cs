@@ -91,6 +91,7 @@ internal static unsafe partial class UGCOMAPI
 
 internal unsafe partial class Module1
 {
+    internal static UGC.UGQueryDef* GetLayer3DDisplayFilter(UGC.UGLayer3D* layer) => NativeStore.Child<UGC.UGQueryDef>(layer, "DisplayFilter");
     internal static UGC.UGRenderEditFeature* GetLayer3DEditFeature(UGC.UGLayer3D* layer) => (UGC.UGRenderEditFeature*)NativeStore.Get<IntPtr>(layer, "EditFeature");
 
     // A slider and a splitter tell their owner when their value changes.

@@ -51,6 +51,18 @@ namespace SuperMap.UI
             BackColor = Color.Black;
         }
 
+        private static readonly Action<long, UGC.UGFlyStatus, UGC.UGFlyStatus> s_statusChangedCallBack = Module1.StatusChangedCallBack;
+
+        /// <summary>
+        /// The engine reports the fly status of the scene to its window, which StatusChangedCallBack
+        /// turns back into this control.
+        /// </summary>
+        protected override unsafe void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            UGCOMAPI.SetFlyStatusChangedFunc(m_pUGSceneWnd, s_statusChangedCallBack, Handle.ToInt64());
+        }
+
         internal unsafe UGC.UGSceneEditorWnd* ugcHandle
         {
             get { return m_pUGSceneWnd; }
