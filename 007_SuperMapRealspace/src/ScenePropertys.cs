@@ -639,7 +639,15 @@ namespace SuperMap.Realspace
                 return UGCOMAPI.cqqy(m_pUGCross) != 0;
                 
             }
-
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                UGCOMAPI.SetAxesAndGridVisible(m_pUGCross, value ? (byte)1 : (byte)0);
+            }
         }
         /// <summary>
         /// <para type="property">是否设置为HDR，从而显示HDR效果。</para> <para

@@ -62,6 +62,55 @@ namespace SuperMap.Realspace {
         }
 
         /// <summary>
+        /// 设置指定索引处对象的标签。
+        /// </summary>
+        public unsafe void SetTag (int index, string tag) {
+            if (null == m_pUGScreenLayer) {
+                throw new ObjectDisposedException("ScreenLayer3D", RS.GetString(RS.HasDisposed));
+            }
+            CheckIndex(index);
+            CheckTag(tag);
+            Module1.SetScreenGeometryTag(m_pUGScreenLayer, index, tag);
+            OnTagChanged(new ScreenLayer3DTagChangedEventArgs(index, tag));
+        }
+
+        /// <summary>
+        /// 指定索引处的对象是否被选中。
+        /// </summary>
+        public unsafe bool IsSelected (int index) {
+            if (null == m_pUGScreenLayer) {
+                throw new ObjectDisposedException("ScreenLayer3D", RS.GetString(RS.HasDisposed));
+            }
+            CheckIndex(index);
+            return Module1.IsScreenGeometrySelected(m_pUGScreenLayer, index) != 0;
+        }
+
+        /// <summary>
+        /// 选中或取消选中指定索引处的对象。
+        /// </summary>
+        public unsafe void SetSelected (int index, bool isSelected) {
+            if (null == m_pUGScreenLayer) {
+                throw new ObjectDisposedException("ScreenLayer3D", RS.GetString(RS.HasDisposed));
+            }
+            CheckIndex(index);
+            Module1.SetScreenGeometrySelected(m_pUGScreenLayer, index, Convert.ToByte(isSelected));
+            OnSelectedIndexChanged(new ScreenLayer3DSelectedIndexChangedEventArgs(index, isSelected));
+        }
+
+        /// <summary>
+        /// 移除指定索引处的对象。
+        /// </summary>
+        public unsafe bool Remove (int index) {
+            if (null == m_pUGScreenLayer) {
+                throw new ObjectDisposedException("ScreenLayer3D", RS.GetString(RS.HasDisposed));
+            }
+            CheckIndex(index);
+            Module1.RemoveScreenGeometry(m_pUGScreenLayer, index);
+            OnRemoved(new ScreenLayer3DRemovedEventArgs(index));
+            return true;
+        }
+
+        /// <summary>
         /// 返回指定索引处对象的标签。
         /// </summary>
         public unsafe string GetTag (int index) {

@@ -110,10 +110,6 @@ internal unsafe partial class Module1
     internal static global::UGC.UGSceneOverlapDisplayedOptions* crba(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
     internal static void crbb(global::UGC.UGSceneOverlapDisplayedOptions* pThis) { }
     internal static void crcr(global::UGC.UGSlider* m_pUGSlider, global::UGC.UGSlider* m_pUGSlider1) { }
-    internal static int crcv(global::UGC.UGSlider* m_pUGSlider) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGSlider, "Location");
-    internal static int crcw(global::UGC.UGSlider* pSlider) => global::SuperMap.Data.NativeStore.Get<int>(pSlider, "Location");
-    internal static void crcx(global::UGC.UGSlider* m_pUGSlider, int X) { global::SuperMap.Data.NativeStore.Set(m_pUGSlider, "Location", X); }
-    internal static void crcy(global::UGC.UGSlider* m_pUGSlider, int Y) { global::SuperMap.Data.NativeStore.Set(m_pUGSlider, "Location", Y); }
     internal static byte crcz(global::UGC.UGSlider* pSlider) => global::SuperMap.Data.NativeStore.Get<byte>(pSlider, "IsTextVisible");
     internal static void crda(global::UGC.UGSlider* pSlider, byte ToByte) { global::SuperMap.Data.NativeStore.Set(pSlider, "IsTextVisible", ToByte); }
     internal static void crdn(global::UGC.UGColorValue3D* toColor, byte R, byte G, byte B, byte A) { }
@@ -187,7 +183,6 @@ internal static unsafe partial class UGCOMAPI
 {
     internal static void cpmj(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGGeometry3D* Handle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "AutoLockTarget", (global::System.IntPtr)Handle); }
     internal static void cqoi(global::UGC.UGSceneEditorWnd* ugcHandle) { }
-    internal static int cqqy(global::UGC.UGCross* m_pUGCross) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGCross, "IsAxesAndGridVisible");
     internal static int cqsf(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsDynamicProjection");
     internal static void cqsg(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsDynamicProjection", value); }
     internal static void cqsh(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGPrjCoordSys* ugcHandle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "PrjCoordSys", (global::System.IntPtr)ugcHandle); }

@@ -100,6 +100,10 @@ internal unsafe partial class Module1
         NativeStore.Set(slider, "ValueChangedCallBack", callBack);
         NativeStore.Set(slider, "ValueChangedOwner", owner);
     }
+    internal static int crcv(UGC.UGSlider* slider) => NativeStore.Get<int>(slider, "LocationX");
+    internal static int crcw(UGC.UGSlider* slider) => NativeStore.Get<int>(slider, "LocationY");
+    internal static void crcx(UGC.UGSlider* slider, int x) => NativeStore.Set(slider, "LocationX", x);
+    internal static void crcy(UGC.UGSlider* slider, int y) => NativeStore.Set(slider, "LocationY", y);
     internal static double crcs(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
     internal static void crct(UGC.UGSlider* slider, double value)
     {
@@ -111,4 +115,12 @@ internal unsafe partial class Module1
         NativeStore.Set(splitter, "SplitRatioChangedCallBack", callBack);
         NativeStore.Set(splitter, "SplitRatioChangedOwner", owner);
     }
+}
+
+internal unsafe partial class Module1
+{
+    // A web map layer's sub-layers come from the service, which the engine asks: none here.
+    internal static string[] GetLayer3DWMSSubLayers(UGC.UGLayer3D* layer) => NativeStore.Get(layer, "SubLayers", new string[0]);
+    internal static string[] GetLayer3DWMSVisibleSubLayers(UGC.UGLayer3D* layer) => NativeStore.Get(layer, "VisibleSubLayers", new string[0]);
+    internal static void SetLayer3DWMSVisibleSubLayers(UGC.UGLayer3D* layer, string[] names) => NativeStore.Set(layer, "VisibleSubLayers", names);
 }

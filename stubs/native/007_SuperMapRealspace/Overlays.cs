@@ -10,6 +10,7 @@ internal unsafe partial class Module1
         internal Geometry Geometry;
         internal string Tag;
         internal bool IsVisible;
+        internal bool IsSelected;
     }
 
     private static List<OverlayItem> Overlay(void* layer)
@@ -19,9 +20,9 @@ internal unsafe partial class Module1
         return items;
     }
 
-    private static int AddOverlay(void* layer, Geometry geometry, string tag, bool isVisible)
+    private static int AddOverlay(void* layer, Geometry geometry, string tag, bool isVisible, bool isSelected = false)
     {
-        Overlay(layer).Add(new OverlayItem { Geometry = geometry.Clone(), Tag = tag, IsVisible = isVisible });
+        Overlay(layer).Add(new OverlayItem { Geometry = geometry.Clone(), Tag = tag, IsVisible = isVisible, IsSelected = isSelected });
         return Overlay(layer).Count - 1;
     }
 
@@ -31,7 +32,11 @@ internal unsafe partial class Module1
     internal static void RemoveTrackingGeometry(UGC.UGTrackingLayer3D* layer, int index) => Overlay(layer).RemoveAt(index);
 
     internal static int GetScreenLayerCount(UGC.UGScreenLayer3D* layer) => Overlay(layer).Count;
-    internal static int AddScreenGeometry(UGC.UGScreenLayer3D* layer, Geometry geometry, string tag, byte isSelected, byte isVisible) => AddOverlay(layer, geometry, tag, isVisible != 0);
+    internal static int AddScreenGeometry(UGC.UGScreenLayer3D* layer, Geometry geometry, string tag, byte isSelected, byte isVisible) => AddOverlay(layer, geometry, tag, isVisible != 0, isSelected != 0);
+    internal static void SetScreenGeometryTag(UGC.UGScreenLayer3D* layer, int index, string tag) => Overlay(layer)[index].Tag = tag;
+    internal static int IsScreenGeometrySelected(UGC.UGScreenLayer3D* layer, int index) => Overlay(layer)[index].IsSelected ? 1 : 0;
+    internal static void SetScreenGeometrySelected(UGC.UGScreenLayer3D* layer, int index, byte isSelected) => Overlay(layer)[index].IsSelected = isSelected != 0;
+    internal static void RemoveScreenGeometry(UGC.UGScreenLayer3D* layer, int index) => Overlay(layer).RemoveAt(index);
     internal static Geometry GetScreenGeometry(UGC.UGScreenLayer3D* layer, int index) => Overlay(layer)[index].Geometry.Clone();
     internal static string GetScreenGeometryTag(UGC.UGScreenLayer3D* layer, int index) => Overlay(layer)[index].Tag;
     internal static int IsScreenLayerVisible(UGC.UGScreenLayer3D* layer) => NativeStore.Get(layer, "Visible", 1);

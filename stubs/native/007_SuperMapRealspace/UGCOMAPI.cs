@@ -132,3 +132,9 @@ internal static unsafe partial class UGCOMAPI
     }
     internal static void TerrainLayersChanged(UGC.UGScene3D* scene) { }
 }
+
+internal static unsafe partial class UGCOMAPI
+{
+    internal static int cqqy(UGC.UGCross* cross) => NativeStore.Get(cross, "AxesAndGridVisible", 1);
+    internal static void SetAxesAndGridVisible(UGC.UGCross* cross, byte visible) => NativeStore.Set(cross, "AxesAndGridVisible", (int)visible);
+}
