@@ -96,7 +96,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.UGStereo3DType type = UGCOMAPI.cqtv(m_pUGScene);
+                UGC.StereoMode type = UGCOMAPI.cqtv(m_pUGScene);
                 // The native stereo type is mapped through SpaceConvertor in both directions. A
                 // mode that has no mapping there cannot round-trip through this property.
                 return SpaceConvertor.ToStereoMode(type);
@@ -204,7 +204,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.UGStereoParallacticMode ugMode = UGCOMAPI.cqtz(m_pUGScene);
+                UGC.ParallaxMode ugMode = UGCOMAPI.cqtz(m_pUGScene);
                 // The parallax mode is stored natively. The enum is converted on every get and
                 // set, with no managed copy kept.
                 return SpaceConvertor.ToParallaxMode(ugMode);
@@ -639,7 +639,15 @@ namespace SuperMap.Realspace
                 return UGCOMAPI.cqqy(m_pUGCross) != 0;
                 
             }
-
+            [param: MarshalAs(UnmanagedType.U1)]
+            set
+            {
+                if (m_pUGScene == null)
+                {
+                    throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+                }
+                UGCOMAPI.SetAxesAndGridVisible(m_pUGCross, value ? (byte)1 : (byte)0);
+            }
         }
         /// <summary>
         /// <para type="property">是否设置为HDR，从而显示HDR效果。</para> <para
