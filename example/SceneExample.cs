@@ -15,15 +15,11 @@ namespace Example
         public static int Run(string[] args)
         {
             Form form = new Form { Text = "scene", ClientSize = new Size(640, 480) };
-#if SCENE_BUILDS
             SceneControl control = new SceneControl();
             control.Dock = DockStyle.Fill;
             form.Controls.Add(control);
-#endif
             form.Show();
-#if SCENE_BUILDS
             Scene scene = control.Scene;
-#endif
 
             Job("cache types", () =>
             {
@@ -35,7 +31,6 @@ namespace Example
                 }
                 return text;
             });
-#if SCENE_BUILDS
             // The scene jobs wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the
             // layer collection calls; until it lands the scene part is under not building yet.
             Job("scene", () =>
@@ -140,7 +135,6 @@ namespace Example
                 return result.WholeEvaluate + " | " + string.Join(" | ", result.EachEvaluate);
             });
 
-#endif
             if (Array.IndexOf(args, "show") >= 0)
             {
                 Application.Run(form);

@@ -11,7 +11,6 @@ namespace Tests
 {
     public class SceneTests
     {
-#if SCENE_BUILDS
         // The scene tests wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the layer
         // collection calls; until it lands the scene part is under not building yet.
         /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
@@ -28,7 +27,6 @@ namespace Tests
             return scene.Layers[name];
         }
 
-#endif
 
         [Fact]
         public void CacheFileTypeConvertsBothWays()
@@ -39,7 +37,6 @@ namespace Tests
             Assert.Throws<InvalidEnumArgumentException>(() => ConversionCacheFileType.ToCacheFileType(510));
         }
 
-#if SCENE_BUILDS
         [Fact]
         public void SceneMeasuresOnTheSphereAndStopsAtTheLicence()
         {
@@ -253,6 +250,5 @@ namespace Tests
             Assert.Equal(90, result.Value);
             Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Small"));
         }
-#endif
     }
 }

@@ -2654,7 +2654,7 @@ namespace UGC
 
     internal enum tagPJCoordSysType
     {
-        PCS_USER_DEFINED,
+        PCS_USER_DEFINED = -1,
         PCS_NON_EARTH,
         PCS_EARTH_LONGITUDE_LATITUDE,
     }
@@ -2674,6 +2674,8 @@ namespace UGC
         emSpatialRefNone,
         emSpatialRefLonLat,
         emSpatialRefEarth,
+        PJ_COORDSYS_TYPE_NON_EARTH = emSpatialRefNone,
+        PJ_COORDSYS_TYPE_EARTH_LONGITUDE_LATITUDE = emSpatialRefLonLat,
     }
 
     internal enum tagPJSpheroidType

@@ -31,7 +31,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
         internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
         internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
-        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "GeoCoordSys");
+        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
         internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
