@@ -13,6 +13,7 @@ namespace Example
         {
             Job("environment", () => "unicode " + SuperMap.Data.Environment.IsUnicodeVersion
                 + ", base path " + SuperMap.Data.Environment.GetBasePath()
+                + ", culture '" + SuperMap.Data.Environment.CurrentCulture + "'"
                 + ", zero precision " + SetThen(() => SuperMap.Data.Environment.MaxEqualZeroPrecision = 1e-8, () => SuperMap.Data.Environment.MaxEqualZeroPrecision));
             Job("log file", () => SetThen(() => { LogFile.Level = LogLevel.Error; LogFile.MaxSize = 1024; LogFile.TimeInterval = LogTimeInterval.Day; },
                 () => LogFile.Level + ", max size " + LogFile.MaxSize + ", split " + LogFile.TimeInterval));
@@ -81,6 +82,7 @@ namespace Example
             Job("spatial", () => "intersect " + Geometrist.IntersectLine(new Point2D(0, 0), new Point2D(2, 2), new Point2D(0, 2), new Point2D(2, 0), false)
                 + ", on line " + Geometrist.IsPointOnLine(new Point2D(1, 1), new Point2D(0, 0), new Point2D(2, 2), false)
                 + ", perpendicular " + Points(Geometrist.ComputePerpendicular(new Point2D(1, 1), new Point2D(0, 0), new Point2D(2, 0))[0])
+                + ", parallel at 1 " + Points(Geometrist.ComputeParallel(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(2, 0), new Point2D(2, 2) })), 1)[0])
                 + ", clip -> " + (Geometrist.Clip(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(2, 2) })), new GeoRegion(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(1, 0), new Point2D(1, 1) }))) == null ? "nothing (engine)" : "a geometry"));
             Job("styles", () =>
             {

@@ -146,6 +146,44 @@ namespace Tests
         }
 
         [Fact]
+        public void ChartsStayOffWithoutALicence()
+        {
+            Assert.Equal(-1, Toolkit.CheckChartLicenseState());
+            Assert.Equal(ComponentLicense.NoLicense, Toolkit.ChartLicenseState);
+        }
+
+        [Fact]
+        public void EngineStringsReadEmptyUntilSetThenWhatWasSet()
+        {
+            Assert.Equal(string.Empty, SuperMap.Data.Environment.CurrentCulture);
+            SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(1, 1));
+            Assert.Equal(string.Empty, stroke.FontName);
+            stroke.FontName = "Arial";
+            Assert.Equal("Arial", stroke.FontName);
+            Assert.Equal("Arial", new SymbolMarkerStroke(stroke).FontName);
+        }
+
+        [Fact]
+        public void StrokeBrushesSetByTheirPlaceInTheListReadBackByName()
+        {
+            SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(1, 1));
+            string[] list = { "SolidBrush", "NoBrush", "Vertical", "Horizontal", "BackSlash", "Slash", "Cross", "DiagonalCross" };
+            for (int i = 0; i < list.Length; i++)
+            {
+                stroke.BrushStyle = (BrushType)i;
+                Assert.Equal((BrushType)Enum.Parse(typeof(BrushType), list[i]), stroke.BrushStyle);
+            }
+        }
+
+        [Fact]
+        public void ParallelLinesKeepTheirDistanceAndMeetAtCorners()
+        {
+            GeoLine line = new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(2, 0), new Point2D(2, 0), new Point2D(2, 2) }));
+            Assert.Equal(new[] { new Point2D(0, 1), new Point2D(1, 1), new Point2D(1, 2) }, Geometrist.ComputeParallel(line, 1)[0].ToArray());
+            Assert.Equal(new[] { new Point2D(0, -1), new Point2D(3, -1), new Point2D(3, 2) }, Geometrist.ComputeParallel(line, -1)[0].ToArray());
+        }
+
+        [Fact]
         public void SpatioTemporalObjectsAreFoundByNameIgnoringCase()
         {
             SpatialTemporalObjects objects = new SpatialTemporalObjects();

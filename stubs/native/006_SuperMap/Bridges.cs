@@ -252,6 +252,8 @@ namespace SuperMap.Data
         internal static void SetFiletEnabled(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "FiletEnabled", p1); }
         internal static void SetFillBackColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillBackColor", p1); }
         internal static void SetFillForeColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "FillForeColor", p1); }
+        internal static void SetAltitudeMode(global::UGC.UGStyle* pStyle, global::UGC.AltitudeMode value) { NativeStore.Set(pStyle, "AltitudeMode", value); }
+        internal static void SetBottomAltitude(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "BottomAltitude", value); }
         internal static void SetFillGradientAngle(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "FillGradientAngle", value); }
         internal static void SetFillGradientMode(global::UGC.UGStyle* m_pStyle, int p1) { NativeStore.Set(m_pStyle, "FillGradientMode", p1); }
         internal static void SetFillGradientOffsetRatioX(global::UGC.UGStyle* pStyle, short value) { NativeStore.Set(pStyle, "FillGradientOffsetRatioX", value); }
@@ -261,8 +263,15 @@ namespace SuperMap.Data
         internal static void SetLineColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "LineColor", p1); }
         internal static void SetLineStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "LineStyle", value); }
         internal static void SetLineWidth(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "LineWidth", value); }
+        internal static void SetMarker3DRotateX(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DRotateX", value); }
+        internal static void SetMarker3DRotateY(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DRotateY", value); }
+        internal static void SetMarker3DRotateZ(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DRotateZ", value); }
+        internal static void SetMarker3DScaleX(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DScaleX", value); }
+        internal static void SetMarker3DScaleY(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DScaleY", value); }
+        internal static void SetMarker3DScaleZ(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "Marker3DScaleZ", value); }
         internal static void SetMarkerColor(global::UGC.UGStyle* m_pStyle, uint p1) { NativeStore.Set(m_pStyle, "MarkerColor", p1); }
         internal static void SetMarkerFile(global::UGC.UGStyle* m_pStyle, string p1) { NativeStore.Set(m_pStyle, "MarkerFile", p1); }
+        internal static void SetMarkerSize(global::UGC.UGStyle* pStyle, double value) { NativeStore.Set(pStyle, "MarkerSize", value); }
         internal static void SetMarkerStyle(global::UGC.UGStyle* pStyle, int value) { NativeStore.Set(pStyle, "MarkerStyle", value); }
         internal static void SetSideTextureFiles(global::UGC.UGStyle* m_pStyle, string[] p1) { NativeStore.Set(m_pStyle, "SideTextureFiles", p1); }
         internal static void SetTessellated(global::UGC.UGStyle* pStyle, byte p1) { NativeStore.Set(pStyle, "Tessellated", p1); }

@@ -240,8 +240,8 @@ internal unsafe partial class Module1
     internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
     internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pGeometry, "SVGXML");
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pGeometry, "FilePath");
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "SVGXML");
+    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "FilePath");
     internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory) => pMemory;
     internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory, global::UGC.UGModelTexture* pTexture) { NativeStore.CopyValues(pTexture, pMemory); return pMemory; }
     internal static void dftd(global::UGC.UGModelTexture* d) { }
@@ -306,12 +306,12 @@ internal unsafe partial class Module1
     internal static int dgbf() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
     internal static void dgbg(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
     internal static int dgbh() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
-    internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(NativeStore.Engine, "CurrentCulture");
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => NativeStore.String(NativeStore.Engine, "CurrentCulture");
     internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
     internal static int dgbl(int p0) => default;
     internal static void dgbm(int p0, int value, int p2) { }
     internal static void dgbn(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
-    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pFieldInfo, "DefaultValue");
+    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
     internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");
@@ -395,7 +395,7 @@ internal unsafe partial class Module1
     internal static int dipq(global::UGC.UGDatasetRaster* handle) => default;
     internal static void diqa(int id, byte p1) { }
     internal static void diqb(int value) { NativeStore.Set(NativeStore.Engine, "ChartLicenseState", value); }
-    internal static int diqc() => NativeStore.Get<int>(NativeStore.Engine, "ChartLicenseState");
+    internal static int diqc() => NativeStore.Get(NativeStore.Engine, "ChartLicenseState", -1);
     internal static void diqd(int p0) { }
     internal static void diqe(byte p0) { }
     internal static global::NativeLayouts.OGDCCharset.Charset getSystemCharset() => default;
@@ -405,15 +405,15 @@ internal unsafe partial class Module1
     internal static int getTimeMonth(global::NativeLayouts.OgdcTime* time) => default;
     internal static int getTimeSecond(global::NativeLayouts.OgdcTime* time) => default;
     internal static int getTimeYear(global::NativeLayouts.OgdcTime* time) => default;
-    internal static int getUnicodeStringLength(global::NativeLayouts.OgdcUnicodeString* str) => default;
-    internal static void* getUnicodeStringPtr(global::NativeLayouts.OgdcUnicodeString* str) => default;
+    internal static int getUnicodeStringLength(global::NativeLayouts.OgdcUnicodeString* str) => (NativeStore.Get<string>(str, "Text") ?? string.Empty).Length;
+    internal static void* getUnicodeStringPtr(global::NativeLayouts.OgdcUnicodeString* str) => NativeStore.Chars(str);
     internal static void setColorValue3D(global::UGC.UGColorValue3D* ugcolor, double p1, double p2, double p3, double p4) { }
     internal static void setTimeValue(global::NativeLayouts.OgdcTime* ugtime, int Year, int Month, int Day, int Hour, int Minute, int Second) { }
     internal static double temp;
     internal static void ugcMarkerSymStrokeCopy(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke* pUGMarkerSymStroke) { NativeStore.CopyValues(pUGMarkerSymStroke, m_pUGMarkerSymStroke); }
     internal static uint ugcMarkerSymStrokeGetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "FillColor");
     internal static global::UGC.UGMarkerSymStroke.BrushStyle ugcMarkerSymStrokeGetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.BrushStyle>(m_pUGMarkerSymStroke, "BrushStyle");
-    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pUGMarkerSymStroke, "FontName");
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.String(m_pUGMarkerSymStroke, "FontName");
     internal static uint ugcMarkerSymStrokeGetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "GradientBackColor");
     internal static int ugcMarkerSymStrokeGetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "GradientHOffsetCenter");
     internal static byte ugcMarkerSymStrokeGetGradientMode(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<byte>(m_pUGMarkerSymStroke, "GradientMode");
@@ -426,15 +426,16 @@ internal unsafe partial class Module1
     internal static uint ugcMarkerSymStrokeGetLineColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "LineColor");
     internal static global::UGC.UGMarkerSymStroke.PenStyle ugcMarkerSymStrokeGetLineType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.PenStyle>(m_pUGMarkerSymStroke, "PenStyle");
     internal static int ugcMarkerSymStrokeGetLineWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "LineWidth");
-    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetText(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => (global::NativeLayouts.OgdcUnicodeString*)NativeStore.Get<IntPtr>(m_pUGMarkerSymStroke, "Text");
+    internal static global::NativeLayouts.OgdcUnicodeString* ugcMarkerSymStrokeGetText(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.String(m_pUGMarkerSymStroke, "Text");
     internal static uint ugcMarkerSymStrokeGetTextColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<uint>(m_pUGMarkerSymStroke, "TextColor");
     internal static double ugcMarkerSymStrokeGetTextureHeight(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<double>(m_pUGMarkerSymStroke, "TilingV");
     internal static double ugcMarkerSymStrokeGetTextureWidth(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<double>(m_pUGMarkerSymStroke, "TilingU");
     internal static int ugcMarkerSymStrokeGetTransPercent(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<int>(m_pUGMarkerSymStroke, "TransPercent");
     internal static global::UGC.UGMarkerSymStroke.StorkeType ugcMarkerSymStrokeGetType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke) => NativeStore.Get<global::UGC.UGMarkerSymStroke.StorkeType>(m_pUGMarkerSymStroke, "Type");
     internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew) => pNew;
-    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew, global::UGC.UGMarkerSymStroke* pStroke) => default;
+    internal static global::UGC.UGMarkerSymStroke* ugcMarkerSymStrokeInitialize(global::UGC.UGMarkerSymStroke* pNew, global::UGC.UGMarkerSymStroke* pStroke) { NativeStore.CopyValues(pStroke, pNew); return pNew; }
     internal static void ugcMarkerSymStrokeSetFillColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "FillColor", p1); }
+    internal static void ugcMarkerSymStrokeSetFontName(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, string p1) { NativeStore.Set(m_pUGMarkerSymStroke, "FontName", p1); }
     internal static void ugcMarkerSymStrokeSetFillType(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, global::UGC.UGMarkerSymStroke.BrushStyle p1) { NativeStore.Set(m_pUGMarkerSymStroke, "BrushStyle", p1); }
     internal static void ugcMarkerSymStrokeSetGradientBackColor(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, uint p1) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientBackColor", p1); }
     internal static void ugcMarkerSymStrokeSetGradientHOffsetCenter(global::UGC.UGMarkerSymStroke* m_pUGMarkerSymStroke, int value) { NativeStore.Set(m_pUGMarkerSymStroke, "GradientHOffsetCenter", value); }

@@ -35,6 +35,27 @@ namespace SuperMap.Data
             return (T*)child;
         }
 
+        /// <summary>The engine string of the given name a native object owns (a sub-object, see Child),
+        /// holding the text the setter of that name stored; empty when none was.</summary>
+        internal static NativeLayouts.OgdcUnicodeString* String(void* owner, string name)
+        {
+            var str = Child<NativeLayouts.OgdcUnicodeString>(owner, name + "String");
+            Set(str, "Text", Get<string>(owner, name) ?? string.Empty);
+            return str;
+        }
+
+        /// <summary>The characters of an engine string, in a block the string keeps until they are
+        /// asked for again. A string never assigned (or a null one) is empty, not a null pointer.</summary>
+        internal static char* Chars(NativeLayouts.OgdcUnicodeString* str)
+        {
+            string text = Get<string>(str, "Text") ?? string.Empty;
+            char* chars = (char*)Alloc((text.Length + 1) * 2);
+            for (int i = 0; i < text.Length; i++) chars[i] = text[i];
+            Free((void*)Get<IntPtr>(str, "Chars"));
+            Set(str, "Chars", (IntPtr)chars);
+            return chars;
+        }
+
         /// <summary>Frees a block and forgets what was stored for it. A block that is not a live
         /// one of this store (freed already, or never allocated here) is left alone.</summary>
         internal static void Free(void* block)

@@ -384,6 +384,7 @@ namespace UGC
         internal static string GetTableName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "TableName");
         internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Open");
         internal static int Open(global::UGC.UGDataset* Handle) => default;
+        internal static int Rename(global::UGC.UGDataset* Handle, string name) => default;
         internal enum GeoStorageType
         {
             GeoStorageTypeSuperMap,
@@ -419,6 +420,7 @@ namespace UGC
         internal static int AddBand(global::UGC.UGDatasetRaster* pDataset, global::UGC.UGDatasetRaster* Handle) => default;
         internal static int DeleteBand(global::UGC.UGDatasetRaster* pDataset, int index) => default;
         internal static int GetBandCount(global::UGC.UGDatasetRaster* Handle) => NativeStore.Get<int>(Handle, "BandCount");
+        internal static string GetBandName(global::UGC.UGDatasetRaster* Handle, int index) => NativeStore.Get(Handle, "BandName" + index, string.Empty);
         internal global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(self, "BlockSizeOption"); }
         internal static global::UGC.OgdcColorTable* GetColorTable(global::UGC.UGDatasetRaster* pUGDtRaster) => NativeStore.Child<global::UGC.OgdcColorTable>(pUGDtRaster, "ColorTable");
         internal int GetHeight() { fixed (global::UGC.UGDatasetRaster* self = &this) return NativeStore.Get<int>(self, "Height"); }
@@ -1722,6 +1724,7 @@ namespace UGC
         internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => NativeStore.Get<byte>(m_pUGSymbol, "Line3D");
         internal static int MoveBase(global::UGC.UGLineSymbol* LineHandle, int index, int targetIndex) => default;
         internal static global::UGC.UGLineSymbol* New() => (global::UGC.UGLineSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGLineSymbol));
+        internal static global::UGC.UGSymbol* NewRibbonTrail() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
         internal static int RemoveBase(global::UGC.UGLineSymbol* pLine, int index) => default;
         internal static void SetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, int Width, int Height, int Rotation, int MarkerID, global::UGC.UGLineSymbolExt.TokenID p6) { }
     }
@@ -1735,7 +1738,7 @@ namespace UGC
         internal static void Destroy(global::UGC.UGLineSymbolBase* pUGLineSymbolBase) { NativeStore.Free(pUGLineSymbolBase); }
         internal static int GetCode(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Code");
         internal static int GetHorizonOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "HorizonOffset");
-        internal static int GetRotation(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "Rotation");
+        internal static double GetRotation(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<double>(Handle, "Rotation");
         internal static int[] GetSolidPattern(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int[]>(Handle, "SolidPattern");
         internal static int GetStartWithSolid(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "StartWithSolid");
         internal static global::UGC.UGLineSymBaseData.StyleType GetStyleType(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>(Handle, "StyleType");
@@ -1743,7 +1746,7 @@ namespace UGC
         internal static int GetVerticalOffset(global::UGC.UGLineSymbolBase* Handle) => NativeStore.Get<int>(Handle, "VerticalOffset");
         internal static void SetCode(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Code", value); }
         internal static void SetHorizonOffset(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "HorizonOffset", value); }
-        internal static void SetRotation(global::UGC.UGLineSymbolBase* Handle, int value) { NativeStore.Set(Handle, "Rotation", value); }
+        internal static void SetRotation(global::UGC.UGLineSymbolBase* Handle, double value) { NativeStore.Set(Handle, "Rotation", value); }
         internal static void SetSolidPattern(global::UGC.UGLineSymbolBase* Handle, int[] p1) { NativeStore.Set(Handle, "SolidPattern", p1); }
         internal static void SetStartWithSolid(global::UGC.UGLineSymbolBase* Handle, byte p1) { NativeStore.Set(Handle, "StartWithSolid", p1); }
         internal static void SetStyleType(global::UGC.UGLineSymbolBase* Handle, global::UGC.UGLineSymBaseData.StyleType p1) { NativeStore.Set(Handle, "StyleType", p1); }
@@ -1920,6 +1923,7 @@ namespace UGC
         internal static global::UGC.UGGeometry* GetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGSymbol, "GeoModel");
         internal static global::UGC.UGMarkerSymbol* New() => (global::UGC.UGMarkerSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymbol));
         internal static global::UGC.UGSymbol* New3D() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
+        internal static global::UGC.UGSymbol* NewPipeNode() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
         internal static void SetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGSymbol, "GeoModel", (IntPtr)p1); }
     }
 
@@ -1964,6 +1968,7 @@ namespace UGC
         internal static string GetParameterName(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
         internal static object GetParameterValue(global::UGC.UGMaterialSymFill* pMaterialFill, int i) => default;
         internal static global::UGC.UGFillSymbolBase* New(int effectType) => (global::UGC.UGFillSymbolBase*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbolBase));
+        internal static void SetParameterValue(global::UGC.UGMaterialSymFill* pMaterialFill, string name, object value) { NativeStore.Set(pMaterialFill, "Parameter" + name, value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2303,6 +2308,14 @@ namespace UGC
     internal unsafe partial struct UGRibbonTrailSymLine
     {
         private long storage;
+        internal static int GetParameterCount(global::UGC.UGRibbonTrailSymLine* pTrailLine) => NativeStore.Get<int>(pTrailLine, "ParameterCount");
+        internal static string GetParameterDescription(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static string GetParameterLabel(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static object GetParameterMaxValue(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static object GetParameterMinValue(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static string GetParameterName(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static object GetParameterValue(global::UGC.UGRibbonTrailSymLine* pTrailLine, int i) => default;
+        internal static void SetParameterValue(global::UGC.UGRibbonTrailSymLine* pRibbonTrailSymLine, string name, object value) { NativeStore.Set(pRibbonTrailSymLine, "Parameter" + name, value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2676,6 +2689,8 @@ namespace UGC
         emSpatialRefEarth,
         PJ_COORDSYS_TYPE_NON_EARTH = emSpatialRefNone,
         PJ_COORDSYS_TYPE_EARTH_LONGITUDE_LATITUDE = emSpatialRefLonLat,
+        PJSRT_NONEARTH = emSpatialRefNone,
+        PJSRT_GEO = emSpatialRefLonLat,
     }
 
     internal enum tagPJSpheroidType

@@ -1,7 +1,9 @@
 namespace SuperMap.Data
 {
 	/// <summary>
-	/// The brush styles of a stroke.
+	/// The brush styles of a stroke. The UI lists them by value (solid, none, vertical, horizontal,
+	/// backslash, slash, cross, diagonal cross); the other names are the same styles spelt as the
+	/// callers spell them (Diagonal is the backslash hatch, BDiagonal the slash one).
 	/// </summary>
 	public enum BrushType
 	{
@@ -13,11 +15,11 @@ namespace SuperMap.Data
 		Slash,
 		Cross,
 		DiagonalCross,
-		SolidBrush,
-		NoBrush,
+		SolidBrush = Solid,
+		NoBrush = Null,
+		NullBrush = Null,
 		BackSlash = Backslash,
-		Diagonal,
-		BDiagonal,
-		NullBrush,
+		Diagonal = Backslash,
+		BDiagonal = Slash,
 	}
 }

@@ -53,6 +53,13 @@ namespace SuperMap.Data
             return DrawOnGraphics(graphics, points, style);
         }
 
+        /// <summary>在位图上以给定点为定位点，按风格绘制点符号。</summary>
+        [return: MarshalAs(UnmanagedType.U1)]
+        public bool Draw(Bitmap bitmap, Point2D point, GeoStyle style)
+        {
+            return Draw(bitmap, new Point2Ds(new Point2D[] { point }), style);
+        }
+
         /// <summary>在点几何对象的位置，按它的风格绘制点符号；其他几何对象不绘制。</summary>
         [return: MarshalAs(UnmanagedType.U1)]
         public override bool Draw(Graphics graphics, Geometry geometry)

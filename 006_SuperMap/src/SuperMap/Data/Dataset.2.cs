@@ -26,11 +26,23 @@ namespace SuperMap.Data
         }
 
         /// <summary>
-        /// 获取数据集的名称。
+        /// 获取或设置数据集的名称。新名称先经数据集集合的 Renaming 事件（可取消），改名成功后引发 Renamed 事件。
         /// </summary>
         public unsafe string Name
         {
             get { return UGC.UGDataset.GetName(Handle); }
+            set
+            {
+                UGC.UGDataset* pDataset = Handle;
+                string oldName = this.Name;
+                Datasets datasets = this.Datasource.Datasets;
+                DatasetRenamingEventArgs renaming = new DatasetRenamingEventArgs(oldName, value, false);
+                datasets.OnRenaming(this, renaming);
+                if (!renaming.Cancel && UGC.UGDataset.Rename(pDataset, value) != 0)
+                {
+                    datasets.OnRenamed(this, new DatasetRenamedEventArgs(oldName, value));
+                }
+            }
         }
 
         /// <summary>

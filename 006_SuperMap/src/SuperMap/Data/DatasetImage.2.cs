@@ -16,6 +16,22 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// 获取指定索引的波段的名称。
+        /// </summary>
+        public unsafe string this[int index]
+        {
+            get
+            {
+                UGC.UGDataset* pDataset = Handle;
+                if (index < 0 || index >= this.BandCount)
+                {
+                    throw new ArgumentOutOfRangeException("index", ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                }
+                return UGC.UGDatasetRaster.GetBandName((UGC.UGDatasetRaster*)pDataset, index);
+            }
+        }
+
+        /// <summary>
         /// 获取影像数据集是否已创建影像金字塔。
         /// </summary>
         public unsafe bool HasPyramid

@@ -63,6 +63,22 @@ namespace SuperMap.Data
             return index >= 0 && this.Delete(index);
         }
 
+        internal void OnRenaming(object sender, DatasetRenamingEventArgs e)
+        {
+            if (this.Renaming != null)
+            {
+                this.Renaming(this, e);
+            }
+        }
+
+        internal void OnRenamed(object sender, DatasetRenamedEventArgs e)
+        {
+            if (this.Renamed != null)
+            {
+                this.Renamed(this, e);
+            }
+        }
+
         /// <summary>
         /// 删除指定索引的数据集。
         /// </summary>

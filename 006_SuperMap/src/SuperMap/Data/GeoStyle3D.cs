@@ -701,6 +701,15 @@ namespace SuperMap.Data
                 }
                 return UGContainer.GetMarkerSize(pStyle);
             }
+            set
+            {
+                UGC.UGStyle* pStyle = this.m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarkerSize(pStyle, value);
+            }
         }
 
         /// <summary>
@@ -735,6 +744,15 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 return UGContainer.GetBottomAltitude(pStyle);
+            }
+            set
+            {
+                UGC.UGStyle* pStyle = this.m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetBottomAltitude(pStyle, value);
             }
         }
 
@@ -864,6 +882,15 @@ namespace SuperMap.Data
                 }
                 return ToAltitudeMode(UGContainer.GetAltitudeMode(pStyle));
             }
+            set
+            {
+                UGC.UGStyle* pStyle = this.m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetAltitudeMode(pStyle, ToUGAltitudeMode(value));
+            }
         }
 
         /// <summary>
@@ -957,6 +984,15 @@ namespace SuperMap.Data
                 }
                 return UGContainer.GetMarker3DScaleX(pStyle);
             }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DScaleX(pStyle, value);
+            }
         }
 
         /// <summary>
@@ -972,6 +1008,15 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 return UGContainer.GetMarker3DScaleY(pStyle);
+            }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DScaleY(pStyle, value);
             }
         }
 
@@ -989,6 +1034,15 @@ namespace SuperMap.Data
                 }
                 return UGContainer.GetMarker3DScaleZ(pStyle);
             }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DScaleZ(pStyle, value);
+            }
         }
 
         /// <summary>
@@ -1004,6 +1058,15 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 return UGContainer.GetMarker3DRotateX(pStyle);
+            }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DRotateX(pStyle, value);
             }
         }
 
@@ -1021,6 +1084,15 @@ namespace SuperMap.Data
                 }
                 return UGContainer.GetMarker3DRotateY(pStyle);
             }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DRotateY(pStyle, value);
+            }
         }
 
         /// <summary>
@@ -1036,6 +1108,15 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 return UGContainer.GetMarker3DRotateZ(pStyle);
+            }
+            set
+            {
+                UGC.UGStyle* pStyle = m_pStyle;
+                if (pStyle == null)
+                {
+                    throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
+                }
+                UGContainer.SetMarker3DRotateZ(pStyle, value);
             }
         }
 

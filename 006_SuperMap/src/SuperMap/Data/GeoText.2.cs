@@ -25,6 +25,25 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// 用一个文本子对象构造文本对象；isSetTextStyleDefault 为 true 时文本风格取默认值。
+        /// </summary>
+        public GeoText(TextPart part, bool isSetTextStyleDefault) : this(part)
+        {
+            if (isSetTextStyleDefault)
+            {
+                this.m_textStyle.SetDefault();
+            }
+        }
+
+        /// <summary>
+        /// 用一个文本子对象和文本风格构造文本对象。
+        /// </summary>
+        public GeoText(TextPart part, TextStyle style) : this(part)
+        {
+            this.TextStyle = style;
+        }
+
+        /// <summary>
         /// 获取文本子对象的个数。
         /// </summary>
         public unsafe int PartCount

@@ -69,6 +69,48 @@ namespace SuperMap.Data
             return UGC.UGGeometrist.IsPointOnLine(point.X, point.Y, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y, (byte)(isExtended ? 1 : 0)) != 0;
         }
 
+        /// <summary>
+        /// The line at the given distance beside the line, to the left of its direction for a
+        /// positive distance and to the right for a negative one; adjacent offset segments meet
+        /// where their lines cross.
+        /// </summary>
+        public static GeoLine ComputeParallel(GeoLine line, double distance)
+        {
+            if (line == null)
+            {
+                throw new ArgumentNullException("line", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
+            }
+            GeoLine result = new GeoLine();
+            for (int part = 0; part < line.PartCount; part++)
+            {
+                Point2Ds points = line[part];
+                Point2Ds parallel = new Point2Ds();
+                Point2D lastStart = Point2D.Empty, lastEnd = Point2D.Empty;
+                for (int i = 0; i + 1 < points.Count; i++)
+                {
+                    double dx = points[i + 1].X - points[i].X, dy = points[i + 1].Y - points[i].Y;
+                    double length = Math.Sqrt(dx * dx + dy * dy);
+                    if (length == 0)
+                    {
+                        continue;
+                    }
+                    double offsetX = -dy / length * distance, offsetY = dx / length * distance;
+                    Point2D start = new Point2D(points[i].X + offsetX, points[i].Y + offsetY);
+                    Point2D end = new Point2D(points[i + 1].X + offsetX, points[i + 1].Y + offsetY);
+                    Point2D joint = parallel.Count == 0 ? Point2D.Empty : IntersectLine(lastStart, lastEnd, start, end, true);
+                    parallel.Add(joint.IsEmpty ? start : joint);
+                    lastStart = start;
+                    lastEnd = end;
+                }
+                if (parallel.Count > 0)
+                {
+                    parallel.Add(lastEnd);
+                    result.AddPart(parallel);
+                }
+            }
+            return result;
+        }
+
         /// <summary>The foot of the perpendicular from the point to the line through the two points.</summary>
         public static Point2D ComputePerpendicularPosition(Point2D point, Point2D startPoint, Point2D endPoint)
         {

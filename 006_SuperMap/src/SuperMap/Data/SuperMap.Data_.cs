@@ -781,18 +781,18 @@ namespace SuperMap.Data {
             return false;
         }
 
-        internal unsafe static int ChartLicenseState {
+        internal unsafe static ComponentLicense ChartLicenseState {
             get { 
-                return Module1.diqc();
+                return (ComponentLicense)Module1.diqc();
             }
             set {
-                Module1.diqb(value);
+                Module1.diqb((int)value);
             }
         }
 
-        internal static int CurrentProduction {
-            get { return m_nPorduction;}
-            set { m_nPorduction = value;}
+        internal static ComponentProduction CurrentProduction {
+            get { return (ComponentProduction)m_nPorduction;}
+            set { m_nPorduction = (int)value;}
         }
 
         internal unsafe static int CheckChartLicenseState() {
@@ -849,7 +849,7 @@ namespace SuperMap.Data {
 
             // The stored state is written after the licence object has been disposed. Readers of
             // ChartLicenseState therefore see only the final result of all the checks.
-            Toolkit.ChartLicenseState = eChartState;
+            Toolkit.ChartLicenseState = (ComponentLicense)eChartState;
 
             // 无优先权
             if (eChartState != -1 && 2 == m_nPorduction) {

@@ -460,6 +460,17 @@ namespace SuperMap.Data
             {
                 return m_Value;
             }
+            set
+            {
+                // The parameter of this name is written to the native material fill, and the
+                // library refreshed so that drawing picks it up.
+                UGC.UGMaterialSymFill.SetParameterValue(m_pMaterialSymFill, m_Name, value);
+                if (m_symbolLibrary != null)
+                {
+                    UGDataBase.SymbolLibrary_refresh(m_symbolLibrary.ugcHandle, 1);
+                }
+                m_Value = value;
+            }
         }
 
         public object MinValue

@@ -171,6 +171,11 @@ namespace SuperMap.Data
             Initialize(pUGSymbol, symbolLibrary, cloneable);
         }
 
+        /// <summary>构造一个新的三维点符号对象。</summary>
+        public unsafe SymbolMarker3D() : this((UGSymbol*)UGMarkerSymbol.New3D(), null, false)
+        {
+        }
+
         /// <summary>根据给定的三维点符号复制一个新的三维点符号。</summary>
         public unsafe SymbolMarker3D(SymbolMarker3D symbolMarker3D) : this(symbolMarker3D.ugcHandle, null, true)
         {
@@ -210,6 +215,11 @@ namespace SuperMap.Data
             Initialize(pUGSymbol, symbolLibrary, cloneable);
         }
 
+        /// <summary>构造一个新的管点符号对象。</summary>
+        public SymbolPipeNode() : this((UGSymbol*)UGMarkerSymbol.NewPipeNode(), null, false)
+        {
+        }
+
         /// <summary>根据给定的管点符号复制一个新的管点符号。</summary>
         public SymbolPipeNode(SymbolPipeNode symbolPipeNode) : this(symbolPipeNode.ugcHandle, null, true)
         {
@@ -221,6 +231,27 @@ namespace SuperMap.Data
         internal unsafe SymbolRibbonTrail(UGSymbol* pUGSymbol, SymbolLibrary symbolLibrary, bool cloneable)
         {
             Initialize(pUGSymbol, symbolLibrary, cloneable);
+            InitiallizeParameters();
+        }
+
+        /// <summary>构造一个新的飞行轨迹线符号对象。</summary>
+        public unsafe SymbolRibbonTrail() : this((UGSymbol*)UGLineSymbol.NewRibbonTrail(), null, false)
+        {
+        }
+
+        // One setting for each parameter of the trail line, as the engine lists them.
+        private unsafe void InitiallizeParameters()
+        {
+            UGRibbonTrailSymLine* pTrailLine = (UGRibbonTrailSymLine*)m_pUGSymbol;
+            int count = UGRibbonTrailSymLine.GetParameterCount(pTrailLine);
+            m_SymbolLine3DParameterArray = new SymbolLine3DSetting[count];
+            for (int i = 0; i < count; i++)
+            {
+                m_SymbolLine3DParameterArray[i] = new SymbolLine3DSetting(UGRibbonTrailSymLine.GetParameterName(pTrailLine, i), typeof(string),
+                    UGRibbonTrailSymLine.GetParameterDescription(pTrailLine, i), UGRibbonTrailSymLine.GetParameterValue(pTrailLine, i),
+                    UGRibbonTrailSymLine.GetParameterMinValue(pTrailLine, i), UGRibbonTrailSymLine.GetParameterMaxValue(pTrailLine, i),
+                    m_symbolLibrary, pTrailLine, UGRibbonTrailSymLine.GetParameterLabel(pTrailLine, i));
+            }
         }
 
         /// <summary>根据给定的飞行轨迹线符号复制一个新的符号。</summary>

@@ -55,6 +55,20 @@ namespace SuperMap.Data
 			return symbol;
 		}
 
+		/// <summary>名称为 name 的第一个符号；库中没有时为 null。</summary>
+		public Symbol FindSymbol(string name)
+		{
+			for (int i = 0; i < this.SymbolCount; i++)
+			{
+				Symbol symbol = this.FindSymbol(this.GetID(i));
+				if (symbol != null && symbol.Name == name)
+				{
+					return symbol;
+				}
+			}
+			return null;
+		}
+
 		/// <summary>含有该 ID 符号的分组；没有时为 null。</summary>
 		public unsafe SymbolGroup FindGroup(int id)
 		{
@@ -102,9 +116,13 @@ namespace SuperMap.Data
 			this.ResetLibrary();
 		}
 
-		/// <summary>系统符号之外第一个没有被占用的 ID。</summary>
-		public int GetAvailableID()
+		/// <summary>可用的 ID：isMaxID 为 true 时是库中最大 ID 的下一个，否则是系统符号之外第一个没有被占用的 ID。</summary>
+		public int GetAvailableID(bool isMaxID)
 		{
+			if (isMaxID)
+			{
+				return this.GetMaxID() + 1;
+			}
 			int id = (this is SymbolLineLibrary ? SystemSymbolLineMaxID : this is SymbolFillLibrary ? SystemSymbolFillMaxID : SystemSymbolMarkerMaxID) + 1;
 			while (this.Contains(id))
 			{

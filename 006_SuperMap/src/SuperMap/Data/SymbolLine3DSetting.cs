@@ -19,14 +19,13 @@ namespace SuperMap.Data
         
         private SymbolLibrary m_symbolLibrary;
         /// <summary>
-        /// Native trail line this setting was read from; it is stored but no member shown here
-        /// reads or writes through it.
+        /// Native trail line this setting was read from; Value writes the parameter back to it.
         /// </summary>
         private unsafe UGC.UGRibbonTrailSymLine* m_pRibbonTrailSymLine;
 
         /// <summary>
-        /// All values are fixed at construction and exposed read-only; MinValue and MaxValue are
-        /// untyped and are not checked against Value.
+        /// All values but Value are fixed at construction and exposed read-only; MinValue and
+        /// MaxValue are untyped and are not checked against Value.
         /// </summary>
         internal unsafe SymbolLine3DSetting(string Name, Type Type, string Description, object Value, object minValue, object maxValue, SymbolLibrary symbolLibrary, UGC.UGRibbonTrailSymLine* pRibbonTrailSymLine, string label)
         {
@@ -71,9 +70,18 @@ namespace SuperMap.Data
         /// <summary>
         /// <para>线符号属性参数值。</para>
         /// </summary>
-        public object Value {
+        public unsafe object Value {
             get {
                 return m_Value;
+            }
+            set {
+                // The parameter of this name is written to the native trail line, and the library
+                // refreshed so that drawing picks it up.
+                UGC.UGRibbonTrailSymLine.SetParameterValue(m_pRibbonTrailSymLine, m_Name, value);
+                if (m_symbolLibrary != null) {
+                    UGDataBase.SymbolLibrary_refresh(m_symbolLibrary.ugcHandle, 1);
+                }
+                m_Value = value;
             }
         }
 

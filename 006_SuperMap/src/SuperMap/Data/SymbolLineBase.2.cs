@@ -6,6 +6,11 @@ namespace SuperMap.Data
 {
     public partial class SymbolLineBase
     {
+        /// <summary>根据给定的子线对象复制一个新的子线对象，二者互不影响。</summary>
+        public unsafe SymbolLineBase(SymbolLineBase lineBase) : this(lineBase == null ? throw new ArgumentNullException("lineBase", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull)) : lineBase.Handle, true)
+        {
+        }
+
         private unsafe UGLineSymbolBase* Handle
         {
             get
@@ -88,7 +93,7 @@ namespace SuperMap.Data
             set { UGLineSymbolBase.SetVerticalLength(Handle, value); }
         }
 
-        public unsafe int Rotation
+        public unsafe double Rotation
         {
             get { return UGLineSymbolBase.GetRotation(Handle); }
             set { UGLineSymbolBase.SetRotation(Handle, value); }

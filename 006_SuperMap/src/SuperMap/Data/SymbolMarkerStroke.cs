@@ -246,6 +246,16 @@ namespace SuperMap.Data
                 
 				return Convertor.ToString(Module1.ugcMarkerSymStrokeGetFontName(m_pUGMarkerSymStroke));
             }
+            set
+            {
+
+                if (m_pUGMarkerSymStroke == null)
+                {
+                    throw new ObjectDisposedException("SymbolMarkerStroke", SuperMap.Data.ResourceStrings.GetString(SuperMap.Data.ResourceStrings.HasDisposed));
+                }
+                
+				Module1.ugcMarkerSymStrokeSetFontName(m_pUGMarkerSymStroke, value);
+            }
         }
 
 		/// <summary>

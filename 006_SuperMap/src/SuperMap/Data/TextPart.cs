@@ -90,6 +90,16 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// 通过一个字符的编码和定位点构造文本子对象。
+        /// </summary>
+        /// <param name="code">字符的编码。</param>
+        /// <param name="anchorPoint">定位点。</param>
+        public TextPart(UInt16 code, Point2D anchorPoint)
+        {
+            this.Initializer(((char)code).ToString(), anchorPoint.X, anchorPoint.Y, 0.0);
+        }
+
+        /// <summary>
         /// 复制构造函数
         /// </summary>
         /// <param name="part">复制的文本子对象。</param>
