@@ -1035,7 +1035,7 @@ namespace SuperMap.UI
                     // indexes 2 to 4.
                     for (int i = datasetArray.Count - 1; i > -1; i--)
                     {
-                        insertedlayer = destinationLayer3DGroup.Insert(insertIndex, datasetArray[i], null);
+                        insertedlayer = destinationLayer3DGroup.Insert(insertIndex, datasetArray[i], (Layer3DSetting)null);
                         // An item that fails to insert returns null and is left out of the
                         // selection. The other items are still inserted.
                         if (insertedlayer != null)
@@ -1120,7 +1120,7 @@ namespace SuperMap.UI
                     }
                     else if (m_DestinationParentNode.Type == Layer3DsTreeNodeDataType.Layer3D)
                     {
-                        layer3DKML = (m_DestinationParentNode as Layer3DsTreeNodeLayer3DKML).Layer3D;
+                        layer3DKML = (m_DestinationParentNode as Layer3DsTreeNodeLayer3DKML).Layer3DKML;
                         destinationFeature3DGroup = layer3DKML.Features;
                     }
 
@@ -1128,7 +1128,7 @@ namespace SuperMap.UI
 
                     if (node.Type == Layer3DsTreeNodeDataType.Layer3D)
                     {
-                        layer3DKML = (node as Layer3DsTreeNodeLayer3DKML).Layer3D;
+                        layer3DKML = (node as Layer3DsTreeNodeLayer3DKML).Layer3DKML;
                         sourceFeature3DGroup = layer3DKML.Features;
                     }
                     else if (node.Type == Layer3DsTreeNodeDataType.Feature3Ds)

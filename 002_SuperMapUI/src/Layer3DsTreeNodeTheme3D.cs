@@ -36,7 +36,7 @@ namespace SuperMap.UI
                 {
                     // The image list is keyed by the theme type's enum name; a missing key gives
                     // null, which the check below replaces.
-                    image = Layer3DsTree.g_ImageList.Images[((m_Layer3D as SuperMap.Realspace.Layer3DDataset).Theme.Type).ToString()];
+                    image = Layer3DsTree.g_ImageList.Images[((layer3D_ as SuperMap.Realspace.Layer3DDataset).Theme.Type).ToString()];
                 }
                 else
                 {
@@ -105,7 +105,7 @@ namespace SuperMap.UI
             // Clears first so calling it again rebuilds instead of appending a second set of
             // items.
             Nodes.Clear();
-            switch ((m_Layer3D as SuperMap.Realspace.Layer3DDataset).Theme.Type)
+            switch ((layer3D_ as SuperMap.Realspace.Layer3DDataset).Theme.Type)
             {
                 case Theme3DType.UNIQUE:
                     Theme3DUnique themeUnique = Layer3DDataset.Theme as Theme3DUnique;
@@ -151,7 +151,7 @@ namespace SuperMap.UI
         {
             get
             {
-                return (m_Layer3D as SuperMap.Realspace.Layer3DDataset);
+                return (layer3D_ as SuperMap.Realspace.Layer3DDataset);
             }
         }
 

@@ -368,7 +368,7 @@ namespace SuperMap.UI
         /// </summary>
         public Layer3DImageFile Layer3DImageFile
         {
-            get { return this.m_Layer3D as Layer3DImageFile; }
+            get { return this.layer3D_ as Layer3DImageFile; }
         }
 
         #endregion
@@ -1044,7 +1044,7 @@ namespace SuperMap.UI
         /// </summary>
         public Layer3DDataset Layer3DDataset
         {
-            get { return this.m_Layer3D as Layer3DDataset; }
+            get { return this.layer3D_ as Layer3DDataset; }
         }
 
         #endregion
@@ -1083,7 +1083,7 @@ namespace SuperMap.UI
         {
             this.Nodes.Clear();
             // KML layer children are rebuilt from the layer's features each time.
-            Layer3DsTreeNodeFeature3Ds.FillKMLNodes(this.m_Layer3D.Features, this);
+            Layer3DsTreeNodeFeature3Ds.FillKMLNodes(this.layer3D_.Features, this);
         }
 
         #region 属性
@@ -1093,7 +1093,7 @@ namespace SuperMap.UI
         /// </summary>
         public Layer3DKML Layer3DKML
         {
-            get { return this.m_Layer3D as Layer3DKML; }
+            get { return this.layer3D_ as Layer3DKML; }
         }
 
         /// <summary>
@@ -1191,7 +1191,7 @@ namespace SuperMap.UI
         [SuppressMessage("Microsoft.Naming", "CA1709:IdentifiersShouldBeCasedCorrectly", Justification = "Layer3DMap is public class")]
         public Layer3DMap Layer3DMap
         {
-            get { return m_Layer3D as Layer3DMap; }
+            get { return layer3D_ as Layer3DMap; }
         }
 
         #endregion
@@ -1233,7 +1233,7 @@ namespace SuperMap.UI
         /// </summary>
         public Layer3DModel Layer3DModel
         {
-            get { return m_Layer3D as Layer3DModel; }
+            get { return layer3D_ as Layer3DModel; }
         }
 
         #endregion

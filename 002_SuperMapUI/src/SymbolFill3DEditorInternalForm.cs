@@ -426,7 +426,7 @@ namespace SuperMap.UI
             if (Int32.TryParse(this.m_textBoxID.Text, out id))
             {
                 // The range in the message comes from the text box, whose minimum is 1.
-                if (this.m_textBoxID.CurrentErrorType != ErrorType.ET_NONE)
+                if (this.m_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     MessageBox.Show(string.Format(SuperMap.UI.Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, this.m_textBoxID.MinInt32Value, this.m_textBoxID.MaxInt32Value),
                         SuperMap.UI.Properties.StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -232,7 +232,7 @@ namespace SuperMap.UI
                         // dialog open.
                         if (_isNeedMessage == true && Resources.FillLibrary.Contains(id))
                         {
-                            string key = string.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + Environment.NewLine + StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, id);
+                            string key = string.Format(StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine + StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, id);
                             this.ActiveControl = m_symbolInfoControl.TextBoxID;
                             DialogResult dr = MessageBox.Show(key, StringResources.String_MessageBoxCaption, MessageBoxButtons.YesNoCancel, MessageBoxIcon.Information, MessageBoxDefaultButton.Button3);
                             switch (dr)

@@ -41,6 +41,22 @@ namespace SuperMap.UI
         }
 
         /// <summary>
+        /// The control's own library, which stays the same while an external library is browsed.
+        /// </summary>
+        internal SymbolLibrary SymbolLibraryOwn
+        {
+            get { return m_symbolExternalLibrary.OwnLibrary; }
+        }
+
+        /// <summary>
+        /// Turns the edit command off until a symbol is picked again.
+        /// </summary>
+        protected void DisableEdit()
+        {
+            m_toolBarMenuItemEditSymbol.Enabled = false;
+        }
+
+        /// <summary>
         /// The kind of library a symbol type is kept in, as the symbol list knows them: Marker,
         /// Line or Fill.
         /// </summary>
@@ -177,7 +193,7 @@ namespace SuperMap.UI
         /// Makes a group node the selected one: the list shows its symbols and the visit goes into
         /// the history.
         /// </summary>
-        private void m_treeViewSymbolGroup_DoSelect(TreeNode treeNode)
+        protected void m_treeViewSymbolGroup_DoSelect(TreeNode treeNode)
         {
             if (treeNode == null)
             {

@@ -441,7 +441,7 @@ namespace SuperMap.UI
                             if (this._isNeedMessage &&
                                 ((SymbolLibrary)Resources.LineLibrary).Contains(id))
                             {
-                                string warningMessage = string.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + Environment.NewLine + Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, id);
+                                string warningMessage = string.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine + Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, id);
 
                                 // Button3 (Cancel) is the default, so pressing Enter neither
                                 // overwrites nor closes the dialog.

@@ -467,7 +467,7 @@ namespace SuperMap.UI
                 // The text box reports a range error against its own MinInt32Value and
                 // MaxInt32Value (minimum 1 in the designer); such an ID is refused and the dialog
                 // stays open.
-                if (mc_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.NONE)
+                if (mc_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     MessageBox.Show(
                         string.Format(

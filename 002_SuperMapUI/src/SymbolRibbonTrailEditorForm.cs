@@ -594,7 +594,7 @@ namespace SuperMap.UI
             {
                 // Text that parses but lies outside the box's range reports the allowed minimum
                 // and maximum, and OK is refused.
-                if (this.mc_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_PASS)
+                if (this.mc_textBoxID.CurrentErrorType != NumericOnlyTextBox.ErrorType.ET_NONE)
                 {
                     System.Windows.Forms.MessageBox.Show(String.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDError, this.mc_textBoxID.MinInt32Value, this.mc_textBoxID.MaxInt32Value), Properties.StringResources.String_MessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     isSuccess = false;
@@ -605,7 +605,7 @@ namespace SuperMap.UI
                     //是否需要消息提醒  并且  线符号库中已经存在将要添加的符号的ID
                     if (this._isNeedMessage && this.m_resources.LineLibrary.Contains(newSymbolID))
                     {
-                        string message = String.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + Environment.NewLine +
+                        string message = String.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine +
                             Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2,
                             newSymbolID);
                         // The third button, Cancel, is the default, so pressing Enter does not
