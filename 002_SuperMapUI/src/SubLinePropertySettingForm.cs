@@ -77,7 +77,7 @@ namespace SuperMap.UI
                     int typeIndex = m_comboBoxType.Items.IndexOf(lineBase.Type.ToString());
                     m_comboBoxType.SelectedIndex = typeIndex;
                     m_textBoxCharacter.Text = lineBase.Code > 0 ? ((char)lineBase.Code).ToString() : string.Empty;
-                    m_numericRotation.Value = Math.Max(m_numericRotation.Minimum, Math.Min(m_numericRotation.Maximum, lineBase.Rotation));
+                    m_numericRotation.Value = Math.Max(m_numericRotation.Minimum, Math.Min(m_numericRotation.Maximum, (decimal)lineBase.Rotation));
                     m_numericHorizonOffset.Value = Math.Max(m_numericHorizonOffset.Minimum, Math.Min(m_numericHorizonOffset.Maximum, lineBase.HorizonOffset));
                     m_numericVerticalOffset.Value = Math.Max(m_numericVerticalOffset.Minimum, Math.Min(m_numericVerticalOffset.Maximum, lineBase.VerticalOffset));
                     m_isInitializing = false;
@@ -177,7 +177,7 @@ namespace SuperMap.UI
             {
                 if (sender == m_numericRotation)
                 {
-                    lineBase.Rotation = (int)m_numericRotation.Value;
+                    lineBase.Rotation = (double)m_numericRotation.Value;
                 }
                 else if (sender == m_numericHorizonOffset)
                 {
