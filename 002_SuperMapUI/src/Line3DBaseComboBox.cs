@@ -46,7 +46,7 @@ namespace SuperMap.UI {
                 return;
             }
 
-            using (Graphics g = e.Graphics) {
+            Graphics g = e.Graphics; {
                 using (SolidBrush brush = new SolidBrush(e.BackColor)) {
                     if ((e.State & DrawItemState.Selected) != 0) {
                         brush.Color = Color.FromArgb(49, 106, 197);

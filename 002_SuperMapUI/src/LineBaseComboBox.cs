@@ -81,7 +81,7 @@ namespace SuperMap.UI
             {
                 return;
             }
-            using (Graphics graphics = e.Graphics)
+            Graphics graphics = e.Graphics;
             {
                 using (SolidBrush brush = new SolidBrush(e.BackColor))
                 {

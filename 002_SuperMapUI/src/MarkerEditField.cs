@@ -27,17 +27,12 @@ namespace SuperMap.UI
         public MarkerEditField()
         {
             InitializeComponent();
-            try
-            {
-                m_workspace = new Workspace();
-                m_mapControl.Map.Workspace = m_workspace;
-                m_markerEditorModel = new MarkerEditorModel(m_workspace, m_mapControl);
-                m_markerEditorModel.PaintGrid(m_greatView);
-            }
-            catch (Exception ex)
-            {
-                TraceMessage.Show(ex);
-            }
+            // The memory workspace passes the licence check first; without a licence the editor
+            // cannot be made.
+            m_workspace = new Workspace();
+            m_mapControl.Map.Workspace = m_workspace;
+            m_markerEditorModel = new MarkerEditorModel(m_workspace, m_mapControl);
+            m_markerEditorModel.PaintGrid(m_greatView);
             m_mapControl.Map.Drawn += new SuperMap.Mapping.MapDrawnEventHandler(Map_Drawn);
             m_mapControl.SizeChanged += new EventHandler(MapControl_SizeChanged);
         }

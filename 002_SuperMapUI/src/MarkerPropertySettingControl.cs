@@ -990,7 +990,7 @@ namespace SuperMap.UI
             // Index -1 comes with an empty edit area and nothing is drawn.
             if (sender != null && e.Index >= 0)
             {
-                using (System.Drawing.Graphics g = e.Graphics)
+                System.Drawing.Graphics g = e.Graphics;
                 {
                     using (System.Drawing.SolidBrush drawItemBackgroundBrush = new SolidBrush(e.BackColor))
                     {
@@ -1064,7 +1064,7 @@ namespace SuperMap.UI
         {
             if (sender != null && e.Index >= 0)
             {
-                using (System.Drawing.Graphics g = e.Graphics)
+                System.Drawing.Graphics g = e.Graphics;
                 {
                     using (System.Drawing.SolidBrush drawItemBackgroundBrush = new SolidBrush(e.BackColor))
                     {

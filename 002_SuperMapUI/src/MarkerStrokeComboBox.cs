@@ -72,8 +72,6 @@ namespace SuperMap.UI
                 return;
             }
             Graphics speedGraphics = e.Graphics;
-            // The using block disposes the Graphics that belongs to the event arguments.
-            using (speedGraphics)
             using (SolidBrush brush = new SolidBrush(e.BackColor))
             {
 

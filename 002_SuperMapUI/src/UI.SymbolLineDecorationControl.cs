@@ -249,7 +249,7 @@ namespace SuperMap.UI
                 }
                 // Selected rows are drawn with a white line on a blue fill. The rectangle is then
                 // inset by 2 px on each side.
-                using (Graphics g = e.Graphics)
+                Graphics g = e.Graphics;
                 {
                     using (SolidBrush brush = new SolidBrush(e.BackColor))
                     {
