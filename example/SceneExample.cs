@@ -31,8 +31,6 @@ namespace Example
                 }
                 return text;
             });
-            // The scene jobs wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the
-            // layer collection calls; until it lands the scene part is under not building yet.
             Job("scene", () =>
             {
                 scene.Name = "City";

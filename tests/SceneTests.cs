@@ -11,8 +11,6 @@ namespace Tests
 {
     public class SceneTests
     {
-        // The scene tests wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the layer
-        // collection calls; until it lands the scene part is under not building yet.
         /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
         private static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
         {
@@ -67,6 +65,11 @@ namespace Tests
             Assert.Equal(1, removedAt);
             Assert.False(scene.Layers.MoveTo(0, 5));
             Assert.Equal(2, scene.Layers.Count);
+            bool? selectable = null;
+            scene.Layers.Layer3DSelectableChanged += (sender, e) => selectable = e.IsSelectable;
+            scene.Layers[0].IsSelectable = false;
+            Assert.False(selectable);
+            Assert.False(scene.Layers[0].IsSelectable);
         }
 
         [Fact]
@@ -165,6 +168,10 @@ namespace Tests
             Assert.True(layer.Selection.Remove(7));
             Assert.Empty(scene.FindSelection(true));
             Assert.Single(scene.FindSelection(false));
+            layer.Selection.Add(8);
+            layer.Selection.Add(9);
+            layer.Selection.Clear();
+            Assert.Empty(scene.FindSelection(true));
         }
 
         [Fact]

@@ -589,6 +589,36 @@ namespace SuperMap.Realspace
 
             return (Module1.cpzl(pUGLayer3D) != 0) != false;
          }
+         [param: MarshalAs(UnmanagedType.I1)]
+         set
+         {
+            UGC.UGLayer3D* pLayer = m_pUGLayer3D;
+            if (pLayer == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+
+            Module1.SetLayer3DSelectable(pLayer, value ? (byte)1 : (byte)0);
+            m_layers.OnLayer3DSelectableChanged(new Layer3DSelectableChangedEventArgs(this, value));
+         }
+      }
+
+      /// <summary>
+      /// 图层数据的地理范围。
+      /// </summary>
+      public unsafe Rectangle2D Bounds
+      {
+         get
+         {
+            UGC.UGLayer3D* pLayer = m_pUGLayer3D;
+            if (pLayer == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
+            double left, bottom, right, top;
+            Module1.GetLayer3DBounds(pLayer, out left, out bottom, out right, out top);
+            return new Rectangle2D(left, bottom, right, top);
+         }
       }
 
       /// <summary>

@@ -38,6 +38,35 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
+        /// <para type="method">用指定的符号、风格和资源绘制一个几何对象（线、面或点），作为符号预览。</para>
+        /// </summary>
+        public unsafe void Render(Geometry geometry, Symbol symbol, GeoStyle3D style, Resources resources)
+        {
+            if (m_pUGScene == null)
+            {
+                throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+            }
+            if (geometry == null || symbol == null || style == null || resources == null)
+            {
+                throw new ArgumentNullException(geometry == null ? "geometry" : symbol == null ? "symbol" : style == null ? "style" : "resources", RS.GetString(RS.ArgumentIsNull));
+            }
+            UGCOMAPI.RenderSymbol(m_pUGScene, geometry.ugcHandle, symbol.ugcHandle, style.ugcHandle, resources.ugcHandle);
+        }
+
+        /// <summary>
+        /// <para type="method">调整相机，使指定的地理范围全部可见。</para>
+        /// </summary>
+        /// <param name="bounds">要显示的范围。</param>
+        public unsafe void EnsureVisible(Rectangle2D bounds)
+        {
+            if (m_pUGScene == null)
+            {
+                throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
+            }
+            UGCOMAPI.EnsureVisible(m_pUGScene, bounds.Left, bounds.Bottom, bounds.Right, bounds.Top);
+        }
+
+        /// <summary>
         /// <para type="property">是否显示授权标识。</para>
         /// </summary>
         public unsafe bool ShowPermissionLogo

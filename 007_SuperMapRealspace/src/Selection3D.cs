@@ -268,6 +268,30 @@ namespace SuperMap.Realspace
 			throw new ArgumentException(RS.GetString(RS.ArgumentOutOfRange), "count");
 		}
 
+		/// <summary>
+		///   <para>清空选择集。</para>
+		/// </summary>
+		public unsafe void Clear()
+		{
+			if (m_pSelection == null)
+			{
+				throw new ObjectDisposedException("Selection3D", RS.GetString(RS.HasDisposed));
+			}
+			RemoveRange(0, Count);
+		}
+
+		/// <summary>
+		///   <para>更新选择集中对象的数据，如对象改名后。</para>
+		/// </summary>
+		public unsafe void UpdateData()
+		{
+			if (m_pSelection == null)
+			{
+				throw new ObjectDisposedException("Selection3D", RS.GetString(RS.HasDisposed));
+			}
+			ug_Selection3D_UpdateData(m_pSelection);
+		}
+
 		[HandleProcessCorruptedStateExceptions]
 		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{

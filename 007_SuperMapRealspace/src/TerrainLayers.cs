@@ -190,6 +190,23 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
+        /// 图层数据的地理范围。
+        /// </summary>
+        public unsafe Rectangle2D Bounds
+        {
+            get
+            {
+                if (m_pTerrainAccessor == null)
+                {
+                    throw new ObjectDisposedException("TerrainLayer", RS.GetString(RS.HasDisposed));
+                }
+                double left, bottom, right, top;
+                ModuleRE.GetTerrainAccessorBounds(m_pTerrainAccessor, out left, out bottom, out right, out top);
+                return new Rectangle2D(left, bottom, right, top);
+            }
+        }
+
+        /// <summary>
         /// 图层的数据集：场景工作空间中按数据名称找到的数据集，找不到时为 null。
         /// </summary>
         public Dataset Dataset

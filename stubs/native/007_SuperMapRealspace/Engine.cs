@@ -137,6 +137,8 @@ internal static unsafe partial class ModuleRE
     internal static string GetTerrainAccessorCaption(global::UGC.UGTerrainAccessor* m_pTerrainAccessor) => global::SuperMap.Data.NativeStore.Get<string>(m_pTerrainAccessor, "TerrainAccessorCaption");
     internal static string GetTerrainAccessorDataName(global::UGC.UGTerrainAccessor* m_pTerrainAccessor) => global::SuperMap.Data.NativeStore.Get<string>(m_pTerrainAccessor, "TerrainAccessorDataName");
     internal static string GetTerrainAccessorName(global::UGC.UGTerrainAccessor* m_pTerrainAccessor) => global::SuperMap.Data.NativeStore.Get<string>(m_pTerrainAccessor, "TerrainAccessorName");
+    // A terrain's extent is read from its data by the engine: empty here.
+    internal static void GetTerrainAccessorBounds(global::UGC.UGTerrainAccessor* pTerrainAccessor, out double left, out double bottom, out double right, out double top) { left = bottom = right = top = 0; }
     internal static int GetTerrainAccessorVisible(global::UGC.UGTerrainAccessor* pTerrainAccessor) => global::SuperMap.Data.NativeStore.Get<int>(pTerrainAccessor, "TerrainAccessorVisible");
     internal static int GetTimeSliderVisible(global::UGC.UGSunLight* pUGSunLight) => global::SuperMap.Data.NativeStore.Get<int>(pUGSunLight, "TimeSliderVisible");
     internal static int GetTrueSkyVisible(global::UGC.UGTrueSky* pUGTrueSky) => global::SuperMap.Data.NativeStore.Get<int>(pUGTrueSky, "TrueSkyVisible");

@@ -36,6 +36,7 @@ internal unsafe partial class Module1
         NativeStore.Set(layer, "Caption", layerName);
         NativeStore.Set(layer, "DataName", layerName);
         NativeStore.Set(layer, "Visible", (byte)1);
+        NativeStore.Set(layer, "IsSelectable", 1);
         LayerList(layers).Insert(addToHead != 0 ? 0 : LayerList(layers).Count, (IntPtr)layer);
         return layer;
     }
@@ -72,6 +73,9 @@ internal unsafe partial class Module1
     internal static string GetLayer3DDataName(UGC.UGLayer3D* layer) => NativeStore.Get<string>(layer, "DataName");
     internal static byte GetLayer3DVisible(UGC.UGLayer3D* layer) => NativeStore.Get<byte>(layer, "Visible");
     internal static void SetLayer3DVisible(UGC.UGLayer3D* layer, byte visible) => NativeStore.Set(layer, "Visible", visible);
+    internal static void SetLayer3DSelectable(UGC.UGLayer3D* layer, byte selectable) => NativeStore.Set(layer, "IsSelectable", (int)selectable);
+    // A layer's extent is read from its data by the engine: empty here.
+    internal static void GetLayer3DBounds(UGC.UGLayer3D* layer, out double left, out double bottom, out double right, out double top) { left = bottom = right = top = 0; }
     internal static void UpdateLayer3DData(UGC.UGLayer3D* layer) { }
     internal static UGC.UGSelection3D* GetLayer3DSelection(UGC.UGLayer3D* layer) => UGCOMAPI.Part<UGC.UGSelection3D>(layer, "Selection");
     internal static void SetRibbonTrailKeyPosReachedFunc(UGC.UGLayer3D* layer, Action<long, long, int, long> callBack, long owner)

@@ -169,6 +169,8 @@ namespace UGC
             return count;
         }
         internal static UGStyle* ug_Selection3D_GetStyle(UGSelection3D* selection) => NativeStore.Child<UGStyle>(selection, "Style");
+        // Re-reading the selected objects' data is the engine's work: nothing to re-read here.
+        internal static void ug_Selection3D_UpdateData(UGSelection3D* selection) { }
     }
 
     internal unsafe partial struct UGSplitter

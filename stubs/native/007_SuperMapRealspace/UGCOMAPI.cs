@@ -88,6 +88,9 @@ internal static unsafe partial class UGCOMAPI
     }
     // Drawing a preview is the engine's work: nothing is drawn.
     internal static void RenderRibbonTrail(UGC.UGScene3D* scene, void* line, void* symbol, void* style, void* resources) { }
+    internal static void RenderSymbol(UGC.UGScene3D* scene, void* geometry, void* symbol, void* style, void* resources) { }
+    // Fitting the camera to a range is the engine's work: the camera stays where it is.
+    internal static void EnsureVisible(UGC.UGScene3D* scene, double left, double bottom, double right, double top) { }
     internal static int IsPermissionLogoShown(UGC.UGScene3D* scene) => NativeStore.Get(scene, "PermissionLogo", 1);
     internal static void SetPermissionLogoShown(UGC.UGScene3D* scene, byte shown) => NativeStore.Set(scene, "PermissionLogo", (int)shown);
 }
