@@ -99,9 +99,10 @@ namespace Example
                 scene.Underground.Depth = 50;
                 scene.IsHDREnabled = true;
                 scene.ShadowDarkness = 0.4f;
+                scene.Sun.IsTimeSliderVisible = true;
                 return "fog " + scene.Fog.Mode + " density " + scene.Fog.Density + " enabled " + scene.Fog.IsEnabled + "; density 2 -> " + Stops(() => scene.Fog.Density = 2)
                     + "; wind " + scene.Sky.WindSpeed + ", sea level " + scene.OceanEffect.SeaLevel + ", underground " + scene.Underground.Depth
-                    + ", HDR " + scene.IsHDREnabled + ", shadow " + scene.ShadowDarkness;
+                    + ", HDR " + scene.IsHDREnabled + ", shadow " + scene.ShadowDarkness + ", sun time slider " + scene.Sun.IsTimeSliderVisible;
             });
             Job("selection", () => "selections with objects " + scene.FindSelection(true).Length);
             Job("screen and tracking layers", () =>

@@ -206,6 +206,31 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void SlidersAndSplittersHearTheEngineAndTheNavigationControlEndsWithItsControl()
+        {
+            UGC.UGSlider* pSlider = NativeStore.Alloc<UGC.UGSlider>();
+            Slider slider = Slider.CreateUGCManagedInstance(pSlider);
+            double value = -1;
+            slider.ValueChanged += (sender, e) => value = e.Value;
+            NativeStore.Get<Action<long, double>>(pSlider, "ValueChangedCallBack")(NativeStore.Get<long>(pSlider, "ValueChangedOwner"), 0.25);
+            Assert.Equal(0.25, value);
+            Assert.Throws<ArgumentOutOfRangeException>(() => slider.Value = 1.5);
+            UGC.UGSplitter* pSplitter = NativeStore.Alloc<UGC.UGSplitter>();
+            SuperMap.Realspace.Splitter splitter = SuperMap.Realspace.Splitter.CreateUGCManagedInstance(pSplitter);
+            float ratio = -1;
+            splitter.SplitRatioChanged += (sender, e) => ratio = e.Ratio;
+            NativeStore.Get<Action<long, float>>(pSplitter, "SplitRatioChangedCallBack")(NativeStore.Get<long>(pSplitter, "SplitRatioChangedOwner"), 0.6f);
+            Assert.Equal(0.6f, ratio);
+            Assert.Throws<ArgumentOutOfRangeException>(() => { splitter.SplitRatio = 1.5f; });
+            SuperMap.UI.SceneControl control = new SuperMap.UI.SceneControl();
+            SuperMap.UI.NavigationControl navigation = control.NavigationControl;
+            navigation.IsVisible = false;
+            Assert.False(navigation.IsVisible);
+            control.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => { navigation.IsVisible = true; });
+        }
+
+        [Fact]
         public void StereoModesRoundTrip()
         {
             Scene scene = new Scene();
