@@ -11,8 +11,6 @@ namespace Tests
 {
     public class SceneTests
     {
-        // The scene tests wait on SuperMap.Data's stand-in for UGDataset.GetSpatialRef, which the layer
-        // collection calls; until it lands the scene part is under not building yet.
         /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
         private static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
         {
@@ -67,6 +65,11 @@ namespace Tests
             Assert.Equal(1, removedAt);
             Assert.False(scene.Layers.MoveTo(0, 5));
             Assert.Equal(2, scene.Layers.Count);
+            bool? selectable = null;
+            scene.Layers.Layer3DSelectableChanged += (sender, e) => selectable = e.IsSelectable;
+            scene.Layers[0].IsSelectable = false;
+            Assert.False(selectable);
+            Assert.False(scene.Layers[0].IsSelectable);
         }
 
         [Fact]
@@ -165,6 +168,10 @@ namespace Tests
             Assert.True(layer.Selection.Remove(7));
             Assert.Empty(scene.FindSelection(true));
             Assert.Single(scene.FindSelection(false));
+            layer.Selection.Add(8);
+            layer.Selection.Add(9);
+            layer.Selection.Clear();
+            Assert.Empty(scene.FindSelection(true));
         }
 
         [Fact]
@@ -196,6 +203,31 @@ namespace Tests
             layer.SetVisibleInViewport(1, false);
             Assert.False(layer.GetVisibleInViewport(1));
             Assert.True(layer.GetVisibleInViewport(0));
+        }
+
+        [Fact]
+        public unsafe void SlidersAndSplittersHearTheEngineAndTheNavigationControlEndsWithItsControl()
+        {
+            UGC.UGSlider* pSlider = NativeStore.Alloc<UGC.UGSlider>();
+            Slider slider = Slider.CreateUGCManagedInstance(pSlider);
+            double value = -1;
+            slider.ValueChanged += (sender, e) => value = e.Value;
+            NativeStore.Get<Action<long, double>>(pSlider, "ValueChangedCallBack")(NativeStore.Get<long>(pSlider, "ValueChangedOwner"), 0.25);
+            Assert.Equal(0.25, value);
+            Assert.Throws<ArgumentOutOfRangeException>(() => slider.Value = 1.5);
+            UGC.UGSplitter* pSplitter = NativeStore.Alloc<UGC.UGSplitter>();
+            SuperMap.Realspace.Splitter splitter = SuperMap.Realspace.Splitter.CreateUGCManagedInstance(pSplitter);
+            float ratio = -1;
+            splitter.SplitRatioChanged += (sender, e) => ratio = e.Ratio;
+            NativeStore.Get<Action<long, float>>(pSplitter, "SplitRatioChangedCallBack")(NativeStore.Get<long>(pSplitter, "SplitRatioChangedOwner"), 0.6f);
+            Assert.Equal(0.6f, ratio);
+            Assert.Throws<ArgumentOutOfRangeException>(() => { splitter.SplitRatio = 1.5f; });
+            SuperMap.UI.SceneControl control = new SuperMap.UI.SceneControl();
+            SuperMap.UI.NavigationControl navigation = control.NavigationControl;
+            navigation.IsVisible = false;
+            Assert.False(navigation.IsVisible);
+            control.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => { navigation.IsVisible = true; });
         }
 
         [Fact]
