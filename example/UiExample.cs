@@ -1,7 +1,10 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
+using SuperMap.Data;
+using SuperMap.Mapping;
 using SuperMap.UI;
 
 namespace Example
@@ -167,6 +170,10 @@ namespace Example
                 .Invoke(form, new object[] { new KeyEventArgs(Keys.Enter) });
 
             form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton, patterns });
+#if UI_BUILDS
+            MapJobs(form, mapControl);
+            SymbolJobs(form);
+#endif
             if (Array.IndexOf(args, "show") >= 0)
             {
                 Application.Run(form);
@@ -178,7 +185,281 @@ namespace Example
                 form.Close();
             }
             File.Delete(file);
+            form.Dispose();
             return 0;
         }
+#if UI_BUILDS
+
+        /// <summary>The workspace, layer, scene-layer, navigation and measuring controls.</summary>
+        private static void MapJobs(Form form, MapControl mapControl)
+        {
+            // Workspace: the tree shows the nodes of a workspace, but a workspace stops at the
+            // licence check here, so the tree stays empty.
+            WorkspaceControl workspaceControl = new WorkspaceControl();
+            workspaceControl.Bounds = new Rectangle(770, 10, 200, 200);
+            form.Controls.Add(workspaceControl);
+            Console.WriteLine("workspace tree: {0} nodes; a workspace -> {1}", workspaceControl.WorkspaceTree.Nodes.Count, Stops(() => new Workspace()));
+
+            // Map layers: layers put in the map show in the tree, which follows moves and groups;
+            // renaming and hiding in the tree reach the layers.
+            LayersControl layersControl = new LayersControl(mapControl.Map);
+            layersControl.Bounds = new Rectangle(770, 220, 200, 200);
+            form.Controls.Add(layersControl);
+            Layers layers = mapControl.Map.Layers;
+            LayerSnapshot water = new LayerSnapshot("water");
+            layers.Insert(0, new LayerSnapshot("roads"));
+            layers.Insert(0, new LayerSnapshot("rivers"));
+            layers.Insert(0, water);
+            water.Add(layers["rivers"] ?? layers[1]);
+            layers.MoveTo(0, 1);
+            LayersTree layersTree = layersControl.LayersTree;
+            layersTree.SelectedNode = layersTree.FindNode(water);
+            Raise(layersTree, "OnKeyUp", new KeyEventArgs(Keys.F2));
+            foreach (Control c in layersTree.Controls) c.Text = "lakes";
+            layersTree.SelectedNode.EndEdit(false);
+            layersTree.FindNode(layers[0]).OnClickVisibleBitmap();
+            Console.WriteLine("layers tree: {0}; layer captions {1}, {2}; roads visible {3}", Nodes(layersTree.Nodes), layers[0].Caption, layers[1].Caption, layers[0].IsVisible);
+            Console.WriteLine("a layer of data -> {0}", Stops(() => new Workspace()));
+
+            // Scene layers: the tree shows the scene's screen, general and terrain layers; an
+            // object put on the screen layer appears under it.
+            SceneControl sceneControl = new SceneControl();
+            sceneControl.Bounds = new Rectangle(980, 10, 200, 200);
+            form.Controls.Add(sceneControl);
+            LayersControl scenelayersControl = new LayersControl(sceneControl.Scene);
+            scenelayersControl.Bounds = new Rectangle(980, 220, 200, 200);
+            form.Controls.Add(scenelayersControl);
+            sceneControl.Scene.ScreenLayer.Add(new GeoPoint(20, 20), "logo");
+            Console.WriteLine("scene layers tree: {0}; a layer from a file -> {1}", Nodes(scenelayersControl.Layer3DsTree.Nodes),
+                Stops(() => sceneControl.Scene.Layers.Add("roads.kml", SuperMap.Realspace.Layer3DType.KML, true, "roads")));
+
+            // Navigation: the arrows pan the map, the zoom buttons zoom it.
+            mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+            MapNavigationControl navigation = new MapNavigationControl(mapControl);
+            DirectionPanel arrows = Find<DirectionPanel>(mapControl, c => true);
+            Raise(arrows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 55, 33, 0));
+            Raise(arrows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 55, 33, 0));
+            double scale = mapControl.Map.Scale;
+            PictureItem zoomIn = Find<PictureItem>(mapControl, c => c.Top < arrows.Bottom + 100 && !(c is DragablePicItem));
+            Raise(zoomIn, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Raise(zoomIn, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            Console.WriteLine("navigation: right arrow moves the centre to {0}; zoom in: scale x{1:F1}", mapControl.Map.Center, mapControl.Map.Scale / scale);
+
+            // Measuring: while a line is drawn, the length of its last side is shown beside it.
+            MapMeasure measure = new MapMeasure(mapControl);
+            measure.MarkerSize = 100;
+            mapControl.Action = SuperMap.UI.Action.CreatePolyline;
+            measure.BeginMeasure(MeasureType.Distance);
+            mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+            mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+            mapControl.DoMouseMove(new MouseEventArgs(MouseButtons.None, 0, 120, 20, 0));
+            Console.WriteLine("measure: length shown '{0}'", Find<TextBox>(mapControl, c => c.Text.Length > 0).Text);
+        }
+
+        /// <summary>
+        /// The symbol library, symbol, style, text, layout and stroke dialogs, each answered as a
+        /// user would (OK pressed), printing what it hands back or where it stops.
+        /// </summary>
+        private static void SymbolJobs(Form form)
+        {
+            Resources resources = new Resources();
+            Console.WriteLine("symbol groups: new group -> {0}; new marker -> id {1} (adding a symbol is the engine's)",
+                Stops(() => resources.LineLibrary.RootGroup.ChildGroups.Create("roads").Name), resources.MarkerLibrary.Add(new SymbolMarker()));
+
+            SymbolLibraryDialog libraryDialog = new SymbolLibraryDialog();
+            libraryDialog.Resources = resources;
+            libraryDialog.Type = SymbolType.Line;
+            Console.WriteLine("symbol library dialog -> {0}, symbol {1}",
+                Answered(() => libraryDialog.ShowDialog(), dialog => Console.Write("groups {0} ", Nodes(Find<TreeView>(dialog, c => true).Nodes))), libraryDialog.SymbolID);
+            libraryDialog.Dispose();
+
+            GeoStyle style = new GeoStyle();
+            style.LineWidth = 0.4;
+            style.LineColor = Color.Navy;
+            SymbolDialog symbolDialog = new SymbolDialog();
+            symbolDialog.Resources = resources;
+            symbolDialog.Type = SymbolType.Line;
+            symbolDialog.Style = style;
+            Console.WriteLine("symbol dialog, line style width 0.4 -> {0}: width {1}, colour {2}",
+                Answered(() => symbolDialog.ShowDialog(), dialog => Find<DoubleUpDownControl>(dialog, c => c.Parent is SymbolLineSetting).Value = 0.8),
+                symbolDialog.Style.LineWidth, symbolDialog.Style.LineColor.Name);
+            symbolDialog.Dispose();
+
+            GeoStyle3D style3D = new GeoStyle3D();
+            style3D.MarkerSize = 6;
+            symbolDialog = new SymbolDialog();
+            symbolDialog.Resources = resources;
+            symbolDialog.Type = SymbolType.Marker3D;
+            symbolDialog.Style3D = style3D;
+            Console.WriteLine("symbol dialog, 3D marker style -> {0}: size {1}", Answered(() => symbolDialog.ShowDialog(), null), symbolDialog.Style3D.MarkerSize);
+            symbolDialog.Dispose();
+
+            // Editing each kind of symbol: a new symbol, not yet in a library, is made in its editor.
+            Symbol[] symbols = { new SymbolMarker(), new SymbolLine(), new SymbolFill(), new SymbolMarker3D(), new SymbolPipeNode(), new SymbolRibbonTrail() };
+            foreach (Symbol symbol in symbols)
+            {
+                symbol.Name = "new " + symbol.Type;
+                SymbolEditDialog editDialog = new SymbolEditDialog();
+                editDialog.Resources = resources;
+                editDialog.Symbol = symbol;
+                Console.WriteLine("edit {0} -> {1}", symbol.Type, Answered(() => editDialog.ShowDialog() + " " + (editDialog.Symbol == null ? "no symbol" : editDialog.Symbol.Name), null));
+                editDialog.Dispose();
+            }
+            foreach (SymbolType type in new[] { SymbolType.Line3D, SymbolType.Fill3D })
+            {
+                SymbolEditDialog editDialog = new SymbolEditDialog();
+                Console.WriteLine("new {0} -> {1}", type, Answered(() => editDialog.ShowDialog(type, null, resources, null) + " " + (editDialog.Symbol == null ? "no symbol" : editDialog.Symbol.Name), null));
+                editDialog.Dispose();
+            }
+            foreach (ISymbolEditorForm markerForm in new ISymbolEditorForm[] { new GridMarkerForm(), new TrueTypeMarkerForm() })
+            {
+                SymbolMarker marker = new SymbolMarker();
+                marker.Name = "inline";
+                markerForm.Resources = resources;
+                markerForm.Symbol = marker;
+                Console.WriteLine("{0} -> {1} {2}", markerForm.GetType().Name, Answered(() => markerForm.FormShowDialog(form), null), markerForm.Symbol.Name);
+                markerForm.DisposeForm();
+            }
+
+            TextStyle textStyle = new TextStyle();
+            textStyle.FontName = "Arial";
+            textStyle.FontHeight = 6;
+            TextStyleDialog textDialog = new TextStyleDialog();
+            textDialog.TextStyle = textStyle;
+            Console.WriteLine("text style dialog, Arial 6 -> {0}: {1} {2}, bold {3}",
+                Answered(() => textDialog.ShowDialog(), dialog => Find<CheckBox>(dialog, c => c.Text.Contains("Bold")).Checked = true),
+                textDialog.TextStyle.FontName, textDialog.TextStyle.FontHeight, textDialog.TextStyle.Bold);
+            textDialog.Dispose();
+
+            SuperMap.Layout.MapLayout layout = new SuperMap.Layout.MapLayout();
+            LayoutSettingDialog layoutDialog = new LayoutSettingDialog(layout);
+            Console.WriteLine("layout setting dialog -> {0}, layout '{1}'", Answered(() => layoutDialog.ShowDialog(), null), layout.ToXML());
+            layoutDialog.Dispose();
+
+            SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            stroke.LineWidth = 10;
+            MarkerPropertySettingForm strokeForm = new MarkerPropertySettingForm();
+            strokeForm.SymbolMarkerStrokes = new[] { stroke };
+            string strokeResult = Answered(() => strokeForm.ShowDialog(form), dialog => Find<CheckBox>(dialog, c => c.Name == "m_checkBoxFixedLineColor").Checked = true);
+            strokeForm.Dispose();
+            Console.WriteLine("stroke properties -> {0}: line colour fixed {1}, width {2}", strokeResult, stroke.IsLineColorFixed, stroke.LineWidth);
+
+            // Several libraries, the inline markers of a line library and the external libraries
+            // listed in the settings file.
+            SymbolManagerControl manager = new SymbolManagerControl();
+            manager.Resources = resources;
+            manager.SymbolLibraries = new System.Collections.Generic.List<SymbolLibrary> { resources.MarkerLibrary, resources.LineLibrary };
+            InlineMarkerLibraryControl inline = new InlineMarkerLibraryControl();
+            inline.SymbolLibrary = resources.LineLibrary;
+            string xml = ExternalSymbolLibraryBar.DefaultExternalLibraryXmlPath;
+            Directory.CreateDirectory(Path.GetDirectoryName(xml));
+            File.WriteAllText(xml, "<ExternalLibrary><Line><Library><Caption>rails</Caption><ImageIndex>2</ImageIndex><ExternalPath>rails.lsl</ExternalPath></Library></Line></ExternalLibrary>");
+            ExternalSymbolLibraryBar bar = new ExternalSymbolLibraryBar();
+            bar.SymbolType = SymbolType.Line;
+            bar.LoadExternalLibraryXml();
+            Form libraries = new Form();
+            libraries.Controls.AddRange(new Control[] { manager, inline, bar });
+            libraries.Show();
+            Console.WriteLine("libraries: tree {0}; inline markers {1}; external bar {2} items; opening '{3}' -> {4}", Nodes(manager.TreeView.Nodes),
+                Find<ListView>(inline, c => true).Items.Count, bar.Items.Count, bar.Items[1].Text,
+                Answered(() => { Raise(bar, "OnItemClicked", new ToolStripItemClickedEventArgs(bar.Items[1])); return bar.SelectedLibrary; }, null));
+            libraries.Dispose();
+            File.Delete(xml);
+        }
+
+        /// <summary>
+        /// Shows a dialog and answers it as a user would: the answer acts on it, then its OK
+        /// button is pressed; a message box it raises is read out and closed, and so is a dialog
+        /// that OK leaves open. Returns what the dialog hands back, or where it stops.
+        /// </summary>
+        private static string Answered(Func<object> show, Action<Form> answer)
+        {
+            Form dialog = null;
+            string said = string.Empty;
+            Timer timer = new Timer();
+            timer.Interval = 300;
+            timer.Tick += delegate
+            {
+                Form modal = null;
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible) modal = open;
+                }
+                if (modal == null)
+                {
+                    return;
+                }
+                System.Reflection.FieldInfo message = modal.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
+                if (message != null || dialog != null)
+                {
+                    said += message != null ? " [message: " + message.GetValue(modal) + "]" : " [OK left it open]";
+                    modal.Close();
+                    return;
+                }
+                dialog = modal;
+                if (answer != null) answer(dialog);
+                Button ok = Find<Button>(dialog, c => c.Name.EndsWith("OK"));
+                if (ok != null) dialog.BeginInvoke(new MethodInvoker(ok.PerformClick));
+            };
+            timer.Start();
+            try
+            {
+                return Stops(show) + said;
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        private static string Nodes(TreeNodeCollection nodes)
+        {
+            string text = string.Empty;
+            foreach (TreeNode node in nodes)
+            {
+                text += (text.Length > 0 ? " " : string.Empty) + "[" + node.Text + (node.Nodes.Count > 0 ? " " + Nodes(node.Nodes) : string.Empty) + "]";
+            }
+            return text;
+        }
+
+        private static string Stops(Func<object> job)
+        {
+            try
+            {
+                return job() + string.Empty;
+            }
+            catch (Exception e)
+            {
+                return e.GetType().Name + " (" + e.Message.Split('\n')[0] + ")";
+            }
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            MethodInfo on = null;
+            for (Type type = control.GetType(); on == null; type = type.BaseType)
+            {
+                on = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            }
+            on.Invoke(control, new object[] { e });
+        }
+
+        private static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = control as T;
+                if (found == null || !match(found))
+                {
+                    found = Find(control, match);
+                }
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+#endif
     }
 }

@@ -1,7 +1,12 @@
+using System;
+using System.Reflection;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
 using Xunit;
+#if UI_BUILDS
+using SuperMap.Mapping;
+#endif
 
 namespace Tests
 {
@@ -50,5 +55,127 @@ namespace Tests
                 Assert.Empty(mapControl.Controls);
             }
         }
+#if UI_BUILDS
+
+        internal static void Raise(Control control, string method, EventArgs e)
+        {
+            MethodInfo on = null;
+            for (Type type = control.GetType(); on == null; type = type.BaseType)
+            {
+                on = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            }
+            on.Invoke(control, new object[] { e });
+        }
+
+        internal static T Find<T>(Control parent, Func<T, bool> match) where T : Control
+        {
+            foreach (Control control in parent.Controls)
+            {
+                T found = control as T;
+                if (found == null || !match(found))
+                {
+                    found = Find(control, match);
+                }
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        [Fact]
+        public void LayersTreeFollowsTheMapsLayersAndPassesOnRenamingAndHiding()
+        {
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                LayersControl layersControl = new LayersControl(mapControl.Map);
+                form.Controls.Add(layersControl);
+                Layers layers = mapControl.Map.Layers;
+                LayerSnapshot water = new LayerSnapshot("water");
+                layers.Insert(0, new LayerSnapshot("roads"));
+                layers.Insert(0, new LayerSnapshot("rivers"));
+                layers.Insert(0, water);
+                water.Add(layers["rivers"] ?? layers[1]);
+                layers.MoveTo(0, 1);
+                LayersTree tree = layersControl.LayersTree;
+                Assert.Equal(new[] { "roads", "water" }, new[] { tree.Nodes[0].Text, tree.Nodes[1].Text });
+                Assert.Equal("rivers", ((TreeNode)Assert.Single(tree.Nodes[1].Nodes)).Text);
+                form.Show();
+                tree.SelectedNode = tree.FindNode(water);
+                Raise(tree, "OnKeyUp", new KeyEventArgs(Keys.F2));
+                Assert.True(tree.SelectedNode.IsEditing);
+                tree.Controls[0].Text = "lakes";
+                tree.SelectedNode.EndEdit(false);
+                Assert.Equal("lakes", water.Caption);
+                Assert.Equal("lakes", tree.Nodes[1].Text);
+                tree.FindNode(layers[0]).OnClickVisibleBitmap();
+                Assert.False(layers[0].IsVisible);
+                layers.Remove(water);
+                Assert.Single(tree.Nodes);
+            }
+        }
+
+        [Fact]
+        public void SceneLayersTreeShowsTheObjectsOfTheScreenLayer()
+        {
+            using (SuperMap.UI.SceneControl sceneControl = new SuperMap.UI.SceneControl())
+            {
+                LayersControl layersControl = new LayersControl(sceneControl.Scene);
+                sceneControl.Scene.ScreenLayer.Add(new GeoPoint(20, 20), "logo");
+                Layer3DsTreeNodeBase screen = layersControl.Layer3DsTree.ScreenLayer3DNode;
+                Assert.Equal("logo", ((TreeNode)Assert.Single(screen.Nodes)).Text);
+                sceneControl.Scene.ScreenLayer.Remove(0);
+                Assert.Empty(screen.Nodes);
+                layersControl.Dispose();
+            }
+        }
+
+        [Fact]
+        public void NavigationArrowsPanTheMapAndTheZoomButtonZoomsIn()
+        {
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(300, 300);
+                mapControl.Map.Layers.Insert(0, new LayerSnapshot("roads"));
+                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                MapNavigationControl navigation = new MapNavigationControl(mapControl);
+                DirectionPanel arrows = Find<DirectionPanel>(mapControl, c => true);
+                Raise(arrows, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 55, 33, 0));
+                Raise(arrows, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 55, 33, 0));
+                Assert.True(mapControl.Map.Center.X < 50);
+                Assert.Equal(50, mapControl.Map.Center.Y, 6);
+                double scale = mapControl.Map.Scale;
+                PictureItem zoomIn = Find<PictureItem>(mapControl, c => c.Top < arrows.Bottom + 100 && !(c is DragablePicItem));
+                Raise(zoomIn, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Raise(zoomIn, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                Assert.Equal(2, mapControl.Map.Scale / scale, 6);
+                navigation.Dispose();
+            }
+        }
+
+        [Fact]
+        public void MeasureShowsTheLengthOfTheSideBeingDrawn()
+        {
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(200, 200);
+                form.Controls.Add(mapControl);
+                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                MapMeasure measure = new MapMeasure(mapControl);
+                measure.MarkerSize = 100;
+                mapControl.Action = SuperMap.UI.Action.CreatePolyline;
+                measure.BeginMeasure(MeasureType.Distance);
+                mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+                mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
+                mapControl.DoMouseMove(new MouseEventArgs(MouseButtons.None, 0, 120, 20, 0));
+                TextBox length = Find<TextBox>(mapControl, c => c.Text.Length > 0);
+                Assert.NotNull(length);
+                Assert.NotEqual(0, double.Parse(length.Text, System.Globalization.CultureInfo.CurrentCulture));
+            }
+        }
+#endif
     }
 }

@@ -279,7 +279,6 @@ namespace SuperMap.UI
             ReleaseAllImages();
             m_selectedItemIndex = -1;
             m_listViewItems.Clear();
-            this.Items.Clear();
             // The virtual size drops to zero before the selection is cleared, so no selected index
             // can point past the new, shorter list.
             this.VirtualListSize = 0;
@@ -308,7 +307,6 @@ namespace SuperMap.UI
             ReleaseAllImages();
             m_selectedItemIndex = -1;
             m_listViewItems.Clear();
-            this.Items.Clear();
             this.VirtualListSize = 0;
             this.SelectedIndices.Clear();
 

@@ -151,6 +151,19 @@ namespace SuperMap.UI
 		}
 
 		/// <summary>
+		/// Releases the form the dialog owns, as the other dialogs do.
+		/// </summary>
+		protected override void Dispose(bool disposing)
+		{
+			if (m_textStyleForm != null)
+			{
+				m_textStyleForm.Dispose();
+				m_textStyleForm = null;
+			}
+			base.Dispose(disposing);
+		}
+
+		/// <summary>
 		/// Displays the dialog box.显示对话框
 		/// </summary>
 		/// <param name="textStyle">文本风格对象</param>

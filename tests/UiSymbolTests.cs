@@ -1,0 +1,179 @@
+#if UI_BUILDS
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using SuperMap.Data;
+using SuperMap.UI;
+using Xunit;
+
+namespace Tests
+{
+    public class UiSymbolTests
+    {
+        /// <summary>
+        /// Shows a dialog; when it is up, acts on it and presses its OK button. A message box it
+        /// raises, or the dialog itself if OK leaves it open, is closed.
+        /// </summary>
+        private static T Answer<T>(Func<T> show, Action<Form> act)
+        {
+            Form dialog = null;
+            Exception failed = null;
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                Form modal = null;
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible) modal = open;
+                }
+                if (modal == null)
+                {
+                    return;
+                }
+                if (dialog != null)
+                {
+                    modal.Close();
+                    return;
+                }
+                dialog = modal;
+                try
+                {
+                    act(dialog);
+                }
+                catch (Exception e)
+                {
+                    failed = e;
+                }
+                Button ok = UiMapTests.Find<Button>(dialog, c => c.Name.EndsWith("OK"));
+                if (ok != null) dialog.BeginInvoke(new MethodInvoker(ok.PerformClick));
+            };
+            timer.Start();
+            try
+            {
+                T result = show();
+                if (failed != null) throw failed;
+                return result;
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+        }
+
+        [Fact]
+        public void SymbolDialogHandsBackTheStyleSetInItsPanel()
+        {
+            GeoStyle style = new GeoStyle();
+            style.LineWidth = 0.4;
+            style.LineColor = Color.Navy;
+            using (SymbolDialog dialog = new SymbolDialog())
+            {
+                dialog.Resources = new Resources();
+                dialog.Type = SymbolType.Line;
+                dialog.Style = style;
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => UiMapTests.Find<DoubleUpDownControl>(form, c => c.Parent is SymbolLineSetting).Value = 0.8));
+                Assert.Equal(0.8, dialog.Style.LineWidth, 6);
+                Assert.Equal(Color.Navy.ToArgb(), dialog.Style.LineColor.ToArgb());
+                Assert.Equal(0.4, style.LineWidth, 6);
+            }
+        }
+
+        [Fact]
+        public void TextStyleDialogHandsBackTheStyleWithTheBoxTicked()
+        {
+            TextStyle style = new TextStyle();
+            style.FontName = "Arial";
+            style.FontHeight = 6;
+            using (TextStyleDialog dialog = new TextStyleDialog())
+            {
+                dialog.TextStyle = style;
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => UiMapTests.Find<CheckBox>(form, c => c.Text.Contains("Bold")).Checked = true));
+                Assert.True(dialog.TextStyle.Bold);
+                Assert.Equal("Arial", dialog.TextStyle.FontName);
+                Assert.Equal(6, dialog.TextStyle.FontHeight, 6);
+                Assert.False(style.Bold);
+            }
+        }
+
+        [Fact]
+        public void StrokePropertiesReachTheStrokesWhenTheFormCloses()
+        {
+            SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            stroke.LineWidth = 10;
+            MarkerPropertySettingForm form = new MarkerPropertySettingForm();
+            form.SymbolMarkerStrokes = new[] { stroke };
+            Assert.Equal(DialogResult.OK, Answer(() => form.ShowDialog(), dialog => UiMapTests.Find<CheckBox>(dialog, c => c.Name == "m_checkBoxFixedLineColor").Checked = true));
+            form.Dispose();
+            Assert.True(stroke.IsLineColorFixed);
+            Assert.Equal(10, stroke.LineWidth);
+        }
+
+        [Fact]
+        public void SymbolEditorsOpenByKindAndTheMarkerEditorStopsAtTheLicenceCheck()
+        {
+            Resources resources = new Resources();
+            SymbolRibbonTrail trail = new SymbolRibbonTrail();
+            trail.Name = "trail";
+            using (SymbolEditDialog dialog = new SymbolEditDialog())
+            {
+                dialog.Resources = resources;
+                dialog.Symbol = trail;
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => Assert.IsType<SymbolRibbonTrailEditorForm>(form)));
+                Assert.Equal("trail", dialog.Symbol.Name);
+            }
+            using (SymbolEditDialog dialog = new SymbolEditDialog())
+            {
+                dialog.Resources = resources;
+                dialog.Symbol = new SymbolMarker();
+                Assert.Throws<LicenseException>(() => dialog.ShowDialog());
+            }
+        }
+
+        [Fact]
+        public void SymbolLibraryDialogShowsTheGroupsOfTheLibrary()
+        {
+            Resources resources = new Resources();
+            resources.LineLibrary.RootGroup.ChildGroups.Create("roads");
+            using (SymbolLibraryDialog dialog = new SymbolLibraryDialog())
+            {
+                dialog.Resources = resources;
+                dialog.Type = SymbolType.Line;
+                TreeNode root = null;
+                Answer(() => dialog.ShowDialog(), form => root = UiMapTests.Find<TreeView>(form, c => true).Nodes[0]);
+                Assert.Equal("roads", ((TreeNode)Assert.Single(root.Nodes)).Text);
+            }
+        }
+
+        [Fact]
+        public void LibraryListsShowTheLibrariesTheirInlineMarkersAndTheExternalOnes()
+        {
+            Resources resources = new Resources();
+            string xml = ExternalSymbolLibraryBar.DefaultExternalLibraryXmlPath;
+            Directory.CreateDirectory(Path.GetDirectoryName(xml));
+            File.WriteAllText(xml, "<ExternalLibrary><Line><Library><Caption>rails</Caption><ExternalPath>rails.lsl</ExternalPath></Library></Line><Fill><Library><Caption>fields</Caption></Library></Fill></ExternalLibrary>");
+            using (Form form = new Form())
+            {
+                SymbolManagerControl manager = new SymbolManagerControl();
+                manager.Resources = resources;
+                manager.SymbolLibraries = new List<SymbolLibrary> { resources.MarkerLibrary, resources.LineLibrary };
+                InlineMarkerLibraryControl inline = new InlineMarkerLibraryControl();
+                inline.SymbolLibrary = resources.LineLibrary;
+                ExternalSymbolLibraryBar bar = new ExternalSymbolLibraryBar();
+                bar.SymbolType = SymbolType.Line;
+                bar.LoadExternalLibraryXml();
+                form.Controls.AddRange(new Control[] { manager, inline, bar });
+                form.Show();
+                Assert.Equal(2, manager.TreeView.Nodes.Count);
+                Assert.Equal(0, UiMapTests.Find<ListView>(inline, c => true).Items.Count);
+                Assert.Equal("rails", bar.Items[1].Text);
+                Assert.Equal(3, bar.Items.Count);
+            }
+            File.Delete(xml);
+        }
+    }
+}
+#endif
