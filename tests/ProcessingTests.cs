@@ -15,10 +15,196 @@ namespace Tests
         private static readonly string Folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "processing-tests")).FullName;
 
         [Fact]
+        public void CacheEnumsConvertBothWays()
+        {
+            foreach (TileFormat format in Enum.GetValues(typeof(TileFormat)))
+                Assert.Equal(format, ProcessingConvertor.ToTileFormat(ProcessingConvertor.ToUGTileFormat(format)));
+            Assert.Equal(208, ProcessingConvertor.ToUGTileFormat(TileFormat.PBF));
+            Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToTileFormat(125));
+            foreach (StorageType type in Enum.GetValues(typeof(StorageType)))
+                Assert.Equal(type, ProcessingConvertor.ToStorageType(ProcessingConvertor.ToStoreType(type)));
+            foreach (MapCacheVersion version in Enum.GetValues(typeof(MapCacheVersion)))
+                Assert.Equal(version, ProcessingConvertor.ToMapCacheVersion(ProcessingConvertor.ToUGMapCacheVersion(version)));
+            foreach (CacheImageType type in Enum.GetValues(typeof(CacheImageType)))
+                Assert.Equal(type, ProcessingConvertor.ToCacheImageType(ProcessingConvertor.ToUGCacheImageType(type)));
+            foreach (PointCloudInfoType type in Enum.GetValues(typeof(PointCloudInfoType)))
+                Assert.Equal(type, ProcessingConvertor.ToPointCloudInfoType(ProcessingConvertor.ToUGPointCloudInfoType(type)));
+            foreach (TextureCompressType type in Enum.GetValues(typeof(TextureCompressType)))
+                Assert.Equal(type, ProcessingConvertor.ToTextureCompressType(ProcessingConvertor.ToUGTextureCompressType(type)));
+            Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToStoreType((StorageType)99));
+        }
+
+        [Fact]
+        public void TileSizesConvertOnlyWhenKnownAndSquare()
+        {
+            int height = 7, width = 7;
+            Assert.True(ProcessingConvertor.ToImageHeightWidth(CacheImageSize.Size512, ref height, ref width));
+            Assert.Equal(512, height);
+            height = width = 7;
+            Assert.False(ProcessingConvertor.ToImageHeightWidth((CacheImageSize)99, ref height, ref width));
+            Assert.Equal(7, height);
+            Assert.Equal(CacheImageSize.Size256, ProcessingConvertor.ToCacheImageSize(256, 256));
+            Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToCacheImageSize(256, 512));
+            Assert.Equal(TileSize.Size1024, ProcessingConvertor.ToTileSize(ProcessingConvertor.ToTileHeightWidth(TileSize.Size1024)));
+            Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToTileSize(300));
+        }
+
+        [Fact]
+        public void MapCacheBuildFromAMapStopsAtTheChartCheck()
+        {
+            using (MapCacheBuilder builder = new MapCacheBuilder(new Map { Name = "roads" }, Folder, new[] { 1 / 5000.0 }))
+            {
+                Assert.Equal("roads", builder.CacheName);
+                Assert.Equal(new[] { 1 / 5000.0 }, builder.OutputScales);
+                builder.TileFormat = TileFormat.PNG;
+                Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void MapCacheChecksItsNameVersionAndSettings()
+        {
+            using (MapCacheBuilder builder = new MapCacheBuilder { OutputFolder = Folder, CacheName = "roads/2" })
+            {
+                builder.TileFormat = TileFormat.JPG;
+                Assert.Throws<InvalidOperationException>(() => builder.Build());
+                builder.CacheName = "roads_2";
+                Assert.False(builder.Build());
+                builder.TileFormat = TileFormat.PBF;
+                Assert.False(builder.Build());
+                Assert.Equal(TileFormat.PBF, builder.TileFormat);
+
+                builder.StorageType = StorageType.MongoDB;
+                Assert.Equal(StorageType.MongoDB, builder.StorageType);
+                Assert.Throws<InvalidEnumArgumentException>(() => builder.StorageType = (StorageType)9);
+                Assert.Throws<ArgumentException>(() => builder.ImageCompress = 101);
+                builder.Version = MapCacheVersion.Version_10;
+                Assert.Throws<InvalidOperationException>(() => builder.TilingMode = MapTilingMode.Global);
+                builder.Version = MapCacheVersion.Version_50;
+                builder.TilingMode = MapTilingMode.Global;
+                Assert.Equal(MapTilingMode.Global, builder.TilingMode);
+                Assert.Null(builder.VersionInfo);
+                builder.Dispose();
+                Assert.Throws<ObjectDisposedException>(() => builder.Build());
+            }
+        }
+
+        [Fact]
+        public void MapCacheFileOpensNothingWithoutTheEngine()
+        {
+            MapCacheFile file = new MapCacheFile();
+            Assert.False(file.Open(Path.Combine(Folder, "roads.sci")));
+            Assert.Equal(MapCacheVersion.Version_UNKNOWN, file.Version);
+            file.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => file.Reload());
+        }
+
+        [Fact]
+        public void MapCache3DBuildReachesTheEngine()
+        {
+            using (MapCache3DBuilder builder = new MapCache3DBuilder(new Map(), Folder, "roads3d"))
+            {
+                builder.StorageType = StorageType.Compact;
+                Assert.Equal(StorageType.Compact, builder.StorageType);
+                Assert.Throws<ArgumentException>(() => builder.EndLevel = -1);
+                Assert.False(builder.ComputeLevel());
+                Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void ImageCacheLevelsFollowTheTilingMode()
+        {
+            using (ImageCacheBuilder builder = new ImageCacheBuilder())
+            {
+                builder.EndLevel = 9;
+                Assert.Equal(0, builder.EndLevel);
+                builder.TilingMode = ImageTilingMode.SuperMap;
+                builder.EndLevel = 9;
+                Assert.Equal(9, builder.EndLevel);
+                Assert.Throws<ArgumentException>(() => builder.EndLevel = -1);
+                Assert.Throws<InvalidOperationException>(() => builder.Build());
+            }
+        }
+
+        [Fact]
+        public void TerrainCachesStopWithoutAGrid()
+        {
+            using (TerrainCacheBuilder builder = new TerrainCacheBuilder(null, Folder))
+            {
+                builder.StorageType = StorageType.Single;
+                Assert.Equal(StorageType.Single, builder.StorageType);
+                Assert.Throws<InvalidOperationException>(() => builder.Build());
+            }
+            Assert.Throws<InvalidOperationException>(() => new CacheBuilderGridTerrain(null, Folder));
+            using (CacheBuilderTIN builder = new CacheBuilderTIN())
+            {
+                builder.Dataset = null;
+                builder.OutputFolder = Folder;
+                builder.StoreType = StorageType.Compact;
+                Assert.Equal(StorageType.Compact, builder.StoreType);
+                Assert.Throws<InvalidOperationException>(() => builder.BuildS3M());
+            }
+        }
+
+        [Fact]
+        public void PointCloudBuildHandsOnItsFileInfo()
+        {
+            using (PointCloudCacheBuilder builder = new PointCloudCacheBuilder { OutputFolder = Folder })
+            {
+                builder.PointCloudInfos.ListFileName = Path.Combine(Folder, "points.txt");
+                Assert.False(builder.Build());
+                builder.PointCloudInfos.PointDataUnit = (DataUnit)42;
+                Assert.Throws<InvalidEnumArgumentException>(() => builder.Build());
+            }
+        }
+
+        [Fact]
         public void ObliqueModelFilesNeedTheEngine()
         {
             Assert.False(ObliquePhotogrammetry3DModelTool.CreateParentCacheFiles(Path.Combine(Folder, "a.json"), Folder, true, false));
             Assert.False(ObliquePhotogrammetry3DModelTool.CreateChildCacheFiles(null, Folder, false));
+        }
+
+        [Fact]
+        public void SettingsWithoutADatasetStopTheBuild()
+        {
+            using (OSGBCacheBuilder builder = new OSGBCacheBuilder())
+            {
+                Assert.False(builder.BuildCacheWithoutConfigFile());
+                builder.DatasetSettingArray.Add(new DatasetSetting());
+                Assert.Throws<InvalidOperationException>(() => builder.BuildCacheWithoutConfigFile());
+            }
+            using (VoxelGridCacheBuilder builder = new VoxelGridCacheBuilder())
+            {
+                Assert.False(builder.build());
+                builder.DatasetSettingArray.Add(new DatasetVolumeSetting());
+                Assert.Throws<InvalidOperationException>(() => builder.build());
+            }
+        }
+
+        [Fact]
+        public void VectorCacheBuildsNeedASource()
+        {
+            using (VectorCacheBuilder builder = new VectorCacheBuilder())
+            {
+                Assert.False(builder.Build());
+                Assert.Throws<ArgumentNullException>(() => builder.BuildToFile());
+                builder.StorageType = StorageType.Compact;
+                Assert.Equal(StorageType.Compact, builder.StorageType);
+                Assert.Throws<ArgumentOutOfRangeException>(() => builder.SimplificationPercent = 1.5);
+            }
+            using (VectorExtrudeCacheBuilder builder = new VectorExtrudeCacheBuilder())
+            {
+                Assert.Throws<InvalidOperationException>(() => builder.Build());
+            }
+#pragma warning disable 612, 618
+            using (VectorModelCacheBuilder builder = new VectorModelCacheBuilder(null, "Lat", "Lon", Folder))
+            {
+                Assert.Throws<ArgumentException>(() => builder.TextureMaxLevel = 11);
+                Assert.Throws<InvalidOperationException>(() => builder.Build());
+            }
+#pragma warning restore 612, 618
         }
 
         [Fact]
@@ -29,30 +215,5 @@ namespace Tests
             Assert.StartsWith("{Scale=", text);
             Assert.EndsWith(",TotalCount=10,ExistCount=4}", text);
         }
-        [Fact]
-        public void TinVoxelAndLinkedModelBuildsNeedTheirDatasets()
-        {
-            using (CacheBuilderTIN builder = new CacheBuilderTIN())
-            {
-                builder.Dataset = null;
-                builder.OutputFolder = Folder;
-                builder.StoreType = StorageType.Compact;
-                Assert.Equal(StorageType.Compact, builder.StoreType);
-                Assert.Throws<InvalidOperationException>(() => builder.BuildS3M());
-            }
-            using (VoxelGridCacheBuilder builder = new VoxelGridCacheBuilder())
-            {
-                Assert.False(builder.build());
-                builder.DatasetSettingArray.Add(new DatasetVolumeSetting());
-                Assert.Throws<InvalidOperationException>(() => builder.build());
-            }
-            using (Point3DLinkModelCacheBuilder builder = new Point3DLinkModelCacheBuilder())
-            {
-                Assert.False(builder.Build());
-                builder.DatasetSettingArray.Add(new DatasetSetting());
-                Assert.Throws<InvalidOperationException>(() => builder.Build());
-            }
-        }
-
     }
 }

@@ -337,6 +337,14 @@ namespace UGC
             ETC1,
             WEBP,
             CRN_DXT5,
+            UDCT_BIN = NONE,
+            UDCT_PNG = PNG,
+            UDCT_DXT = DDS,
+            UDCT_PVR = PVRTC4,
+            UDCT_ETC = ETC1,
+            UDCT_JPG = DCT,
+            UDCT_WEBP = WEBP,
+            UDCT_CRN_DXT5 = CRN_DXT5,
         }
 
     }
