@@ -116,6 +116,25 @@ namespace Tests
         }
 
         [Fact]
+        public void ThreeDimensionalLinesHoldTheirParts()
+        {
+            GeoLine3D line = new GeoLine3D();
+            Assert.Equal(0, line.AddPart(new Point3Ds(new Point3D(0, 0, 1), new Point3D(1, 1, 2))));
+            Assert.Equal(1, line.AddPart(new Point3Ds(new Point3D(5, 5, 5), new Point3D(6, 6, 7))));
+            Assert.Equal(2, line.PartCount);
+            Assert.Equal(7, line[1][1].Z);
+        }
+
+        [Fact]
+        public void NorthArrowsRefuseABlankImageAndKeepTheirStyle()
+        {
+            Assert.Throws<ArgumentException>(() => new GeoNorthArrow(1, " ", new Rectangle2D(0, 0, 10, 20)));
+            GeoNorthArrow arrow = new GeoNorthArrow(1, NorthArrowStyleType.ArrowWithShadow, new Rectangle2D(0, 0, 10, 20));
+            Assert.Equal(NorthArrowStyleType.ArrowWithShadow, arrow.StyleType);
+            Assert.Equal(0, arrow.Rotation);
+        }
+
+        [Fact]
         public void PlaneGeometryOfGeometrist()
         {
             Assert.Equal(new Point2D(1, 1), Geometrist.IntersectLine(new Point2D(0, 0), new Point2D(2, 2), new Point2D(0, 2), new Point2D(2, 0), false));
