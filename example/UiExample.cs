@@ -170,6 +170,40 @@ namespace Example
                 .Invoke(form, new object[] { new KeyEventArgs(Keys.Enter) });
 
             form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton, patterns });
+
+            // The eyedropper of the colour-library editor: the colour under the mouse on the
+            // screen becomes the edited colour when the button is let go.
+            ColorSettingControl eyedropperEditor = new ColorSettingControl();
+            eyedropperEditor.Location = new Point(10, 330);
+            eyedropperEditor.ColorCell = new ColorCell(Color.Blue, "sea;");
+            Panel green = new Panel();
+            green.BackColor = Color.LimeGreen;
+            green.Bounds = new Rectangle(700, 470, 50, 40);
+            form.Controls.AddRange(new Control[] { eyedropperEditor, green });
+            form.Show();
+            form.Refresh();
+            Application.DoEvents();
+            Point under = green.PointToScreen(new Point(25, 20));
+            Timer mouse = new Timer();
+            mouse.Interval = 200;
+            mouse.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible)
+                    {
+                        mouse.Stop();
+                        Point point = open.PointToClient(under);
+                        Raise(open, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, point.X, point.Y, 0));
+                        Raise(open, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0));
+                        return;
+                    }
+                }
+            };
+            mouse.Start();
+            ((ToolStripButton)typeof(ColorSettingControl).GetField("toolStripButtonPicker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(eyedropperEditor)).PerformClick();
+            mouse.Dispose();
+            Console.WriteLine("eyedropper over a lime-green patch: {0} (was blue)", eyedropperEditor.ColorCell.Color);
 #if UI_BUILDS
             MapJobs(form, mapControl);
             SymbolJobs(form);
@@ -180,13 +214,21 @@ namespace Example
             }
             else
             {
-                form.Show();
-                Application.DoEvents();
                 form.Close();
             }
             File.Delete(file);
             form.Dispose();
             return 0;
+        }
+
+        private static void Raise(Control control, string method, EventArgs e)
+        {
+            MethodInfo on = null;
+            for (Type type = control.GetType(); on == null; type = type.BaseType)
+            {
+                on = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
+            }
+            on.Invoke(control, new object[] { e });
         }
 #if UI_BUILDS
 
@@ -432,16 +474,6 @@ namespace Example
             {
                 return e.GetType().Name + " (" + e.Message.Split('\n')[0] + ")";
             }
-        }
-
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            MethodInfo on = null;
-            for (Type type = control.GetType(); on == null; type = type.BaseType)
-            {
-                on = type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly);
-            }
-            on.Invoke(control, new object[] { e });
         }
 
         private static T Find<T>(Control parent, Func<T, bool> match) where T : Control

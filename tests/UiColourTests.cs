@@ -1,4 +1,6 @@
 using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
 using SuperMap.UI;
 using Xunit;
 
@@ -29,6 +31,62 @@ namespace Tests
                 Assert.Equal(1, changed);
                 Assert.Equal(recent, ColorDropDown.RecentColor.Count);
             }
+        }
+
+        [Fact]
+        public void TheEyedropperPicksTheColourUnderTheMouseAndEscapeKeepsTheOldOne()
+        {
+            using (Form form = new Form())
+            {
+                form.StartPosition = FormStartPosition.Manual;
+                form.Bounds = new Rectangle(0, 0, 700, 400);
+                ColorSettingControl setting = new ColorSettingControl();
+                setting.ColorCell = new ColorCell(Color.Blue, "sea;");
+                Panel red = new Panel();
+                red.BackColor = Color.Red;
+                red.Bounds = new Rectangle(500, 200, 150, 150);
+                form.Controls.Add(setting);
+                form.Controls.Add(red);
+                form.Show();
+                form.Refresh();
+                Application.DoEvents();
+                int changed = 0;
+                setting.ColorCellChanged += (s, e) => changed++;
+                Point target = red.PointToScreen(new Point(75, 75));
+                ToolStripItem picker = ((ToolStripButton)typeof(ColorSettingControl).GetField("toolStripButtonPicker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(setting));
+                Pick(picker, target, MouseButtons.Left);
+                Assert.Equal(Color.Red.ToArgb(), setting.Color.ToArgb());
+                Assert.Equal(1, changed);
+                Pick(picker, new Point(target.X - 450, target.Y), MouseButtons.Right);
+                Assert.Equal(Color.Red.ToArgb(), setting.Color.ToArgb());
+                Assert.Equal(1, changed);
+            }
+        }
+
+        /// <summary>Starts the picker and, once its screen is up, moves the mouse to the point and lets the button go.</summary>
+        private static void Pick(ToolStripItem picker, Point point, MouseButtons button)
+        {
+            Timer timer = new Timer();
+            timer.Interval = 200;
+            timer.Tick += delegate
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal && open.Visible)
+                    {
+                        timer.Stop();
+                        MethodInfo move = typeof(Control).GetMethod("OnMouseMove", BindingFlags.Instance | BindingFlags.NonPublic);
+                        MethodInfo up = typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic);
+                        Point client = open.PointToClient(point);
+                        move.Invoke(open, new object[] { new MouseEventArgs(MouseButtons.None, 0, client.X, client.Y, 0) });
+                        up.Invoke(open, new object[] { new MouseEventArgs(button, 1, client.X, client.Y, 0) });
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            picker.PerformClick();
+            timer.Dispose();
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Windows.Forms;
 using SuperMap.UI;
 using Xunit;
 
@@ -185,6 +186,43 @@ namespace Tests
             // the dialog holds the count of snapped objects to its least, 20
             Assert.Equal(20, setting.MaxSnappedCount);
             Assert.True(setting.IsSnappedLineBroken);
+        }
+
+        [Fact]
+        public void SolidPatternEditorMovesAndRemovesItsSubLines()
+        {
+            using (Form form = new Form())
+            {
+                SolidPatternEditor editor = new SolidPatternEditor();
+                form.Controls.Add(editor);
+                editor.Add(new int[] { 8, 4 }, true);
+                editor.Add(new int[] { 2, 2, 6, 2 }, false);
+                editor.Add(new int[] { 4, 4 }, true);
+                editor.MovedToTop(2);
+                Assert.Equal(new[] { "4,4", "8,4", "2,2,6,2" }, Patterns(editor));
+                int selected = -1;
+                editor.ItemSelectedChanged += (s, e) => selected = e.Index;
+                editor.Remove(2);
+                Assert.Equal(1, selected);
+                Assert.Equal(new[] { "4,4", "8,4" }, Patterns(editor));
+            }
+        }
+
+        private static string[] Patterns(Control editor)
+        {
+            List<SolidPatternItem> items = new List<SolidPatternItem>();
+            Collect(editor, items);
+            items.Sort((a, b) => a.Top.CompareTo(b.Top));
+            return items.ConvertAll(item => string.Join(",", item.GetSolidPattern())).ToArray();
+        }
+
+        private static void Collect(Control parent, List<SolidPatternItem> items)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                if (control is SolidPatternItem) items.Add((SolidPatternItem)control);
+                else Collect(control, items);
+            }
         }
     }
 }
