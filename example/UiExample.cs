@@ -262,6 +262,14 @@ namespace Example
             layersTree.FindNode(layers[0]).OnClickVisibleBitmap();
             Console.WriteLine("layers tree: {0}; layer captions {1}, {2}; roads visible {3}", Nodes(layersTree.Nodes), layers[0].Caption, layers[1].Caption, layers[0].IsVisible);
             Console.WriteLine("a layer of data -> {0}", Stops(() => new Workspace()));
+            ToolStripTextBox finder = null;
+            foreach (ToolStripItem item in layersControl.LayersTreeNodeFinderBar.Items)
+            {
+                if (item is ToolStripTextBox) finder = (ToolStripTextBox)item;
+            }
+            finder.Text = "ake";
+            for (DateTime end = DateTime.Now.AddSeconds(2); DateTime.Now < end; Application.DoEvents()) ;
+            Console.WriteLine("finder 'ake' marks: {0}", string.Join(", ", Array.ConvertAll(Array.FindAll(new[] { layersTree.Nodes[0], layersTree.Nodes[1] }, n => n.BackColor == Color.Yellow), n => n.Text)));
 
             // Scene layers: the tree shows the scene's screen, general and terrain layers; an
             // object put on the screen layer appears under it.
@@ -362,6 +370,13 @@ namespace Example
                 Console.WriteLine("{0} -> {1} {2}", markerForm.GetType().Name, Answered(() => markerForm.FormShowDialog(form), null), markerForm.Symbol.Name);
                 markerForm.DisposeForm();
             }
+
+            SymbolTextForm markerText = new SymbolTextForm();
+            markerText.InitDefaultValue();
+            markerText.SymbolText = "A";
+            Console.WriteLine("text in a marker 'A' -> {0}: '{1}', size {2}",
+                Answered(() => markerText.ShowDialog(form), dialog => Find<RichTextBox>(dialog, c => true).Text = "Hi"), markerText.SymbolText, markerText.TextSize);
+            markerText.Dispose();
 
             TextStyle textStyle = new TextStyle();
             textStyle.FontName = "Arial";

@@ -176,6 +176,37 @@ namespace Tests
                 Assert.NotEqual(0, double.Parse(length.Text, System.Globalization.CultureInfo.CurrentCulture));
             }
         }
+        [Fact]
+        public void FinderBarOfTheLayersTreeMarksTheLayersWhoseNameHoldsTheText()
+        {
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                LayersControl layersControl = new LayersControl(mapControl.Map);
+                form.Controls.Add(layersControl);
+                foreach (string caption in new[] { "roads", "rivers", "railways" })
+                {
+                    mapControl.Map.Layers.Insert(0, new LayerSnapshot(caption));
+                }
+                form.Show();
+                ToolStrip finder = layersControl.LayersTreeNodeFinderBar;
+                ToolStripTextBox box = null;
+                foreach (ToolStripItem item in finder.Items)
+                {
+                    if (item is ToolStripTextBox) box = (ToolStripTextBox)item;
+                }
+                box.Text = "ri";
+                DateTime end = DateTime.Now.AddSeconds(3);
+                TreeView tree = layersControl.LayersTree;
+                while (tree.Nodes[1].BackColor != System.Drawing.Color.Yellow && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                }
+                Assert.Equal("rivers", tree.Nodes[1].Text);
+                Assert.Equal(System.Drawing.Color.Yellow, tree.Nodes[1].BackColor);
+                Assert.NotEqual(System.Drawing.Color.Yellow, tree.Nodes[2].BackColor);
+            }
+        }
 #endif
     }
 }

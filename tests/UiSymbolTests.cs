@@ -174,6 +174,20 @@ namespace Tests
             }
             File.Delete(xml);
         }
+
+        [Fact]
+        public void TextOfAMarkerComesBackAsTyped()
+        {
+            using (SymbolTextForm form = new SymbolTextForm())
+            {
+                form.InitDefaultValue();
+                form.SymbolText = "A";
+                form.TextSize = 12;
+                Assert.Equal(DialogResult.OK, Answer(() => form.ShowDialog(), dialog => UiMapTests.Find<RichTextBox>(dialog, c => c.Text == "A").Text = "Hi"));
+                Assert.Equal("Hi", form.SymbolText);
+                Assert.Equal(12, form.TextSize, 6);
+            }
+        }
     }
 }
 #endif
