@@ -204,10 +204,8 @@ namespace Example
             ((ToolStripButton)typeof(ColorSettingControl).GetField("toolStripButtonPicker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(eyedropperEditor)).PerformClick();
             mouse.Dispose();
             Console.WriteLine("eyedropper over a lime-green patch: {0} (was blue)", eyedropperEditor.ColorCell.Color);
-#if UI_BUILDS
             MapJobs(form, mapControl);
             SymbolJobs(form);
-#endif
             if (Array.IndexOf(args, "show") >= 0)
             {
                 Application.Run(form);
@@ -230,7 +228,6 @@ namespace Example
             }
             on.Invoke(control, new object[] { e });
         }
-#if UI_BUILDS
 
         /// <summary>The workspace, layer, scene-layer, navigation and measuring controls.</summary>
         private static void MapJobs(Form form, MapControl mapControl)
@@ -507,6 +504,5 @@ namespace Example
             }
             return null;
         }
-#endif
     }
 }

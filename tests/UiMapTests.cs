@@ -4,9 +4,7 @@ using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
 using Xunit;
-#if UI_BUILDS
 using SuperMap.Mapping;
-#endif
 
 namespace Tests
 {
@@ -55,7 +53,6 @@ namespace Tests
                 Assert.Empty(mapControl.Controls);
             }
         }
-#if UI_BUILDS
 
         internal static void Raise(Control control, string method, EventArgs e)
         {
@@ -207,6 +204,5 @@ namespace Tests
                 Assert.NotEqual(System.Drawing.Color.Yellow, tree.Nodes[2].BackColor);
             }
         }
-#endif
     }
 }

@@ -1,4 +1,3 @@
-#if UI_BUILDS
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -190,4 +189,3 @@ namespace Tests
         }
     }
 }
-#endif

@@ -44,6 +44,13 @@ namespace SuperMap.Mapping
             return m_ids.Remove(id);
         }
 
+        /// <summary>Removes count IDs from the index on; returns how many were removed.</summary>
+        public int RemoveRange(int index, int count)
+        {
+            m_ids.RemoveRange(index, count);
+            return count;
+        }
+
         public void Clear()
         {
             m_ids.Clear();

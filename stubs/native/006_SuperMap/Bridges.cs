@@ -308,7 +308,13 @@ namespace SuperMap.Data
         internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { }
         internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) => default;
         internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { NativeStore.Set(m_pUGFillSymbolBase, "Resolution", p1); }
-        internal static global::UGC.UGSymbolGroup* SymbolGroup_createChildGroup(global::UGC.UGSymbolGroup* m_pSymbolGroups, string name) => default;
+        internal static global::UGC.UGSymbolGroup* SymbolGroup_createChildGroup(global::UGC.UGSymbolGroup* m_pSymbolGroups, string name)
+        {
+            global::UGC.UGSymbolGroup* group = NativeStore.Alloc<global::UGC.UGSymbolGroup>();
+            NativeStore.Set(group, "Name", name);
+            global::Module1.ChildGroups(m_pSymbolGroups).Add((IntPtr)group);
+            return group;
+        }
         internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount) => default;
         internal static string SymbolGroup_getName(global::UGC.UGSymbolGroup* m_pSymbolGroup) => NativeStore.Get<string>(m_pSymbolGroup, "Name");
         internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => NativeStore.Get<int>(pSymbolGroup, "Count");

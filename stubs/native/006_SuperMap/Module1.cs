@@ -373,10 +373,22 @@ internal unsafe partial class Module1
     internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
     internal static int dhto(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
     internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
-    internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => default;
-    internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => default;
-    internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2) { }
-    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => (global::UGC.UGSymbolGroup*)NativeStore.Get<IntPtr>(m_pUGSymbolLib, "RootGroup");
+    internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => (global::UGC.UGSymbolGroup*)ChildGroups(pSymbolGroups)[i];
+    internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;
+    internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2)
+    {
+        System.Collections.Generic.List<IntPtr> children = ChildGroups(m_pSymbolGroups);
+        for (int i = nIndex; i < nIndex + p2; i++) NativeStore.Free((void*)children[i]);
+        children.RemoveRange(nIndex, p2);
+    }
+    /// <summary>The child groups of a symbol group, in order: a group holds what is put in it.</summary>
+    internal static System.Collections.Generic.List<IntPtr> ChildGroups(global::UGC.UGSymbolGroup* group)
+    {
+        System.Collections.Generic.List<IntPtr> children = NativeStore.Get<System.Collections.Generic.List<IntPtr>>(group, "ChildGroups");
+        if (children == null) NativeStore.Set(group, "ChildGroups", children = new System.Collections.Generic.List<IntPtr>());
+        return children;
+    }
+    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Child<global::UGC.UGSymbolGroup>(m_pUGSymbolLib, "RootGroup");
     internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Get<int>(m_pUGSymbolLib, "SymbolCount");
     internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => default;
     internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => default;

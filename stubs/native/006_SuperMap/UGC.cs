@@ -75,7 +75,7 @@ namespace UGC
     internal unsafe partial struct PInvokeBindMethod
     {
         internal static void UGTextStyle_Destruct(global::UGC.UGTextStyle* tempPtr) { }
-        internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { }
+        internal static void UGTextStyle_Reset(global::UGC.UGTextStyle* m_pUGTextStyle, global::UGC.UGTextStyle* m_pUGTextStyle1) { NativeStore.CopyValues(m_pUGTextStyle1, m_pUGTextStyle); }
         internal static ushort UGTextStyle_getAlign(global::UGC.UGTextStyle* pUGTextStyle) => NativeStore.Get<ushort>(pUGTextStyle, "Alignment");
         internal static uint UGTextStyle_getBackColor(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<uint>(m_pUGTextStyle, "BackColor");
         internal static int UGTextStyle_getBackOpaque(global::UGC.UGTextStyle* m_pUGTextStyle) => NativeStore.Get<int>(m_pUGTextStyle, "BackOpaque");

@@ -14,7 +14,6 @@ namespace SuperMap.Data
 		SymbolFillGradient,
 		Line,
 		Line3D,
-		RibbonTrail,
 		ModelLib,
 		CAD,
 		GridLine,
@@ -59,5 +58,6 @@ namespace SuperMap.Data
 		Exclusion,
 		VectorMarker,
 		InLineSymbol,
+		RibbonTrail = RibbonTrail3D,
 	}
 }
