@@ -20,7 +20,7 @@ namespace Example
             Application.EnableVisualStyles();
             Form form = new Form();
             form.Text = "002 controls";
-            form.ClientSize = new Size(760, 520);
+            form.ClientSize = new Size(1190, 520);
 
             // Colour libraries: a library of two swatches, saved to a file and read back.
             ColorSwatch warm = new ColorSwatch();
@@ -83,6 +83,8 @@ namespace Example
             hex.Location = new Point(420, 250);
             hex.Color = setting.Color;
             Console.WriteLine("hex box: {0}", hex.Color);
+            ColorButton colorButton = new ColorButton();
+            colorButton.Bounds = new Rectangle(540, 250, 80, 24);
             ColorSelector selector = new ColorSelector();
             selector.Location = new Point(180, 200);
             selector.Color = Color.FromArgb(0, 128, 0);
@@ -117,18 +119,36 @@ namespace Example
             textBoxButton.Value = 3;
             Console.WriteLine("text box button 1..9 set to 3: {0}", textBoxButton.Value);
 
-            // Snap settings: the dialog's control shows a setting and writes the check boxes and
-            // the numbers back into it.
+            // Tree helpers: a combo box dropping down a tree selects the node whose full path is typed.
+            ToolStripComboBoxTreeView pathBox = new ToolStripComboBoxTreeView();
+            TreeNode maps = pathBox.TreeView.Nodes.Add("maps");
+            maps.Nodes.Add("roads");
+            maps.Nodes.Add("rivers");
+            ToolStrip pathStrip = new ToolStrip(pathBox);
+            pathStrip.Dock = DockStyle.Bottom;
+            form.Controls.Add(pathStrip);
+            pathBox.Text = @"maps\rivers";
+            Raise(pathBox.ComboBoxTreeView, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Console.WriteLine(@"path box, 'maps\rivers' typed: node '{0}' selected", pathBox.TreeView.SelectedNode == null ? "none" : pathBox.TreeView.SelectedNode.Text);
+
+            // Snap settings: the dialog shows a setting; the midpoint box ticked there and OK write
+            // the check boxes and the numbers back into it.
             SnapSetting snap = new SnapSetting();
             snap[SnapMode.POINT_ON_ENDPOINT] = true;
             snap[SnapMode.LINE_WITH_PARALLEL] = true;
             snap.Tolerance = 6;
-            snap.MaxSnappedCount = 5;
+            snap.MaxSnappedCount = 50;
             MapSnapSettingForm snapForm = new MapSnapSettingForm();
             snapForm.SnapSetting = snap;
-            ((MapSnapSettingControl)snapForm.Controls["panel1"].Controls[0]).PrepareMapSnapSettingResult();
-            Console.WriteLine("snap settings: endpoint {0}, midpoint {1}, parallel {2}, tolerance {3}, max snapped {4}",
-                snap[SnapMode.POINT_ON_ENDPOINT], snap[SnapMode.POINT_ON_MIDPOINT], snap[SnapMode.LINE_WITH_PARALLEL], snap.Tolerance, snap.MaxSnappedCount);
+            string snapResult = Answered(() => snapForm.ShowDialog(), dialog =>
+            {
+                foreach (ListViewItem item in Find<ListView>(dialog, c => c.Name == "m_listViewSnapType").Items)
+                {
+                    if (SnapMode.POINT_ON_MIDPOINT.Equals(item.Tag)) item.Checked = true;
+                }
+            });
+            Console.WriteLine("snap settings, midpoint ticked -> {0}: endpoint {1}, midpoint {2}, parallel {3}, tolerance {4}, max snapped {5}",
+                snapResult, snap[SnapMode.POINT_ON_ENDPOINT], snap[SnapMode.POINT_ON_MIDPOINT], snap[SnapMode.LINE_WITH_PARALLEL], snap.Tolerance, snap.MaxSnappedCount);
             snapForm.Dispose();
 
             // Solid patterns: dashes and gaps of two sub-lines, one moved to the top.
@@ -169,7 +189,7 @@ namespace Example
             typeof(Form).GetMethod("OnKeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
                 .Invoke(form, new object[] { new KeyEventArgs(Keys.Enter) });
 
-            form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, textBoxButton, patterns });
+            form.Controls.AddRange(new Control[] { tree, palette, setting, hex, selector, number, upDown, trackBar, patterns, colorButton });
 
             // The eyedropper of the colour-library editor: the colour under the mouse on the
             // screen becomes the edited colour when the button is let go.
@@ -204,6 +224,15 @@ namespace Example
             ((ToolStripButton)typeof(ColorSettingControl).GetField("toolStripButtonPicker", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(eyedropperEditor)).PerformClick();
             mouse.Dispose();
             Console.WriteLine("eyedropper over a lime-green patch: {0} (was blue)", eyedropperEditor.ColorCell.Color);
+
+            // The colour button: its drop-down shows the first swatch of the library file; a patch
+            // picked there becomes the button's colour and heads the recent colours.
+            ColorButton.XmlFilePath = file;
+            colorButton.PerformClick();
+            ColorDropDown dropDown = (ColorDropDown)typeof(ColorButton).GetField("m_colorDropDownMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(colorButton);
+            dropDown.ColorPallate.SelectedColorPatch = (ColorPatch)dropDown.ColorPallate.Controls[1];
+            Console.WriteLine("colour button, a patch of swatch '{0}' picked: {1}; recent colours {2}", ColorDropDown.CurrentSwatch.Name, colorButton.Color, ColorDropDown.RecentColor.Count);
+            dropDown.Close();
             MapJobs(form, mapControl);
             SymbolJobs(form);
             if (Array.IndexOf(args, "show") >= 0)
@@ -258,7 +287,7 @@ namespace Example
             layersTree.SelectedNode.EndEdit(false);
             layersTree.FindNode(layers[0]).OnClickVisibleBitmap();
             Console.WriteLine("layers tree: {0}; layer captions {1}, {2}; roads visible {3}", Nodes(layersTree.Nodes), layers[0].Caption, layers[1].Caption, layers[0].IsVisible);
-            Console.WriteLine("a layer of data -> {0}", Stops(() => new Workspace()));
+            Console.WriteLine("a layer of data (its theme items, its geometries for the location editor) -> {0}", Stops(() => new Workspace()));
             ToolStripTextBox finder = null;
             foreach (ToolStripItem item in layersControl.LayersTreeNodeFinderBar.Items)
             {
@@ -338,7 +367,8 @@ namespace Example
             symbolDialog.Resources = resources;
             symbolDialog.Type = SymbolType.Marker3D;
             symbolDialog.Style3D = style3D;
-            Console.WriteLine("symbol dialog, 3D marker style -> {0}: size {1}", Answered(() => symbolDialog.ShowDialog(), null), symbolDialog.Style3D.MarkerSize);
+            Console.WriteLine("symbol dialog, 3D marker style size 6 -> {0}: size {1}",
+                Answered(() => symbolDialog.ShowDialog(), dialog => Find<DoubleUpDownControl>(dialog, c => c.Parent is SymbolMarkerSettingForGeoStyle3D).Value = 9), symbolDialog.Style3D.MarkerSize);
             symbolDialog.Dispose();
 
             // Editing each kind of symbol: a new symbol, not yet in a library, is made in its editor.
@@ -412,6 +442,9 @@ namespace Example
             bar.SymbolType = SymbolType.Line;
             bar.LoadExternalLibraryXml();
             Form libraries = new Form();
+            libraries.ClientSize = new Size(640, 360);
+            manager.Bounds = new Rectangle(0, 30, 400, 330);
+            inline.Bounds = new Rectangle(410, 30, 230, 330);
             libraries.Controls.AddRange(new Control[] { manager, inline, bar });
             libraries.Show();
             Console.WriteLine("libraries: tree {0}; inline markers {1}; external bar {2} items; opening '{3}' -> {4}", Nodes(manager.TreeView.Nodes),

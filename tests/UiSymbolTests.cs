@@ -82,6 +82,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SymbolDialogHandsBackThe3DStyleSetInItsPanel()
+        {
+            GeoStyle3D style = new GeoStyle3D();
+            style.MarkerSize = 6;
+            using (SymbolDialog dialog = new SymbolDialog())
+            {
+                dialog.Resources = new Resources();
+                dialog.Type = SymbolType.Marker3D;
+                dialog.Style3D = style;
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => UiMapTests.Find<DoubleUpDownControl>(form, c => c.Parent is SymbolMarkerSettingForGeoStyle3D).Value = 9));
+                Assert.Equal(9, dialog.Style3D.MarkerSize, 6);
+            }
+        }
+
+        [Fact]
         public void TextStyleDialogHandsBackTheStyleWithTheBoxTicked()
         {
             TextStyle style = new TextStyle();
