@@ -455,9 +455,10 @@ namespace Example
         }
 
         /// <summary>
-        /// Shows a dialog and answers it as a user would: the answer acts on it, then its OK
-        /// button is pressed; a message box it raises is read out and closed, and so is a dialog
-        /// that OK leaves open. Returns what the dialog hands back, or where it stops.
+        /// Shows a dialog and answers it as a user would: the answer acts on it, then its OK (or
+        /// Enter) button is pressed, and a dialog with neither is closed; a message box it raises
+        /// is read out and closed, and so is a dialog that OK leaves open. Returns what the dialog
+        /// hands back, or where it stops.
         /// </summary>
         private static string Answered(Func<object> show, Action<Form> answer)
         {
@@ -485,8 +486,8 @@ namespace Example
                 }
                 dialog = modal;
                 if (answer != null) answer(dialog);
-                Button ok = Find<Button>(dialog, c => c.Name.EndsWith("OK"));
-                if (ok != null) dialog.BeginInvoke(new MethodInvoker(ok.PerformClick));
+                Button ok = Find<Button>(dialog, c => c.Name.EndsWith("OK") && c.Visible) ?? dialog.AcceptButton as Button;
+                dialog.BeginInvoke(ok != null ? new MethodInvoker(ok.PerformClick) : dialog.Close);
             };
             timer.Start();
             try
