@@ -18,6 +18,11 @@ namespace Example
         public static int Run(string[] args)
         {
             Application.EnableVisualStyles();
+            // What a window throws while it is shown is read out with the answer to its dialog.
+            Application.ThreadException += delegate (object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                thrown += " [thrown in the window: " + e.Exception.GetType().Name + " (" + e.Exception.Message.Split('\n')[0] + ")]";
+            };
             Form form = new Form();
             form.Text = "002 controls";
             form.ClientSize = new Size(1190, 520);
@@ -248,6 +253,8 @@ namespace Example
             return 0;
         }
 
+        private static string thrown = string.Empty;
+
         private static void Raise(Control control, string method, EventArgs e)
         {
             MethodInfo on = null;
@@ -339,8 +346,11 @@ namespace Example
         private static void SymbolJobs(Form form)
         {
             Resources resources = new Resources();
-            Console.WriteLine("symbol groups: new group -> {0}; new marker -> id {1} (adding a symbol is the engine's)",
-                Stops(() => resources.LineLibrary.RootGroup.ChildGroups.Create("roads").Name), resources.MarkerLibrary.Add(new SymbolMarker()));
+            SymbolMarker star = new SymbolMarker();
+            star.Name = "star";
+            int starID = resources.MarkerLibrary.Add(star);
+            Console.WriteLine("symbol groups: new group -> {0}; new marker 'star' -> id {1}",
+                Stops(() => resources.LineLibrary.RootGroup.ChildGroups.Create("roads").Name), starID);
 
             SymbolLibraryDialog libraryDialog = new SymbolLibraryDialog();
             libraryDialog.Resources = resources;
@@ -348,6 +358,9 @@ namespace Example
             Console.WriteLine("symbol library dialog -> {0}, symbol {1}",
                 Answered(() => libraryDialog.ShowDialog(), dialog => Console.Write("groups {0} ", Nodes(Find<TreeView>(dialog, c => true).Nodes))), libraryDialog.SymbolID);
             libraryDialog.Dispose();
+            Symbol picked = null;
+            Console.WriteLine("picking a marker, 'star' selected -> id {0}, {1}",
+                Answered(() => SymbolLibraryDialog.ShowDialogSelectingSymbol(Point.Empty, resources, SymbolType.Marker, starID, false, out picked), null), picked == null ? "no symbol" : picked.Name);
 
             GeoStyle style = new GeoStyle();
             style.LineWidth = 0.4;
@@ -379,7 +392,7 @@ namespace Example
                 SymbolEditDialog editDialog = new SymbolEditDialog();
                 editDialog.Resources = resources;
                 editDialog.Symbol = symbol;
-                Console.WriteLine("edit {0} -> {1}", symbol.Type, Answered(() => editDialog.ShowDialog() + " " + (editDialog.Symbol == null ? "no symbol" : editDialog.Symbol.Name), null));
+                Console.WriteLine("edit {0} -> {1}", symbol.Type, Answered(() => editDialog.ShowDialog() + " " + (editDialog.Symbol == null ? "no symbol" : editDialog.Symbol.Name), AddPart));
                 editDialog.Dispose();
             }
             foreach (SymbolType type in new[] { SymbolType.Line3D, SymbolType.Fill3D })
@@ -492,11 +505,22 @@ namespace Example
             timer.Start();
             try
             {
-                return Stops(show) + said;
+                return Stops(show) + said + thrown;
             }
             finally
             {
                 timer.Dispose();
+                thrown = string.Empty;
+            }
+        }
+
+        /// <summary>Adds a part (a sub-line or a fill) in a line or fill symbol editor, as its add button does.</summary>
+        private static void AddPart(Form editor)
+        {
+            SymbolChildrenControl parts = Find<SymbolChildrenControl>(editor, c => true);
+            if (parts != null)
+            {
+                ((ToolStripButton)typeof(SymbolChildrenControl).GetField("toolStripButtonCreate", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(parts)).PerformClick();
             }
         }
 
