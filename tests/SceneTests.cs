@@ -73,6 +73,13 @@ namespace Tests
         }
 
         [Fact]
+        public void LayersRefuseAModelByNameBeforeOpeningIt()
+        {
+            ArgumentException refused = Assert.Throws<ArgumentException>(() => new Scene().Layers.Add("house.sgm", Layer3DType.Model, true));
+            Assert.Equal("layerType", refused.ParamName);
+        }
+
+        [Fact]
         public void VectorSettingWritesItsFieldsToXml()
         {
             Scene scene = new Scene();

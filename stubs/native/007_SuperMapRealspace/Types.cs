@@ -43,6 +43,7 @@ namespace UGC
 
     internal enum DrawMode { m_Default }
 
-    // The engine's layer kinds, in the order the part's converters first use them.
-    internal enum UGLayer3DType { tlUGC3DLayerTypeRaster, tlUGC3DLayerTypeMPKRaster, tlUGC3DLayerTypeImage, tlUGC3DLayerTypeMPKImage, tlUGC3DLayerTypeTif, tlUGC3DLayerTypeKML, tlUGC3DLayerTypePoint, tlUGC3DLayerTypePointLobs, tlUGC3DLayerTypeText, tlUGC3DLayerTypeLine, tlUGC3DLayerTypeLobs, tlUGC3DLayerTypeVoltStation, tlUGC3DLayerTypeShapefile, tlUGC3DLayerTypeModel, tlUGC3DLayerTypeMap, tlUGC3DLayerTypeVector, tlUGC3DLayerTypeWMS, tlUGC3DLayerTypeWMTS, tLUGC3DLayerTypeOSGB, tlUGC3DLayerTypeDymModel, tlUGC3DLayerTypeVolumeFile, tlUGC3DLayerTypeGroup, tlUGC3DLayerTypeField, tLUGC3DLayerTypeOSGBGroup, tLUGC3DLayerTypeGridFile, tLUGC3DLayerTypeFieldFile, tlUGC3DLayerTypeModel3Ds, tlUGC3DLayerTypeSymbolpoint, MODEL, CACHEFILE, OSGBFILE }
+    // The engine's layer kinds, in the order the part's converters first use them; MODEL, CACHEFILE
+    // (an image cache, .sci) and OSGBFILE are the short spellings of three of them.
+    internal enum UGLayer3DType { tlUGC3DLayerTypeRaster, tlUGC3DLayerTypeMPKRaster, tlUGC3DLayerTypeImage, tlUGC3DLayerTypeMPKImage, tlUGC3DLayerTypeTif, tlUGC3DLayerTypeKML, tlUGC3DLayerTypePoint, tlUGC3DLayerTypePointLobs, tlUGC3DLayerTypeText, tlUGC3DLayerTypeLine, tlUGC3DLayerTypeLobs, tlUGC3DLayerTypeVoltStation, tlUGC3DLayerTypeShapefile, tlUGC3DLayerTypeModel, tlUGC3DLayerTypeMap, tlUGC3DLayerTypeVector, tlUGC3DLayerTypeWMS, tlUGC3DLayerTypeWMTS, tLUGC3DLayerTypeOSGB, tlUGC3DLayerTypeDymModel, tlUGC3DLayerTypeVolumeFile, tlUGC3DLayerTypeGroup, tlUGC3DLayerTypeField, tLUGC3DLayerTypeOSGBGroup, tLUGC3DLayerTypeGridFile, tLUGC3DLayerTypeFieldFile, tlUGC3DLayerTypeModel3Ds, tlUGC3DLayerTypeSymbolpoint, MODEL = tlUGC3DLayerTypeModel, CACHEFILE = tlUGC3DLayerTypeImage, OSGBFILE = tLUGC3DLayerTypeOSGB }
 }
