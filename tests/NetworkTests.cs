@@ -87,7 +87,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AMatchedTrackBecomesALineOnlyFromTwoPointsOn()
+        public void AMatchedOrRectifiedTrackBecomesALineOnlyFromTwoPointsOn()
         {
             Point2D[] track = { new Point2D(0, 0), new Point2D(3, 4), new Point2D(6, 8) };
             GeoLine line = new MapMatchingResult(null, track, null).GetTrackLine();
@@ -95,6 +95,8 @@ namespace Tests
             Assert.Equal(3, line[0].Count);
             Assert.Equal(new Point2D(3, 4), line[0][1]);
             Assert.Null(new MapMatchingResult(null, new[] { new Point2D(1, 1) }, null).GetTrackLine());
+            Assert.Equal(new Point2D(6, 8), new TrajectoryPreprocessingResult(null, track).GetTrackLine()[0][2]);
+            Assert.Null(new TrajectoryPreprocessingResult(null, new[] { new Point2D(1, 1) }).GetTrackLine());
         }
 
         [Fact]
