@@ -99,9 +99,15 @@ namespace Example
                 Resources resources = new Resources();
                 SymbolMarker marker = new SymbolMarker();
                 marker.Name = "pin";
+                SymbolGroup pins = resources.MarkerLibrary.RootGroup.ChildGroups.Create("pins");
+                SymbolLine line = new SymbolLine();
+                line.Name = "rail";
+                line.Add(new SymbolLineBase());
                 string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "data-example.sym");
-                return "marker '" + marker.Name + "', add -> " + resources.MarkerLibrary.Add(marker) + ", contains 1 " + resources.MarkerLibrary.Contains(1)
-                    + ", save -> " + resources.MarkerLibrary.ToFile(path) + ", load -> " + resources.MarkerLibrary.FromFile(path);
+                return "marker '" + marker.Name + "', add to 'pins' -> " + resources.MarkerLibrary.Add(marker, pins) + ", contains 1 " + resources.MarkerLibrary.Contains(1)
+                    + ", found " + resources.MarkerLibrary.FindSymbol("pin") + " in '" + resources.MarkerLibrary.FindGroup(1).Name + "'"
+                    + "; line 'rail' with " + line.Count + " sub-line -> id " + resources.LineLibrary.Add(line) + ", kept " + ((SymbolLine)resources.LineLibrary.FindSymbol("rail")).Count + " sub-line"
+                    + "; save -> " + resources.MarkerLibrary.ToFile(path) + ", load -> " + resources.MarkerLibrary.FromFile(path);
             });
             Job("coordinate system", () =>
             {

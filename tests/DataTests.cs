@@ -165,6 +165,36 @@ namespace Tests
         }
 
         [Fact]
+        public void SymbolLibrariesHoldTheirSymbolsAndGroupsButLeaveFilesToTheEngine()
+        {
+            Resources resources = new Resources();
+            SymbolLineLibrary library = resources.LineLibrary;
+            SymbolGroup roads = library.RootGroup.ChildGroups.Create("roads");
+            SymbolLine line = new SymbolLine();
+            line.Name = "rail";
+            SymbolLineBase lineBase = new SymbolLineBase();
+            lineBase.Type = SymbolLineBaseType.HorSolidLine;
+            line.Add(lineBase);
+            int id = library.Add(line, roads);
+            Assert.Equal(id + 1, library.Add(new SymbolLine()));
+            Assert.Equal(id + 2, library.GetAvailableID(true));
+            SymbolLine kept = (SymbolLine)library.FindSymbol("rail");
+            Assert.Same(kept, library.FindSymbol(id));
+            Assert.Equal(SymbolLineBaseType.HorSolidLine, kept[0].Type);
+            Assert.Equal(new[] { 1, 0 }, new[] { roads.Count, roads.IndexOf(id) });
+            Assert.True(roads.MoveTo(0, library.RootGroup));
+            Assert.Same(library.RootGroup, library.FindGroup(id));
+            Assert.Throws<ArgumentException>(() => library.Add(new SymbolMarker()));
+            Assert.True(library.Remove(id));
+            Assert.False(library.Contains(id));
+            library.Clear();
+            Assert.Equal(0, library.RootGroup.Count);
+            string path = Path.Combine(Path.GetTempPath(), "lines.lsl");
+            Assert.False(library.ToFile(path));
+            Assert.False(library.FromFile(path));
+        }
+
+        [Fact]
         public void ChartsStayOffWithoutALicence()
         {
             Assert.Equal(-1, Toolkit.CheckChartLicenseState());

@@ -137,10 +137,10 @@ namespace SuperMap.Data
         internal static global::UGC.UGDatasetGroup* UGDatasetGroups_getDatasetGroup_sd(global::UGC.UGDatasetGroup* ugcHandle, int i) => default;
         internal static void UGDatasetRasterInfo_delete_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
         internal static void UGDatasetRasterInfo_freeHandle_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo) { }
-        internal static double UGDatasetRasterInfo_getNoValue_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => default;
-        internal static global::NativeLayouts.PixelFormat UGDatasetRasterInfo_getPixelFormat_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => default;
-        internal static void UGDatasetRasterInfo_setNoValue_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, double value, int p2, int p3) { }
-        internal static void UGDatasetRasterInfo_setPixelFormat_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat p1, int p2) { }
+        internal static double UGDatasetRasterInfo_getNoValue_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => NativeStore.Get<double>(pUGDtRasterInfo, "NoValue" + p1);
+        internal static global::NativeLayouts.PixelFormat UGDatasetRasterInfo_getPixelFormat_sd(global::UGC.UGDatasetRasterInfo* pUGDtRasterInfo, int p1) => NativeStore.Get<global::NativeLayouts.PixelFormat>(pUGDtRasterInfo, "PixelFormat" + p1);
+        internal static void UGDatasetRasterInfo_setNoValue_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, double value, int p2, int p3) { NativeStore.Set(m_pUGDtRasterInfo, "NoValue" + p2, value); }
+        internal static void UGDatasetRasterInfo_setPixelFormat_sd(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat p1, int p2) { NativeStore.Set(m_pUGDtRasterInfo, "PixelFormat" + p2, p1); }
         internal static void UGNetCDFDatasetRasterInfo_CopyValueFrom_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo, global::UGC.UGNetCDFDatasetRasterInfo* m_pUGNetCDFDtInfo) { NativeStore.CopyValues(m_pUGNetCDFDtInfo, pUGInfo); }
         internal static void UGNetCDFDatasetRasterInfo_Destroy_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
         internal static void UGNetCDFDatasetRasterInfo_delete_sd(global::UGC.UGNetCDFDatasetRasterInfo* pUGInfo) { }
@@ -315,13 +315,19 @@ namespace SuperMap.Data
             global::Module1.ChildGroups(m_pSymbolGroups).Add((IntPtr)group);
             return group;
         }
-        internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount) => default;
+        internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount)
+        {
+            System.Collections.Generic.List<int> ids = global::UGC.SymbolLibrary.IDs(pSymbolGroup);
+            nCount = Math.Max(0, Math.Min(nCount, ids.Count - nIndex));
+            if (nCount > 0) ids.RemoveRange(nIndex, nCount);
+            return nCount;
+        }
         internal static string SymbolGroup_getName(global::UGC.UGSymbolGroup* m_pSymbolGroup) => NativeStore.Get<string>(m_pSymbolGroup, "Name");
-        internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => NativeStore.Get<int>(pSymbolGroup, "Count");
-        internal static int SymbolGroup_getSymbolID(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index) => default;
-        internal static int SymbolGroup_indexOfID(global::UGC.UGSymbolGroup* pSymbolGroup, int id) => default;
+        internal static int SymbolGroup_getSymbolCount(global::UGC.UGSymbolGroup* pSymbolGroup) => global::UGC.SymbolLibrary.IDs(pSymbolGroup).Count;
+        internal static int SymbolGroup_getSymbolID(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index) => global::UGC.SymbolLibrary.IDs(m_pSymbolGroup)[index];
+        internal static int SymbolGroup_indexOfID(global::UGC.UGSymbolGroup* pSymbolGroup, int id) => global::UGC.SymbolLibrary.IDs(pSymbolGroup).IndexOf(id);
         internal static int SymbolGroup_moveChildGroupTo(global::UGC.UGSymbolGroup* m_pSymbolGroups, int index, global::UGC.UGSymbolGroup* ugcHandle) => default;
-        internal static int SymbolGroup_moveSymbolTo(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index, int p2, global::UGC.UGSymbolGroup* m_pSymbolGroup3) => default;
+        internal static int SymbolGroup_moveSymbolTo(global::UGC.UGSymbolGroup* m_pSymbolGroup, int index, int p2, global::UGC.UGSymbolGroup* m_pSymbolGroup3) => global::UGC.SymbolLibrary.Move(global::UGC.SymbolLibrary.IDs(m_pSymbolGroup), index, p2, global::UGC.SymbolLibrary.IDs(m_pSymbolGroup3)) ? 1 : 0;
         internal static void SymbolGroup_setName(global::UGC.UGSymbolGroup* m_pSymbolGroup, string value) { NativeStore.Set(m_pSymbolGroup, "Name", value); }
         internal static void SymbolLibrary_refresh(global::UGC.UGSymbolLib* ugcHandle, int p1) { }
         internal static global::SuperMap.Data.FillResolutionType ToFillResolutionType(global::UGC.UGFillSymbolBase.FS_RESOLUTION p0) => default;

@@ -236,7 +236,7 @@ internal unsafe partial class Module1
     internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
     internal static int dfqp(global::UGC.UGGeometriesQuery* pQuery) => default;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
-    internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { }
+    internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { NativeStore.Set(pQuery, "Gridding", ugLevel); }
     internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
     internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
@@ -255,12 +255,12 @@ internal unsafe partial class Module1
     internal static void dfwp(global::UGC.UGDatasetVector* pDT, global::UGC.UGModelEM* pUGModelEM) { }
     internal static int dfws(global::UGC.UGNodeAnimationInfo* pAnimation) => NativeStore.Get<int>(pAnimation, "PlayMode");
     internal static double dfwx(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "TimePostition");
-    internal static void dfwy(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { }
+    internal static void dfwy(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { NativeStore.Set(p0, "TimePostition", value); }
     internal static double dfwz(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "Length");
     internal static void dfxa(global::UGC.UGNodeAnimationInfo* p0, double value) { NativeStore.Set(p0, "Length", value); }
     internal static int dfxb(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<int>(p0, "IsEnabled");
     internal static void dfxc(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
-    internal static void dfxd(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { }
+    internal static void dfxd(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { NativeStore.Set(pAnimation, "PlayMode", p1); }
     internal static int dfxj(global::UGC.UGPlane* m) => default;
     internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
     internal static double dfxq(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
@@ -278,13 +278,13 @@ internal unsafe partial class Module1
     internal static int dfze(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CanUndo");
     internal static int dfzf(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Count");
     internal static int dfzn(int p0) => default;
-    internal static void dfzp(int p0, byte p1) { }
-    internal static int dfzq(int p0) => default;
+    internal static void dfzp(int p0, byte p1) { NativeStore.Set(NativeStore.Engine, "OneLogFilePerProcess", (int)p1); }
+    internal static int dfzq(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");
     internal static global::UGC.UGCUDARaster.CUDACapability dfzr() => default;
     internal static double dfzs() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
     internal static int dfzt() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
     internal static double dgae() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
-    internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { }
+    internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }
     internal static int dgag() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
     internal static long dgah(int p0) => default;
     internal static int dgai(int p0, long value) => default;
@@ -308,8 +308,8 @@ internal unsafe partial class Module1
     internal static int dgbh() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
     internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => NativeStore.String(NativeStore.Engine, "CurrentCulture");
     internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
-    internal static int dgbl(int p0) => default;
-    internal static void dgbm(int p0, int value, int p2) { }
+    internal static int dgbl(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
+    internal static void dgbm(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
     internal static void dgbn(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* dgyj(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
@@ -372,7 +372,7 @@ internal unsafe partial class Module1
     internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
     internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
     internal static int dhto(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
-    internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.GetSymbolMaxID(m_pUGSymbolLib);
     internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => (global::UGC.UGSymbolGroup*)ChildGroups(pSymbolGroups)[i];
     internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;
     internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2)
@@ -389,9 +389,9 @@ internal unsafe partial class Module1
         return children;
     }
     internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Child<global::UGC.UGSymbolGroup>(m_pUGSymbolLib, "RootGroup");
-    internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Get<int>(m_pUGSymbolLib, "SymbolCount");
-    internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => default;
-    internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => default;
+    internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib).Count;
+    internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => global::UGC.SymbolLibrary.FindSymbol(m_pUGSymbolLib, id) == null ? 0 : 1;
+    internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => NativeStore.Get<int>((void*)global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib)[index], "ID");
     internal static int dicw(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
     internal static void dicx(global::UGC.UGSymbolLib* ptr) { }
     internal static void dioq(byte p0) { }

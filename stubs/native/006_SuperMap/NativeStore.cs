@@ -35,6 +35,15 @@ namespace SuperMap.Data
             return (T*)child;
         }
 
+        /// <summary>The list of the given name a native object holds: made empty on first use, the
+        /// same list after that.</summary>
+        internal static List<T> List<T>(void* owner, string name)
+        {
+            List<T> list = Get<List<T>>(owner, name);
+            if (list == null) Set(owner, name, list = new List<T>());
+            return list;
+        }
+
         /// <summary>The engine string of the given name a native object owns (a sub-object, see Child),
         /// holding the text the setter of that name stored; empty when none was.</summary>
         internal static NativeLayouts.OgdcUnicodeString* String(void* owner, string name)

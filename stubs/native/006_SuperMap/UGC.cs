@@ -167,15 +167,45 @@ namespace UGC
 
     internal unsafe partial struct SymbolLibrary
     {
-        internal static int ChangeID(global::UGC.UGSymbolLib* ugcHandle, int oldID, int newID) => default;
-        internal static void Clear(global::UGC.UGSymbolLib* Handle) { }
-        internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1) { NativeStore.CopyValues(ugcHandle1, ugcHandle); }
-        internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => default;
-        internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => default;
+        internal static int ChangeID(global::UGC.UGSymbolLib* ugcHandle, int oldID, int newID)
+        {
+            global::UGC.UGSymbol* symbol = FindSymbol(ugcHandle, oldID);
+            if (symbol == null || FindSymbol(ugcHandle, newID) != null) return 0;
+            System.Collections.Generic.List<int> ids = IDs(FindGroup(ugcHandle, oldID));
+            ids[ids.IndexOf(oldID)] = newID;
+            NativeStore.Set(symbol, "ID", newID);
+            return 1;
+        }
+        internal static void Clear(global::UGC.UGSymbolLib* Handle)
+        {
+            foreach (IntPtr symbol in Symbols(Handle).ToArray()) Remove(Handle, NativeStore.Get<int>((void*)symbol, "ID"));
+        }
+        internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1)
+        {
+            NativeStore.CopyValues(ugcHandle1, ugcHandle);
+            NativeStore.Set(ugcHandle, "RootGroup", CopyGroup((IntPtr)global::Module1.dico(ugcHandle1)));
+            NativeStore.Set(ugcHandle, "Symbols", Symbols(ugcHandle1).ConvertAll(symbol => (IntPtr)SymbolObj.Clone((global::UGC.UGSymbol*)symbol)));
+        }
+        internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => GroupOf(global::Module1.dico(Handle), id);
+        internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => (global::UGC.UGSymbol*)Symbols(pLib).Find(symbol => NativeStore.Get<int>((void*)symbol, "ID") == id);
         internal static int FromFile(global::UGC.UGSymbolLib* Handle, string p1) => default;
         internal static string GetLibPath() => default;
-        internal static int GetSymbolMaxID(global::UGC.UGSymbolLib* ugcHandle) => NativeStore.Get<int>(ugcHandle, "SymbolMaxID");
-        internal static int Remove(global::UGC.UGSymbolLib* Handle, int id) => default;
+        internal static int GetSymbolMaxID(global::UGC.UGSymbolLib* ugcHandle)
+        {
+            int max = 0;
+            foreach (IntPtr symbol in Symbols(ugcHandle)) max = Math.Max(max, NativeStore.Get<int>((void*)symbol, "ID"));
+            return max;
+        }
+        internal static int Remove(global::UGC.UGSymbolLib* Handle, int id)
+        {
+            global::UGC.UGSymbol* symbol = FindSymbol(Handle, id);
+            if (symbol == null) return 0;
+            global::UGC.UGSymbolGroup* group = FindGroup(Handle, id);
+            if (group != null) IDs(group).Remove(id);
+            Symbols(Handle).Remove((IntPtr)symbol);
+            NativeStore.Free(symbol);
+            return 1;
+        }
         internal static int ToFile(global::UGC.UGSymbolLib* Handle, string p1, int version) => default;
     }
 
@@ -189,12 +219,12 @@ namespace UGC
         internal static int FromGeometry(global::UGC.UGMarkerSymbol* MarkerHandle, global::UGC.UGGeometry* p1, double Left, double Bottom, double Right, double Top) => default;
         internal static int FromSVG(global::UGC.UGMarkerSymbol* MarkerHandle, string fileName) => default;
         internal static global::UGC.UGMarkerSymbol* FromTrueType(string fontName, int code) => default;
-        internal static void GetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
+        internal static void GetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = NativeStore.Get<double>(MarkerHandle, "BasePointX"); y = NativeStore.Get<double>(MarkerHandle, "BasePointY"); }
         internal static void GetBounds(global::UGC.UGMarkerSymbol* MarkerHandle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
-        internal static void GetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = default; y = default; }
+        internal static void GetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, out double x, out double y) { x = NativeStore.Get<double>(MarkerHandle, "OriginX"); y = NativeStore.Get<double>(MarkerHandle, "OriginY"); }
         internal static int GetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "Size");
-        internal static void SetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { }
-        internal static void SetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { }
+        internal static void SetBasePoint(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { NativeStore.Set(MarkerHandle, "BasePointX", X); NativeStore.Set(MarkerHandle, "BasePointY", Y); }
+        internal static void SetOrigin(global::UGC.UGMarkerSymbol* MarkerHandle, double X, double Y) { NativeStore.Set(MarkerHandle, "OriginX", X); NativeStore.Set(MarkerHandle, "OriginY", Y); }
         internal static void SetSize(global::UGC.UGMarkerSymbol* m_pUGSymbol, int value) { NativeStore.Set(m_pUGSymbol, "Size", value); }
         internal static global::UGC.UGGeometry* ToGeometry(global::UGC.UGMarkerSymbol* MarkerHandle, double Left, double Bottom, double Right, double Top, byte p5) => default;
         internal static int ToSVG(global::UGC.UGMarkerSymbol* MarkerHandle, string fileName) => default;
@@ -204,7 +234,15 @@ namespace UGC
     internal unsafe partial struct SymbolObj
     {
         private long storage;
-        internal static global::UGC.UGSymbol* Clone(global::UGC.UGSymbol* pUGSymbol) { if (pUGSymbol == null) return null; var copy = (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol)); NativeStore.CopyValues(pUGSymbol, copy); return copy; }
+        internal static global::UGC.UGSymbol* Clone(global::UGC.UGSymbol* pUGSymbol)
+        {
+            if (pUGSymbol == null) return null;
+            var copy = (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
+            NativeStore.CopyValues(pUGSymbol, copy);
+            NativeStore.Set(copy, "Bases", new System.Collections.Generic.List<IntPtr>());
+            for (int i = 0; i < SymbolLibrary.Bases(pUGSymbol).Count; i++) SymbolLibrary.InsertBase(copy, i, (void*)SymbolLibrary.Bases(pUGSymbol)[i]);
+            return copy;
+        }
         internal static int Draw(global::UGC.UGGraphics* pUGGraphics, global::UGC.UGSymbol* m_pUGSymbol, global::UGC.UGSymbolLib* p2, global::NativeLayouts.OgdcPoint2D* pPoints, int Count, global::UGC.UGStyle* p5) => default;
         internal static string GetName(global::UGC.UGSymbol* m_pUGSymbol) => NativeStore.Get<string>(m_pUGSymbol, "Name");
         internal static int GetSymbolType(global::UGC.UGSymbol* pUGSymbol) => NativeStore.Get<int>(pUGSymbol, "SymbolType");
@@ -471,9 +509,9 @@ namespace UGC
         internal static int GetHeight(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "Height");
         internal static double GetMaxValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
         internal static double GetMinValue(global::UGC.UGDatasetRasterInfo* CheckedHandle, int p1) => default;
-        internal static global::NativeLayouts.PixelFormat GetPixelFormat(global::UGC.UGDatasetRasterInfo* pUGRasterInfo, int p1) => default;
+        internal static global::NativeLayouts.PixelFormat GetPixelFormat(global::UGC.UGDatasetRasterInfo* pUGRasterInfo, int p1) => NativeStore.Get<global::NativeLayouts.PixelFormat>(pUGRasterInfo, "PixelFormat" + p1);
         internal static int GetWidth(global::UGC.UGDatasetRasterInfo* CheckedHandle) => NativeStore.Get<int>(CheckedHandle, "Width");
-        internal static void SetPixelFormat(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat pixelFormat, int i) { }
+        internal static void SetPixelFormat(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo, global::NativeLayouts.PixelFormat pixelFormat, int i) { NativeStore.Set(m_pUGDtRasterInfo, "PixelFormat" + i, pixelFormat); }
         internal static void delete(global::UGC.UGDatasetRasterInfo* m_pUGDtRasterInfo) { NativeStore.Free(m_pUGDtRasterInfo); }
         internal enum IBSizeOption
         {
@@ -589,7 +627,7 @@ namespace UGC
         internal static void SetDatasetType(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, int type) { NativeStore.Set(m_pUGDatasetVectorInfo, "DatasetType", type); }
         internal static void SetFileCache(global::UGC.UGDatasetVectorInfo* Handle, byte p1) { NativeStore.Set(Handle, "FileCache", p1); }
         internal static void SetName(global::UGC.UGDatasetVectorInfo* m_pUGDatasetVectorInfo, string name) { NativeStore.Set(m_pUGDatasetVectorInfo, "Name", name); }
-        internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "StoreType", p1); }
+        internal static void SetStoreType(global::UGC.UGDatasetVectorInfo* pDatasetVectorInfo, global::UGC.UGDataset.GeoStorageType p1) { NativeStore.Set(pDatasetVectorInfo, "GeoStoreType", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -681,12 +719,12 @@ namespace UGC
         internal static double GetMinParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinParticleLifeTime");
         internal static double GetMinParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "MinParticleSpeed");
         internal static double GetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter) => NativeStore.Get<double>(m_pUGEmitter, "OffsetAngle");
-        internal static void SetEmitterLFTime(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
-        internal static void SetEmitterRPTimeRange(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { }
+        internal static void SetEmitterLFTime(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { NativeStore.Set(m_pUGEmitter, "MinEmitterLifeTime", value); NativeStore.Set(m_pUGEmitter, "MaxEmitterLifeTime", maxValue); }
+        internal static void SetEmitterRPTimeRange(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxValue) { NativeStore.Set(m_pUGEmitter, "MinEmitterRepeatTime", value); NativeStore.Set(m_pUGEmitter, "MaxEmitterRepeatTime", maxValue); }
         internal static void SetMaxParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MaxParticleLifeTime", value); }
         internal static void SetMinParticleLifeTime(global::UGC.UGEmitter* m_pUGEmitter, double value) { NativeStore.Set(m_pUGEmitter, "MinParticleLifeTime", value); }
         internal static void SetOffsetAngle(global::UGC.UGEmitter* m_pUGEmitter, float value) { NativeStore.Set(m_pUGEmitter, "OffsetAngle", value); }
-        internal static void SetParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxSpeed) { }
+        internal static void SetParticleSpeed(global::UGC.UGEmitter* m_pUGEmitter, double value, double maxSpeed) { NativeStore.Set(m_pUGEmitter, "MinParticleSpeed", value); NativeStore.Set(m_pUGEmitter, "MaxParticleSpeed", maxSpeed); }
         internal enum EmitterType
         {
             ET_SPHERE_TYPE,
@@ -700,8 +738,8 @@ namespace UGC
     internal unsafe partial struct UGEnvironment
     {
         private long storage;
-        internal static int IsSceneAntialias() => default;
-        internal static void SetSceneAntialias(byte p0) { }
+        internal static int IsSceneAntialias() => NativeStore.Get<int>(NativeStore.Engine, "SceneAntialias");
+        internal static void SetSceneAntialias(byte p0) { NativeStore.Set(NativeStore.Engine, "SceneAntialias", (int)p0); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -722,13 +760,13 @@ namespace UGC
     {
         internal static int BringForward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int BringToFront(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
-        internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => NativeStore.Get<int>(pFillSymbol, "Count");
-        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* m_pUGSymbol) => NativeStore.Get<int>(m_pUGSymbol, "FillSymbolCount");
-        internal static int InsertBase(global::UGC.UGFillSymbol* m_pUGSymbol, int index, global::UGC.UGFillSymbolBase* ugcHandle) => default;
+        internal static int GetCount(global::UGC.UGFillSymbol* pFillSymbol) => SymbolLibrary.Bases(pFillSymbol).Count;
+        internal static int GetFillSymbolCount(global::UGC.UGFillSymbol* m_pUGSymbol) => SymbolLibrary.Bases(m_pUGSymbol).Count;
+        internal static int InsertBase(global::UGC.UGFillSymbol* m_pUGSymbol, int index, global::UGC.UGFillSymbolBase* ugcHandle) => SymbolLibrary.InsertBase(m_pUGSymbol, index, ugcHandle);
         internal static byte IsSolid(global::UGC.UGFillSymbol* pUGSymbol) => NativeStore.Get<byte>(pUGSymbol, "Solid");
-        internal static global::UGC.UGFillSymbol* New() => (global::UGC.UGFillSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGFillSymbol));
-        internal static global::UGC.UGSymbol* New3D() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
-        internal static byte Remove(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
+        internal static global::UGC.UGFillSymbol* New() => SymbolLibrary.New<global::UGC.UGFillSymbol>(SuperMap.Data.SymbolType.Fill);
+        internal static global::UGC.UGSymbol* New3D() => SymbolLibrary.New<global::UGC.UGSymbol>(SuperMap.Data.SymbolType.Fill3D);
+        internal static byte Remove(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => SymbolLibrary.RemoveBase(m_pUGSymbol, index);
         internal static int SendBackward(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
         internal static int SendToBack(global::UGC.UGFillSymbol* m_pUGSymbol, int index) => default;
     }
@@ -1717,6 +1755,8 @@ namespace UGC
             LBS_CUSTOMIZATION_FIXEDANGLE,
             LBS_CUSTOMIZATION_3D,
             LBS_TAPER,
+            LBS_HORSOLID_LINE,
+            LBS_KNOT_3D,
         }
 
     }
@@ -1725,16 +1765,28 @@ namespace UGC
     internal unsafe partial struct UGLineSymbol
     {
         private long storage;
-        internal static global::UGC.UGLineSymbolBase* GetBase(global::UGC.UGLineSymbol* LineHandle, int i) => default;
-        internal static int GetBaseCount(global::UGC.UGLineSymbol* LineHandle) => NativeStore.Get<int>(LineHandle, "BaseCount");
-        internal static void GetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, out int width, out int height, out int rotation, out int markerID, out global::UGC.UGLineSymbolExt.TokenID token) { width = default; height = default; rotation = default; markerID = default; token = default; }
-        internal static int InsertBase(global::UGC.UGLineSymbol* pLine, int index, global::UGC.UGLineSymbolBase* ugcHandle) => default;
+        internal static global::UGC.UGLineSymbolBase* GetBase(global::UGC.UGLineSymbol* LineHandle, int i) => (global::UGC.UGLineSymbolBase*)SymbolLibrary.GetBase(LineHandle, i);
+        internal static int GetBaseCount(global::UGC.UGLineSymbol* LineHandle) => SymbolLibrary.Bases(LineHandle).Count;
+        internal static void GetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, out int width, out int height, out int rotation, out int markerID, out global::UGC.UGLineSymbolExt.TokenID token)
+        {
+            var decoration = NativeStore.Get<Tuple<int, int, int, int, global::UGC.UGLineSymbolExt.TokenID>>(LineHandle, "Decoration" + p1);
+            width = decoration?.Item1 ?? 0; height = decoration?.Item2 ?? 0; rotation = decoration?.Item3 ?? 0; markerID = decoration?.Item4 ?? 0; token = decoration?.Item5 ?? default;
+        }
+        internal static int InsertBase(global::UGC.UGLineSymbol* pLine, int index, global::UGC.UGLineSymbolBase* ugcHandle) => SymbolLibrary.InsertBase(pLine, index, ugcHandle);
         internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => NativeStore.Get<byte>(m_pUGSymbol, "Line3D");
-        internal static int MoveBase(global::UGC.UGLineSymbol* LineHandle, int index, int targetIndex) => default;
-        internal static global::UGC.UGLineSymbol* New() => (global::UGC.UGLineSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGLineSymbol));
-        internal static global::UGC.UGSymbol* NewRibbonTrail() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
-        internal static int RemoveBase(global::UGC.UGLineSymbol* pLine, int index) => default;
-        internal static void SetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, int Width, int Height, int Rotation, int MarkerID, global::UGC.UGLineSymbolExt.TokenID p6) { }
+        internal static int MoveBase(global::UGC.UGLineSymbol* LineHandle, int index, int targetIndex)
+        {
+            System.Collections.Generic.List<IntPtr> bases = SymbolLibrary.Bases(LineHandle);
+            if (index < 0 || index >= bases.Count || targetIndex < 0 || targetIndex >= bases.Count) return 0;
+            IntPtr lineBase = bases[index];
+            bases.RemoveAt(index);
+            bases.Insert(targetIndex, lineBase);
+            return 1;
+        }
+        internal static global::UGC.UGLineSymbol* New() => SymbolLibrary.New<global::UGC.UGLineSymbol>(SuperMap.Data.SymbolType.Line);
+        internal static global::UGC.UGSymbol* NewRibbonTrail() => SymbolLibrary.New<global::UGC.UGSymbol>(SuperMap.Data.SymbolType.RibbonTrail);
+        internal static int RemoveBase(global::UGC.UGLineSymbol* pLine, int index) => SymbolLibrary.RemoveBase(pLine, index);
+        internal static void SetDecoration(global::UGC.UGLineSymbol* LineHandle, global::UGC.UGLineSymbolExt.TokenPos p1, int Width, int Height, int Rotation, int MarkerID, global::UGC.UGLineSymbolExt.TokenID p6) { NativeStore.Set(LineHandle, "Decoration" + p1, Tuple.Create(Width, Height, Rotation, MarkerID, p6)); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -1788,6 +1840,16 @@ namespace UGC
             TP_SEGMENTPT,
             TP_SEGMENT1_PERSEGMENT,
             TP_POLYLINE1,
+            TP_BEGPOINT,
+            TP_MIDPOINT_SEGMENTED,
+            TP_MIDPOINT_UNEQUAL,
+            TP_MIDPOINT_EQUAL,
+            TP_ENDPOINT,
+            TP_START,
+            TP_MIDDLE,
+            TP_END,
+            TP_LEFT_VERTICAL,
+            TP_RIGHT_VERTICAL,
         }
 
     }
@@ -1929,9 +1991,9 @@ namespace UGC
         private long storage;
         internal void GetBounds(global::NativeLayouts.OgdcRect* pRect) { }
         internal static global::UGC.UGGeometry* GetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGSymbol, "GeoModel");
-        internal static global::UGC.UGMarkerSymbol* New() => (global::UGC.UGMarkerSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymbol));
-        internal static global::UGC.UGSymbol* New3D() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
-        internal static global::UGC.UGSymbol* NewPipeNode() => (global::UGC.UGSymbol*)NativeStore.Alloc(sizeof(global::UGC.UGSymbol));
+        internal static global::UGC.UGMarkerSymbol* New() => SymbolLibrary.New<global::UGC.UGMarkerSymbol>(SuperMap.Data.SymbolType.Marker);
+        internal static global::UGC.UGSymbol* New3D() => SymbolLibrary.New<global::UGC.UGSymbol>(SuperMap.Data.SymbolType.Marker3D);
+        internal static global::UGC.UGSymbol* NewPipeNode() => SymbolLibrary.New<global::UGC.UGSymbol>(SuperMap.Data.SymbolType.PipeNode);
         internal static void SetGeoModel(global::UGC.UGMarkerSymbol* m_pUGSymbol, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGSymbol, "GeoModel", (IntPtr)p1); }
     }
 
@@ -2296,7 +2358,7 @@ namespace UGC
     {
         internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement) => NativeStore.Child<global::UGC.UGGeometry>(m_pUGRepresentationElement, "Geometry");
         internal static void SetGeometry(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, global::UGC.UGGeometry* p1) { NativeStore.Set(m_pUGRepresentationElement, "Geometry", (IntPtr)p1); }
-        internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "TypeDynamic", p1); }
+        internal static void SetTypeDynamic(global::UGC.UGRepresentationElement* m_pUGRepresentationElement, int p1) { NativeStore.Set(m_pUGRepresentationElement, "Type", p1); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

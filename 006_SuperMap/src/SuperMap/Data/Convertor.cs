@@ -694,6 +694,12 @@ namespace SuperMap.Data
 
 				case UGC.UGLineSymBaseData.StyleType.LBS_TAPER:
 					return SymbolLineBaseType.Taper;
+
+				case UGC.UGLineSymBaseData.StyleType.LBS_HORSOLID_LINE:
+					return SymbolLineBaseType.HorSolidLine;
+
+				case UGC.UGLineSymBaseData.StyleType.LBS_KNOT_3D:
+					return SymbolLineBaseType.Knot3D;
 			}
 
 			throw new InvalidEnumArgumentException("value", (int)value, typeof(SymbolLineBaseType));
@@ -858,6 +864,12 @@ namespace SuperMap.Data
 
 				case SymbolLineBaseType.Taper:
 					return UGC.UGLineSymBaseData.StyleType.LBS_TAPER;
+
+				case SymbolLineBaseType.HorSolidLine:
+					return UGC.UGLineSymBaseData.StyleType.LBS_HORSOLID_LINE;
+
+				case SymbolLineBaseType.Knot3D:
+					return UGC.UGLineSymBaseData.StyleType.LBS_KNOT_3D;
 			}
 
 			throw new InvalidEnumArgumentException("value", (int)value, typeof(SymbolLineBaseType));
@@ -886,6 +898,36 @@ namespace SuperMap.Data
 
 				case DecorationPositionType.PolylineCenter:
 					return UGC.UGLineSymbolExt.TokenPos.TP_POLYLINE1;
+
+				case DecorationPositionType.BegPoint:
+					return UGC.UGLineSymbolExt.TokenPos.TP_BEGPOINT;
+
+				case DecorationPositionType.MidPointSegmented:
+					return UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_SEGMENTED;
+
+				case DecorationPositionType.MidPointUnequal:
+					return UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_UNEQUAL;
+
+				case DecorationPositionType.MidPointEqual:
+					return UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_EQUAL;
+
+				case DecorationPositionType.EndPoint:
+					return UGC.UGLineSymbolExt.TokenPos.TP_ENDPOINT;
+
+				case DecorationPositionType.Start:
+					return UGC.UGLineSymbolExt.TokenPos.TP_START;
+
+				case DecorationPositionType.Middle:
+					return UGC.UGLineSymbolExt.TokenPos.TP_MIDDLE;
+
+				case DecorationPositionType.End:
+					return UGC.UGLineSymbolExt.TokenPos.TP_END;
+
+				case DecorationPositionType.LeftVertical:
+					return UGC.UGLineSymbolExt.TokenPos.TP_LEFT_VERTICAL;
+
+				case DecorationPositionType.RightVertical:
+					return UGC.UGLineSymbolExt.TokenPos.TP_RIGHT_VERTICAL;
 			}
 
 			throw new InvalidEnumArgumentException("value", (int)value, typeof(DecorationPositionType));
@@ -913,6 +955,36 @@ namespace SuperMap.Data
 
 				case UGC.UGLineSymbolExt.TokenPos.TP_POLYLINE1:
 					return DecorationPositionType.PolylineCenter;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_BEGPOINT:
+					return DecorationPositionType.BegPoint;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_SEGMENTED:
+					return DecorationPositionType.MidPointSegmented;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_UNEQUAL:
+					return DecorationPositionType.MidPointUnequal;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_MIDPOINT_EQUAL:
+					return DecorationPositionType.MidPointEqual;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_ENDPOINT:
+					return DecorationPositionType.EndPoint;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_START:
+					return DecorationPositionType.Start;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_MIDDLE:
+					return DecorationPositionType.Middle;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_END:
+					return DecorationPositionType.End;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_LEFT_VERTICAL:
+					return DecorationPositionType.LeftVertical;
+
+				case UGC.UGLineSymbolExt.TokenPos.TP_RIGHT_VERTICAL:
+					return DecorationPositionType.RightVertical;
 			}
 
 			throw new InvalidEnumArgumentException("value", (int)value, typeof(DecorationPositionType));

@@ -7,6 +7,6 @@ namespace SuperMap.Data
 	{
 		Material3D,
 		SuperMapDefaultModel,
-		MaterialModel,
+		MaterialModel = Material3D,
 	}
 }

@@ -137,8 +137,8 @@ namespace SuperMap.Data
 			return UGC.SymbolLibrary.GetLibPath();
 		}
 
-		// Adds a copy of the symbol to the group (the root group when null); the new ID, or -1.
-		private protected unsafe int AddSymbol(Symbol symbol, SymbolGroup desGroup, SymbolType type)
+		// Adds a copy of the symbol, of one of the library's kinds, to the group (the root group when null); the new ID, or -1.
+		private protected unsafe int AddSymbol(Symbol symbol, SymbolGroup desGroup, params SymbolType[] types)
 		{
 			UGC.UGSymbolLib* pLib = this.Handle;
 			if (symbol == null)
@@ -149,7 +149,7 @@ namespace SuperMap.Data
 			{
 				throw new ObjectDisposedException("symbol", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 			}
-			if (symbol.Type != type)
+			if (Array.IndexOf(types, symbol.Type) < 0)
 			{
 				throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.ArgumentTypeInvalid), "symbol");
 			}
@@ -174,7 +174,7 @@ namespace SuperMap.Data
 
 	public partial class SymbolMarkerLibrary
 	{
-		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, SymbolType.Marker); }
+		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, SymbolType.Marker, SymbolType.Marker3D, SymbolType.PipeNode); }
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool FromFile(string fileName) { return FromLibraryFile(fileName); }
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -183,7 +183,7 @@ namespace SuperMap.Data
 
 	public partial class SymbolLineLibrary
 	{
-		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, symbol != null && symbol.Type == SymbolType.Line3D ? SymbolType.Line3D : SymbolType.Line); }
+		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, SymbolType.Line, SymbolType.Line3D, SymbolType.RibbonTrail); }
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool FromFile(string fileName) { return FromLibraryFile(fileName); }
 		[return: MarshalAs(UnmanagedType.U1)]
@@ -192,7 +192,7 @@ namespace SuperMap.Data
 
 	public partial class SymbolFillLibrary
 	{
-		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, symbol != null && symbol.Type == SymbolType.Fill3D ? SymbolType.Fill3D : SymbolType.Fill); }
+		public override int Add(Symbol symbol, SymbolGroup desGroup) { return AddSymbol(symbol, desGroup, SymbolType.Fill, SymbolType.Fill3D); }
 		[return: MarshalAs(UnmanagedType.U1)]
 		public override bool FromFile(string fileName) { return FromLibraryFile(fileName); }
 		[return: MarshalAs(UnmanagedType.U1)]
