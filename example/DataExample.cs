@@ -112,7 +112,13 @@ namespace Example
             Job("coordinate system", () =>
             {
                 PrjCoordSys prj = PrjCoordSys.FromEPSG(4326);
-                return "EPSG 4326 -> " + prj.Type + ", xml '" + prj.ToXML() + "'";
+                string text = "EPSG 4326 -> " + prj.Type + ", xml '" + prj.ToXML() + "'";
+                prj.Type = PrjCoordSysType.UserDefined;
+                prj.CoordUnit = Unit.Meter;
+                prj.GeoCoordSys.Type = GeoCoordSysType.UserDefined;
+                return text + "; user defined -> " + prj.Type + " in " + prj.CoordUnit + ", geographic " + prj.GeoCoordSys.Type
+                    + ", spheroid axis 6378137 -> " + Stops(() => prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis = 6378137) + ", axis " + prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis
+                    + "; convert coordinates -> " + Stops(() => new Workspace());
             });
             Job("layout elements", () =>
             {
@@ -126,6 +132,12 @@ namespace Example
                 chart.Name = "flights";
                 objects.Add(chart);
                 return "count " + objects.Count + ", has flights " + objects.IsExisted("FLIGHTS") + ", remove " + objects.Remove("flights") + ", count " + objects.Count;
+            });
+            Job("dynamic segmentation", () =>
+            {
+                GeoLineM route = new GeoLineM(new PointMs(new PointM(0, 0, 0), new PointM(3, 4, 5), new PointM(6, 0, 10)));
+                return "route parts " + route.PartCount + ", points " + route[0].Count + ", last m " + route[0][2].M + ", m at distance 5 -> " + route.GetMAtDistance(5)
+                    + "; segment infos of a dataset -> " + Stops(() => new Workspace());
             });
             Job("datasets, records, rasters, versions, topology", () => "all start from a workspace -> " + Stops(() => new Workspace()));
             return 0;

@@ -195,6 +195,34 @@ namespace Tests
         }
 
         [Fact]
+        public void CoordinateSystemsAreDefinedByHandWhileTheEpsgTablesAreTheEngines()
+        {
+            PrjCoordSys prj = PrjCoordSys.FromEPSG(4326);
+            Assert.Equal(PrjCoordSysType.NoneEarth, prj.Type);
+            Assert.False(prj.FromEPSGCode(3857));
+            prj.Type = PrjCoordSysType.UserDefined;
+            prj.CoordUnit = Unit.Kilometer;
+            prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis = 6378137;
+            Assert.Equal(Unit.Kilometer, prj.CoordUnit);
+            Assert.Equal(6378137, prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis);
+            GeoSpheroid spheroid = prj.GeoCoordSys.GeoDatum.GeoSpheroid;
+            prj.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => prj.GeoCoordSys);
+            Assert.Throws<ObjectDisposedException>(() => spheroid.Axis);
+        }
+
+        [Fact]
+        public void MeasuredRoutesKeepTheirPartsAndMeasures()
+        {
+            GeoLineM route = new GeoLineM(new PointMs(new PointM(0, 0, 0), new PointM(3, 4, 5), new PointM(6, 0, 10)));
+            Assert.Equal(1, route.AddPart(new PointMs(new PointM(7, 7, 11), new PointM(8, 8, 12))));
+            Assert.Equal(10, route[0][2].M);
+            Assert.True(route.RemovePart(0));
+            Assert.Equal(1, route.PartCount);
+            Assert.Equal(11, route[0][0].M);
+        }
+
+        [Fact]
         public void ChartsStayOffWithoutALicence()
         {
             Assert.Equal(-1, Toolkit.CheckChartLicenseState());

@@ -926,8 +926,8 @@ namespace UGC
         private long storage;
         internal static void dggm(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { NativeStore.Set(m_pUGGeoCoordSys, "Type", value); }
         internal static global::UGC.tagGeoCoordSysType dggn(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagGeoCoordSysType>(m_pUGGeoCoordSys, "Type");
-        internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
-        internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => default;
+        internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGHorizonDatum>(m_pUGGeoCoordSys, "Datum");
+        internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGPrimeMeridian>(m_pUGGeoCoordSys, "PrimeMeridian");
         internal static global::UGC.tagPJSpatialRefType dggs(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagPJSpatialRefType>(m_pUGGeoCoordSys, "GeoSpatialRefType");
     }
 
@@ -1647,7 +1647,7 @@ namespace UGC
         private long storage;
         internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { NativeStore.Set(m_pUGDatum, "Type", value); }
         internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Get<global::UGC.tagDatumType>(m_pUGDatum, "Type");
-        internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => default;
+        internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Child<global::UGC.UGSpheroid>(m_pUGDatum, "Spheroid");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
