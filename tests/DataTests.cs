@@ -165,6 +165,64 @@ namespace Tests
         }
 
         [Fact]
+        public void SymbolLibrariesHoldTheirSymbolsAndGroupsButLeaveFilesToTheEngine()
+        {
+            Resources resources = new Resources();
+            SymbolLineLibrary library = resources.LineLibrary;
+            SymbolGroup roads = library.RootGroup.ChildGroups.Create("roads");
+            SymbolLine line = new SymbolLine();
+            line.Name = "rail";
+            SymbolLineBase lineBase = new SymbolLineBase();
+            lineBase.Type = SymbolLineBaseType.HorSolidLine;
+            line.Add(lineBase);
+            int id = library.Add(line, roads);
+            Assert.Equal(id + 1, library.Add(new SymbolLine()));
+            Assert.Equal(id + 2, library.GetAvailableID(true));
+            SymbolLine kept = (SymbolLine)library.FindSymbol("rail");
+            Assert.Same(kept, library.FindSymbol(id));
+            Assert.Equal(SymbolLineBaseType.HorSolidLine, kept[0].Type);
+            Assert.Equal(new[] { 1, 0 }, new[] { roads.Count, roads.IndexOf(id) });
+            Assert.True(roads.MoveTo(0, library.RootGroup));
+            Assert.Same(library.RootGroup, library.FindGroup(id));
+            Assert.Throws<ArgumentException>(() => library.Add(new SymbolMarker()));
+            Assert.True(library.Remove(id));
+            Assert.False(library.Contains(id));
+            library.Clear();
+            Assert.Equal(0, library.RootGroup.Count);
+            string path = Path.Combine(Path.GetTempPath(), "lines.lsl");
+            Assert.False(library.ToFile(path));
+            Assert.False(library.FromFile(path));
+        }
+
+        [Fact]
+        public void CoordinateSystemsAreDefinedByHandWhileTheEpsgTablesAreTheEngines()
+        {
+            PrjCoordSys prj = PrjCoordSys.FromEPSG(4326);
+            Assert.Equal(PrjCoordSysType.NoneEarth, prj.Type);
+            Assert.False(prj.FromEPSGCode(3857));
+            prj.Type = PrjCoordSysType.UserDefined;
+            prj.CoordUnit = Unit.Kilometer;
+            prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis = 6378137;
+            Assert.Equal(Unit.Kilometer, prj.CoordUnit);
+            Assert.Equal(6378137, prj.GeoCoordSys.GeoDatum.GeoSpheroid.Axis);
+            GeoSpheroid spheroid = prj.GeoCoordSys.GeoDatum.GeoSpheroid;
+            prj.Dispose();
+            Assert.Throws<ObjectDisposedException>(() => prj.GeoCoordSys);
+            Assert.Throws<ObjectDisposedException>(() => spheroid.Axis);
+        }
+
+        [Fact]
+        public void MeasuredRoutesKeepTheirPartsAndMeasures()
+        {
+            GeoLineM route = new GeoLineM(new PointMs(new PointM(0, 0, 0), new PointM(3, 4, 5), new PointM(6, 0, 10)));
+            Assert.Equal(1, route.AddPart(new PointMs(new PointM(7, 7, 11), new PointM(8, 8, 12))));
+            Assert.Equal(10, route[0][2].M);
+            Assert.True(route.RemovePart(0));
+            Assert.Equal(1, route.PartCount);
+            Assert.Equal(11, route[0][0].M);
+        }
+
+        [Fact]
         public void ChartsStayOffWithoutALicence()
         {
             Assert.Equal(-1, Toolkit.CheckChartLicenseState());
