@@ -139,12 +139,35 @@ namespace Tests
                 Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => Assert.IsType<SymbolRibbonTrailEditorForm>(form)));
                 Assert.Equal("trail", dialog.Symbol.Name);
             }
+            SymbolLine line = new SymbolLine();
+            using (SymbolEditDialog dialog = new SymbolEditDialog())
+            {
+                dialog.Resources = resources;
+                dialog.Symbol = line;
+                // the line editor takes no line without a part; its add button gives it one
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form =>
+                    ((ToolStripButton)typeof(SymbolChildrenControl).GetField("toolStripButtonCreate", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                        .GetValue(UiMapTests.Find<SymbolChildrenControl>(form, c => true))).PerformClick()));
+                Assert.Equal(1, ((SymbolLine)dialog.Symbol).Count);
+            }
             using (SymbolEditDialog dialog = new SymbolEditDialog())
             {
                 dialog.Resources = resources;
                 dialog.Symbol = new SymbolMarker();
                 Assert.Throws<LicenseException>(() => dialog.ShowDialog());
             }
+        }
+
+        [Fact]
+        public void PickingAMarkerHandsBackItsIDAndTheSymbol()
+        {
+            Resources resources = new Resources();
+            SymbolMarker star = new SymbolMarker();
+            star.Name = "star";
+            int id = resources.MarkerLibrary.Add(star);
+            Symbol picked = null;
+            Assert.Equal(id, Answer(() => SymbolLibraryDialog.ShowDialogSelectingSymbol(System.Drawing.Point.Empty, resources, SymbolType.Marker, id, false, out picked), form => { }));
+            Assert.Equal("star", picked.Name);
         }
 
         [Fact]
