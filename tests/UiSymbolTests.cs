@@ -156,6 +156,11 @@ namespace Tests
                 dialog.Symbol = new SymbolMarker();
                 Assert.Throws<LicenseException>(() => dialog.ShowDialog());
             }
+            using (SymbolEditDialog dialog = new SymbolEditDialog())
+            {
+                // a new 3D line holds a 3D part, so the 3D line editor opens; its marker field makes a workspace
+                Assert.Throws<LicenseException>(() => Answer(() => dialog.ShowDialog(SymbolType.Line3D, null, resources, null), form => { }));
+            }
         }
 
         [Fact]

@@ -299,14 +299,14 @@ namespace SuperMap.Data
         internal static int SymbolFillBase_IsForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "IsForeColorFixed");
         internal static void SymbolFillBase_Set_BackColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { NativeStore.Set(m_pUGFillSymbolBase, "BackColor", p1); }
         internal static void SymbolFillBase_Set_ForeColor(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, uint p1) { NativeStore.Set(m_pUGFillSymbolBase, "ForeColor", p1); }
-        internal static global::UGC.UGImageData* SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
-        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_getMarkerSymFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => default;
+        internal static global::UGC.UGImageData* SymbolFillBase_getBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => (global::UGC.UGImageData*)NativeStore.Get<IntPtr>(pUGFillSymbolBase, "Bitmap");
+        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_getMarkerSymFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => (global::UGC.UGMarkerSymFill*)NativeStore.Get<IntPtr>(pUGFillSymbolBase, "MarkerSymFill");
         internal static int SymbolFillBase_resolution(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "Resolution");
         internal static void SymbolFillBase_setBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { NativeStore.Set(pUGFillSymbolBase, "IsBackColorFixed", p1); }
-        internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGImageData* p1) { }
+        internal static void SymbolFillBase_setBitmap(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGImageData* p1) { NativeStore.Set(pUGFillSymbolBase, "Bitmap", (IntPtr)p1); NativeStore.Set(pUGFillSymbolBase, "BaseType", (int)(p1 == null ? SuperMap.Data.SymbolFillBaseType.Null : SuperMap.Data.SymbolFillBaseType.Bitmap)); }
         internal static void SymbolFillBase_setForeColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, byte p1) { NativeStore.Set(pUGFillSymbolBase, "IsForeColorFixed", p1); }
-        internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { }
-        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) => default;
+        internal static void SymbolFillBase_setMarkerFill(global::UGC.UGFillSymbolBase* pUGFillSymbolBase, global::UGC.UGMarkerSymFill* newMarkerFill) { NativeStore.Set(pUGFillSymbolBase, "MarkerSymFill", (IntPtr)newMarkerFill); NativeStore.Set(pUGFillSymbolBase, "BaseType", (int)(newMarkerFill == null ? SuperMap.Data.SymbolFillBaseType.Null : SuperMap.Data.SymbolFillBaseType.FillMarker)); }
+        internal static global::UGC.UGMarkerSymFill* SymbolFillBase_setMarkerSymFill(global::UGC.UGMarkerSymFill* newUGMarkerSymFill, global::UGC.UGMarkerSymFill* ugcHandle) { NativeStore.CopyValues(ugcHandle, newUGMarkerSymFill); return newUGMarkerSymFill; }
         internal static void SymbolFillBase_setResolution(global::UGC.UGFillSymbolBase* m_pUGFillSymbolBase, int p1) { NativeStore.Set(m_pUGFillSymbolBase, "Resolution", p1); }
         internal static global::UGC.UGSymbolGroup* SymbolGroup_createChildGroup(global::UGC.UGSymbolGroup* m_pSymbolGroups, string name)
         {
