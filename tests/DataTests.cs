@@ -57,6 +57,9 @@ namespace Tests
             Assert.Equal(LogLevel.Error, LogFile.Level);
             Assert.Equal(2048, LogFile.MaxSize);
             Assert.Equal(LogTimeInterval.Day, LogFile.TimeInterval);
+            // an engine's formats lose their wildcards, but "every format" stays as it is
+            Assert.Equal(new[] { ".tif", ".img" }, new EngineInfo(EngineType.ImagePlugins, "*.tif;*.img", "image", default(EngineFamilyType)).SupportExtensions);
+            Assert.Equal(new[] { "*.*" }, new EngineInfo(EngineType.UDB, "*.*", "udb", default(EngineFamilyType)).SupportExtensions);
         }
 
         [Fact]
