@@ -76,6 +76,23 @@ namespace Tests
         }
 
         [Fact]
+        public void OddHeightFrameTakesItsChromaFromRoundedUpPlanes()
+        {
+            using (Host h = new Host())
+            {
+                // 352 x 287: Y 352 x 287, then U and V each 176 x 144 (the last chroma row serves one row)
+                int y = Host.W * 287, c = 176 * 144;
+                byte[] yuv = new byte[y + 2 * c];
+                for (int i = 0; i < yuv.Length; i++) yuv[i] = i < y ? (byte)81 : i < y + c ? (byte)90 : (byte)240;
+                Marshal.Copy(yuv, 0, h.FrameBuffer, yuv.Length);
+                Assert.Equal(0, h.Control.RenderYUV((int)h.FrameBuffer, (uint)yuv.Length, Host.W, 287));
+                Bitmap shown = (Bitmap)((PictureBox)h.Video).Image;
+                Assert.Equal(Color.FromArgb(255, 0, 0), shown.GetPixel(100, 0));
+                Assert.Equal(Color.FromArgb(255, 0, 0), shown.GetPixel(100, 286));
+            }
+        }
+
+        [Fact]
         public void LanguageSwitchesTheTexts()
         {
             using (Host h = new Host())
@@ -140,6 +157,20 @@ namespace Tests
                 }
                 Assert.Equal(0, h.Control.GetRule((int)h.Back));
                 Assert.Equal(16, h.ReadBack().nPolyPointNum);
+
+                h.Tool("tlbrROI", "ROIClear");
+                h.Tool("tlbrROI", "ROIPolygon");
+                foreach (int[] p in new[] { new[] { 100, 200 }, new[] { 100, 50 }, new[] { 300, 50 }, new[] { 300, 200 }, new[] { 200, 200 }, new[] { 150, 250 } })
+                {
+                    h.Vertex(p[0], p[1]);
+                }
+                h.Vertex(50, 200);              // its edge to the first vertex lies on the line of an edge, clear of it
+                h.Mouse("OnMouseMove", MouseButtons.None, 70, 180);
+                h.Mouse("OnMouseDown", MouseButtons.Right, 70, 180);
+                Assert.Equal(0, h.Control.GetRule((int)h.Back));
+                back = h.ReadBack();
+                Assert.Equal(8, back.nPolyPointNum);
+                Assert.Equal(h.Seen(50, 200).X, back.pPolygonInfo[6].x);
             }
         }
 

@@ -4,7 +4,8 @@ namespace RuleManagerOCX
 {
     /// <summary>
     /// Colour conversion of the host's frames. A "yuv12" frame is planar YUV 4:2:0: the Y plane
-    /// (width x height bytes), then the U plane and the V plane, each (width/2) x (height/2).
+    /// (width x height bytes), then the U plane and the V plane, each half the width by half the
+    /// height, rounded up.
     /// </summary>
     internal static class YUV12ColorSpace
     {
@@ -17,13 +18,13 @@ namespace RuleManagerOCX
         {
             byte* y = (byte*)pYUV;
             byte* u = y + nWidth * nHeight;
-            byte* v = u + (nWidth / 2) * (nHeight / 2);
+            byte* v = u + ((nWidth + 1) / 2) * ((nHeight + 1) / 2);
             for (int row = 0; row < nHeight; row++)
             {
                 byte* rgb = (byte*)pRGB + row * nRGBWidth * 3;
                 for (int col = 0; col < nWidth; col++)
                 {
-                    int chroma = (row / 2) * (nWidth / 2) + col / 2;
+                    int chroma = (row / 2) * ((nWidth + 1) / 2) + col / 2;
                     int c = 298 * (y[row * nWidth + col] - 16);
                     int d = u[chroma] - 128;
                     int e = v[chroma] - 128;

@@ -740,14 +740,14 @@ namespace RuleManagerOCX
 
         /// <summary>
         /// Segment test used while placing polygon vertices. A zero cross product counts as
-        /// touching, so collinear or shared-end cases return true.
+        /// touching, so overlapping collinear or shared-end cases return true.
         /// </summary>
         private bool intersect(Point aa, Point bb, Point cc, Point dd)
         {
             bool h, i, j, k, l, m;
             h = i = j = k = l = m = false;
             h = Math.Max(aa.Y, bb.Y) >= Math.Min(cc.Y, dd.Y);
-            i = Math.Max(cc.X, dd.X) >= Math.Min(aa.X, bb.X);
+            i = Math.Max(cc.X, dd.X) >= Math.Min(aa.X, bb.X) && Math.Max(aa.X, bb.X) >= Math.Min(cc.X, dd.X);
             j = Math.Max(cc.Y, dd.Y) >= Math.Min(aa.Y, bb.Y);
             if (
                     (((mult(cc, bb, aa) >= 0) && (mult(bb, dd, aa) >= 0)) || ((mult(cc, bb, aa) <= 0) && (mult(bb, dd, aa) <= 0)) || (mult(cc, bb, aa) == 0) || (mult(bb, dd, aa) == 0))
