@@ -63,6 +63,40 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ColourSpacesConvertAsTheFormulasGive()
+        {
+            // HSB: each sixth of the hue circle, hues past 360 or below 0 wrap, saturation is clamped
+            Assert.Equal(Color.FromArgb(255, 128, 0), ColorTransform.HSBToColor(30, 1, 1));
+            Assert.Equal(Color.FromArgb(0, 128, 64), ColorTransform.HSBToColor(150, 1, 0.5));
+            Assert.Equal(Color.FromArgb(255, 0, 255), ColorTransform.HSBToColor(-60, 2, 1));
+            Assert.Equal(Color.FromArgb(255, 0, 0), ColorTransform.HSBToColor(360, 1, 1));
+            double h = 0, s = 0, b = 0;
+            ColorTransform.ColorToHSB(Color.FromArgb(255, 0, 128), ref h, ref s, ref b);
+            Assert.Equal(329.9, h, 0.1);
+            Assert.Equal(new double[] { 1, 1 }, new[] { s, b });
+            foreach (Color color in new[] { Color.FromArgb(200, 150, 10), Color.FromArgb(150, 200, 10), Color.FromArgb(20, 120, 220), Color.FromArgb(180, 30, 200) })
+            {
+                ColorTransform.ColorToHSB(color, ref h, ref s, ref b);
+                Assert.Equal(color, ColorTransform.HSBToColor(h, s, b));
+            }
+
+            // CMYK: black is all key; orange has no cyan or key
+            double c = 0, m = 0, y = 0, k = 0;
+            ColorTransform.RGB2CMYK(Color.Black, ref c, ref m, ref y, ref k);
+            Assert.Equal(new double[] { 0, 0, 0, 1 }, new[] { c, m, y, k });
+            ColorTransform.RGB2CMYK(Color.FromArgb(255, 128, 0), ref c, ref m, ref y, ref k);
+            Assert.Equal(new[] { 0, 0.498, 1, 0 }, new[] { c, System.Math.Round(m, 3), y, k });
+            Assert.Equal(Color.FromArgb(128, 64, 0), ColorTransform.CMYK2RGB(0, 0.5, 1, 0.5));
+
+            // L*a*b* (D65) of sRGB blue, from the textbook tables
+            double l = 0, a = 0, bb = 0;
+            ColorTransform.RGB2Lab(Color.FromArgb(0, 0, 255), ref l, ref a, ref bb);
+            Assert.Equal(32.30, l, 0.05);
+            Assert.Equal(79.19, a, 0.05);
+            Assert.Equal(-107.86, bb, 0.05);
+        }
+
         /// <summary>Starts the picker and, once its screen is up, moves the mouse to the point and lets the button go.</summary>
         private static void Pick(ToolStripItem picker, Point point, MouseButtons button)
         {

@@ -95,6 +95,10 @@ namespace Tests
             List<Color> colors = new List<Color> { Color.FromArgb(0, 0, 255), Color.FromArgb(0, 200, 0), Color.FromArgb(128, 128, 128), Color.FromArgb(255, 0, 0) };
             colors.Sort(new ColorComparer());
             Assert.Equal(new[] { Color.FromArgb(128, 128, 128), Color.FromArgb(255, 0, 0), Color.FromArgb(0, 200, 0), Color.FromArgb(0, 0, 255) }, colors);
+            // one hue: the paler colour is the smaller, whichever side it is on
+            ColorComparer comparer = new ColorComparer();
+            Assert.True(comparer.Compare(Color.FromArgb(255, 128, 128), Color.FromArgb(255, 0, 0)) < 0);
+            Assert.True(comparer.Compare(Color.FromArgb(255, 0, 0), Color.FromArgb(255, 128, 128)) > 0);
         }
 
         [Fact]

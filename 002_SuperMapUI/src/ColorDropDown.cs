@@ -649,8 +649,8 @@ namespace SuperMap.UI
             else//色相相同，按照饱和度分出大小
             {
                 //然而如果饱和度带来的差别过于小，不足以清晰的区分，则按照亮度分出大小
-                hue = (int)(Math.Abs(c1S * 100 - c2S * 100));
-                if (hue < 5)
+                hue = (int)(c1S * 100 - c2S * 100);
+                if (Math.Abs(hue) < 5)
                 {
                     hue = (int)(c1B * 100 - c2B * 100);
                 }
