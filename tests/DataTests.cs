@@ -81,6 +81,64 @@ namespace Tests
             DatasourceConnectionInfo info = new DatasourceConnectionInfo();
             info.EngineType = EngineType.UDB;
             Assert.Equal(EngineType.UDB, info.EngineType);
+            foreach (GeometryType type in Enum.GetValues(typeof(GeometryType)))
+            {
+                Assert.Equal(type, SuperMap.Data.Module1.ToSuperMapGeometryType(SuperMap.Data.Module1.ToUgcGeometryType(type)));
+            }
+            foreach (GeoMapBorderFillType fill in Enum.GetValues(typeof(GeoMapBorderFillType)))
+            {
+                Assert.Equal(fill, SuperMap.Data.Module1.ToGeoMapBorderFillType(SuperMap.Data.Module1.ToUgFillType(fill)));
+            }
+            SuperMap.Data.Environment.CurrentCharset = Charset.UTF8;
+            Assert.Equal(Charset.UTF8, SuperMap.Data.Environment.CurrentCharset);
+        }
+
+        [Fact]
+        public unsafe void MapGridsKeepASpacingForEachKindButNoneForAReferenceGrid()
+        {
+            GeoMapGrid grid = new GeoMapGrid((UGC.UGGeoMapMargin*)NativeStore.Alloc(64), false);
+            grid.GridType = GeoMapGridType.Graticule;
+            grid.HorizontalGridDistance = 5;
+            grid.GridType = GeoMapGridType.MeasuredGrid;
+            Assert.Equal(0, grid.HorizontalGridDistance);
+            grid.HorizontalGridDistance = 1000;
+            grid.GridType = GeoMapGridType.Graticule;
+            Assert.Equal(5, grid.HorizontalGridDistance);
+            grid.GridType = GeoMapGridType.ReferenceGrid;
+            Assert.Throws<InvalidOperationException>(() => grid.HorizontalGridDistance = 1);
+        }
+
+        [Fact]
+        public void RectanglesMeetGrowAndHoldByTheirEdges()
+        {
+            Rectangle2D rect = new Rectangle2D(new Point2D(10, 20), new Size2D(4, 6));
+            Assert.Equal(new Rectangle2D(8, 17, 12, 23), rect);
+            Assert.Equal(new Point2D(10, 20), rect.Center);
+            Assert.True(rect.Contains(new Rectangle2D(8, 20, 9, 23)));
+            Assert.False(rect.Contains(new Rectangle2D(9, 16, 10, 18)));
+            Assert.True(rect.HasIntersection(new Rectangle2D(12, 23, 15, 30)));
+            Assert.False(rect.HasIntersection(new Rectangle2D(0, 24, 20, 30)));
+            Rectangle2D overlap = rect;
+            overlap.Intersect(new Rectangle2D(10, 0, 20, 18));
+            Assert.Equal(new Rectangle2D(10, 17, 12, 18), overlap);
+            overlap.Intersect(new Rectangle2D(0, 0, 1, 1));
+            Assert.Equal(Rectangle2D.Empty, overlap);
+            rect.Union(new Rectangle2D(0, 18, 9, 30));
+            rect.Inflate(1, 2);
+            Assert.Equal(new Rectangle2D(-1, 15, 13, 32), rect);
+        }
+
+        [Fact]
+        public void PointSetsInsertUpToTheirEndAndRemoveOnlyWhatTheyHold()
+        {
+            Point2Ds points = new Point2Ds(new Point2D(0, 0), new Point2D(1, 1), new Point2D(2, 2));
+            Assert.True(points.Insert(3, new Point2D(3, 4)));
+            Assert.Throws<ArgumentOutOfRangeException>(() => points.Insert(5, new Point2D(9, 9)));
+            Assert.Throws<ArgumentException>(() => points.RemoveRange(2, 3));
+            Assert.Equal(2, points.RemoveRange(1, 2));
+            points.Clone()[0] = new Point2D(7, 7);
+            Assert.Equal(new[] { new Point2D(0, 0), new Point2D(3, 4) }, points.ToArray());
+            Assert.Equal(new Point3D(3, 4, 0), points.ToPoint3Ds()[1]);
         }
 
         [Fact]

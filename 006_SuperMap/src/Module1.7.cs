@@ -303,7 +303,7 @@ internal partial class Module1
 						result = UGGeometry.Type.UGC_USERDEFINED;
 						break;
 					case GeometryType.GeoUserDefinedSVG:
-						result = UGGeometry.Type.UGC_BILLBOARD;
+						result = UGGeometry.Type.UGC_USERDEFINEDSVG;
 						break;
 					default:
 						switch(type)

@@ -1139,10 +1139,10 @@ namespace UGC
             utImage,
             utText,
             utMarker,
-            None,
-            Image,
-            Text,
-            Symbol,
+            None = utNone,
+            Image = utImage,
+            Text = utText,
+            Symbol = utMarker,
         }
 
         internal enum UGRoteBase
@@ -1230,8 +1230,9 @@ namespace UGC
             ReferenceGrid,
             MeasuredGrid,
             Graticule,
-            geoGrid,
-            projGrid,
+            // the graticule is the geographic grid, the measured grid the projected one
+            geoGrid = Graticule,
+            projGrid = MeasuredGrid,
         }
 
         internal enum VerticalTextPosType
