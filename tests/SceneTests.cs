@@ -70,6 +70,9 @@ namespace Tests
             scene.Layers[0].IsSelectable = false;
             Assert.False(selectable);
             Assert.False(scene.Layers[0].IsSelectable);
+            // The layers tree toggles editing from what the layer reports.
+            scene.Layers[0].IsEditable = !scene.Layers[0].IsEditable;
+            Assert.True(scene.Layers[0].IsEditable);
         }
 
         [Fact]
@@ -269,6 +272,25 @@ namespace Tests
             Assert.Contains("Photo", result.EachEvaluate[0]);
             Assert.Contains("Photo", result.EachEvaluate[1]);
             Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Compressed"));
+        }
+
+        [Fact]
+        public unsafe void PerformanceCheckAdvisesAgainstFillingARegionFile()
+        {
+            Scene scene = new Scene();
+            Layer3DVectorFile parcels = (Layer3DVectorFile)Load(scene, "Parcels", UGC.UGLayer3DType.tlUGC3DLayerTypeVector, "parcels.sci");
+            NativeStore.Set(parcels.ugcHandle, "Layer3DVectorFileDataType", 5); // the engine's code of a region file
+            NativeStore.Set(parcels.Style.ugcHandle, "Fill3DMode", UGC.UGFill3DMode.LineAndFill);
+            PerformanceResult result = new Performance3D().Check(scene);
+            Assert.Contains(result.EachEvaluate, info => info.Contains("Parcels") && info.Contains(RS.GetString(RS.Performance3D_ObjectFillMode3D)));
+        }
+
+        [Fact]
+        public unsafe void GlobeImageReportsTheClipLastMade()
+        {
+            GlobalImage image = new Scene().GlobalImage;
+            image.ClipByBox(new GeoBox(NativeStore.Alloc<UGC.UGGeoBox>(), true), BoxClipPart.OnlyKeepLine);
+            Assert.Equal(BoxClipPart.OnlyKeepLine, image.GetBoxClipPart());
         }
 
         [Fact]

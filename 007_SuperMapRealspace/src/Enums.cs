@@ -92,13 +92,13 @@ namespace SuperMap.Realspace
 
     public enum Layer3DVectorFileDataType
     {
-        Model = 0,
-        Region = 1,
+        Model = 203,
+        Region = 12,
         Point = 2,
-        Line = 3,
-        Network = 4,
-        Text = 5,
-        Network3D = 6,
+        Line = 5,
+        Network = 6,
+        Text = 13,
+        Network3D = 205,
     }
 
     public enum LightType

@@ -31,7 +31,7 @@ namespace SuperMap.Realspace
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
-                return (Layer3DVectorFileDataType)Module1.GetLayer3DVectorFileDataType((UGLayer3DVector*)(void*)pUGLayer3D);
+                return SpaceConvertor.ToLayer3DVectorFileDataType(Module1.GetLayer3DVectorFileDataType((UGLayer3DVector*)(void*)pUGLayer3D));
             }
         }
 

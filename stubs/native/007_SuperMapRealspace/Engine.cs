@@ -76,7 +76,7 @@ internal unsafe partial class Module1
     internal static double cpzx(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "AlphaReject");
     internal static void cpzy(global::UGC.UGLayer3D* pLayer, global::UGC.LayerBlendOperation eBlend) { global::SuperMap.Data.NativeStore.Set(pLayer, "MixColorType", eBlend); }
     internal static global::UGC.LayerBlendOperation cpzz(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<global::UGC.LayerBlendOperation>(pLayer, "MixColorType");
-    internal static void cqar(global::UGC.UGLayer3Ds* GetUGLayer3Ds, global::UGC.UGLayer3D* pLayer, byte value) { }
+    internal static void cqar(global::UGC.UGLayer3Ds* GetUGLayer3Ds, global::UGC.UGLayer3D* pLayer, byte value) { global::SuperMap.Data.NativeStore.Set(pLayer, "IsEditable", (int)value); }
     internal static void cqfr(global::UGC.UGLayer3DOSGBFile* ugcHandle) { }
     internal static double cqfv(global::UGC.UGLayer3DOSGBFile* ugcHandle) => global::SuperMap.Data.NativeStore.Get<double>(ugcHandle, "SelectionFiltrateByTransparency");
     internal static void cqfw(global::UGC.UGLayer3DOSGBFile* ugcHandle, double value) { global::SuperMap.Data.NativeStore.Set(ugcHandle, "SelectionFiltrateByTransparency", value); }
@@ -465,7 +465,7 @@ namespace UGC
     internal unsafe partial struct UGGlobalImage
     {
         internal void ClearExcavationRegions() { }
-        internal void ClipByBox(global::UGC.UGGeoBox* ugcHandle, global::UGC.PlaneClipMode ToUGPlaneClipMode) { }
+        internal void ClipByBox(global::UGC.UGGeoBox* ugcHandle, global::UGC.PlaneClipMode ToUGPlaneClipMode) { fixed (global::UGC.UGGlobalImage* self = &this) global::SuperMap.Data.NativeStore.Set(self, "BoxClipMode", ToUGPlaneClipMode); }
         internal void Copy(global::UGC.UGGlobalImage* m_pUGGlobalImage) { fixed (global::UGC.UGGlobalImage* self = &this) global::SuperMap.Data.NativeStore.CopyValues(m_pUGGlobalImage, self); }
         internal global::UGC.PlaneClipMode GetBoxClipMode() { fixed (global::UGC.UGGlobalImage* self = &this) return global::SuperMap.Data.NativeStore.Get<global::UGC.PlaneClipMode>(self, "BoxClipMode"); }
         internal int GetExcavationRegionCount() { fixed (global::UGC.UGGlobalImage* self = &this) return global::SuperMap.Data.NativeStore.Get<int>(self, "ExcavationRegionCount"); }
