@@ -32,6 +32,25 @@ namespace Tests
             foreach (TextureCompressType type in Enum.GetValues(typeof(TextureCompressType)))
                 Assert.Equal(type, ProcessingConvertor.ToTextureCompressType(ProcessingConvertor.ToUGTextureCompressType(type)));
             Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToStoreType((StorageType)99));
+            RoundTrip<CacheStrategy, UGC.UGMapCacheStrategy>(ProcessingConvertor.ToUGCacheStrategy, ProcessingConvertor.ToCacheStrategy);
+            RoundTrip<CompressType, int>(ProcessingConvertor.ToUGCompressType, ProcessingConvertor.ToCompressType);
+            RoundTrip<UGC.UGVectorCacheParamater.TileStorageType, StorageType>(ProcessingConvertor.ToTileStorageType, ProcessingConvertor.ToUGTileStorageType);
+            RoundTrip<MapTilingMode, UGC.TileType>(ProcessingConvertor.ToUGMapTilingMode, ProcessingConvertor.ToMapTilingMode);
+            RoundTrip<MapTileType, UGC.TileType>(ProcessingConvertor.ToUGMapTileType, ProcessingConvertor.ToMapTileType);
+            RoundTrip<VectorCacheTileType, UGC.UGVectorCacheBuilder.BuildTileType>(ProcessingConvertor.ToUGVectorCacheTileTypee, ProcessingConvertor.ToVectorCacheTileType);
+            RoundTrip<PyramidSplitType, UGC.UGPyramidSplitType>(ProcessingConvertor.ToUGPyramidSplitType, ProcessingConvertor.ToPyramidSplitType);
+            RoundTrip<ProcessFileType, UGC.UGProcessFileType>(ProcessingConvertor.ToUGProcessFileType, ProcessingConvertor.ToProcessFileType);
+            RoundTrip<DataSeparator, UGC.PointCloudSeparator>(ProcessingConvertor.ToUGPointCloudSeparator, ProcessingConvertor.ToPointCloudSeparator);
+            RoundTrip<DataRGBMode, UGC.PointCloudRGBMode>(ProcessingConvertor.ToUGPointCloudRGBMode, ProcessingConvertor.ToPointCloudRGBMode);
+            RoundTrip<DataUnit, UGC.PointCloudUnit>(ProcessingConvertor.ToUGPointCloudDataUnit, ProcessingConvertor.ToPointCloudDataUnit);
+            RoundTrip<CacheLimitTextureSize, UGC.UGLimitTextureSize>(ProcessingConvertor.ToUGLimitTextureSize, ProcessingConvertor.ToLimitTextureSize);
+            RoundTrip<CacheTextureProcessing, UGC.UGTextureProcessing>(ProcessingConvertor.ToUGTextureProcessing, ProcessingConvertor.ToTextureProcessing);
+        }
+
+        private static void RoundTrip<TFrom, TTo>(Func<TFrom, TTo> to, Func<TTo, TFrom> back)
+        {
+            foreach (TFrom value in Enum.GetValues(typeof(TFrom)))
+                Assert.Equal(value, back(to(value)));
         }
 
         [Fact]

@@ -26,9 +26,11 @@ namespace Tests
                 Assert.Equal(1, *(int*)parameter.ugcHandle);
                 parameter.EndStopID = 9;
                 Assert.Equal(0, *(int*)parameter.ugcHandle);
+                parameter.TravelTime = new DateTime(2021, 5, 6, 7, 30, 0);
                 using (TransferAnalystParameter copy = new TransferAnalystParameter(parameter))
                 {
                     Assert.Equal(9, copy.EndStopID);
+                    Assert.Equal(parameter.TravelTime, copy.TravelTime);
                     Assert.Equal(0, *(int*)copy.ugcHandle);
                 }
                 Assert.Throws<LicenseException>(() => new TransferAnalyst().FindTransferSolutions(parameter));

@@ -121,7 +121,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             this.m_endPosition = transferAnalystParameter.m_endPosition;
             this.m_weightName = transferAnalystParameter.m_weightName;
             this.m_tactic = transferAnalystParameter.m_tactic;
-            // The travel time field is not copied here and keeps its default value.
+            this.m_TravelTime = transferAnalystParameter.m_TravelTime;
             this.m_searchMode = transferAnalystParameter.SearchMode;
             this.m_preference = transferAnalystParameter.Preference;
             SetStopToUGC();
