@@ -174,6 +174,60 @@ namespace Tests
             }
         }
         [Fact]
+        public void DragsPanTheMapAndZoomBoxesFitTheBoxInTheViewOrTheViewInTheBox()
+        {
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(200, 200);
+                Map map = mapControl.Map;
+                map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                System.Action<SuperMap.UI.Action, int, int, int, int> drag = (action, x1, y1, x2, y2) =>
+                {
+                    mapControl.Action = action;
+                    mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x1, y1, 0));
+                    mapControl.DoMouseMove(new MouseEventArgs(MouseButtons.Left, 0, x2, y2, 0));
+                    mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x2, y2, 0));
+                };
+                // the content follows the mouse: 20 px right and 10 px up at 0.5 a pixel
+                drag(SuperMap.UI.Action.Pan, 100, 100, 120, 90);
+                Assert.Equal(40, map.Center.X, 6);
+                Assert.Equal(45, map.Center.Y, 6);
+                map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                // a 100 x 50 px box is shown whole: 50 x 25 map units in a 50 wide view
+                drag(SuperMap.UI.Action.ZoomIn, 50, 50, 150, 100);
+                Assert.Equal(50, map.ViewBounds.Width, 6);
+                Assert.Equal(62.5, map.Center.Y, 6);
+                map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                // the whole view goes into a 100 x 10 px box, so it shrinks to 10 px
+                drag(SuperMap.UI.Action.ZoomOut, 50, 95, 150, 105);
+                Assert.Equal(2000, map.ViewBounds.Width, 6);
+                Assert.Equal(50, map.Center.X, 6);
+            }
+        }
+
+        [Fact]
+        public void NavigationLeavingVisibleScalesKeepsTheLevelOfTheMapsScale()
+        {
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(300, 300);
+                Map map = mapControl.Map;
+                map.Layers.Insert(0, new LayerSnapshot("roads"));
+                map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                double scale = map.Scale;
+                MapNavigationControl navigation = new MapNavigationControl(mapControl);
+                map.VisibleScales = new[] { scale / 2, scale, scale * 2 };
+                map.IsVisibleScalesEnabled = true;
+                Assert.Equal(scale, map.Scale, 12);
+                // set before any draw tells the navigation of it: two levels out
+                map.Scale = scale / 4;
+                map.IsVisibleScalesEnabled = false;
+                Assert.Equal(0.25, map.Scale / scale, 6);
+                navigation.Dispose();
+            }
+        }
+
+        [Fact]
         public void FinderBarOfTheLayersTreeMarksTheLayersWhoseNameHoldsTheText()
         {
             using (Form form = new Form())

@@ -1450,7 +1450,7 @@ namespace SuperMap.UI
                     {
                         tempRatio = m_zoomInRatio;
                     }
-                    else if (_mapScale < m_defaultScale)
+                    else if (scale < m_defaultScale)
                     {
                         tempRatio = m_zoomOutRatio;
                     }

@@ -164,7 +164,7 @@ namespace SuperMap.UI
                         // The whole view shrinks into the dragged box.
                         Rectangle2D box = ToMapBounds(m_downPoint, e.Location), view = m_map.ViewBounds;
                         m_map.Center = box.Center;
-                        m_map.Zoom(Math.Max(box.Width / view.Width, box.Height / view.Height));
+                        m_map.Zoom(Math.Min(box.Width / view.Width, box.Height / view.Height));
                     }
                     m_map.Refresh();
                     break;

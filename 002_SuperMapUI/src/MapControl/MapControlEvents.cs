@@ -55,7 +55,7 @@ namespace SuperMap.UI
         public Geometry Geometry { get; }
         public double CurrentLength { get; }
         public double TotalLength { get; }
-        /// <summary>The turn, in degrees, from the previous segment to the current one.</summary>
+        /// <summary>The angle, in degrees, at the vertex between the previous segment and the current one.</summary>
         public double CurrentAngle { get; }
         /// <summary>The bearing of the current segment, in degrees clockwise from north.</summary>
         public double CurrentAzimuth { get; }
