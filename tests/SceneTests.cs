@@ -109,6 +109,21 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void RangeThemeItemsShareBreakpointsAndFindValuesHalfOpen()
+        {
+            UGC.UGTheme3DRange* pTheme = NativeStore.Alloc<UGC.UGTheme3DRange>();
+            NativeStore.Set(pTheme, "Theme3DRangeCount", 2);
+            for (int i = 0; i < 3; i++)
+                NativeStore.Set(pTheme, "Start" + i, 10.0 * i);
+            Theme3DRange theme = new Theme3DRange(pTheme, true);
+            Assert.Equal(1, theme.IndexOf(10));
+            Assert.Equal(-1, theme.IndexOf(20));
+            theme[0].End = 12;
+            Assert.Equal(12, theme[1].Start);
+            Assert.Equal(0, theme.IndexOf(11));
+        }
+
+        [Fact]
         public void TerrainLayersTreatNothingToDoAsDone()
         {
             Scene scene = new Scene();
