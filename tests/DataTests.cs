@@ -30,6 +30,34 @@ namespace Tests
         }
 
         [Fact]
+        public void LicenceFilesAreRefusedWithTheCodeOfTheirFault()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "lic-" + Guid.NewGuid().ToString("N"));
+            string file = Path.Combine(Directory.CreateDirectory(folder).FullName, "a.lic");
+            try
+            {
+                // a listed feature whose data does not decrypt to its signature is invalid; an unlisted one is not found
+                File.WriteAllText(file, "<license><feature id='" + (int)ProductType.iObjectsCoreDevelop + "' data='AQ==' signature='1' start='2000-01-01' expired='2100-01-01'/></license>");
+                LicenseWrap.SpecifyLicenseFilePath = folder;
+                using (License license = new License())
+                {
+                    Assert.Equal(3, license.Connect(ProductType.iObjectsCoreDevelop));
+                    Assert.Equal(2, license.Connect(ProductType.iObjectsCoreRuntime));
+                }
+                // a file that is not XML counts as no licence file: the check refuses with its message
+                File.WriteAllText(file, "<license");
+                LicenseWrap.SpecifyLicenseFilePath = folder;
+                LicenseException refused = Assert.Throws<LicenseException>(() => Toolkit.VerifyLicense(Toolkit.GetDataLicenses()));
+                Assert.Equal(License.GetErrorMessage(1), refused.Message);
+            }
+            finally
+            {
+                LicenseWrap.SpecifyLicenseFilePath = string.Empty;
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
         public void NamesFollowTheDatasetAndFieldRules()
         {
             string message;

@@ -14,8 +14,8 @@ namespace SuperMap.Data
 
         /// <summary>
         /// Loads the licence file once: the file SpecifyLicenseFilePath names, or the first *.lic
-        /// file in that folder or, with no path given, beside this assembly. With none found,
-        /// g_XMLDoc stays null.
+        /// file in that folder or, with no path given, beside this assembly. With none found, or
+        /// one that is not XML, g_XMLDoc stays null.
         /// </summary>
         private static void FindLicFile()
         {
@@ -35,7 +35,14 @@ namespace SuperMap.Data
                 return;
             }
             XmlDocument document = new XmlDocument();
-            document.Load(path);
+            try
+            {
+                document.Load(path);
+            }
+            catch (XmlException)
+            {
+                return;
+            }
             g_XMLDoc = document;
             g_currentLicFilePath = path;
         }
