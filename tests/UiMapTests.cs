@@ -228,6 +228,24 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void DatasetNodeTakesItsKindsImageAndHandsARenameToTheDataset()
+        {
+            Datasource datasource = new Datasource((UGC.UGDataSource*)NativeStore.Alloc(8), null);
+            UGC.UGDataset* p = (UGC.UGDataset*)NativeStore.Alloc(8);
+            NativeStore.Set(p, "DatasetType", (int)DatasetType.Line);
+            NativeStore.Set(p, "Name", "Roads");
+            Dataset roads = datasource.Datasets.Add(p);
+            string asked = null;
+            datasource.Datasets.Renaming += (s, e) => asked = e.NewName;
+            WorkspaceTreeNodeDataset node = WorkspaceTreeNodeDataset.BulidNode(roads, null);
+            Assert.IsType<WorkspaceTreeNodeDatasetVector>(node);
+            Assert.Equal("Image_Dataset_Line_Normal", node.ImageKey);
+            // the engine stand-in renames nothing, so the name in force stays
+            Assert.Equal("Roads", node.Rename("Streets"));
+            Assert.Equal("Streets", asked);
+        }
+
+        [Fact]
         public void FinderBarOfTheLayersTreeMarksTheLayersWhoseNameHoldsTheText()
         {
             using (Form form = new Form())

@@ -35,11 +35,12 @@ namespace SuperMap.UI
         }
 
         /// <summary>
-        /// The engine gives a dataset no new name here: the name in force is returned, and the
-        /// datasource node follows its datasets' Renamed event.
+        /// Hands the new name to the dataset and returns the name in force; the datasource node
+        /// follows its datasets' Renamed event.
         /// </summary>
         internal override string Rename(string newName)
         {
+            m_dataset.Name = newName;
             return m_dataset.Name;
         }
 
