@@ -40,6 +40,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ACopiedParameterKeepsTheInputItsAnalysisReads()
+        {
+            using (TransportationAnalystParameter path = new TransportationAnalystParameter { Nodes = new[] { 9, 7 } })
+            using (TransportationAnalystParameter pathCopy = new TransportationAnalystParameter(path))
+            using (VRPAnalystParameter vrp = new VRPAnalystParameter { AnalystType = AnalystType.OpenRoute, VRPDirectionType = VRPDirectionType.Round })
+            using (VRPAnalystParameter vrpCopy = new VRPAnalystParameter(vrp))
+            using (GroupAnalystParameter group = new GroupAnalystParameter { AnalystType = AnalystType.OpenRoute, Points = new Point2Ds(new[] { new Point2D(1, 2) }) })
+            using (GroupAnalystParameter groupCopy = new GroupAnalystParameter(group))
+            {
+                Assert.Equal(new[] { 9, 7 }, pathCopy.Nodes);
+                Assert.Equal(AnalystType.OpenRoute, vrpCopy.AnalystType);
+                Assert.Equal(VRPDirectionType.Round, vrpCopy.VRPDirectionType);
+                Assert.Equal(AnalystType.OpenRoute, groupCopy.AnalystType);
+                Assert.Equal(new Point2D(1, 2), groupCopy.Points[0]);
+            }
+        }
+
+        [Fact]
         public void FacilityTracesStopAtTheLicenceCheckWhenTheAnalystIsMade()
         {
             Assert.Throws<LicenseException>(() => new FacilityAnalyst());
@@ -61,6 +79,7 @@ namespace Tests
                 setting.SSCFilePath = "roads.ssc";
                 Assert.False(analyst.Connect(setting));
                 Assert.Throws<ArgumentException>(() => analyst.FindPath(new SSCPathAnalystParameter { StartPoint = new Point2D(0, 0) }));
+                Assert.Equal("EndPoint", Assert.Throws<ArgumentException>(() => new SSCPathAnalystParameter { EndPoint = Point2D.Empty }).ParamName);
                 Assert.False(analyst.FindPath(new SSCPathAnalystParameter { StartPoint = new Point2D(0, 0), EndPoint = new Point2D(5, 5) }));
                 Assert.Equal(0.0, analyst.GetPathLength());
             }
@@ -71,7 +90,7 @@ namespace Tests
         {
             using (MapMatching matching = new MapMatching())
             {
-                Assert.Throws<ArgumentException>(() => matching.PathAnalystSetting = new SSCPathAnalystSetting());
+                Assert.Equal("PathAnalystSetting", Assert.Throws<ArgumentException>(() => matching.PathAnalystSetting = new SSCPathAnalystSetting()).ParamName);
                 Assert.Throws<ArgumentNullException>(() => matching.Match(new TrackPoint[0]));
             }
         }
@@ -108,7 +127,7 @@ namespace Tests
                 Assert.Equal(72.0, matching.MaxLimitedSpeed, 9);
                 matching.MaxLimitedSpeed = -10.0;
                 Assert.Equal(-36.0, matching.MaxLimitedSpeed, 9);
-                Assert.Throws<ArgumentException>(() => matching.MeasurementError = 0.0);
+                Assert.Equal("MeasurementError", Assert.Throws<ArgumentException>(() => matching.MeasurementError = 0.0).ParamName);
             }
         }
 
@@ -117,7 +136,7 @@ namespace Tests
         {
             using (TrajectoryPreprocessing preprocessing = new TrajectoryPreprocessing())
             {
-                Assert.Throws<ArgumentException>(() => preprocessing.MeasurementError = 0.0);
+                Assert.Equal("MeasurementError", Assert.Throws<ArgumentException>(() => preprocessing.MeasurementError = 0.0).ParamName);
                 Assert.Throws<ArgumentNullException>(() => preprocessing.Rectify(null));
                 Assert.Null(preprocessing.Rectify(new[] { new TrackPoint(0, 0, DateTime.Now), new TrackPoint(5, 5, DateTime.Now) }));
             }

@@ -127,10 +127,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
             m_barrierPoints = null;
             if (analystParameter.m_barrierPoints != null)
             {
-                // Barrier points are copied deeply; the default points are not carried over and
-                // stay null in the copy.
+                // Barrier points are copied deeply, and so are the points below.
                 m_barrierPoints = new Point2Ds(analystParameter.m_barrierPoints);
             }
+            m_points = analystParameter.m_points == null ? null : new Point2Ds(analystParameter.m_points);
+            m_analystType = analystParameter.m_analystType;
            
             m_bAlongRoad = analystParameter.m_bAlongRoad;
 

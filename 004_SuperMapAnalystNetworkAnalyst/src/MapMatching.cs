@@ -105,7 +105,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     // taken from the loaded setting.
                     if (!pathAnalystSetting.Load())
                     {
-                        throw new ArgumentException("PathAnalystSetting", RS.GetString(RS.PathAnalystSettingLoadFailed));
+                        throw new ArgumentException(RS.GetString(RS.PathAnalystSettingLoadFailed), "PathAnalystSetting");
                     }
 
                     // The managed reference is kept so the getter returns what was set and the
@@ -120,7 +120,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     SSCPathAnalystSetting pathAnalystSetting = value as SSCPathAnalystSetting;
                     if (!pathAnalystSetting.Load())
                     {
-                        throw new ArgumentException("PathAnalystSetting", RS.GetString(RS.PathAnalystSettingLoadFailed));
+                        throw new ArgumentException(RS.GetString(RS.PathAnalystSettingLoadFailed), "PathAnalystSetting");
                     }
 
                     this.m_pathAnalystSetting = value;
@@ -131,7 +131,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 }
                 else
                 {
-                    throw new ArgumentException("PathAnalystSetting", RS.GetString(RS.ArgumentTypeInvalid));
+                    throw new ArgumentException(RS.GetString(RS.ArgumentTypeInvalid), "PathAnalystSetting");
                 }
             }
         }
@@ -161,7 +161,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 // Written as !(value > 0) so NaN is rejected along with zero and negatives.
                 if (!(value > 0))
                 {
-                    throw new ArgumentException("MeasurementError", RS.GetString(RS.MustGreaterThanZero));
+                    throw new ArgumentException(RS.GetString(RS.MustGreaterThanZero), "MeasurementError");
                 }
 
                 UGHmmMapMatching.SetMeasurementError(measurementError, value);

@@ -16,10 +16,10 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			}
 			set
 			{
-				// Empty points are rejected. The argument order passes the name as the message.
+				// Empty points are rejected.
 				if (value.IsEmpty)
 				{
-					throw new ArgumentException("StartPoint", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull));
+					throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull), "StartPoint");
 				}
 				this.m_pntStart = value;
 				this.m_bSetStartPoint = true;
@@ -41,7 +41,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			{
 				if (value.IsEmpty)
 				{
-					throw new ArgumentException("EndPoint", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull));
+					throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull), "EndPoint");
 				}
 				this.m_pntEnd = value;
 				this.m_bSetEndPoint = true;

@@ -83,7 +83,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 					GeoComponents.UGTrajectoryPreprocessing.SetMeasurementError(pUGTrajectory, value);
 					return;
 				}
-				throw new ArgumentException("MeasurementError", SuperMap.Data.RS.GetString(SuperMap.Data.RS.CannotLessOrEqualsZero));
+				throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.CannotLessOrEqualsZero), "MeasurementError");
 			}
 		}
 
@@ -116,7 +116,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 					// Only region datasets are accepted.
 					if (value.Type != SuperMap.Data.DatasetType.Region)
 					{
-						throw new System.ArgumentException("DatasetVector", SuperMap.Data.RS.GetString(SuperMap.Data.RS.MustBeRegion));
+						throw new System.ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.MustBeRegion), "DatasetVector");
 					}
 					this.m_validRegion = value;
 					GeoComponents.UGTrajectoryPreprocessing.SetValidRegion(this.m_pUGTrajectory, (GeoComponents.UGDatasetVector*)value.ugcHandle);

@@ -237,14 +237,15 @@ namespace SuperMap.Analyst.NetworkAnalyst
             m_pUGAnalyseParams = UGCBase.UGCNew(sizeof(GeoComponents.tagUGAnalyseParams));
             UGCBase.UGC_InitPtr(m_pUGAnalyseParams);
             UGCBase.UGC_AssignAnalyseParams(m_pUGAnalyseParams, transportationAnalystParameter.m_pUGAnalyseParams);
-            // Points and barrier points are copied into new collections. Barrier edge and barrier
-            // node arrays are shared by reference with the source, so changing the elements in one
-            // object also changes them in the other.
+            // Points and barrier points are copied into new collections. The node, barrier edge and
+            // barrier node arrays are shared by reference with the source, so changing the elements
+            // in one object also changes them in the other.
             this.m_points = null;
             if (transportationAnalystParameter.m_points != null)
             {
                 this.m_points = new Data.Point2Ds(transportationAnalystParameter.m_points);
             }
+            this.m_nodes = transportationAnalystParameter.m_nodes;
             this.m_barrierEdges = transportationAnalystParameter.m_barrierEdges;
             this.m_barrierNodes = transportationAnalystParameter.m_barrierNodes;
             this.m_barrierPoints = null;

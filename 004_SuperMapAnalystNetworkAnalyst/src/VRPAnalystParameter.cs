@@ -167,8 +167,9 @@ namespace SuperMap.Analyst.NetworkAnalyst
             UGCBase.UGC_InitPtr(m_pUGAnalyseParams);
             UGCBase.UGC_AssignAnalyseParams(m_pUGAnalyseParams, analystParameter.m_pUGAnalyseParams);
             // Barrier edge and node arrays are shared with the source, and barrier points are
-            // copied. Points, analyst type and direction type are not copied, so they start at
-            // their defaults.
+            // copied, as are the analyst type and the direction type.
+            this.m_analystType = analystParameter.m_analystType;
+            this.m_vrpDirectionType = analystParameter.m_vrpDirectionType;
             this.m_barrierEdges = analystParameter.m_barrierEdges;
             this.m_barrierNodes = analystParameter.m_barrierNodes;
             this.m_barrierPoints = null;
