@@ -191,6 +191,36 @@ namespace Tests
         }
 
         [Fact]
+        public void AGroupDraggedOntoAnotherMovesThereWithItsSymbolsAndEveryChildGroup()
+        {
+            Resources resources = new Resources();
+            SymbolGroups groups = resources.LineLibrary.RootGroup.ChildGroups;
+            groups.Create("rails");
+            SymbolGroup roads = groups.Create("roads");
+            roads.ChildGroups.Create("main");
+            roads.ChildGroups.Create("minor");
+            int id = resources.LineLibrary.Add(new SymbolLine(), roads);
+            using (Form form = new Form())
+            {
+                SymbolLibraryControl control = new SymbolLibraryControl();
+                control.Resources = resources;
+                control.SymbolType = SymbolType.Line;
+                form.Controls.Add(control);
+                form.Show();
+                TreeView tree = UiMapTests.Find<TreeView>(control, c => true);
+                TreeNode target = tree.Nodes[0].Nodes["rails"];
+                System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + 2));
+                typeof(SymbolLibraryControl).GetMethod("m_treeViewSymbolGroup_DragDrop", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                    .Invoke(control, new object[] { tree, new DragEventArgs(new DataObject(tree.Nodes[0].Nodes["roads"]), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move) });
+                Assert.Equal(new[] { "rails" }, Array.ConvertAll(tree.Nodes[0].Nodes.Find("roads", true), n => n.Parent.Text));
+            }
+            SymbolGroup moved = groups["rails"].ChildGroups["roads"];
+            Assert.Null(groups["roads"]);
+            Assert.Equal(id, moved[0].ID);
+            Assert.Equal(new[] { "main", "minor" }, new[] { moved.ChildGroups[0].Name, moved.ChildGroups[1].Name });
+        }
+
+        [Fact]
         public void LibraryListsShowTheLibrariesTheirInlineMarkersAndTheExternalOnes()
         {
             Resources resources = new Resources();

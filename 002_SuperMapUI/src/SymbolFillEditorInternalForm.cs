@@ -421,10 +421,8 @@ namespace SuperMap.UI
                     {
                         if (!node.Checked)
                         {
-                            // Each removal shifts the indices after it in the copy, while
-                            // ExchangeIndex maps from the original tree positions. With more than
-                            // one unchecked layer, later removals may therefore hit a different
-                            // layer than the node shows.
+                            // Tree rows run from the last layer down, so each removal only shifts
+                            // layers whose rows were already passed.
                             symbolFill.Remove(m_symbolChildrenControl.ChildrenTree.ExchangeIndex(node.Index));
                         }
                     }

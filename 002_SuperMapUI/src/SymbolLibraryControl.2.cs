@@ -868,13 +868,18 @@ namespace SuperMap.UI
                             }
                             // 移动或者复制该组下的非空子分组。
                             SymbolGroup symbolGroup = null;
-                            for (int i = 0; i < srcGroup.ChildGroups.Count; i++)
+                            for (int i = 0, groupCount = srcGroup.ChildGroups.Count; i < groupCount; i++)
                             {
                                 // Same rule for child groups: when moving, always take the first
                                 // remaining child; when copying, walk by position.
                                 index = bCopy ? i : 0;
                                 symbolGroup = srcGroup.ChildGroups[index];
                                 MoveSymbolGroup(oGroup, symbolGroup, treeNode, bCopy);
+                            }
+                            // A moved group, now empty, leaves its old parent.
+                            if (!bCopy)
+                            {
+                                srcGroup.Parent.ChildGroups.Remove(name);
                             }
 
                             result = true;

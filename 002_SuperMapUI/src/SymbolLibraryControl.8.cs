@@ -582,7 +582,7 @@ namespace SuperMap.UI
                             RefreshTreeNodesTag(m_treeViewSymbolGroup, this.SymbolLibrary.RootGroup);
                         }
                         SetWorkspaceModifyStatus();
-                        m_treeViewSymbolGroup_DoSelect(GetCurrentTreeNodeBySymbolGroup(target, desGroup.ChildGroups[srcGroup.Name]) ?? target);
+                        m_treeViewSymbolGroup_DoSelect(GetCurrentTreeNodeBySymbolGroup(target, desGroup.ChildGroups[srcNode.Name]) ?? target);
                     }
                 }
                 else if (e.Data.GetDataPresent(typeof(List<int>)))
