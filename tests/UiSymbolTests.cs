@@ -260,5 +260,18 @@ namespace Tests
                 Assert.Equal(12, form.TextSize, 6);
             }
         }
+
+        [Fact]
+        public void FillPartKindListLeavesOutNullAndHoldsKindIPlusOneAtItemI()
+        {
+            using (FillBaseComboBox combo = new FillBaseComboBox())
+            {
+                Assert.Equal(Enum.GetNames(typeof(SymbolFillBaseType)).Length - 1, combo.Items.Count);
+                for (int i = 0; i < combo.Items.Count; i++)
+                {
+                    Assert.Equal(((SymbolFillBaseType)(i + 1)).ToString(), combo.Items[i]);
+                }
+            }
+        }
     }
 }
