@@ -127,6 +127,57 @@ namespace Tests
         }
 
         [Fact]
+        public void MarkerSizeLockTakesTheProportionOfEachStyleLoaded()
+        {
+            GeoStyle style = new GeoStyle();
+            style.MarkerSize = new Size2D(2, 2);
+            using (SymbolMarkerSetting setting = new SymbolMarkerSetting())
+            {
+                setting.Resources = new Resources();
+                setting.GeoStyle = style;
+                DoubleUpDownControl width = UiMapTests.Find<DoubleUpDownControl>(setting, c => c.Name == "m_markerWidthControl");
+                CheckBox locked = UiMapTests.Find<CheckBox>(setting, c => c.Name == "m_checkBoxChangeWidthAndHeight");
+                // unlocked, widened to 4 by 2 and locked there; then the next marker's style, 3 by 3, is loaded
+                locked.Checked = false;
+                width.Value = 4;
+                locked.Checked = true;
+                style.MarkerSize = new Size2D(3, 3);
+                setting.GeoStyle = style;
+                width.Value = 6;
+                Assert.Equal(6, setting.GeoStyle.MarkerSize.Height, 6);
+            }
+        }
+
+        [Fact]
+        public void PenTypeTipsNameEachPen()
+        {
+            using (MarkerPropertySettingControl control = new MarkerPropertySettingControl())
+            {
+                System.Reflection.MethodInfo tip = typeof(MarkerPropertySettingControl).GetMethod("m_comboBoxStrokePenType_MouseSelectChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                HashSet<string> tips = new HashSet<string>();
+                foreach (PenType pen in Enum.GetValues(typeof(PenType)))
+                {
+                    MouseSelectChangedEventArgs args = new MouseSelectChangedEventArgs((int)pen, 0, 0, null);
+                    tip.Invoke(control, new object[] { null, args });
+                    tips.Add(args.Message);
+                }
+                Assert.Equal(Enum.GetValues(typeof(PenType)).Length, tips.Count);
+            }
+        }
+
+        [Fact]
+        public void LayoutSettingDialogMadeWithALayoutShowsItsTitle()
+        {
+            using (LayoutSettingDialog dialog = new LayoutSettingDialog(new SuperMap.Layout.MapLayout()))
+            {
+                dialog.Title = "Page";
+                string shown = null;
+                Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => shown = form.Text));
+                Assert.Equal("Page", shown);
+            }
+        }
+
+        [Fact]
         public void SymbolEditorsOpenByKindAndTheMarkerEditorStopsAtTheLicenceCheck()
         {
             Resources resources = new Resources();

@@ -58,6 +58,7 @@ namespace SuperMap.UI
         public LayoutSettingDialog(MapLayout maplayout)
         {
             m_LayoutSettingForm = new LayoutSettingForm();
+            Form = m_LayoutSettingForm;
             Maplayout = maplayout;
         }
 

@@ -328,7 +328,7 @@ namespace SuperMap.UI
                 m_dicPenTypeName[PenType.Solid] = StringResources.String_MarkerPropertySettingControl_Solid;
                 m_dicPenTypeName[PenType.Dash] = StringResources.String_MarkerPropertySettingControl_Dash;
                 m_dicPenTypeName[PenType.Dot] = StringResources.String_MarkerPropertySettingControl_Dot;
-                m_dicPenTypeName[PenType.DashDot] = StringResources.String_MarkerPropertySettingControl_Dot;
+                m_dicPenTypeName[PenType.DashDot] = StringResources.String_MarkerPropertySettingControl_DashDot;
 
                 // Items are the enum names in declaration order. Index i stands for the PenType
                 // whose value is i, in the tooltip, the drawing and the write-back.

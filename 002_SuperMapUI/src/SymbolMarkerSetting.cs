@@ -183,9 +183,10 @@ namespace SuperMap.UI
                 // of 80 shows as 20 here. The opacity handler applies the same 100 - x in the
                 // other direction.
                 this.m_OpaqueRateControl.Value = 100 - m_geoStyle.FillOpaqueRate;
-                // Checking the box here does not recompute m_rate, because m_isInitialize makes
-                // the CheckedChanged handler return early.
+                // The box is ticked while m_isInitialize holds its handler back, so the proportion
+                // it locks is taken here from the loaded size; a 0 or -1 size locks one to one.
                 this.m_checkBoxChangeWidthAndHeight.Checked = true;
+                m_rate = m_markerWidthControl.Value > 0 && m_markerHeightControl.Value > 0 ? m_markerWidthControl.Value / m_markerHeightControl.Value : 1;
                 // m_bSendMessage stops the display size handlers from converting the values back
                 // into symbol sizes and raising the event. UpdateControlValue is public, so it can
                 // also run outside the GeoStyle setter, where m_isInitialize is not set.
