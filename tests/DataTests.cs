@@ -244,6 +244,8 @@ namespace Tests
             style.LineWidth = 0.4;
             Assert.Equal(Color.FromArgb(255, 1, 2, 3).ToArgb(), style.LineColor.ToArgb());
             Assert.Equal(0.4, style.LineWidth);
+            style.MarkerSize = new Size2D(4, 2);
+            Assert.Equal(new Size2D(4, 2), style.MarkerSize);
             SymbolMarker marker = new SymbolMarker();
             marker.Name = "pin";
             Assert.Equal("pin", new SymbolMarker(marker).Name);
@@ -333,7 +335,7 @@ namespace Tests
         public void StrokeBrushesSetByTheirPlaceInTheListReadBackByName()
         {
             SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(1, 1));
-            string[] list = { "SolidBrush", "NoBrush", "Vertical", "Horizontal", "BackSlash", "Slash", "Cross", "DiagonalCross" };
+            string[] list = { "Solid", "Null", "Vertical", "Horizontal", "Backslash", "Slash", "Cross", "DiagonalCross" };
             for (int i = 0; i < list.Length; i++)
             {
                 stroke.BrushStyle = (BrushType)i;

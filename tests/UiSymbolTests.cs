@@ -149,7 +149,7 @@ namespace Tests
         }
 
         [Fact]
-        public void PenTypeTipsNameEachPen()
+        public void StrokePanelTipsNameEachPenAndListsEachBrushAtItsPlace()
         {
             using (MarkerPropertySettingControl control = new MarkerPropertySettingControl())
             {
@@ -162,6 +162,13 @@ namespace Tests
                     tips.Add(args.Message);
                 }
                 Assert.Equal(Enum.GetValues(typeof(PenType)).Length, tips.Count);
+                // the brush list takes item i to be brush i
+                ComboBox brushes = (ComboBox)typeof(MarkerPropertySettingControl).GetField("m_comboBoxStrokeBrushType", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control);
+                Assert.Equal(Enum.GetValues(typeof(BrushType)).Length, brushes.Items.Count);
+                foreach (BrushType brush in Enum.GetValues(typeof(BrushType)))
+                {
+                    Assert.Equal(brush.ToString(), brushes.Items[(int)brush]);
+                }
             }
         }
 

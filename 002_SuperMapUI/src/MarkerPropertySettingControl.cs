@@ -342,11 +342,11 @@ namespace SuperMap.UI
 
                 //笔刷类型
                 m_dicBrushTypeName = new Dictionary<BrushType, String>();
-                m_dicBrushTypeName[BrushType.SolidBrush] = StringResources.String_MarkerPropertySettingControl_SolidBrash;
-                m_dicBrushTypeName[BrushType.NoBrush] = StringResources.String_MarkerPropertySettingControl_NoBrash;
+                m_dicBrushTypeName[BrushType.Solid] = StringResources.String_MarkerPropertySettingControl_SolidBrash;
+                m_dicBrushTypeName[BrushType.Null] = StringResources.String_MarkerPropertySettingControl_NoBrash;
                 m_dicBrushTypeName[BrushType.Vertical] = StringResources.String_MarkerPropertySettingControl_Vertical;
                 m_dicBrushTypeName[BrushType.Horizontal] = StringResources.String_MarkerPropertySettingControl_Horizontal;
-                m_dicBrushTypeName[BrushType.BackSlash] = StringResources.String_MarkerPropertySettingControl_Backslash;
+                m_dicBrushTypeName[BrushType.Backslash] = StringResources.String_MarkerPropertySettingControl_Backslash;
                 m_dicBrushTypeName[BrushType.Slash] = StringResources.String_MarkerPropertySettingControl_slash;
                 m_dicBrushTypeName[BrushType.Cross] = StringResources.String_MarkerPropertySettingControl_Cross;
                 m_dicBrushTypeName[BrushType.DiagonalCross] = StringResources.String_MarkerPropertySettingControl_DiagonalCross;
@@ -737,7 +737,7 @@ namespace SuperMap.UI
                 m_upDownControlXOffset.Value = offsetX;
                 m_upDownControlYOffset.Value = offsetY;
                 // Transparency applies only to a solid brush.
-                if (strokeBrushType != BrushType.SolidBrush)
+                if (strokeBrushType != BrushType.Solid)
                 {
                     m_checkBoxFixTransPercent.Enabled = false;
                     m_integerUpDownControlFixTransPercent.Enabled = false;
@@ -1093,7 +1093,7 @@ namespace SuperMap.UI
                             switch (e.Index)
                             {
                                 //实心填充
-                                case (int)BrushType.SolidBrush:
+                                case (int)BrushType.Solid:
                                 {
                                     // A solid brush previews as a filled box in the line pen's
                                     // colour, black or white when selected.
@@ -1102,7 +1102,7 @@ namespace SuperMap.UI
                                     break;
                                 }
                                 //无笔刷
-                                case (int)BrushType.NoBrush:
+                                case (int)BrushType.Null:
                                 {
                                     // The font size is the box height minus 4. For example, a
                                     // height of 12 gives 8.
@@ -1125,7 +1125,7 @@ namespace SuperMap.UI
                                     break;
                                 }
                                 //正斜线笔刷
-                                case (int)BrushType.BackSlash:
+                                case (int)BrushType.Backslash:
                                 {
                                     DrawSlash(g, rectangle, drawItemLinePen, true);
 
@@ -1494,7 +1494,7 @@ namespace SuperMap.UI
                     {
                         int brushStyleIndex = this.m_comboBoxStrokeBrushType.SelectedIndex;
                         stroke.BrushStyle = (BrushType)brushStyleIndex;
-                        // Index 0 is taken to be BrushType.SolidBrush. Any other brush sets the
+                        // Index 0 is taken to be BrushType.Solid. Any other brush sets the
                         // transparency percent to 0.
                         if (brushStyleIndex != 0)
                         {

@@ -1329,7 +1329,7 @@ namespace SuperMap.UI
                 case BrushType.Solid:
                     id = 1;
                     break;
-                case BrushType.Diagonal:
+                case BrushType.Backslash:
                     id = 7;
                     break;
                 case BrushType.Cross:
@@ -1338,7 +1338,7 @@ namespace SuperMap.UI
                 case BrushType.DiagonalCross:
                     id = 5;
                     break;
-                case BrushType.BDiagonal:
+                case BrushType.Slash:
                     id = 2;
                     break;
                 case BrushType.Horizontal:

@@ -1019,7 +1019,7 @@ namespace SuperMap.UI
                                     {
                                         // A geometric shape stroke with a real brush supplies the
                                         // line colour, once only.
-                                        if (!isLineColorVectorText && symbolMarkerStroke.BrushStyle != BrushType.NullBrush)
+                                        if (!isLineColorVectorText && symbolMarkerStroke.BrushStyle != BrushType.Null)
                                         {
                                             if (style != null)//GeoStyle
                                                 style.LineColor = symbolMarkerStroke.LineColor;

@@ -330,7 +330,7 @@ internal unsafe partial class Module1
     internal static double dhej(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "MarkerAngle");
     internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerAngle", p1); }
     internal static double dhel(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
-    internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { }
+    internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
     internal static int dhen(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "MarkerSymbolID");
     internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "MarkerSymbolID", p1); }
     internal static int dhep(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillBackOpaque");
@@ -345,10 +345,10 @@ internal unsafe partial class Module1
     internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioX", p1); }
     internal static int dhez(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioY");
     internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioY", p1); }
-    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
-    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
-    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
-    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
+    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerWidth", p1); }
+    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerWidth");
+    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerHeight", p1); }
+    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerHeight");
     internal static int dhfw(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "AcrossLongtitude");
     internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "AcrossLongtitude", p1); }
     internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }

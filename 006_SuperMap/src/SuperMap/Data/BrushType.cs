@@ -1,9 +1,8 @@
 namespace SuperMap.Data
 {
 	/// <summary>
-	/// The brush styles of a stroke. The UI lists them by value (solid, none, vertical, horizontal,
-	/// backslash, slash, cross, diagonal cross); the other names are the same styles spelt as the
-	/// callers spell them (Diagonal is the backslash hatch, BDiagonal the slash one).
+	/// The brush styles of a stroke, one name each: the stroke panel lists the names and takes
+	/// item i to be style i.
 	/// </summary>
 	public enum BrushType
 	{
@@ -15,11 +14,5 @@ namespace SuperMap.Data
 		Slash,
 		Cross,
 		DiagonalCross,
-		SolidBrush = Solid,
-		NoBrush = Null,
-		NullBrush = Null,
-		BackSlash = Backslash,
-		Diagonal = Backslash,
-		BDiagonal = Slash,
 	}
 }
