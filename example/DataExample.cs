@@ -71,8 +71,11 @@ namespace Example
                 GeoLine line = new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(3, 4), new Point2D(6, 0) }));
                 line.AddPart(new Point2Ds(new[] { new Point2D(10, 10), new Point2D(11, 11) }));
                 GeoCircle circle = new GeoCircle(new Point2D(0, 1), new Point2D(1, 0), new Point2D(-1, 0));
-                return "line parts " + line.PartCount + ", part 0 " + Points(line[0]) + ", part 1 " + Points(line[1])
-                    + "; circle centre " + circle.Center + " radius " + circle.Radius;
+                GeoRegion region = new GeoRegion(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(4, 0), new Point2D(4, 3) }));
+                string text = "line parts " + line.PartCount + ", part 0 " + Points(line[0]) + ", part 1 " + Points(line[1])
+                    + "; circle centre " + circle.Center + " radius " + circle.Radius + "; region ring " + Points(region[0]);
+                line.Rotate(new Point2D(0, 0), 90);
+                return text + "; line turned 90 degrees about the origin, part 1 " + Points(line[1]);
             });
             Job("3D geometry", () =>
             {
@@ -83,6 +86,7 @@ namespace Example
                 + ", on line " + Geometrist.IsPointOnLine(new Point2D(1, 1), new Point2D(0, 0), new Point2D(2, 2), false)
                 + ", perpendicular " + Points(Geometrist.ComputePerpendicular(new Point2D(1, 1), new Point2D(0, 0), new Point2D(2, 0))[0])
                 + ", parallel at 1 " + Points(Geometrist.ComputeParallel(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(2, 0), new Point2D(2, 2) })), 1)[0])
+                + ", relation sources after one insert " + Relation()
                 + ", clip -> " + (Geometrist.Clip(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(2, 2) })), new GeoRegion(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(1, 0), new Point2D(1, 1) }))) == null ? "nothing (engine)" : "a geometry"));
             Job("styles", () =>
             {
@@ -174,6 +178,15 @@ namespace Example
         {
             set();
             return Convert.ToString(get());
+        }
+
+        private static int Relation()
+        {
+            using (GeometriesRelation relation = new GeometriesRelation())
+            {
+                relation.Insert(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(1, 1) })), 1);
+                return relation.GetSourcesCount();
+            }
         }
 
         private static string Points(Point2Ds points)

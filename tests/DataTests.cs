@@ -215,6 +215,71 @@ namespace Tests
         }
 
         [Fact]
+        public void RegionRingsStayClosedAsTheirPointsChange()
+        {
+            GeoRegion region = new GeoRegion(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(4, 0), new Point2D(4, 3) }));
+            Assert.Equal(new[] { new Point2D(0, 0), new Point2D(4, 0), new Point2D(4, 3), new Point2D(0, 0) }, region[0].ToArray());
+            region[0].Add(new Point2D(0, 3));
+            Assert.Equal(new[] { new Point2D(0, 0), new Point2D(4, 0), new Point2D(4, 3), new Point2D(0, 3), new Point2D(0, 0) }, region[0].ToArray());
+            region.AddPart(new Point2Ds(new[] { new Point2D(1, 1), new Point2D(2, 1), new Point2D(2, 2) }));
+            GeoRegion copy = (GeoRegion)region.Clone();
+            Assert.Equal(2, copy.PartCount);
+            Assert.Equal(region[1].ToArray(), copy[1].ToArray());
+            GeoRegion3D region3D = new GeoRegion3D();
+            region3D.AddPart(new Point3Ds(new Point3D(0, 0, 1), new Point3D(1, 0, 1), new Point3D(1, 1, 1)));
+            Assert.Equal(new Point3D(0, 0, 1), region3D[0][3]);
+        }
+
+        [Fact]
+        public void GeometriesMoveTurnScaleAndMirrorWithAllTheyHold()
+        {
+            GeoLine line = new GeoLine(new Point2Ds(new[] { new Point2D(1, 0), new Point2D(2, 0) }));
+            line.Rotate(new Point2D(0, 0), 90);
+            Assert.Equal(0, line[0][0].X, 9);
+            Assert.Equal(1, line[0][0].Y, 9);
+            line.Resize(new Rectangle2D(10, 10, 10, 14));
+            Assert.Equal(new Point2D(10, 14), new Point2D(Math.Round(line[0][1].X, 9), Math.Round(line[0][1].Y, 9)));
+            GeoLine3D line3D = new GeoLine3D();
+            line3D.AddPart(new Point3Ds(new Point3D(1, 0, 5), new Point3D(2, 1, 6)));
+            GeoLine3D mirrored = (GeoLine3D)line3D.Mirror(new Point2D(0, 0), new Point2D(0, 1));
+            Assert.Equal(new Point3D(-2, 1, 6), mirrored[0][1]);
+            Assert.Equal(new Point3D(2, 1, 6), line3D[0][1]);
+            GeoCircle circle = new GeoCircle(new Point2D(1, 1), 2);
+            circle.Offset(1, -1);
+            Assert.Equal(new Point2D(2, 0), circle.Center);
+            GeoText text = new GeoText(new TextPart("ab", new Point2D(1, 1)));
+            text.Offset(2, 3);
+            Assert.Equal(new Point2D(3, 4), text[0].AnchorPoint);
+        }
+
+        [Fact]
+        public void CopiesOfShapesAndTextsKeepTheirValuesAndStandApart()
+        {
+            GeoPie pie = (GeoPie)new GeoPie(new Point2D(1, 2), 5, 3, 10, 60, 30).Clone();
+            Assert.Equal(new[] { 10.0, 60.0, 30.0 }, new[] { pie.StartAngle, pie.SweepAngle, pie.Rotation });
+            Assert.Equal(0.5, ((GeoRoundRectangle)new GeoRoundRectangle(new Point2D(0, 0), 4, 2, 1, 0.5, 0).Clone()).RadiusY);
+            GeoText text = new GeoText(new TextPart("ab", new Point2D(1, 1)));
+            GeoText copy = (GeoText)text.Clone();
+            Assert.True(copy.RemovePart(0));
+            Assert.Equal("ab", text.Text);
+        }
+
+        [Fact]
+        public void GeometriesRelationKeepsItsToleranceAndCountsItsSources()
+        {
+            using (GeometriesRelation relation = new GeometriesRelation())
+            {
+                relation.Tolerance = 0.5;
+                Assert.Equal(0.5, relation.Tolerance);
+                Assert.Throws<ArgumentException>(() => relation.Tolerance = -1);
+                GeoLine line = new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(1, 1) }));
+                Assert.True(relation.Insert(line, 7));
+                Assert.Throws<ArgumentException>(() => relation.Insert(line, -1));
+                Assert.Equal(1, relation.GetSourcesCount());
+            }
+        }
+
+        [Fact]
         public void NorthArrowsRefuseABlankImageAndKeepTheirStyle()
         {
             Assert.Throws<ArgumentException>(() => new GeoNorthArrow(1, " ", new Rectangle2D(0, 0, 10, 20)));

@@ -24,7 +24,7 @@ namespace SuperMap.Data
 
     internal static unsafe partial class MarshalUGCEntity
     {
-        internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => (global::UGC.UGGeometry*)NativeStore.Get<IntPtr>(pUGGeoText, "Geometry");
+        internal static global::UGC.UGGeometry* UGC_Clone(global::UGC.UGGeometry* pUGGeoText) => global::UGC.UGGeometry.Clone(pUGGeoText);
         internal static global::UGC.UGGeometry* UGC_GetGeometry(global::UGC.UGGeoPlacemark* pUGGeoPlacemark) => NativeStore.Child<global::UGC.UGGeometry>(pUGGeoPlacemark, "Geometry");
         internal static global::UGC.UGTextStyle* UGC_GetNameStyle(global::UGC.UGGeoPlacemark* m_pGeometry) => NativeStore.Child<global::UGC.UGTextStyle>(m_pGeometry, "NameStyle");
         internal static double UGC_GetPieEndAngle(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<double>(m_pGeometry, "PieEndAngle");

@@ -51,12 +51,21 @@ namespace UGC
                 foreach (IntPtr child in children) copies.Add((IntPtr)Clone((UGGeometry*)child));
                 NativeStore.Set(copy, "Compound", copies);
             }
-            IntPtr style = NativeStore.Get<IntPtr>(geometry, StyleKey);
-            if (style != IntPtr.Zero)
+            foreach (string key in new[] { StyleKey, "TextStyle" })
             {
-                UGStyle* styleCopy = (UGStyle*)NativeStore.Alloc(sizeof(UGStyle));
+                IntPtr style = NativeStore.Get<IntPtr>(geometry, key);
+                if (style == IntPtr.Zero) continue;
+                void* styleCopy = NativeStore.Alloc(Math.Max(sizeof(UGStyle), sizeof(UGTextStyle)));
                 NativeStore.CopyValues((void*)style, styleCopy);
-                NativeStore.Set(copy, StyleKey, (IntPtr)styleCopy);
+                NativeStore.Set(copy, key, (IntPtr)styleCopy);
+            }
+            foreach (string key in new[] { "SubTexts", "SubTexts3D" })
+            {
+                List<IntPtr> subTexts = NativeStore.Get<List<IntPtr>>(geometry, key);
+                if (subTexts == null) continue;
+                List<IntPtr> copies = new List<IntPtr>();
+                foreach (IntPtr subText in subTexts) { void* subCopy = NativeStore.Alloc(64); NativeStore.CopyValues((void*)subText, subCopy); copies.Add((IntPtr)subCopy); }
+                NativeStore.Set(copy, key, copies);
             }
             return copy;
         }
@@ -149,6 +158,26 @@ namespace UGC
             return 1;
         }
 
+        /// <summary>A region keeps each ring closed: a ring whose last point is not its first gets
+        /// the first again at its end.</summary>
+        internal static int InsertRing(UGGeometry* geometry, int index, OgdcPoint2D* points, int count)
+        {
+            if (count < 1 || points[0].Equals(points[count - 1])) return InsertPart(geometry, index, points, count);
+            OgdcPoint2D[] ring = new OgdcPoint2D[count + 1];
+            for (int i = 0; i < count; i++) ring[i] = points[i];
+            ring[count] = points[0];
+            fixed (OgdcPoint2D* closed = ring) return InsertPart(geometry, index, closed, count + 1);
+        }
+
+        internal static int InsertRing(UGGeometry* geometry, int index, OgdcPoint3D* points, int count)
+        {
+            if (count < 1 || points[0].Equals(points[count - 1])) return InsertPart(geometry, index, points, count);
+            OgdcPoint3D[] ring = new OgdcPoint3D[count + 1];
+            for (int i = 0; i < count; i++) ring[i] = points[i];
+            ring[count] = points[0];
+            fixed (OgdcPoint3D* closed = ring) return InsertPart(geometry, index, closed, count + 1);
+        }
+
         internal static int RemovePart(UGGeometry* geometry, int index)
         {
             List<Part> parts = Parts(geometry, KeyOf(geometry));
@@ -198,7 +227,8 @@ namespace UGC
 
         // ----- plain geometry of the stored points -----
 
-        /// <summary>Applies a map to every stored x, y pair (parts, or the X and Y of a point).</summary>
+        /// <summary>Applies a map to every stored x, y pair (parts, the X and Y of a point or of each
+        /// sub-text, the centre of a shape, the members of a compound).</summary>
         private static void Transform(UGGeometry* geometry, Func<double, double, (double, double)> map)
         {
             foreach (string key in new[] { Parts2D, Parts3D })
@@ -212,11 +242,24 @@ namespace UGC
                         (xy[0], xy[1]) = map(xy[0], xy[1]);
                     }
             }
-            if (NativeStore.Get<object>(geometry, "X") != null)
+            MapXY(geometry, map);
+            foreach (string key in new[] { "SubTexts", "SubTexts3D" })
+                foreach (IntPtr subText in NativeStore.Get<List<IntPtr>>(geometry, key) ?? new List<IntPtr>()) MapXY((void*)subText, map);
+            foreach (IntPtr member in NativeStore.Get<List<IntPtr>>(geometry, "Compound") ?? new List<IntPtr>()) Transform((UGGeometry*)member, map);
+            if (NativeStore.Get<object>(geometry, "Center") is OgdcPoint2D center)
             {
-                var (x, y) = map(NativeStore.Get<double>(geometry, "X"), NativeStore.Get<double>(geometry, "Y"));
-                NativeStore.Set(geometry, "X", x);
-                NativeStore.Set(geometry, "Y", y);
+                var (x, y) = map(center.x, center.y);
+                NativeStore.Set(geometry, "Center", new OgdcPoint2D { x = x, y = y });
+            }
+        }
+
+        private static void MapXY(void* block, Func<double, double, (double, double)> map)
+        {
+            if (NativeStore.Get<object>(block, "X") != null)
+            {
+                var (x, y) = map(NativeStore.Get<double>(block, "X"), NativeStore.Get<double>(block, "Y"));
+                NativeStore.Set(block, "X", x);
+                NativeStore.Set(block, "Y", y);
             }
         }
 
@@ -283,7 +326,7 @@ namespace UGC
 {
     internal unsafe partial struct UGGeoRegion
     {
-        internal static int ugcInsertPart(UGGeoRegion* region, int index, OgdcPoint2D* points, int count) => UGGeometry.InsertPart((UGGeometry*)region, index, points, count);
+        internal static int ugcInsertPart(UGGeoRegion* region, int index, OgdcPoint2D* points, int count) => UGGeometry.InsertRing((UGGeometry*)region, index, points, count);
         internal static int ugcRemovePart(UGGeoRegion* region, int index) => UGGeometry.RemovePart((UGGeometry*)region, index);
     }
 }
@@ -306,7 +349,7 @@ namespace UGC
 
     internal unsafe partial struct UGGeoRegion3D
     {
-        internal static int SetPart(UGGeoRegion3D* region, int index, OgdcPoint3D* points, int count) => UGGeometry.InsertPart((UGGeometry*)region, index, points, count);
+        internal static int SetPart(UGGeoRegion3D* region, int index, OgdcPoint3D* points, int count) => UGGeometry.InsertRing((UGGeometry*)region, index, points, count);
         internal static int RemovePart(UGGeoRegion3D* region, int index) => UGGeometry.RemovePart((UGGeometry*)region, index);
     }
 }

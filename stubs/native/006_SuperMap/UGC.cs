@@ -1320,8 +1320,8 @@ namespace UGC
         private long storage;
         internal static global::NativeLayouts.OgdcPoint2D GetCenter(global::UGC.UGGeoPie* m_pGeometry) => NativeStore.Get<global::NativeLayouts.OgdcPoint2D>(m_pGeometry, "Center");
         internal static void SetCenter(global::UGC.UGGeoPie* m_pGeometry, global::NativeLayouts.OgdcPoint2D p1) { NativeStore.Set(m_pGeometry, "Center", p1); }
-        internal static void SetStartAngle(global::UGC.UGGeoPie* m_pGeometry, double startAngle) { NativeStore.Set(m_pGeometry, "StartAngle", startAngle); }
-        internal static void SetSweepAngle(global::UGC.UGGeoPie* m_pGeometry, double sweepAngle) { NativeStore.Set(m_pGeometry, "SweepAngle", sweepAngle); }
+        internal static void SetStartAngle(global::UGC.UGGeoPie* m_pGeometry, double startAngle) { NativeStore.Set(m_pGeometry, "PieStartAngle", startAngle); }
+        internal static void SetSweepAngle(global::UGC.UGGeoPie* m_pGeometry, double sweepAngle) { NativeStore.Set(m_pGeometry, "PieEndAngle", NativeStore.Get<double>(m_pGeometry, "PieStartAngle") + sweepAngle); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -108,11 +108,7 @@ namespace SuperMap.Data
         {
             UGC.UGGeometry* pMirror = UGC.UGGeometry.Clone(CheckedHandle);
             UGC.UGGeometry.Mirror(pMirror, startPoint.X, startPoint.Y, endPoint.X, endPoint.Y);
-            Geometry result = (Geometry)this.MemberwiseClone();
-            result.m_pGeometry = pMirror;
-            result.m_geoStyle = null;
-            result.m_isDisposable = true;
-            return result;
+            return CreateInstance(pMirror, false);
         }
 
         /// <summary>
