@@ -31,18 +31,7 @@ namespace SuperMap.Data
         /// </summary>
         public bool IsAvailableAliasName(string aliasName)
         {
-            if (aliasName == null || aliasName.Trim().Length == 0)
-            {
-                return false;
-            }
-            foreach (string name in GetAliasNames())
-            {
-                if (Toolkit.IsEqulasIgnoreCase(name, aliasName))
-                {
-                    return false;
-                }
-            }
-            return true;
+            return aliasName != null && aliasName.Trim().Length != 0 && IndexOfAlias(aliasName) < 0;
         }
 
         /// <summary>
@@ -50,12 +39,7 @@ namespace SuperMap.Data
         /// </summary>
         public string GetAvailableAliasName(string aliasName)
         {
-            string candidate = aliasName;
-            for (int i = 1; !IsAvailableAliasName(candidate); i++)
-            {
-                candidate = aliasName + "_" + i;
-            }
-            return candidate;
+            return Toolkit.GetAvailableName(aliasName, taken => !IsAvailableAliasName(taken));
         }
 
         private int IndexOfAlias(string aliasName)
@@ -199,18 +183,7 @@ namespace SuperMap.Data
         /// </summary>
         public bool IsAvailableAliasName(string aliasName)
         {
-            if (aliasName == null || aliasName.Trim().Length == 0)
-            {
-                return false;
-            }
-            foreach (string name in GetAliasNames())
-            {
-                if (Toolkit.IsEqulasIgnoreCase(name, aliasName))
-                {
-                    return false;
-                }
-            }
-            return true;
+            return aliasName != null && aliasName.Trim().Length != 0 && IndexOfAlias(aliasName) < 0;
         }
 
         /// <summary>
@@ -218,12 +191,7 @@ namespace SuperMap.Data
         /// </summary>
         public string GetAvailableAliasName(string aliasName)
         {
-            string candidate = aliasName;
-            for (int i = 1; !IsAvailableAliasName(candidate); i++)
-            {
-                candidate = aliasName + "_" + i;
-            }
-            return candidate;
+            return Toolkit.GetAvailableName(aliasName, taken => !IsAvailableAliasName(taken));
         }
 
         private int IndexOfAlias(string aliasName)

@@ -119,12 +119,7 @@ namespace SuperMap.Data
             {
                 name = "NewDataset";
             }
-            string candidate = name;
-            for (int i = 1; this.Contains(candidate); i++)
-            {
-                candidate = name + "_" + i;
-            }
-            return candidate;
+            return Toolkit.GetAvailableName(name, this.Contains);
         }
     }
 }

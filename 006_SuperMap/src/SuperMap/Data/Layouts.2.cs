@@ -49,12 +49,7 @@ namespace SuperMap.Data
 
         public string GetAvailableLayoutName(string name)
         {
-            string result = name;
-            for (int i = 1; this.IndexOf(result) != -1; i++)
-            {
-                result = name + "_" + i;
-            }
-            return result;
+            return Toolkit.GetAvailableName(name, taken => this.IndexOf(taken) != -1);
         }
 
         public unsafe string GetLayoutXML(int index)

@@ -78,12 +78,7 @@ namespace SuperMap.Data
 		/// <summary>The name itself when no map has it, else the name with the first free "_n" suffix.</summary>
 		public string GetAvailableMapName(string name)
 		{
-			string result = name;
-			for (int i = 1; this.IndexOf(result) != -1; i++)
-			{
-				result = name + "_" + i;
-			}
-			return result;
+			return Toolkit.GetAvailableName(name, taken => this.IndexOf(taken) != -1);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]

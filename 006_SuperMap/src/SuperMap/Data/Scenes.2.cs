@@ -27,11 +27,7 @@ namespace SuperMap.Data {
 		}
 
 		public string GetAvailableSceneName(string name) {
-			string result = name;
-			for (int i = 1; !this.IsAvailableSceneName(result); i++) {
-				result = name + "_" + i;
-			}
-			return result;
+			return Toolkit.GetAvailableName(name, taken => !this.IsAvailableSceneName(taken));
 		}
 
 		public unsafe string GetSceneXML(int index) {

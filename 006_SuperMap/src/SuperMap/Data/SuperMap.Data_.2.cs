@@ -24,6 +24,17 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// The name itself when it is not taken, else the name with the first free "_n" suffix.
+        /// </summary>
+        internal static string GetAvailableName(string name, Predicate<string> isTaken) {
+            string result = name;
+            for (int i = 1; isTaken(result); i++) {
+                result = name + "_" + i;
+            }
+            return result;
+        }
+
+        /// <summary>
         /// The rule of a dataset name: that of a field name without the reserved prefix.
         /// </summary>
         internal static InvalidState CheckDatasetName(string name) {
