@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using SuperMap.Data;
+using static Example.Program;
 
 namespace Example
 {
@@ -147,32 +148,6 @@ namespace Example
             return 0;
         }
 
-        private static void Job(string name, Func<string> job)
-        {
-            string result;
-            try
-            {
-                result = job();
-            }
-            catch (Exception e)
-            {
-                result = "stopped: " + e.GetType().Name + ": " + e.Message;
-            }
-            Console.WriteLine(name + ": " + result);
-        }
-
-        private static string Stops(Action action)
-        {
-            try
-            {
-                action();
-                return "ok";
-            }
-            catch (Exception e)
-            {
-                return e.GetType().Name + " (" + e.Message + ")";
-            }
-        }
 
         private static string SetThen(Action set, Func<object> get)
         {

@@ -19,5 +19,34 @@ namespace Example
             }
             return (int)example.GetMethod("Run").Invoke(null, new object[] { args });
         }
+
+        /// <summary>Prints the job's name and what it hands back, or the exception it stopped at.</summary>
+        internal static void Job(string name, Func<string> job)
+        {
+            string result;
+            try
+            {
+                result = job();
+            }
+            catch (Exception e)
+            {
+                result = "stopped: " + e.GetType().Name + ": " + e.Message;
+            }
+            Console.WriteLine(name + ": " + result);
+        }
+
+        /// <summary>"ok" when the action runs through, else the exception it stopped at.</summary>
+        internal static string Stops(Action action)
+        {
+            try
+            {
+                action();
+                return "ok";
+            }
+            catch (Exception e)
+            {
+                return e.GetType().Name + " (" + e.Message + ")";
+            }
+        }
     }
 }

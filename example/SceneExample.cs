@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.Realspace;
 using SuperMap.UI;
+using static Example.Program;
 
 namespace Example
 {
@@ -145,31 +146,5 @@ namespace Example
             return 0;
         }
 
-        private static void Job(string name, Func<string> job)
-        {
-            string result;
-            try
-            {
-                result = job();
-            }
-            catch (Exception e)
-            {
-                result = "stopped: " + e.GetType().Name + ": " + e.Message;
-            }
-            Console.WriteLine(name + ": " + result);
-        }
-
-        private static string Stops(System.Action action)
-        {
-            try
-            {
-                action();
-                return "ok";
-            }
-            catch (Exception e)
-            {
-                return e.GetType().Name + " (" + e.Message + ")";
-            }
-        }
     }
 }
