@@ -12,7 +12,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>根据给定的点符号对象复制一个新的点符号对象。</summary>
-        public SymbolMarker(SymbolMarker symbolMarker) : this((UGNamespace.UGMarkerSymbol*)HandleOf(symbolMarker), null, true)
+        public SymbolMarker(SymbolMarker symbolMarker) : this((UGNamespace.UGMarkerSymbol*)HandleOf(symbolMarker, "symbol"), null, true)
         {
         }
 
@@ -20,19 +20,6 @@ namespace SuperMap.Data
         {
             Initialize((UGNamespace.UGSymbol*)pUGMarkerSymbol, symbolLibrary, cloneable);
             RefreshManagedFields();
-        }
-
-        private static UGNamespace.UGSymbol* HandleOf(Symbol symbol)
-        {
-            if (symbol == null)
-            {
-                throw new ArgumentNullException("symbol", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
-            }
-            if (symbol.ugcHandle == null)
-            {
-                throw new ObjectDisposedException("symbol", ResourceStrings.GetString(ResourceStrings.HasDisposed));
-            }
-            return symbol.ugcHandle;
         }
 
         private UGNamespace.UGMarkerSymbol* MarkerHandle

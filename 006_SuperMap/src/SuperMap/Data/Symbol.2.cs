@@ -16,6 +16,23 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// The native symbol of a symbol handed in as the argument paramName; throws when there is
+        /// none or it is disposed.
+        /// </summary>
+        internal static UGNamespace.UGSymbol* HandleOf(Symbol symbol, string paramName)
+        {
+            if (symbol == null)
+            {
+                throw new ArgumentNullException(paramName, ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
+            }
+            if (symbol.ugcHandle == null)
+            {
+                throw new ObjectDisposedException(paramName, ResourceStrings.GetString(ResourceStrings.HasDisposed));
+            }
+            return symbol.ugcHandle;
+        }
+
+        /// <summary>
         /// Wraps a native symbol in the managed class of its kind; null for none.
         /// </summary>
         internal static Symbol CreateInstance(UGNamespace.UGSymbol* pUGSymbol, SymbolLibrary symbolLibrary, bool cloneable)

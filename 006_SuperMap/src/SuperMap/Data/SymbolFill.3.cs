@@ -46,7 +46,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>根据给定的填充符号对象复制一个新的填充符号对象。</summary>
-        public unsafe SymbolFill(SymbolFill symbolFill) : this((UGFillSymbol*)CheckedHandleOf(symbolFill), null, true)
+        public unsafe SymbolFill(SymbolFill symbolFill) : this((UGFillSymbol*)HandleOf(symbolFill, "symbolFill"), null, true)
         {
         }
 
@@ -54,19 +54,6 @@ namespace SuperMap.Data
         {
             Initialize((UGSymbol*)pUGFillSymbol, symbolLibrary, cloneable);
             InitManagedField();
-        }
-
-        private static unsafe UGSymbol* CheckedHandleOf(SymbolFill symbolFill)
-        {
-            if (symbolFill == null)
-            {
-                throw new ArgumentNullException("symbolFill", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
-            }
-            if (symbolFill.m_pUGSymbol == null)
-            {
-                throw new ObjectDisposedException("symbolFill", ResourceStrings.GetString(ResourceStrings.HasDisposed));
-            }
-            return symbolFill.m_pUGSymbol;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]

@@ -141,20 +141,13 @@ namespace SuperMap.Data
 		private protected unsafe int AddSymbol(Symbol symbol, SymbolGroup desGroup, params SymbolType[] types)
 		{
 			UGC.UGSymbolLib* pLib = this.Handle;
-			if (symbol == null)
-			{
-				throw new ArgumentNullException("symbol", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
-			}
-			if (symbol.ugcHandle == null)
-			{
-				throw new ObjectDisposedException("symbol", ResourceStrings.GetString(ResourceStrings.HasDisposed));
-			}
+			UGC.UGSymbol* pSymbol = Symbol.HandleOf(symbol, "symbol");
 			if (Array.IndexOf(types, symbol.Type) < 0)
 			{
 				throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.ArgumentTypeInvalid), "symbol");
 			}
 			SymbolGroup group = desGroup ?? this.RootGroup;
-			return UGC.SymbolLibrary.AddSymbol(pLib, symbol.ugcHandle, group.ugcHandle);
+			return UGC.SymbolLibrary.AddSymbol(pLib, pSymbol, group.ugcHandle);
 		}
 
 		[return: MarshalAs(UnmanagedType.U1)]

@@ -14,7 +14,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>根据给定的线型符号对象复制一个新的线型符号对象。</summary>
-        public unsafe SymbolLine(SymbolLine symbolLine) : this((UGLineSymbol*)CheckedHandleOf(symbolLine), null, true)
+        public unsafe SymbolLine(SymbolLine symbolLine) : this((UGLineSymbol*)HandleOf(symbolLine, "symbolLine"), null, true)
         {
         }
 
@@ -22,19 +22,6 @@ namespace SuperMap.Data
         {
             Initialize((UGSymbol*)pUGLineSymbol, symbolLibrary, cloneable);
             ResetBaseLines();
-        }
-
-        private static unsafe UGSymbol* CheckedHandleOf(SymbolLine symbolLine)
-        {
-            if (symbolLine == null)
-            {
-                throw new ArgumentNullException("symbolLine", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
-            }
-            if (symbolLine.m_pUGSymbol == null)
-            {
-                throw new ObjectDisposedException("symbolLine", ResourceStrings.GetString(ResourceStrings.HasDisposed));
-            }
-            return symbolLine.m_pUGSymbol;
         }
 
         private unsafe UGLineSymbol* LineHandle
