@@ -1774,7 +1774,7 @@ namespace UGC
             width = decoration?.Item1 ?? 0; height = decoration?.Item2 ?? 0; rotation = decoration?.Item3 ?? 0; markerID = decoration?.Item4 ?? 0; token = decoration?.Item5 ?? default;
         }
         internal static int InsertBase(global::UGC.UGLineSymbol* pLine, int index, global::UGC.UGLineSymbolBase* ugcHandle) => SymbolLibrary.InsertBase(pLine, index, ugcHandle);
-        internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => (byte)(SymbolLibrary.Bases(m_pUGSymbol).Exists(b => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>((void*)b, "StyleType") >= global::UGC.UGLineSymBaseData.StyleType.LBS_HORSOLID_LINE) ? 1 : 0);
+        internal static byte IsLine3D(global::UGC.UGLineSymbol* m_pUGSymbol) => (byte)(SymbolLibrary.Bases(m_pUGSymbol).Exists(b => NativeStore.Get<global::UGC.UGLineSymBaseData.StyleType>((void*)b, "StyleType") is global::UGC.UGLineSymBaseData.StyleType.LBS_HORSOLID_LINE or global::UGC.UGLineSymBaseData.StyleType.LBS_KNOT_3D) ? 1 : 0);
         internal static int MoveBase(global::UGC.UGLineSymbol* LineHandle, int index, int targetIndex)
         {
             System.Collections.Generic.List<IntPtr> bases = SymbolLibrary.Bases(LineHandle);
