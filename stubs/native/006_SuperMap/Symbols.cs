@@ -109,13 +109,6 @@ namespace UGC
     internal unsafe partial struct UGFillSymbol
     {
         internal static UGFillSymbolBase* GetAtomicSymbol(UGFillSymbol* fill, int index) => (UGFillSymbolBase*)SymbolLibrary.GetBase(fill, index);
-    }
-}
-
-namespace UGC
-{
-    internal unsafe partial struct UGFillSymbol
-    {
         internal static UGFillSymbolBase* Get(UGFillSymbol* fill, int index) => (UGFillSymbolBase*)SymbolLibrary.GetBase(fill, index);
     }
 }
