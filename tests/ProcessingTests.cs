@@ -69,13 +69,18 @@ namespace Tests
         }
 
         [Fact]
-        public void MapCacheBuildFromAMapStopsAtTheChartCheck()
+        public void MapCacheFromAMapRefusesABadMapNameThenReachesTheEngine()
         {
-            using (MapCacheBuilder builder = new MapCacheBuilder(new Map { Name = "roads" }, Folder, new[] { 1 / 5000.0 }))
+            // Layers need datasets (issue 16); the builder's own code reads no layer, so a map with none takes the same path.
+            using (MapCacheBuilder builder = new MapCacheBuilder(new Map { Name = "a:b" }, Folder, new[] { 1 / 5000.0 }))
             {
-                Assert.Equal("roads", builder.CacheName);
+                Assert.Equal("a:b", builder.CacheName);
                 Assert.Equal(new[] { 1 / 5000.0 }, builder.OutputScales);
-                builder.TileFormat = TileFormat.PNG;
+                builder.CacheName = "roads";
+                InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => builder.Build());
+                Assert.Equal(ResourceStrings.GetString(ResourceStrings.CacheBuilder_InvalidCacheAlias), refused.Message);
+                // Version_50 lets the map name through; the tile format, never set, is the engine's default.
+                builder.Version = MapCacheVersion.Version_50;
                 Assert.False(builder.Build());
             }
         }
@@ -114,6 +119,7 @@ namespace Tests
             MapCacheFile file = new MapCacheFile();
             Assert.False(file.Open(Path.Combine(Folder, "roads.sci")));
             Assert.Equal(MapCacheVersion.Version_UNKNOWN, file.Version);
+            Assert.True(Enum.IsDefined(typeof(TileFormat), file.TileFormat));
             file.Dispose();
             Assert.Throws<ObjectDisposedException>(() => file.Reload());
         }

@@ -1,6 +1,7 @@
 // Stands in for the absent map object model: called members only, written from their callers.
 // Drawing a map is the engine's work, so nothing is drawn; a refresh only raises Drawn.
 using System;
+using System.Collections;
 using SuperMap.Data;
 
 namespace SuperMap.Mapping
@@ -92,10 +93,19 @@ namespace SuperMap.Mapping
         {
         }
 
-        /// <summary>Whether the map's chart layers can be drawn to pictures: the engine's to say, so no.</summary>
+        /// <summary>Whether the map can be drawn to pictures: a map with no chart layer (in a group
+        /// too) can; drawing chart layers is the chart engine's, so a map with one can't.</summary>
         public bool IsCanOutputChartPicture()
         {
-            return false;
+            bool HasChart(IEnumerable layers)
+            {
+                foreach (Layer layer in layers)
+                {
+                    if (layer is LayerChart || (layer is LayerGroup group && HasChart(group))) return true;
+                }
+                return false;
+            }
+            return !HasChart(Layers);
         }
 
         /// <summary>Empties the map: its layers go, and Closed is raised.</summary>

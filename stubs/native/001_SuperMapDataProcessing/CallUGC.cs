@@ -65,7 +65,7 @@ namespace UGC
         internal static void Wrap_UGVectorCacheBuilder_SetSimplificationPercent(UGVectorCacheBuilder* p, double value) => NativeStore.Set(&p->param, "SimplificationPercent", value);
         internal static double Wrap_UGVectorCacheParamater_GetSimplificationPercent(UGVectorCacheParamater* param) => NativeStore.Get<double>(param, "SimplificationPercent");
 
-        internal static int Wrap_UGOSGBVectorCacheBuilder_GetCacheFileType(UGOSGBVectorCacheBuilder* p) => NativeStore.Get<int>(p, "CacheFileType");
+        internal static int Wrap_UGOSGBVectorCacheBuilder_GetCacheFileType(UGOSGBVectorCacheBuilder* p) => NativeStore.Get(p, "CacheFileType", (int)UGOSGBCacheFileType.OSGB);
         internal static void Wrap_UGOSGBVectorCacheBuilder_SetCacheFileType(UGOSGBVectorCacheBuilder* p, int value) => NativeStore.Set(p, "CacheFileType", value);
         internal static byte Wrap_UGOSGBVectorCacheBuilder_GetTileBoundClip(UGOSGBVectorCacheBuilder* p) => NativeStore.Get<byte>(p, "TileBoundClip");
         internal static void Wrap_UGOSGBVectorCacheBuilder_SetTileBoundClip(UGOSGBVectorCacheBuilder* p, byte value) => NativeStore.Set(p, "TileBoundClip", value);

@@ -36,7 +36,7 @@ internal unsafe partial class Module1
     internal static void SetInstanceFlag(UGOSGBCacheBuilder* p, byte value) => NativeStore.Set(p, "Instance", value);
     internal static StoreType GetOSGBCacheStorageType(UGOSGBCacheBuilder* p) => NativeStore.Get<StoreType>(p, "StorageType");
     internal static void SetStorageType(UGOSGBCacheBuilder* p, StoreType value) => NativeStore.Set(p, "StorageType", value);
-    internal static int GetCacheFileType(UGOSGBCacheBuilder* p) => NativeStore.Get<int>(p, "CacheFileType");
+    internal static int GetCacheFileType(UGOSGBCacheBuilder* p) => NativeStore.Get(p, "CacheFileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void SetCacheFileType(UGOSGBCacheBuilder* p, int value) => NativeStore.Set(p, "CacheFileType", value);
     internal static int GetProcessType(UGOSGBCacheBuilder* p) => NativeStore.Get<int>(p, "ProcessType");
     internal static void SetProcessType(UGOSGBCacheBuilder* p, int value) => NativeStore.Set(p, "ProcessType", value);
@@ -108,7 +108,7 @@ internal unsafe partial class Module1
     internal static double cpcq(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "TileWidth");
     internal static int cpcs(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "LODSize");
     internal static void cpcr(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "LODSize", value);
-    internal static int cpcu(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "FileType");
+    internal static int cpcu(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void cpct(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "FileType", value);
     internal static double cpcw(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "ObjectFiltrateThreshold");
     internal static void cpcv(UGPoint3DLinkModelCacheBuilder* p, double value) => NativeStore.Set(p, "ObjectFiltrateThreshold", value);
@@ -127,7 +127,7 @@ internal unsafe partial class Module1
     internal static void c_cpt_VectorExtrudeCacheBuilder_Set_DatasetRaster(UGVectorExtrudeCacheBuilder* p, UGDatasetRaster* dataset) => NativeStore.Set(p, "DatasetRaster", (System.IntPtr)dataset);
     internal static double c_cpt_VectorExtrudeCacheBuilder_GetExtrudeHeight(UGVectorExtrudeCacheBuilder* p) => NativeStore.Get<double>(p, "ExtrudeHeight");
     internal static void c_cpt_VectorExtrudeCacheBuilder_SetExtrudeHeight(UGVectorExtrudeCacheBuilder* p, double value) => NativeStore.Set(p, "ExtrudeHeight", value);
-    internal static int c_cpt_VectorExtrudeCacheBuilder_GetFileType(UGVectorExtrudeCacheBuilder* p) => NativeStore.Get<int>(p, "FileType");
+    internal static int c_cpt_VectorExtrudeCacheBuilder_GetFileType(UGVectorExtrudeCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void c_cpt_VectorExtrudeCacheBuilder_SetFileType(UGVectorExtrudeCacheBuilder* p, UGOSGBCacheFileType value) => NativeStore.Set(p, "FileType", (int)value);
     internal static byte c_cpt_VectorExtrudeCacheBuilder_GetIsSimplify(UGVectorExtrudeCacheBuilder* p) => NativeStore.Get<byte>(p, "IsSimplify");
     internal static void c_cpt_VectorExtrudeCacheBuilder_SetIsSimplify(UGVectorExtrudeCacheBuilder* p, byte value) => NativeStore.Set(p, "IsSimplify", value);
@@ -172,7 +172,7 @@ internal unsafe partial class Module1
     internal static void c_cpt_VoxelGridCacheBuilder_ClearDatasets(UGVoxelGridCacheBuilder* p) => NativeStore.Set(p, "DatasetCount", 0);
     internal static void c_cpt_VoxelGridCacheBuilder_AddDataset(UGVoxelGridCacheBuilder* p, UGDatasetRaster* dataset) =>
         NativeStore.Set(p, "DatasetCount", NativeStore.Get<int>(p, "DatasetCount") + 1);
-    internal static int c_cpt_VoxelGridCacheBuilder_GetFileType(UGVoxelGridCacheBuilder* p) => NativeStore.Get<int>(p, "FileType");
+    internal static int c_cpt_VoxelGridCacheBuilder_GetFileType(UGVoxelGridCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void c_cpt_VoxelGridCacheBuilder_SetFileType(UGVoxelGridCacheBuilder* p, UGOSGBCacheFileType value) => NativeStore.Set(p, "FileType", (int)value);
     internal static string c_cpt_VoxelGridCacheBuilder_GetOutputFolder(UGVoxelGridCacheBuilder* p) => NativeStore.Get<string>(p, "OutputFolder", "");
     internal static void c_cpt_VoxelGridCacheBuilder_SetOutputFolder(UGVoxelGridCacheBuilder* p, string value) => NativeStore.Set(p, "OutputFolder", value);
@@ -186,7 +186,7 @@ internal unsafe partial class Module1
     internal static bool coxd(UGMapCacheFile* p) => false;
     internal static void coxf(UGMapCacheFile* p, int revisionNumber) { }
     internal static UGMapCacheVersion cowq(UGMapCacheFile* p) => NativeStore.Get<UGMapCacheVersion>(p, "Version");
-    internal static int cows(UGMapCacheFile* p) => NativeStore.Get<int>(p, "TileFormat");
+    internal static int cows(UGMapCacheFile* p) => NativeStore.Get(p, "TileFormat", (int)UGFileType.EmType.jpg);
     internal static StoreType cowy(UGMapCacheFile* p) => NativeStore.Get<StoreType>(p, "StorageType");
     internal static TileType cowx(UGMapCacheFile* p) => NativeStore.Get<TileType>(p, "TilingMode");
     internal static bool cowu(UGMapCacheFile* p) => NativeStore.Get<bool>(p, "FillMargin");

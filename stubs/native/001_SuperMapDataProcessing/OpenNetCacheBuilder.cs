@@ -46,7 +46,7 @@ namespace UGC
         internal static void uCacheBuilder_SetSampleSize(void* p, int value) => NativeStore.Set(p, "SampleSize", value);
         internal static StoreType uCacheBuilder_GetStoreType(void* p) => NativeStore.Get<StoreType>(p, "StoreType");
         internal static void uCacheBuilder_SetStoreType(void* p, StoreType value) => NativeStore.Set(p, "StoreType", value);
-        internal static int uCacheBuilder_GetImageType(void* p) => NativeStore.Get<int>(p, "ImageType");
+        internal static int uCacheBuilder_GetImageType(void* p) => NativeStore.Get(p, "ImageType", (int)UGFileType.EmType.jpg);
         internal static void uCacheBuilder_SetImageType(void* p, int value) => NativeStore.Set(p, "ImageType", value);
         internal static byte uCacheBuilder_GetTransparent(void* p) => NativeStore.Get<byte>(p, "Transparent");
         internal static void uCacheBuilder_SetTransparent(void* p, byte value) => NativeStore.Set(p, "Transparent", value);
@@ -64,7 +64,7 @@ namespace UGC
         internal static void uCacheBuilder_SetImageSampleSize(void* p, int value) => NativeStore.Set(p, "SampleSize", value);
         internal static uint uCacheBuilder_GetImageStoreType(void* p) => NativeStore.Get<uint>(p, "StoreType");
         internal static void uCacheBuilder_SetImageStoreType(void* p, uint value) => NativeStore.Set(p, "StoreType", value);
-        internal static int uCacheBuilder_GetImageImageType(void* p) => NativeStore.Get<int>(p, "ImageType");
+        internal static int uCacheBuilder_GetImageImageType(void* p) => NativeStore.Get(p, "ImageType", (int)UGFileType.EmType.jpg);
         internal static void uCacheBuilder_SetImageImageType(void* p, int value) => NativeStore.Set(p, "ImageType", value);
         internal static byte uCacheBuilder_GetImageTransparent(void* p) => NativeStore.Get<byte>(p, "Transparent");
         internal static void uCacheBuilder_SetImageTransparent(void* p, byte value) => NativeStore.Set(p, "Transparent", value);
@@ -82,7 +82,7 @@ namespace UGC
         internal static void uMapCache3D_SetTransparent(void* p, bool value) => NativeStore.Set(p, "Transparent", value);
         internal static bool uMapCache3D_GetFillMargin(void* p) => NativeStore.Get<bool>(p, "FillMargin");
         internal static void uMapCache3D_SetFillMargin(void* p, bool value) => NativeStore.Set(p, "FillMargin", value);
-        internal static UGFileType.EmType uMapCache3D_GetImageType(void* p) => NativeStore.Get<UGFileType.EmType>(p, "ImageType");
+        internal static UGFileType.EmType uMapCache3D_GetImageType(void* p) => NativeStore.Get(p, "ImageType", UGFileType.EmType.jpg);
         internal static void uMapCache3D_SetImageType(void* p, UGFileType.EmType value) => NativeStore.Set(p, "ImageType", value);
         internal static ulong uMapCache3D_GetCurLevelBegin(void* p) => NativeStore.Get<ulong>(p, "CurLevelBegin");
         internal static void uMapCache3D_SetCurLevelBegin(void* p, ulong value) => NativeStore.Set(p, "CurLevelBegin", value);

@@ -59,7 +59,8 @@ namespace UGC
         Version_40 = 40, Version_50 = 50,
     }
 
-    /// <summary>File types; the image codes are the ones a map cache stores as its tile format.</summary>
+    /// <summary>File types; the image codes are the ones a map cache stores as its tile format. A fresh
+    /// object reads jpg, the first of them, as its image type.</summary>
     internal struct UGFileType
     {
         internal enum EmType { jpg = 122, png = 123, gif = 124, dxtz = 126, pvrz = 127, ktxz = 128, jpg_png = 147, webp = 517 }
@@ -101,7 +102,8 @@ namespace UGC
     internal enum S3MBVertexTag { }
 
     /// <summary>Codes of the 3D cache file types (kept by the builders as plain ints).</summary>
-    internal enum UGOSGBCacheFileType { }
+    /// <summary>The 3D cache file codes; a fresh builder reads OSGB, the first of them.</summary>
+    internal enum UGOSGBCacheFileType { OSGB = 505 }
 
     internal enum PointCloudDataType
     {

@@ -96,7 +96,7 @@ namespace UGC
             internal static void SetThreadCount(global::UGC.UGMapCache* p, int value) => NativeStore.Set(p, "ThreadCount", value);
             internal static int GetImageCompress(global::UGC.UGMapCache* p) => NativeStore.Get<int>(p, "ImageCompress");
             internal static void SetImageCompress(global::UGC.UGMapCache* p, int value) => NativeStore.Set(p, "ImageCompress", value);
-            internal static int GetImageType(global::UGC.UGMapCache* p) => NativeStore.Get<int>(p, "ImageType");
+            internal static int GetImageType(global::UGC.UGMapCache* p) => NativeStore.Get(p, "ImageType", (int)UGFileType.EmType.jpg);
             internal static void SetImageType(global::UGC.UGMapCache* p, int value) => NativeStore.Set(p, "ImageType", value);
             internal static double GetDPI(global::UGC.UGMapCache* p) => NativeStore.Get<double>(p, "DPI");
             internal static void SetDPI(global::UGC.UGMapCache* p, double value) => NativeStore.Set(p, "DPI", value);

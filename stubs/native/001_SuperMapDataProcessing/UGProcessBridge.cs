@@ -18,7 +18,7 @@ namespace UGC
 
         internal static UGPyramidSplitType GetTilePyramidSplitType(UGOSGBCacheBuilder* p) => NativeStore.Get<UGPyramidSplitType>(p, "PyramidSplitType");
         internal static void SetTilePyramidSplitType(UGOSGBCacheBuilder* p, UGPyramidSplitType value) => NativeStore.Set(p, "PyramidSplitType", value);
-        internal static int GetCacheFileType(UGOSGBCacheBuilder* p) => NativeStore.Get<int>(p, "CacheFileType");
+        internal static int GetCacheFileType(UGOSGBCacheBuilder* p) => NativeStore.Get(p, "CacheFileType", (int)UGOSGBCacheFileType.OSGB);
         internal static void SetCacheFileType(UGOSGBCacheBuilder* p, int value) => NativeStore.Set(p, "CacheFileType", value);
         internal static int GetProcessType(UGOSGBCacheBuilder* p) => NativeStore.Get<int>(p, "ProcessType");
         internal static void SetProcessType(UGOSGBCacheBuilder* p, int value) => NativeStore.Set(p, "ProcessType", value);
