@@ -32,6 +32,13 @@ namespace Example
                     said.Add("cache " + builder.CacheName + " " + builder.Version + " " + builder.TilingMode + " " + builder.TileFormat + " " + builder.StorageType);
                     said.Add("built from the map " + builder.Build());
                 }
+                // A map whose name breaks the alias rule, with the tile format left to the engine.
+                using (MapCacheBuilder builder = new MapCacheBuilder(new Map { Name = "a:b" }, folder, new[] { 1 / 5000.0 }) { CacheName = "roads" })
+                {
+                    said.Add("map a:b " + Stops(() => builder.Build()));
+                    builder.Version = MapCacheVersion.Version_50;
+                    said.Add("as version 50, " + builder.TileFormat + " tiles built " + builder.Build());
+                }
                 // Without a map the build goes on to the name checks and the engine.
                 using (MapCacheBuilder builder = new MapCacheBuilder { OutputFolder = folder, CacheName = "roads/2" })
                 {
