@@ -94,7 +94,10 @@ namespace Tests
             Assert.Contains("<sml:BaseHeightField>Floor</sml:BaseHeightField>", xml);
             Assert.Contains("<sml:ExtendHeightField>Height</sml:ExtendHeightField>", xml);
             Assert.Equal("Height", new Layer3DSettingVector(setting).ExtendedHeightField);
-            Assert.Throws<ObjectDisposedException>(() => new Layer3DSettingVector().ToXML());
+            // A new setting keeps its own values until a layer holds it; the layer's own is disposed with the layer.
+            Assert.Equal(Layer3DSettingType.Vector, new Layer3DSettingVector().Type);
+            Assert.True(scene.Layers.Remove("Buildings"));
+            Assert.Throws<ObjectDisposedException>(() => setting.ToXML());
         }
 
         [Fact]

@@ -3,12 +3,13 @@ using System;
 namespace SuperMap.Realspace
 {
     /// <summary>
-    /// Base class for per-layer display settings. A setting with no layer, or whose layer has no
-    /// native handle, counts as disposed.
+    /// Base class for per-layer display settings. A setting made by its public constructor keeps
+    /// its own values until a layer holds it; one that a layer held is disposed once that layer is gone.
     /// </summary>
     unsafe public abstract class Layer3DSetting
     {
         internal Layer3D m_layer3D;
+        private bool m_isCleared;
         internal Layer3DSetting()
         {
             m_layer3D=null;
@@ -20,6 +21,7 @@ namespace SuperMap.Realspace
         internal virtual void ClearHandle()
         {
             this.m_layer3D=null;
+            m_isCleared=true;
         }
         /// <summary>
         /// Copies the values of another setting of the same concrete type into this one.
@@ -29,9 +31,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                // A detached setting is treated as disposed, so most members throw until it is
-                // attached to a layer.
-                if (m_layer3D == null || m_layer3D.ugcHandle == null)
+                if (m_isCleared || (m_layer3D != null && m_layer3D.ugcHandle == null))
                 {
                     return true;
                 }
