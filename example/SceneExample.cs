@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.Realspace;
@@ -41,9 +42,18 @@ namespace Example
                     + " heading " + camera.Heading + ", Beijing-Shanghai " + Math.Round(scene.ComputeSphericalDistance(new Point2D(116.39, 39.91), new Point2D(121.47, 31.23))) + " m"
                     + ", height there " + scene.GetHeight(116.39, 39.91) + "; workspace -> " + Stops(() => new Workspace()) + "; open -> " + Stops(() => scene.Open("City"));
             });
-            Job("layers", () => "count " + scene.Layers.Count
-                + "; add roads.kml -> " + Stops(() => scene.Layers.Add("roads.kml", Layer3DType.KML, true))
-                + "; insert -> " + Stops(() => scene.Layers.Insert(0, "buildings.osgb", Layer3DType.OSGB)));
+            Job("layers", () =>
+            {
+                string dir = Path.Combine(Path.GetTempPath(), "scene-example");
+                Directory.CreateDirectory(dir);
+                string roads = Path.Combine(dir, "roads.kml"), buildings = Path.Combine(dir, "buildings.osgb");
+                File.WriteAllText(roads, "<kml xmlns=\"http://www.opengis.net/kml/2.2\"><Document/></kml>");
+                File.WriteAllText(buildings, "");
+                Layer3D layer = scene.Layers.Add(roads, Layer3DType.KML, true, "Roads");
+                return "add roads.kml -> " + layer.GetType().Name + " \"" + layer.Name + "\" over " + Path.GetFileName(layer.DataName) + ", count " + scene.Layers.Count
+                    + "; add a missing file -> " + Stops(() => scene.Layers.Add(Path.Combine(dir, "missing.kml"), Layer3DType.KML, true))
+                    + "; insert buildings.osgb -> " + Stops(() => scene.Layers.Insert(0, buildings, Layer3DType.OSGB));
+            });
             Job("layer settings", () =>
             {
                 Layer3DSettingImage image = new Layer3DSettingImage();
@@ -51,8 +61,10 @@ namespace Example
                 image.TransparentColor = Color.Black;
                 image.TransparentColorTolerance = 10;
                 Layer3DSettingImage copy = new Layer3DSettingImage(image);
+                Layer3DSettingVector vector = new Layer3DSettingVector();
+                vector.ExtendedHeightField = "Height";
                 return "image copy: transparent " + copy.IsTransparent + ", colour " + copy.TransparentColor.Name + ", tolerance " + copy.TransparentColorTolerance
-                    + "; vector setting off a layer -> " + Stops(() => new Layer3DSettingVector().ToXML());
+                    + "; a new vector setting: type " + vector.Type + ", extended height field in its XML " + vector.ToXML().Contains("<sml:ExtendHeightField>Height</sml:ExtendHeightField>");
             });
             Job("themes", () =>
             {

@@ -83,21 +83,38 @@ namespace Tests
         }
 
         [Fact]
-        public void VectorSettingWritesItsFieldsToXml()
+        public void LayersOpenFilesThatExistAndTakeANewVectorSetting()
         {
+            string dir = Path.Combine(Path.GetTempPath(), "scene-layer-files");
+            Directory.CreateDirectory(dir);
+            string kml = Path.Combine(dir, "roads.kml"), osgb = Path.Combine(dir, "b.osgb"), parcels = Path.Combine(dir, "parcels.sci");
+            foreach (string file in new[] { kml, osgb, parcels })
+                File.WriteAllText(file, "");
             Scene scene = new Scene();
-            Layer3DVectorFile layer = (Layer3DVectorFile)Load(scene, "Buildings", UGC.UGLayer3DType.tlUGC3DLayerTypeVector, "buildings.sci");
-            Layer3DSettingVector setting = (Layer3DSettingVector)layer.AdditionalSetting;
+            Layer3D roads = scene.Layers.Add(kml, Layer3DType.KML, true);
+            Layer3D city = scene.Layers.Add(osgb, Layer3DType.OSGB, false, "City");
+            Assert.IsType<Layer3DKML>(roads);
+            Assert.Equal(kml, roads.Name);
+            Assert.Equal(osgb, city.DataName);
+            Assert.Same(city, scene.Layers[1]);
+            ArgumentException refused = Assert.Throws<ArgumentException>(() => scene.Layers.Add(Path.Combine(dir, "missing.kml"), Layer3DType.KML, true));
+            Assert.Equal("dataName,layerType", refused.ParamName);
+
+            // A new setting keeps its own values until the layer takes them.
+            Layer3DSettingVector setting = new Layer3DSettingVector();
+            Assert.Equal(Layer3DSettingType.Vector, setting.Type);
+            setting.Style.AltitudeMode = AltitudeMode.RelativeToGround;
             setting.BottomAltitudeField = "Floor";
             setting.ExtendedHeightField = "Height";
-            string xml = setting.ToXML();
-            Assert.Contains("<sml:BaseHeightField>Floor</sml:BaseHeightField>", xml);
-            Assert.Contains("<sml:ExtendHeightField>Height</sml:ExtendHeightField>", xml);
-            Assert.Equal("Height", new Layer3DSettingVector(setting).ExtendedHeightField);
-            // A new setting keeps its own values until a layer holds it; the layer's own is disposed with the layer.
-            Assert.Equal(Layer3DSettingType.Vector, new Layer3DSettingVector().Type);
-            Assert.True(scene.Layers.Remove("Buildings"));
-            Assert.Throws<ObjectDisposedException>(() => setting.ToXML());
+            Assert.Contains("<sml:ExtendHeightField>Height</sml:ExtendHeightField>", setting.ToXML());
+            Layer3DVectorFile layer = (Layer3DVectorFile)scene.Layers.Add(parcels, Layer3DType.VectorFile, true, "Parcels");
+            layer.AdditionalSetting = setting;
+            Layer3DSettingVector held = (Layer3DSettingVector)layer.AdditionalSetting;
+            Assert.Equal(AltitudeMode.RelativeToGround, held.Style.AltitudeMode);
+            Assert.Contains("<sml:BaseHeightField>Floor</sml:BaseHeightField>", held.ToXML());
+            Assert.Equal("Height", new Layer3DSettingVector(held).ExtendedHeightField);
+            Assert.True(scene.Layers.Remove("Parcels"));
+            Assert.Throws<ObjectDisposedException>(() => held.ToXML());
         }
 
         [Fact]

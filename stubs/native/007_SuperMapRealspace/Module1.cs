@@ -1,8 +1,9 @@
 // Stands in for the absent native engine: the layer collection and layer entries of the scene part,
-// and the engine's delete. A collection keeps its layers in order; opening data by name is the
-// engine's work and fails here.
+// and the engine's delete. A collection keeps its layers in order; a layer opens over a file that
+// exists, whose content is the engine's to read.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using SuperMap.Data;
 
 internal unsafe partial class Module1
@@ -24,17 +25,24 @@ internal unsafe partial class Module1
 
     internal static int GetLayer3DCount(UGC.UGLayer3Ds* layers) => LayerList(layers).Count;
     internal static UGC.UGLayer3D* GetLayer3DAt(UGC.UGLayer3Ds* layers, int index) => (UGC.UGLayer3D*)LayerList(layers)[index];
-    internal static int TryOpenLayer3D(UGC.UGLayer3Ds* layers, string dataName, UGC.UGLayer3DType type) => 0;
-    internal static UGC.UGLayer3D* AddLayer3D(UGC.UGLayer3Ds* layers, string dataName, UGC.UGLayer3DType type, string layerName, string password, byte addToHead) => null;
+    // The engine opens a layer's data from a file that exists; reading its content is the engine's.
+    internal static int TryOpenLayer3D(UGC.UGLayer3Ds* layers, string dataName, UGC.UGLayer3DType type) => File.Exists(dataName) ? 1 : 0;
+
+    /// <summary>A new layer of the asked type over a file that exists, named and placed as asked.</summary>
+    internal static UGC.UGLayer3D* AddLayer3D(UGC.UGLayer3Ds* layers, string dataName, UGC.UGLayer3DType type, string layerName, string password, byte addToHead) =>
+        TryOpenLayer3D(layers, dataName, type) == 0 ? null : NewLayer3D(layers, type, layerName, dataName, addToHead);
 
     /// <summary>A new layer over a dataset, named and placed as asked.</summary>
-    internal static UGC.UGLayer3D* AddLayer3DDataset(UGC.UGLayer3Ds* layers, void* dataset, string layerName, byte addToHead)
+    internal static UGC.UGLayer3D* AddLayer3DDataset(UGC.UGLayer3Ds* layers, void* dataset, string layerName, byte addToHead) =>
+        NewLayer3D(layers, UGC.UGLayer3DType.tlUGC3DLayerTypePoint, layerName, layerName, addToHead);
+
+    private static UGC.UGLayer3D* NewLayer3D(UGC.UGLayer3Ds* layers, UGC.UGLayer3DType type, string layerName, string dataName, byte addToHead)
     {
         UGC.UGLayer3D* layer = NativeStore.Alloc<UGC.UGLayer3D>();
-        NativeStore.Set(layer, "Type", UGC.UGLayer3DType.tlUGC3DLayerTypePoint);
+        NativeStore.Set(layer, "Type", type);
         NativeStore.Set(layer, "Name", layerName);
         NativeStore.Set(layer, "Caption", layerName);
-        NativeStore.Set(layer, "DataName", layerName);
+        NativeStore.Set(layer, "DataName", dataName);
         NativeStore.Set(layer, "Visible", (byte)1);
         NativeStore.Set(layer, "IsSelectable", 1);
         LayerList(layers).Insert(addToHead != 0 ? 0 : LayerList(layers).Count, (IntPtr)layer);
