@@ -22,6 +22,11 @@ namespace Tests
                 Assert.Equal(License.GetErrorMessage(1), refused.Message);
                 Assert.Equal(1, failedCode);
                 Assert.Throws<LicenseException>(() => Toolkit.VerifyLicense(Toolkit.GetDataLicenses()));
+                // a licence that never connected answers why, as a scene's check reads it
+                using (License license = new License())
+                {
+                    Assert.Equal(1, license.Verify());
+                }
             }
             finally
             {

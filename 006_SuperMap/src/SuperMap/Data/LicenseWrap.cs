@@ -42,8 +42,14 @@ namespace SuperMap.Data
         public int Verify()
         {
             LicenseFeatureInfo info = m_featureInfo;
-            // This uses the feature info stored by the last Connect. After Disconnect,
-            // m_featureInfo is null, and reading its members throws.
+            // This uses the feature info stored by the last Connect. A licence that never
+            // connected (or was disconnected) has none: it answers the error code of why, no
+            // licence file or no such feature in it.
+            if (info == null)
+            {
+                FindLicFile();
+                return g_XMLDoc == null ? LicenseContainerNotFound : LicenseFeatureNotFound;
+            }
             return VerifyDecryptData(info.m_licData, info.m_signature, info);
         }
 
