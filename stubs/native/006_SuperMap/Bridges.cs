@@ -82,9 +82,9 @@ namespace SuperMap.Data
         internal static global::UGC.UGVertexPackageExact* CopyConstructVertexPackageExact(global::UGC.UGVertexPackageExact* exactBuffer, global::UGC.UGVertexPackageExact* m_pVertexPackExact) { NativeStore.CopyValues(m_pVertexPackExact, exactBuffer); return exactBuffer; }
         internal static void CopyMatrix4d(global::UGC.UGMatrix4d* m_pUGMatrix, global::UGC.UGMatrix4d* value) { NativeStore.Set(m_pUGMatrix, "ugcUGMatrixHandle", (IntPtr)value); }
         internal static void CopyRasterCollectionItemInfo(global::UGC.RasterCollectionItemInfo* destination, global::UGC.RasterCollectionItemInfo* source) { NativeStore.CopyValues(source, destination); }
-        internal static global::UGC.UGDatasetMosaic* CreateDatasetMosaic(global::UGC.UGDataSource* pDatasource, string name, global::UGC.UGPrjCoordSys* pPrjCoordSys) => default;
-        internal static global::UGC.UGDatasetVector* CreateDatasetVector(global::UGC.UGDataSource* pDatasource, global::UGC.UGDatasetVectorInfo* ugcHandle) => default;
-        internal static int DeleteDataset(global::UGC.UGDataSource* pDatasource, string name) => default;
+        internal static global::UGC.UGDatasetMosaic* CreateDatasetMosaic(global::UGC.UGDataSource* pDatasource, string name, global::UGC.UGPrjCoordSys* pPrjCoordSys) => (global::UGC.UGDatasetMosaic*)global::UGC.UGDataSource.CreateDataset(pDatasource, name, (int)DatasetType.Mosaic);
+        internal static global::UGC.UGDatasetVector* CreateDatasetVector(global::UGC.UGDataSource* pDatasource, global::UGC.UGDatasetVectorInfo* ugcHandle) => (global::UGC.UGDatasetVector*)global::UGC.UGDataSource.CreateDataset(pDatasource, global::UGC.UGDatasetVectorInfo.GetName(ugcHandle), global::UGC.UGDatasetVectorInfo.GetDatasetType(ugcHandle));
+        internal static int DeleteDataset(global::UGC.UGDataSource* pDatasource, string name) => global::UGC.UGDataSource.DeleteDataset(pDatasource, name);
         internal static void DestroyMutex(global::UGC.UGMutex* pMutex) { NativeStore.Free(pMutex); }
         internal static void DestroyNativeObject(global::NativeLayouts2.NativeObject* owned) { NativeStore.Free(owned); }
         internal static void DestructModelMaterial(global::UGC.UGModelMaterial* material) { }
@@ -94,8 +94,8 @@ namespace SuperMap.Data
         internal static void DestructVertexPackageExact(global::UGC.UGVertexPackageExact* oldExactPack) { }
         internal static global::UGC.UGDatasetRasterInfo.IBSizeOption GetBlockSizeOption(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(pUGDataset, "BlockSizeOption");
         internal static int GetColumnBlockCount(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "ColumnBlockCount");
-        internal static global::UGC.UGDataset* GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => default;
-        internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => NativeStore.Get<int>(pUGDataSource, "DatasetCount");
+        internal static global::UGC.UGDataset* GetDatasetAt(global::UGC.UGDataSource* pUGDataSource, int i) => (global::UGC.UGDataset*)global::UGC.UGDataSource.Datasets(pUGDataSource)[i];
+        internal static int GetDatasetCount(global::UGC.UGDataSource* pUGDataSource) => global::UGC.UGDataSource.Datasets(pUGDataSource).Count;
         internal static int GetHeight(global::UGC.UGDatasetRaster* pUGDataset) => NativeStore.Get<int>(pUGDataset, "Height");
         internal static int GetIndexAt(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet, int i) => default;
         internal static int GetIndexCount(global::UGC.UGModelSkeleton* m_pSkeleton, int indexSet) => default;

@@ -423,14 +423,11 @@ namespace UGC
     internal unsafe partial struct UGDataset
     {
         private long storage;
-        internal static void Close(global::UGC.UGDataset* pDataset) { }
         internal static global::UGC.UGDataCodec.CodecType GetCodecType(global::UGC.UGDataset* Handle) => NativeStore.Get<global::UGC.UGDataCodec.CodecType>(Handle, "CodecType");
         internal static int GetDatasetType(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "DatasetType");
         internal static string GetName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "Name");
         internal static string GetTableName(global::UGC.UGDataset* Handle) => NativeStore.Get<string>(Handle, "TableName");
         internal static int IsOpen(global::UGC.UGDataset* Handle) => NativeStore.Get<int>(Handle, "Open");
-        internal static int Open(global::UGC.UGDataset* Handle) => default;
-        internal static int Rename(global::UGC.UGDataset* Handle, string name) => default;
         internal enum GeoStorageType
         {
             GeoStorageTypeSuperMap,
@@ -589,19 +586,10 @@ namespace UGC
         internal static int Append(global::UGC.UGDatasetVector* pDataset, global::UGC.UGRecordset* ugcHandle) => default;
         internal static int BuildSpatialIndex(global::UGC.UGDatasetVector* VectorHandle, global::UGC.UGSpatialIndexInfo* pSpatialIndexInfo) => default;
         internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => default;
-        internal static global::UGC.UGRecordset* GetAllRecords(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
-        internal static global::UGC.UGRecordset* GetEmptyRecordset(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcQueryDef.CursorType p1) => default;
         internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pDataset, "FieldInfos");
-        internal static string GetFieldNameBySign(global::UGC.UGDatasetVector* VectorHandle, global::NativeLayouts.OgdcFieldInfo.FieldSign p1) => default;
         internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
-        internal static int GetRecordCount(global::UGC.UGDatasetVector* pDataset) => NativeStore.Get<int>(pDataset, "RecordCount");
         internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "SpatialIndexDirty");
         internal static int IsSpatialIndexTypeSupported(global::UGC.UGDatasetVector* VectorHandle, global::UGC.IndexType p1) => default;
-        internal static global::UGC.UGRecordset* Query(global::UGC.UGDatasetVector* pDataset, global::UGC.UGQueryDef* ugcHandle) => default;
-        internal static global::UGC.UGRecordset* QueryByBounds(global::UGC.UGDatasetVector* VectorHandle, double Left, double Bottom, double Right, double Top, string p5, global::NativeLayouts.OgdcQueryDef.CursorType p6) => default;
-        internal static global::UGC.UGRecordset* QueryByBuffer(global::UGC.UGDatasetVector* pDataset, global::UGC.UGGeometry* p1, double bufferDistance, string p3, global::NativeLayouts.OgdcQueryDef.CursorType p4) => default;
-        internal static global::UGC.UGRecordset* QueryByFilter(global::UGC.UGDatasetVector* VectorHandle, string p1, global::NativeLayouts.OgdcQueryDef.CursorType p2) => default;
-        internal static void ReleaseRecordset(global::UGC.UGDatasetVector* m_pUGDataset, global::UGC.UGRecordset* ugcHandle) { }
         internal static int SetFieldInfo(global::UGC.UGDatasetVector* VectorHandle, string name, global::NativeLayouts.OgdcFieldInfo* ugcHandle) => default;
         internal static void SetToleranceToDefault(global::UGC.UGDatasetVector* VectorHandle) { }
         internal static double Statistic(global::UGC.UGDatasetVector* pDataset, string fieldName, global::UGC.UGStatisticMode p2) => default;
@@ -1249,7 +1237,7 @@ namespace UGC
     {
         private long storage;
         internal static int DrawToImage(global::UGC.UGGeoModel* ModelHandle, global::UGC.UGImageData* pImage, global::UGC.UGStyle* p2) => default;
-        internal static int FromModelFile(global::UGC.UGGeoModel* ModelHandle, string p1) => default;
+        internal static int FromModelFile(global::UGC.UGGeoModel* ModelHandle, string p1) => global::System.IO.File.Exists(p1) ? 1 : 0;
         internal static global::UGC.UGMesh* GetMeshAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
         internal static int GetMeshCount(global::UGC.UGGeoModel* m_pGeoModel) => NativeStore.Get<int>(m_pGeoModel, "MeshCount");
         internal static global::UGC.UGMaterial* GetMeshMaterialAt(global::UGC.UGGeoModel* m_pGeoModel, int i) => default;
@@ -2211,8 +2199,8 @@ namespace UGC
     {
         private long storage;
         internal static int FromXML(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, string xml, int version) => default;
-        internal static long GetCoordUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "CoordUnit");
-        internal static long GetDistanceUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "DistanceUnit");
+        internal static long GetCoordUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "CoordUnit", (long)Unit.Meter);
+        internal static long GetDistanceUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<long>(m_pUGPrjCoordSys, "DistanceUnit", (long)Unit.Meter);
         internal static global::UGC.UGPrjCoordSys* New() => (global::UGC.UGPrjCoordSys*)NativeStore.Alloc(sizeof(global::UGC.UGPrjCoordSys));
         internal static void SetCoordUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, long value) { NativeStore.Set(m_pUGPrjCoordSys, "CoordUnit", value); }
         internal static void SetDistanceUnit(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, long value) { NativeStore.Set(m_pUGPrjCoordSys, "DistanceUnit", value); }
@@ -2295,30 +2283,10 @@ namespace UGC
     internal unsafe partial struct UGRecordset
     {
         private long storage;
-        internal static int AddNew(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
-        internal static int Delete(global::UGC.UGRecordset* Handle) => default;
-        internal static int DeleteAll(global::UGC.UGRecordset* Handle) => default;
-        internal static int Edit(global::UGC.UGRecordset* Handle) => default;
         internal static void GetBounds(global::UGC.UGRecordset* Handle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
-        internal static global::UGC.UGFeature* GetFeature(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGFeature>(Handle, "Feature");
-        internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(Handle, "FieldInfos");
-        internal static object GetFieldValue(global::UGC.UGRecordset* Handle, string name) => default;
-        internal static global::UGC.UGGeometry* GetGeometry(global::UGC.UGRecordset* Handle) => NativeStore.Child<global::UGC.UGGeometry>(Handle, "Geometry");
-        internal static int GetID(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ID");
-        internal static int GetRecordCount(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "RecordCount");
-        internal static int IsBOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "BOF");
-        internal static int IsEOF(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "EOF");
         internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
-        internal static int MoveFirst(global::UGC.UGRecordset* Handle) => default;
-        internal static int MoveLast(global::UGC.UGRecordset* Handle) => default;
-        internal static int MoveNext(global::UGC.UGRecordset* Handle) => default;
-        internal static int MovePrev(global::UGC.UGRecordset* Handle) => default;
         internal static int Refresh(global::UGC.UGRecordset* Handle) => default;
-        internal static int SeekID(global::UGC.UGRecordset* Handle, int id) => default;
-        internal static int SetFieldValue(global::UGC.UGRecordset* Handle, string name, object value) => default;
-        internal static int SetGeometry(global::UGC.UGRecordset* pRecordset, global::UGC.UGGeometry* p1) => default;
         internal static int SetRepresentation(global::UGC.UGRecordset* Handle, string representationField, global::UGC.UGRepresentationElement* pElement, object customValue) => default;
-        internal static int Update(global::UGC.UGRecordset* Handle) => default;
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
@@ -2662,13 +2630,9 @@ namespace UGC
     {
         private long storage;
         internal static void Close(global::UGC.UGWorkspace* pWorkspace) { }
-        internal static void CloseDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDataSource* ugcHandle) { }
-        internal static global::UGC.UGDataSource* CreateDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
         internal static void Delete(global::UGC.UGWorkspace* m_pUGWorkspace) { NativeStore.Free(m_pUGWorkspace); }
         internal static string GetCaption(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Caption");
         internal static global::UGC.UGWorkspaceConnection* GetConnection(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGWorkspaceConnection>(m_pUGWorkspace, "Connection");
-        internal static global::UGC.UGDataSource* GetDataSourceAt(global::UGC.UGWorkspace* pWorkspace, int i) => default;
-        internal static int GetDataSourceCount(global::UGC.UGWorkspace* pWorkspace) => NativeStore.Get<int>(pWorkspace, "DataSourceCount");
         internal static string GetDescription(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Description");
         internal static global::UGC.UGLayoutStorages* GetLayoutStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGLayoutStorages>(m_pUGWorkspace, "LayoutStorages");
         internal static global::UGC.UGMapStorages* GetMapStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGMapStorages>(m_pUGWorkspace, "MapStorages");
@@ -2678,7 +2642,6 @@ namespace UGC
         internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "Modified");
         internal static global::UGC.UGWorkspace* New() => (global::UGC.UGWorkspace*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspace));
         internal static int Open(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
-        internal static global::UGC.UGDataSource* OpenDataSource(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGDsConnection* ugcHandle) => default;
         internal static int Save(global::UGC.UGWorkspace* Handle) => default;
         internal static int SaveAs(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
         internal static void SetCaption(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Caption", p1); }
