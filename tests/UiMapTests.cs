@@ -240,8 +240,8 @@ namespace Tests
             WorkspaceTreeNodeDataset node = WorkspaceTreeNodeDataset.BulidNode(roads, null);
             Assert.IsType<WorkspaceTreeNodeDatasetVector>(node);
             Assert.Equal("Image_Dataset_Line_Normal", node.ImageKey);
-            // the engine stand-in renames nothing, so the name in force stays
-            Assert.Equal("Roads", node.Rename("Streets"));
+            // the engine stand-in renames the dataset, so the node takes the new name
+            Assert.Equal("Streets", node.Rename("Streets"));
             Assert.Equal("Streets", asked);
         }
 
