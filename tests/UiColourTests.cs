@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SuperMap.UI;
@@ -30,6 +31,21 @@ namespace Tests
                 dropDown.ColorPallate.SelectedColorPatch = (ColorPatch)dropDown.ColorPallate.Controls[1];
                 Assert.Equal(1, changed);
                 Assert.Equal(recent, ColorDropDown.RecentColor.Count);
+            }
+        }
+
+        [Fact]
+        public void AFinalizedDropDownLeavesItsPalettesAndItemsToTheirOwnFinalizers()
+        {
+            using (ColorButton button = new ColorButton())
+            using (ColorDropDown dropDown = new ColorDropDown(button))
+            {
+                int items = dropDown.Items.Count;
+                // Dispose(false) is what the finalizer calls, on its own thread
+                typeof(ColorDropDown).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(dropDown, new object[] { false });
+                Assert.False(dropDown.ColorPallate.IsDisposed);
+                Assert.Equal(items, dropDown.Items.Count);
+                Assert.All(dropDown.Items.Cast<ToolStripItem>(), item => Assert.False(item.IsDisposed));
             }
         }
 

@@ -462,22 +462,26 @@ namespace SuperMap.UI
 
         protected override void Dispose(bool disposing)
         {
-            // The hosted palettes and the editor are disposed directly, and then again through
-            // their host items in the loop below.
-            if (m_colorPallate != null)
-                m_colorPallate.Dispose();
-            if (m_itemColorEditor != null)
-                m_itemColorEditor.Dispose();
-            if (m_colorBoxRecent != null)
-                m_colorBoxRecent.Dispose();
-
-            // The loop runs backwards so that disposing an item that removes itself from Items
-            // does not skip the next one.
-            for (int i = this.Items.Count - 1; i >= 0; i--)
+            // Managed members are disposed only from Dispose(), never on the finalizer thread.
+            if (disposing)
             {
-                this.Items[i].Dispose();
+                // The hosted palettes and the editor are disposed directly, and then again through
+                // their host items in the loop below.
+                if (m_colorPallate != null)
+                    m_colorPallate.Dispose();
+                if (m_itemColorEditor != null)
+                    m_itemColorEditor.Dispose();
+                if (m_colorBoxRecent != null)
+                    m_colorBoxRecent.Dispose();
+
+                // The loop runs backwards so that disposing an item that removes itself from Items
+                // does not skip the next one.
+                for (int i = this.Items.Count - 1; i >= 0; i--)
+                {
+                    this.Items[i].Dispose();
+                }
+                this.Items.Clear();
             }
-            this.Items.Clear();
 
             base.Dispose(disposing);
         }
