@@ -1247,6 +1247,10 @@ namespace SuperMap.UI
                     }
                 }
             }
+            catch (System.Threading.ThreadAbortException)
+            {
+                // the list aborts its own drawing thread when it lets go of its images
+            }
             catch (System.Exception ex)
             {
                 TraceMessage.Show(ex);
