@@ -25,8 +25,10 @@ namespace Example
                 points = datasource.Datasets.Create(new DatasetVectorInfo("Crossings", DatasetType.Point));
                 return "lines " + (lines == null ? "none" : lines.Name) + ", points " + (points == null ? "none" : points.Name);
             });
-            Step("validate LineNoIntersection", () => TopologyValidator.Validate(lines, null, TopologyRule.LineNoIntersection, 0, datasource, "RoadErrors"));
-            Step("preprocess", () => TopologyValidator.Preprocess(new DatasetVector[] { lines, points }, new int[] { 1, 1 }, new TopologyPreprocessOptions()));
+            // Without a licence the workspace refuses, so there are no datasets: each job then ends at its
+            // first dataset check (behind the check, tests/TopologyTests.cs take them on to the engine).
+            Step("validate LineNoIntersection of " + Name(lines), () => TopologyValidator.Validate(lines, null, TopologyRule.LineNoIntersection, 0, datasource, "RoadErrors"));
+            Step("preprocess " + Name(lines) + " and " + Name(points), () => TopologyValidator.Preprocess(new DatasetVector[] { lines, points }, new int[] { 1, 1 }, new TopologyPreprocessOptions()));
             TopologyProcessingOptions options = new TopologyProcessingOptions();
             options.AreDuplicatedLinesCleaned = true;
             options.AreUndershootsExtended = true;
@@ -35,6 +37,8 @@ namespace Example
             Step("build regions", () => TopologyProcessing.BuildRegions(lines, datasource, "Blocks"));
             return 0;
         }
+
+        private static string Name(Dataset dataset) => dataset == null ? "no dataset" : dataset.Name;
 
         private static void Step(string name, Func<object> job)
         {
@@ -46,7 +50,7 @@ namespace Example
             catch (Exception e)
             {
                 Exception stop = e is TypeInitializationException && e.InnerException != null ? e.InnerException : e;
-                Console.WriteLine(name + ": stops with " + e.GetType().Name + (stop != e ? " (" + stop.GetType().Name + ")" : "") + ": " + stop.Message);
+                Console.WriteLine(name + ": stops with " + e.GetType().Name + (stop != e ? " (" + stop.GetType().Name + ")" : "") + ": " + stop.Message.Replace(System.Environment.NewLine, " "));
             }
         }
     }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using SuperMap.Data;
 using SuperMap.Data.Topology;
@@ -6,60 +7,87 @@ using Xunit;
 
 namespace Tests
 {
-    public unsafe class TopologyTests
+    /// <summary>Topology jobs on datasets of a memory datasource, from a workspace made behind its licence check.</summary>
+    public class TopologyTests
     {
-        // A datasource and datasets as the engine hands them to the managed side: native blocks
-        // that report their type and name.
-        private static Datasource MakeDatasource()
+        private static Datasource MemoryDatasource()
         {
-            return new Datasource((UGC.UGDataSource*)NativeStore.Alloc(8), null);
-        }
-
-        private static DatasetVector MakeDataset(Datasource datasource, string name, DatasetType type)
-        {
-            UGC.UGDataset* p = (UGC.UGDataset*)NativeStore.Alloc(8);
-            NativeStore.Set(p, "DatasetType", (int)type);
-            NativeStore.Set(p, "Name", name);
-            return (DatasetVector)datasource.Datasets.Add(p);
+            DatasourceConnectionInfo info = new DatasourceConnectionInfo();
+            info.Alias = "topology";
+            info.EngineType = EngineType.Memory;
+            info.Server = ":memory:";
+            return BehindTheLicence.Workspace().Datasources.Create(info);
         }
 
         [Fact]
-        public void ValidatingRunsToTheEngineAndLeavesNoErrorDataset()
+        public void ValidatingALineDatasetMakesItsErrorDatasetThenDropsItWhenTheEngineFails()
         {
-            Datasource datasource = MakeDatasource();
-            DatasetVector roads = MakeDataset(datasource, "Roads", DatasetType.Line);
-            DatasetVector crossings = MakeDataset(datasource, "Crossings", DatasetType.Point);
+            Datasource datasource = MemoryDatasource();
+            DatasetVector roads = datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
+            List<string> events = new List<string>();
+            datasource.Datasets.Created += (sender, e) => events.Add("created " + e.DatasetName + " " + datasource.Datasets[e.DatasetName].Type);
+            datasource.Datasets.Deleted += (sender, e) => events.Add("deleted " + e.DatasetName);
 
-            Assert.Null(TopologyValidator.Validate(crossings, roads, TopologyRule.PointCoveredByLine, 0, datasource, "Errors"));
-            Assert.False(datasource.Datasets.Contains("Errors"));
+            Assert.Null(TopologyValidator.Validate(roads, null, TopologyRule.LineNoIntersection, 0.1, datasource, "RoadErrors"));
+            Assert.Equal(new[] { "created RoadErrors Point", "deleted RoadErrors" }, events);
+            Assert.Equal(1, datasource.Datasets.Count);
         }
 
         [Fact]
-        public void ValidatingRejectsAMissingSourceAndATakenOrBlankName()
+        public void TheErrorDatasetTakesTheTypeOfTheRulesErrorsOrOfTheValidatedDatasetForMultiparts()
         {
-            Datasource datasource = MakeDatasource();
-            DatasetVector roads = MakeDataset(datasource, "Roads", DatasetType.Line);
+            Datasource datasource = MemoryDatasource();
+            DatasetVector parcels = datasource.Datasets.Create(new DatasetVectorInfo("Parcels", DatasetType.Region));
+            DatasetVector roads = datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
+            List<DatasetType> types = new List<DatasetType>();
+            datasource.Datasets.Created += (sender, e) => types.Add(datasource.Datasets[e.DatasetName].Type);
 
-            Assert.Throws<ArgumentNullException>(() => TopologyValidator.Validate(null, null, TopologyRule.LineNoDangles, 0, datasource, "Errors"));
+            TopologyValidator.Validate(parcels, null, TopologyRule.RegionNoOverlap, 0, datasource, "Overlaps");
+            TopologyValidator.Validate(parcels, roads, TopologyRule.RegionBoundaryCoveredByLine, 0, datasource, "Uncovered");
+            TopologyValidator.Validate(parcels, null, TopologyRule.NoMultipart, 0, datasource, "Multiparts");
+            TopologyValidator.Validate(roads, null, TopologyRule.NoMultipart, 0, datasource, "LineMultiparts");
+            Assert.Equal(new[] { DatasetType.Region, DatasetType.Line, DatasetType.Region, DatasetType.Line }, types.ToArray());
+        }
+
+        [Fact]
+        public void ValidatingRejectsAMissingOrClosedDatasetAndATakenOrBlankName()
+        {
+            Datasource datasource = MemoryDatasource();
+            DatasetVector roads = datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
+            DatasetVector gone = datasource.Datasets.Create(new DatasetVectorInfo("Gone", DatasetType.Point));
+            datasource.Datasets.Delete("Gone");
+
+            Assert.Throws<ArgumentNullException>(() => TopologyValidator.Validate(null, roads, TopologyRule.LineNoDangles, 0, datasource, "Errors"));
+            Assert.Throws<ObjectDisposedException>(() => TopologyValidator.Validate(roads, gone, TopologyRule.LineEndpointCoveredByPoint, 0, datasource, "Errors"));
             Assert.Throws<ArgumentException>(() => TopologyValidator.Validate(roads, null, TopologyRule.LineNoDangles, 0, datasource, "Roads"));
             Assert.Throws<ArgumentException>(() => TopologyValidator.Validate(roads, null, TopologyRule.LineNoDangles, 0, datasource, " "));
+            Assert.Equal(1, datasource.Datasets.Count);
         }
 
         [Fact]
-        public void PreprocessingRunsToTheEngineAndNeedsAPrecisionOrderPerDataset()
+        public void PreprocessingTwoDatasetsReachesTheEngine()
         {
-            Datasource datasource = MakeDatasource();
-            DatasetVector[] datasets = { MakeDataset(datasource, "Roads", DatasetType.Line), MakeDataset(datasource, "Parcels", DatasetType.Region) };
+            Datasource datasource = MemoryDatasource();
+            DatasetVector[] datasets = { datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line)), datasource.Datasets.Create(new DatasetVectorInfo("Parcels", DatasetType.Region)) };
 
             Assert.False(TopologyValidator.Preprocess(datasets, new[] { 1, 3 }, new TopologyPreprocessOptions()));
-            Assert.Throws<ArgumentException>(() => TopologyValidator.Preprocess(datasets, new[] { 1 }, null));
+        }
+
+        [Fact]
+        public void PreprocessingNeedsADatasetForEachPrecisionOrder()
+        {
+            Datasource datasource = MemoryDatasource();
+            DatasetVector roads = datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
+
+            Assert.Throws<ArgumentException>(() => TopologyValidator.Preprocess(new[] { roads, roads }, new[] { 1 }, null));
+            Assert.Throws<ArgumentNullException>(() => TopologyValidator.Preprocess(new[] { roads, null }, new[] { 1, 1 }, null));
         }
 
         [Fact]
         public void CleaningAndBuildingRegionsStopAtTheLicenceCheck()
         {
-            Datasource datasource = MakeDatasource();
-            DatasetVector roads = MakeDataset(datasource, "Roads", DatasetType.Line);
+            Datasource datasource = MemoryDatasource();
+            DatasetVector roads = datasource.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
 
             TypeInitializationException clean = Assert.Throws<TypeInitializationException>(() => TopologyProcessing.Clean(roads, new TopologyProcessingOptions()));
             Assert.IsType<LicenseException>(clean.InnerException);
