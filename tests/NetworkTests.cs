@@ -1,19 +1,74 @@
 using System;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 using SuperMap.Analyst.NetworkAnalyst;
 using SuperMap.Data;
 using Xunit;
+using TargetInvocationException = System.Reflection.TargetInvocationException;
 
 namespace Tests
 {
     public class NetworkTests
     {
+        /// <summary>A network dataset with its node dataset, as the engine opens one, in a memory datasource.</summary>
+        private static unsafe DatasetVector Network()
+        {
+            Datasource datasource = BehindTheLicence.Workspace().Datasources.Create(
+                new DatasourceConnectionInfo { Alias = "roads", Server = ":memory:", EngineType = EngineType.Memory });
+            DatasetVectorInfo info = new DatasetVectorInfo("Roads", DatasetType.Line);
+            global::UGC.UGDatasetVectorInfo.SetDatasetType(info.ugcHandle, (int)DatasetType.Network);
+            return datasource.Datasets.Create(info);
+        }
+
+        /// <summary>Runs a private step of a job as the job runs it, throwing what it throws.</summary>
+        private static void Step(object target, string method)
+        {
+            try
+            {
+                BehindTheLicence.Call(target, method);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
         [Fact]
-        public void TransportationJobsStopAtTheLicenceCheckWhenTheAnalystIsMade()
+        public unsafe void TransportationLoadChecksTheSettingOnANetworkAndStopsAtTheEngine()
         {
             // Loading, best path, TSP, VRP, service area, location-allocation, group analysis and
-            // the network check all start from a TransportationAnalyst.
+            // the network check all start from a TransportationAnalyst, whose constructor checks the licence.
             Assert.Throws<LicenseException>(() => new TransportationAnalyst());
+            TransportationAnalyst analyst = BehindTheLicence.Make<TransportationAnalyst>();
+            GeoComponents.UGNetworkAnalyst* native = GeoComponents.UGNetworkAnalyst.New();
+            BehindTheLicence.SetPointer(analyst, "m_pUGNetworkAnalyst", (IntPtr)native);
+            BehindTheLicence.SetPointer(analyst, "m_pUGPathAnalyst", (IntPtr)GeoComponents.UGPathAnalyst.New(native));
+            BehindTheLicence.SetPointer(analyst, "m_pUGAllocationAnalyst", (IntPtr)GeoComponents.UGAllocationAnalyst.New(native));
+            BehindTheLicence.SetPointer(analyst, "m_pUGLogisticsAnalyst", (IntPtr)GeoComponents.UGLogisticsAnalyst.New(native));
+            BehindTheLicence.SetPointer(analyst, "m_pUGMultiNetworkAnalyst", (IntPtr)GeoComponents.UGMultiNetworkAnalyst.New());
+            BehindTheLicence.Set(analyst, "m_analystSetting", new TransportationAnalystSetting(analyst));
+            BehindTheLicence.Set(analyst, "m_multiAnalystSetting", new MultiTransportationAnalystSetting(analyst));
+
+            // Load, after its licence check: the setting's checks, the setting handed on, the adjacency matrix.
+            DatasetVector network = Network();
+            analyst.AnalystSetting.NetworkDataset = network;
+            analyst.AnalystSetting.NodeIDField = "SmEdgeID";
+            Assert.Equal("AnalystSetting.NodeIDField", Assert.Throws<ArgumentException>(() => Step(analyst, "CheckSetting")).ParamName);
+            analyst.AnalystSetting.NodeIDField = "smnodeid";
+            // a turn table is a tabular dataset holding the turn fields (here its system fields: no public path adds one)
+            DatasetVector turns = network.Datasource.Datasets.Create(new DatasetVectorInfo("Turns", DatasetType.Tabular));
+            analyst.AnalystSetting.TurnDataset = turns;
+            analyst.AnalystSetting.TurnNodeIDField = "SmID";
+            analyst.AnalystSetting.TurnFEdgeIDField = analyst.AnalystSetting.TurnTEdgeIDField = "SmUserID";
+            analyst.AnalystSetting.TurnWeightFields = new[] { "SmUserID" };
+            Step(analyst, "CheckSetting");
+            Step(analyst, "SetSettingToUGC");
+            object[] handed = NativeStore.Get<object[]>(native, "Network");
+            Assert.Equal(new object[] { (IntPtr)network.ugcHandle, "smnodeid", "SmEdgeID", "SmFNode", "SmTNode" }, new[] { handed[0], handed[1], handed[2], handed[3], handed[4] });
+            Assert.Equal((IntPtr)turns.ugcHandle, NativeStore.Get<object[]>(native, "Turn")[0]);
+            Assert.False(analyst.AnalystSetting.CreateAdjMatrix(native));
+            Assert.True(analyst.IsLoadModelNeeded);
         }
 
         [Fact]
@@ -58,9 +113,24 @@ namespace Tests
         }
 
         [Fact]
-        public void FacilityTracesStopAtTheLicenceCheckWhenTheAnalystIsMade()
+        public unsafe void FacilityLoadChecksTheSettingOnANetworkAndStopsAtTheEngine()
         {
+            // The traces, source, sink and centrality start from a FacilityAnalyst, whose constructor checks the licence.
             Assert.Throws<LicenseException>(() => new FacilityAnalyst());
+            FacilityAnalyst analyst = BehindTheLicence.Make<FacilityAnalyst>();
+            GeoComponents.UGUtilityAnalyst* native = GeoComponents.UGUtilityAnalystApi.New();
+            BehindTheLicence.SetPointer(analyst, "m_pUGUtilityAnalyst", (IntPtr)native);
+            BehindTheLicence.Set(analyst, "m_analystSetting", new FacilityAnalystSetting());
+
+            // Load, after its licence check: the setting checked and handed on, then the adjacency matrix.
+            DatasetVector network = Network();
+            analyst.AnalystSetting.NetworkDataset = network;
+            Assert.Equal("AnalystSetting.DirectionField", Assert.Throws<ArgumentException>(() => Step(analyst, "SetSettingToUGC")).ParamName);
+            analyst.AnalystSetting.DirectionField = "SmUserID"; // no public path adds a field to a dataset
+            Step(analyst, "SetSettingToUGC");
+            Assert.Equal((IntPtr)network.ugcHandle, NativeStore.Get<object[]>(native, "Network")[0]);
+            Assert.Throws<ArgumentException>(() => Step(analyst, "CreateAdjMatrix"));
+            Assert.True(analyst.IsLoadModelNeeded);
         }
 
         [Fact]
@@ -96,12 +166,16 @@ namespace Tests
         }
 
         [Fact]
-        public void MapMatchingChecksATransportationPathSettingBeforeLoadingIt()
+        public void MapMatchingChecksATransportationPathSettingOnANetworkAndStopsAtTheEngineLoadingIt()
         {
             using (MapMatching matching = new MapMatching())
+            using (TransportationPathAnalystSetting setting = new TransportationPathAnalystSetting())
             {
-                ArgumentNullException e = Assert.Throws<ArgumentNullException>(() => matching.PathAnalystSetting = new TransportationPathAnalystSetting());
-                Assert.Equal("AnalystSetting.NetworkDataset", e.ParamName);
+                Assert.Equal("AnalystSetting.NetworkDataset", Assert.Throws<ArgumentNullException>(() => matching.PathAnalystSetting = setting).ParamName);
+                setting.AnalystSetting.NetworkDataset = Network();
+                Assert.Equal("PathAnalystSetting", Assert.Throws<ArgumentException>(() => matching.PathAnalystSetting = setting).ParamName);
+                Assert.False(setting.AnalystSetting.IsNeedToSet);
+                Assert.Null(matching.PathAnalystSetting);
             }
         }
 
