@@ -1,6 +1,7 @@
 // Stands in for the absent native engine: the transit graph that 005 loads and searches. Objects
 // are zeroed blocks, getters return what was stored for the handle, and the engine's own work
-// (reading the line, stop and relation datasets, building the graph, searching it) finds nothing.
+// (reading the line, stop and relation datasets, searching the graph) finds nothing: a load over a
+// line and a stop dataset builds an empty graph.
 using System;
 using System.Runtime.InteropServices;
 using SuperMap.Data;
@@ -38,8 +39,10 @@ namespace TransitGraph
             string serialNumField, void* exitDataset, string stationIDField, string exitIDField, string exitNameCField, string exitNamePYField)
             => NativeStore.Set(search, "RelationDataset", (IntPtr)lineStopDataset);
 
-        /// <summary>Builds the transit graph from the datasets: reading them is the engine's work, so it fails.</summary>
-        internal static bool Load(UGPTSearch* search, UGPathAnalyst* pathAnalyst, double snapTolerance, double walkingTolerance, int unit) => false;
+        /// <summary>Builds the transit graph over the line and stop datasets handed to it; reading their
+        /// lines and stops is the engine's work, so the graph holds none. Without both it fails.</summary>
+        internal static bool Load(UGPTSearch* search, UGPathAnalyst* pathAnalyst, double snapTolerance, double walkingTolerance, int unit)
+            => NativeStore.Get<IntPtr>(search, "LineDataset") != IntPtr.Zero && NativeStore.Get<IntPtr>(search, "StopDataset") != IntPtr.Zero;
 
         /// <summary>Searches transfer solutions; the stand-in finds none and returns their count, 0.</summary>
         internal static int FindTransferSolutions(UGPTSearch* search, _UGPTSearchParams* parameter) => 0;

@@ -46,6 +46,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public bool Load(TransferAnalystSetting transferAnalystSetting)
         {
             VerifyLicense();
+            return LoadGraph(transferAnalystSetting);
+        }
+
+        /// <summary>Load's steps after the licence check.</summary>
+        internal bool LoadGraph(TransferAnalystSetting transferAnalystSetting)
+        {
             if (transferAnalystSetting == null)
             {
                 throw new ArgumentNullException("transferAnalystSetting", RS.GetString(RS.ArgumentIsNull));
@@ -112,6 +118,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public TransferSolutions FindTransferSolutions(TransferAnalystParameter parameter)
         {
             VerifyLicense();
+            return SearchSolutions(parameter);
+        }
+
+        /// <summary>FindTransferSolutions' steps after the licence check.</summary>
+        internal TransferSolutions SearchSolutions(TransferAnalystParameter parameter)
+        {
             CheckParameter(parameter);
             if (!m_isLoadedSuccessed)
             {
@@ -128,6 +140,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public TransferAnalystResult FindTransferGuides(TransferAnalystParameter parameter)
         {
             VerifyLicense();
+            return SearchGuides(parameter);
+        }
+
+        /// <summary>FindTransferGuides' steps after the licence check.</summary>
+        internal TransferAnalystResult SearchGuides(TransferAnalystParameter parameter)
+        {
             CheckParameter(parameter);
             if (!m_isLoadedSuccessed)
             {
@@ -151,6 +169,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public TransferGuide FindTransferPath(TransferAnalystParameter parameter, TransferLine[] transferLines)
         {
             VerifyLicense();
+            return SearchPath(parameter, transferLines);
+        }
+
+        /// <summary>FindTransferPath's steps after the licence check.</summary>
+        internal TransferGuide SearchPath(TransferAnalystParameter parameter, TransferLine[] transferLines)
+        {
             CheckParameter(parameter);
             if (transferLines == null)
             {
@@ -187,6 +211,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public LineInfo[] FindLinesByStop(long stopID)
         {
             VerifyLicense();
+            return SearchLines(stopID);
+        }
+
+        /// <summary>FindLinesByStop's steps after the licence check.</summary>
+        internal LineInfo[] SearchLines(long stopID)
+        {
             if (!m_isLoadedSuccessed)
             {
                 return null;
@@ -207,6 +237,12 @@ namespace SuperMap.Analyst.TrafficAnalyst
         public StopInfo[] FindStopsByLine(long lineID)
         {
             VerifyLicense();
+            return SearchStops(lineID);
+        }
+
+        /// <summary>FindStopsByLine's steps after the licence check.</summary>
+        internal StopInfo[] SearchStops(long lineID)
+        {
             if (!m_isLoadedSuccessed)
             {
                 return null;
