@@ -3,6 +3,7 @@ using System.ComponentModel;
 using SuperMap.Analyst.TrafficAnalyst;
 using SuperMap.Data;
 using Xunit;
+using NativeField = NativeLayouts.OgdcFieldInfo;
 
 namespace Tests
 {
@@ -34,6 +35,118 @@ namespace Tests
                     Assert.Equal(0, *(int*)copy.ugcHandle);
                 }
                 Assert.Throws<LicenseException>(() => new TransferAnalyst().FindTransferSolutions(parameter));
+            }
+        }
+
+        /// <summary>A transfer analyst as its constructor makes it, less VerifyLicense: its search and path
+        /// analyst (its loaded flag and line dataset start unset, as the constructor leaves them).</summary>
+        private static TransferAnalyst Analyst()
+        {
+            TransferAnalyst analyst = BehindTheLicence.Make<TransferAnalyst>();
+            BehindTheLicence.SetPointer(analyst, "m_pUGPTSearch", (IntPtr)TransitGraph.UGPTSearch.New());
+            BehindTheLicence.SetPointer(analyst, "m_pUGPathAnalyst", (IntPtr)TransitGraph.UGPathAnalyst.New());
+            return analyst;
+        }
+
+        /// <summary>A dataset of a memory datasource with user fields. No public path adds a field to a
+        /// dataset (FieldInfo has no constructor of a name and type, and a dataset's FieldInfos refuses
+        /// Insert), so the fields are put in its native list, as a dataset opened from a file holds them.</summary>
+        private static DatasetVector Dataset(Datasource source, string name, DatasetType type, params object[] fields)
+        {
+            DatasetVector dataset = source.Datasets.Create(new DatasetVectorInfo(name, type));
+            for (int i = 0; i < fields.Length; i += 2)
+            {
+                NativeField* field = (NativeField*)NativeStore.Alloc(NativeField.Size);
+                NativeField.SetName(field, (string)fields[i]);
+                NativeField.SetType(field, (NativeField.FieldType)fields[i + 1]);
+                NativeLayouts.OgdcFieldInfos.Items(UGC.UGDatasetVector.GetFieldInfos(dataset.handleDataset)).Add((IntPtr)field);
+            }
+            return dataset;
+        }
+
+        /// <summary>Bus lines and their stops, each with one record, and the setting that names their fields.</summary>
+        private static TransferAnalystSetting BusSetting()
+        {
+            DatasourceConnectionInfo connection = new DatasourceConnectionInfo();
+            connection.Alias = "transit";
+            connection.EngineType = EngineType.Memory;
+            connection.Server = ":memory:";
+            Datasource transit = BehindTheLicence.Workspace().Datasources.Create(connection);
+            DatasetVector lines = Dataset(transit, "BusLines", DatasetType.Line, "LineID", NativeField.FieldType.Int32,
+                "Name", NativeField.FieldType.Text, "FirstTime", NativeField.FieldType.DateTime, "LastTime", NativeField.FieldType.DateTime);
+            DatasetVector stops = Dataset(transit, "BusStops", DatasetType.Point, "StopID", NativeField.FieldType.Int64, "Name", NativeField.FieldType.Text);
+            using (Recordset records = lines.GetRecordset(true, CursorType.Dynamic))
+            {
+                Assert.True(records.AddNew(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(900, 0) }))));
+                Assert.True(records.SetFieldValue("LineID", 1) && records.SetFieldValue("Name", "Bus 1") && records.Update());
+            }
+            using (Recordset records = stops.GetRecordset(true, CursorType.Dynamic))
+            {
+                Assert.True(records.AddNew(new GeoPoint(0, 0)));
+                Assert.True(records.SetFieldValue("StopID", 1L) && records.SetFieldValue("Name", "Depot") && records.Update());
+            }
+            TransferAnalystSetting setting = new TransferAnalystSetting();
+            setting.LineSetting = new LineSetting();
+            setting.LineSetting.Dataset = lines;
+            setting.LineSetting.LineIDField = "LineID";
+            setting.LineSetting.NameField = "Name";
+            setting.LineSetting.FirstTimeField = "FirstTime";
+            setting.LineSetting.LastTimeField = "LastTime";
+            setting.StopSetting = new StopSetting();
+            setting.StopSetting.Dataset = stops;
+            setting.StopSetting.StopIDField = "StopID";
+            setting.StopSetting.NameField = "Name";
+            return setting;
+        }
+
+        [Fact]
+        public void ALoadBehindTheCheckPassesTheLineAndStopChecksAndBuildsTheGraph()
+        {
+            using (TransferAnalyst analyst = Analyst())
+            {
+                Assert.True(analyst.LoadGraph(BusSetting()));
+            }
+        }
+
+        [Fact]
+        public void TheSettingsRefuseAStopDatasetOfLinesAndIDsOrTimesOfTheWrongType()
+        {
+            TransferAnalystSetting setting = BusSetting();
+            StopSetting stops = setting.StopSetting;
+            LineSetting lines = setting.LineSetting;
+            DatasetVector stopDataset = stops.Dataset;
+            stops.Dataset = lines.Dataset;
+            Assert.Equal("m_dataset", Assert.Throws<ArgumentException>(() => stops.Check()).ParamName);
+            stops.Dataset = stopDataset;
+            stops.StopIDField = "Name";
+            Assert.Equal("m_stopIDField", Assert.Throws<ArgumentException>(() => stops.Check()).ParamName);
+            lines.FirstTimeField = "Name";
+            Assert.Equal("FirstTimeField", Assert.Throws<ArgumentException>(() => lines.Check()).ParamName);
+            // a missing name field is reported before the ID's type
+            lines.LineIDField = "Name";
+            lines.NameField = "Title";
+            Assert.Equal("m_nameField", Assert.Throws<ArgumentNullException>(() => lines.Check()).ParamName);
+        }
+
+        [Fact]
+        public void SearchesBehindTheCheckFindNothingBeforeALoadAndWrapTheEmptyGraphsAnswersAfterIt()
+        {
+            using (TransferAnalyst analyst = Analyst())
+            using (TransferAnalystParameter byStops = new TransferAnalystParameter())
+            using (TransferAnalystParameter byPoints = new TransferAnalystParameter())
+            {
+                byStops.StartStopID = 1;
+                byStops.EndStopID = 9;
+                byPoints.StartPosition = new Point2D(0, 0);
+                byPoints.EndPosition = new Point2D(900, 0);
+                Assert.Null(analyst.SearchSolutions(byStops));
+                Assert.Null(analyst.SearchLines(1));
+                Assert.True(analyst.LoadGraph(BusSetting()));
+                Assert.Equal(0, analyst.SearchSolutions(byStops).Count);
+                Assert.Empty(analyst.SearchGuides(byPoints).TransferGuides);
+                Assert.Equal(0, analyst.SearchPath(byStops, new TransferLine[0]).Count);
+                Assert.Empty(analyst.SearchLines(1));
+                Assert.Empty(analyst.SearchStops(1));
             }
         }
 
