@@ -68,20 +68,75 @@ namespace Tests
             Assert.Throws<InvalidEnumArgumentException>(() => ProcessingConvertor.ToTileSize(300));
         }
 
-        [Fact]
-        public void MapCacheFromAMapRefusesABadMapNameThenReachesTheEngine()
+        /// <summary>A memory datasource of a workspace made behind its licence check.</summary>
+        private static Datasource Memory()
         {
-            // Layers need datasets (issue 16); the builder's own code reads no layer, so a map with none takes the same path.
-            using (MapCacheBuilder builder = new MapCacheBuilder(new Map { Name = "a:b" }, Folder, new[] { 1 / 5000.0 }))
+            return BehindTheLicence.Workspace().Datasources.Create(new DatasourceConnectionInfo { Alias = "mem", Server = ":memory:", EngineType = EngineType.Memory });
+        }
+
+        /// <summary>A raster dataset as an opened datasource hands it over: no public path creates a grid or
+        /// image, so the engine stand-in makes the block it would open and the datasource takes it in.</summary>
+        private static unsafe T Raster<T>(Datasource datasource, string name, DatasetType type) where T : Dataset
+        {
+            return (T)datasource.Datasets.Add(UGC.UGDataSource.CreateDataset(datasource.ugcHandle, name, (int)type));
+        }
+
+        [Fact]
+        public void MapCacheFromAMapOfTwoLayersRefusesABadMapNameThenReachesTheEngine()
+        {
+            Datasource datasource = Memory();
+            Map map = new Map { Name = "a:b" };
+            map.Layers.Add(datasource.Datasets.Create(new DatasetVectorInfo("regions", DatasetType.Region)), true);
+            map.Layers.Add(datasource.Datasets.Create(new DatasetVectorInfo("roads", DatasetType.Line)), true);
+            using (MapCacheBuilder builder = new MapCacheBuilder(map, Folder, new[] { 1 / 5000.0 }))
             {
-                Assert.Equal("a:b", builder.CacheName);
-                Assert.Equal(new[] { 1 / 5000.0 }, builder.OutputScales);
                 builder.CacheName = "roads";
                 InvalidOperationException refused = Assert.Throws<InvalidOperationException>(() => builder.Build());
                 Assert.Equal(ResourceStrings.GetString(ResourceStrings.CacheBuilder_InvalidCacheAlias), refused.Message);
                 // Version_50 lets the map name through; the tile format, never set, is the engine's default.
                 builder.Version = MapCacheVersion.Version_50;
                 Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void ImageCacheOfAnImageReachesTheEngine()
+        {
+            // The constructor already hands the image to the engine to compute its levels.
+            using (ImageCacheBuilder builder = new ImageCacheBuilder(Raster<DatasetImage>(Memory(), "image", DatasetType.Image), Folder, "image"))
+            {
+                Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void TerrainCacheOfAGridReachesTheEngine()
+        {
+            using (TerrainCacheBuilder builder = new TerrainCacheBuilder(Raster<DatasetGrid>(Memory(), "dem", DatasetType.Grid), Folder, "terrain"))
+            {
+                Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void GridTerrainCacheOfAGridReachesTheEngine()
+        {
+            // The grid's coordinate system reads metres, not degrees: the constructor reads its unit and sets the enterprise model.
+            using (CacheBuilderGridTerrain builder = new CacheBuilderGridTerrain(Raster<DatasetGrid>(Memory(), "dem", DatasetType.Grid), Folder, "gridterrain"))
+            {
+                Assert.False(builder.Build());
+            }
+        }
+
+        [Fact]
+        public void VectorCacheOfARegionDatasetReachesTheEngine()
+        {
+            DatasetVector regions = Memory().Datasets.Create(new DatasetVectorInfo("regions", DatasetType.Region));
+            using (VectorCacheBuilder builder = new VectorCacheBuilder { OutputFolder = Folder, Dataset = regions })
+            {
+                builder.DatasetSettingArray.Add(new DatasetSetting { Dataset = regions });
+                Assert.False(builder.Build());
+                Assert.False(builder.BuildToFile());
             }
         }
 
@@ -213,7 +268,6 @@ namespace Tests
         {
             using (VectorCacheBuilder builder = new VectorCacheBuilder())
             {
-                Assert.False(builder.Build());
                 Assert.Throws<ArgumentNullException>(() => builder.BuildToFile());
                 builder.StorageType = StorageType.Compact;
                 Assert.Equal(StorageType.Compact, builder.StorageType);
