@@ -57,6 +57,15 @@ namespace Tests
                 Assert.True(created.IsOpen);
                 Assert.Equal(new[] { "SmID", "SmUserID" }, Array.ConvertAll(created.FieldInfos.ToArray(), field => field.Name));
             }
+            // a field added to a dataset's list is made on the dataset as a user field, once; removing it drops it there
+            FieldInfos fields = ((DatasetVector)datasets["Points"]).FieldInfos;
+            FieldInfo population = new FieldInfo(fields["SmUserID"]);
+            population.Name = "Population";
+            Assert.Equal(2, fields.Add(population));
+            Assert.Equal(-1, fields.Add(population));
+            Assert.False(fields["Population"].IsSystemField);
+            Assert.True(fields.Remove(fields.IndexOf("Population")));
+            Assert.Equal(2, ((DatasetVector)datasets["Points"]).FieldInfos.Count);
             Assert.Null(datasets.Create(new DatasetVectorInfo("POINTS", DatasetType.Line)));
             Assert.Equal("Points_1", datasets.GetAvailableDatasetName("Points"));
             string renamed = null;

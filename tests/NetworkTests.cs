@@ -20,6 +20,17 @@ namespace Tests
             return datasource.Datasets.Create(info);
         }
 
+        /// <summary>Adds user fields to a dataset, each a copy of its SmUserID field under the name.</summary>
+        private static void AddFields(DatasetVector dataset, params string[] names)
+        {
+            foreach (string name in names)
+            {
+                FieldInfo field = new FieldInfo(dataset.FieldInfos["SmUserID"]);
+                field.Name = name;
+                Assert.NotEqual(-1, dataset.FieldInfos.Add(field));
+            }
+        }
+
         /// <summary>Runs a private step of a job as the job runs it, throwing what it throws.</summary>
         private static void Step(object target, string method)
         {
@@ -56,12 +67,14 @@ namespace Tests
             analyst.AnalystSetting.NodeIDField = "SmEdgeID";
             Assert.Equal("AnalystSetting.NodeIDField", Assert.Throws<ArgumentException>(() => Step(analyst, "CheckSetting")).ParamName);
             analyst.AnalystSetting.NodeIDField = "smnodeid";
-            // a turn table is a tabular dataset holding the turn fields (here its system fields: no public path adds one)
+            // a turn table is a tabular dataset holding the turn fields
             DatasetVector turns = network.Datasource.Datasets.Create(new DatasetVectorInfo("Turns", DatasetType.Tabular));
+            AddFields(turns, "NodeID", "FEdgeID", "TEdgeID", "TurnCost");
             analyst.AnalystSetting.TurnDataset = turns;
-            analyst.AnalystSetting.TurnNodeIDField = "SmID";
-            analyst.AnalystSetting.TurnFEdgeIDField = analyst.AnalystSetting.TurnTEdgeIDField = "SmUserID";
-            analyst.AnalystSetting.TurnWeightFields = new[] { "SmUserID" };
+            analyst.AnalystSetting.TurnNodeIDField = "NodeID";
+            analyst.AnalystSetting.TurnFEdgeIDField = "FEdgeID";
+            analyst.AnalystSetting.TurnTEdgeIDField = "TEdgeID";
+            analyst.AnalystSetting.TurnWeightFields = new[] { "TurnCost" };
             Step(analyst, "CheckSetting");
             Step(analyst, "SetSettingToUGC");
             object[] handed = NativeStore.Get<object[]>(native, "Network");
@@ -126,7 +139,8 @@ namespace Tests
             DatasetVector network = Network();
             analyst.AnalystSetting.NetworkDataset = network;
             Assert.Equal("AnalystSetting.DirectionField", Assert.Throws<ArgumentException>(() => Step(analyst, "SetSettingToUGC")).ParamName);
-            analyst.AnalystSetting.DirectionField = "SmUserID"; // no public path adds a field to a dataset
+            AddFields(network, "Direction");
+            analyst.AnalystSetting.DirectionField = "Direction";
             Step(analyst, "SetSettingToUGC");
             Assert.Equal((IntPtr)network.ugcHandle, NativeStore.Get<object[]>(native, "Network")[0]);
             Assert.Throws<ArgumentException>(() => Step(analyst, "CreateAdjMatrix"));

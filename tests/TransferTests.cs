@@ -3,7 +3,6 @@ using System.ComponentModel;
 using SuperMap.Analyst.TrafficAnalyst;
 using SuperMap.Data;
 using Xunit;
-using NativeField = NativeLayouts.OgdcFieldInfo;
 
 namespace Tests
 {
@@ -48,18 +47,17 @@ namespace Tests
             return analyst;
         }
 
-        /// <summary>A dataset of a memory datasource with user fields. No public path adds a field to a
-        /// dataset (FieldInfo has no constructor of a name and type, and a dataset's FieldInfos refuses
-        /// Insert), so the fields are put in its native list, as a dataset opened from a file holds them.</summary>
+        /// <summary>A dataset of a memory datasource with user fields, each added to its field list as
+        /// a copy of its SmUserID field given the name and type.</summary>
         private static DatasetVector Dataset(Datasource source, string name, DatasetType type, params object[] fields)
         {
             DatasetVector dataset = source.Datasets.Create(new DatasetVectorInfo(name, type));
             for (int i = 0; i < fields.Length; i += 2)
             {
-                NativeField* field = (NativeField*)NativeStore.Alloc(NativeField.Size);
-                NativeField.SetName(field, (string)fields[i]);
-                NativeField.SetType(field, (NativeField.FieldType)fields[i + 1]);
-                NativeLayouts.OgdcFieldInfos.Items(UGC.UGDatasetVector.GetFieldInfos(dataset.handleDataset)).Add((IntPtr)field);
+                FieldInfo field = new FieldInfo(dataset.FieldInfos["SmUserID"]);
+                field.Name = (string)fields[i];
+                field.Type = (FieldType)fields[i + 1];
+                Assert.NotEqual(-1, dataset.FieldInfos.Add(field));
             }
             return dataset;
         }
@@ -72,9 +70,9 @@ namespace Tests
             connection.EngineType = EngineType.Memory;
             connection.Server = ":memory:";
             Datasource transit = BehindTheLicence.Workspace().Datasources.Create(connection);
-            DatasetVector lines = Dataset(transit, "BusLines", DatasetType.Line, "LineID", NativeField.FieldType.Int32,
-                "Name", NativeField.FieldType.Text, "FirstTime", NativeField.FieldType.DateTime, "LastTime", NativeField.FieldType.DateTime);
-            DatasetVector stops = Dataset(transit, "BusStops", DatasetType.Point, "StopID", NativeField.FieldType.Int64, "Name", NativeField.FieldType.Text);
+            DatasetVector lines = Dataset(transit, "BusLines", DatasetType.Line, "LineID", FieldType.Int32,
+                "Name", FieldType.Text, "FirstTime", FieldType.DateTime, "LastTime", FieldType.DateTime);
+            DatasetVector stops = Dataset(transit, "BusStops", DatasetType.Point, "StopID", FieldType.Int64, "Name", FieldType.Text);
             using (Recordset records = lines.GetRecordset(true, CursorType.Dynamic))
             {
                 Assert.True(records.AddNew(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(900, 0) }))));

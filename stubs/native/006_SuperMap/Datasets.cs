@@ -124,6 +124,22 @@ namespace UGC
 
     internal unsafe partial struct UGDatasetVector
     {
+        /// <summary>Adds a copy of the field, as a user field, unless its name is blank or the dataset holds it.</summary>
+        internal static int CreateField(UGDatasetVector* dataset, OgdcFieldInfo* field)
+        {
+            string name = OgdcFieldInfo.GetName(field);
+            List<IntPtr> fields = OgdcFieldInfos.Items(GetFieldInfos(dataset));
+            if (string.IsNullOrWhiteSpace(name) || fields.Exists(info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase)))
+            {
+                return 0;
+            }
+            IntPtr copy = OgdcFieldInfos.Copy(field);
+            NativeStore.Set((void*)copy, "IsSystemField", 0);
+            NativeStore.Set((void*)copy, "Sign", (OgdcFieldInfo.FieldSign?)null);
+            fields.Add(copy);
+            return 1;
+        }
+
         internal static string GetFieldNameBySign(UGDatasetVector* dataset, OgdcFieldInfo.FieldSign sign)
         {
             IntPtr field = OgdcFieldInfos.Items(GetFieldInfos(dataset)).Find(info => NativeStore.Get<OgdcFieldInfo.FieldSign?>((void*)info, "Sign") == sign);

@@ -212,6 +212,14 @@ namespace SuperMap.Data
         }
 
         /// <summary>
+        /// Adds a copy of the field to the dataset.
+        /// </summary>
+        internal unsafe bool CreateField(FieldInfo fieldInfo)
+        {
+            return UGC.UGDatasetVector.CreateField(VectorHandle, fieldInfo.ugcHandle) != 0;
+        }
+
+        /// <summary>
         /// Removes the field at index from the dataset.
         /// </summary>
         internal unsafe bool Remove(int index)

@@ -64,13 +64,24 @@ namespace SuperMap.Data
         /// <summary>
         /// 在末尾添加一个字段信息的副本，返回它的索引；名称已存在时抛出异常。
         /// </summary>
-        public int Add(FieldInfo value)
+        public unsafe int Add(FieldInfo value)
         {
             if (value == null)
             {
                 throw new ArgumentNullException("value", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
             }
             int index = this.Count;
+            // A list bound to a dataset adds the field through that dataset, as Remove removes it there.
+            if (this.m_datasetVector != null || this.m_datasetRel != null)
+            {
+                if (!(this.m_datasetVector != null ? this.m_datasetVector.CreateField(value) : this.m_datasetRel.CreateField(value)))
+                {
+                    return -1;
+                }
+                this.m_fieldInfos.Add(this.CreateItem(null));
+                this.ResetItemsHandle();
+                return index;
+            }
             return this.Insert(index, value) ? index : -1;
         }
 
