@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SuperMap.Data;
@@ -243,6 +244,50 @@ namespace Tests
             // the engine stand-in renames the dataset, so the node takes the new name
             Assert.Equal("Streets", node.Rename("Streets"));
             Assert.Equal("Streets", asked);
+        }
+
+        /// <summary>A memory datasource "City" of a line and a region dataset, in a workspace made behind its licence check.</summary>
+        internal static Datasource City()
+        {
+            DatasourceConnectionInfo info = new DatasourceConnectionInfo();
+            info.Alias = "City";
+            info.Server = ":memory:";
+            info.EngineType = EngineType.Memory;
+            Datasource city = BehindTheLicence.Workspace().Datasources.Create(info);
+            city.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Line));
+            city.Datasets.Create(new DatasetVectorInfo("Parks", DatasetType.Region));
+            return city;
+        }
+
+        [Fact]
+        public void WorkspaceTreeShowsADatasourceWithItsDatasets()
+        {
+            Datasource city = City();
+            city.Workspace.Caption = "Town";
+            using (WorkspaceControl control = new WorkspaceControl())
+            {
+                control.WorkspaceTree.Workspace = city.Workspace;
+                TreeNode datasources = control.WorkspaceTree.Nodes[0].Nodes[0];
+                TreeNode node = Assert.Single(datasources.Nodes.Cast<TreeNode>());
+                Assert.IsType<WorkspaceTreeNodeDatasource>(node);
+                Assert.Equal("City", node.Text);
+                Assert.Equal(new[] { "Roads", "Parks" }, node.Nodes.Cast<TreeNode>().Select(dataset => dataset.Text));
+            }
+        }
+
+        [Fact]
+        public void LayersTreeShowsALayerOfADataset()
+        {
+            Datasource city = City();
+            using (MapControl mapControl = new MapControl())
+            using (LayersControl layersControl = new LayersControl(mapControl.Map))
+            {
+                mapControl.Map.Workspace = city.Workspace;
+                Layer roads = mapControl.Map.Layers.Add(city.Datasets["Roads"], true);
+                TreeNode node = Assert.Single(layersControl.LayersTree.Nodes.Cast<TreeNode>());
+                Assert.Same(layersControl.LayersTree.FindNode(roads), node);
+                Assert.Equal("Roads@City", node.Text);
+            }
         }
 
         [Fact]
