@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
@@ -219,6 +220,53 @@ namespace Tests
                 // a new 3D line holds a 3D part, so the 3D line editor opens; its marker field makes a workspace
                 Assert.Throws<LicenseException>(() => Answer(() => dialog.ShowDialog(SymbolType.Line3D, null, resources, null), form => { }));
             }
+        }
+
+        [Fact]
+        public void MarkerEditorModelAddsItsLayers()
+        {
+            // what the marker edit field does after its workspace's licence check
+            Workspace workspace = BehindTheLicence.Workspace();
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Map.Workspace = workspace;
+                MarkerEditorModel model = new MarkerEditorModel(workspace, mapControl);
+                model.PaintGrid(false);
+                Assert.Equal(new[] { "Draw_Layer@SymbolEditor", "BoundLine@SymbolEditor", "Grid@SymbolEditor" },
+                    mapControl.Map.Layers.Cast<SuperMap.Mapping.Layer>().Select(layer => layer.Name));
+                Assert.True(model.EditLayer.IsEditable);
+                Assert.Equal(DatasetType.CAD, model.Recordset.Dataset.Type);
+                // 41 lines each way, drawn once however often the grid is painted
+                model.PaintGrid(true);
+                Assert.Equal(82, ((DatasetVector)model.GridLayer.Dataset).RecordCount);
+                Assert.Equal(3, mapControl.Map.Layers.Count);
+            }
+        }
+
+        [Fact]
+        public void Fill3DEditorOpensWithItsSkyAndModelInThePreview()
+        {
+            Exception thrown = null;
+            System.Threading.ThreadExceptionEventHandler caught = (s, e) => thrown = e.Exception;
+            Application.ThreadException += caught;
+            string[] tags = null;
+            try
+            {
+                using (SymbolEditDialog dialog = new SymbolEditDialog())
+                {
+                    Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(SymbolType.Fill3D, null, new Resources(), null), form =>
+                    {
+                        SuperMap.Realspace.TrackingLayer3D preview = UiMapTests.Find<SceneControl>(form, c => true).Scene.TrackingLayer;
+                        tags = new[] { "SKY", "Model" }.Where(tag => preview.IndexOf(tag) >= 0).ToArray();
+                    }));
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= caught;
+            }
+            Assert.Null(thrown);
+            Assert.Equal(new[] { "SKY", "Model" }, tags);
         }
 
         [Fact]
