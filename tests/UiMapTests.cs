@@ -263,7 +263,6 @@ namespace Tests
         public void WorkspaceTreeShowsADatasourceWithItsDatasets()
         {
             Datasource city = City();
-            city.Workspace.Caption = "Town";
             using (WorkspaceControl control = new WorkspaceControl())
             {
                 control.WorkspaceTree.Workspace = city.Workspace;

@@ -2631,9 +2631,9 @@ namespace UGC
         private long storage;
         internal static void Close(global::UGC.UGWorkspace* pWorkspace) { }
         internal static void Delete(global::UGC.UGWorkspace* m_pUGWorkspace) { NativeStore.Free(m_pUGWorkspace); }
-        internal static string GetCaption(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Caption");
+        internal static string GetCaption(global::UGC.UGWorkspace* Handle) => NativeStore.Get(Handle, "Caption", string.Empty);
         internal static global::UGC.UGWorkspaceConnection* GetConnection(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGWorkspaceConnection>(m_pUGWorkspace, "Connection");
-        internal static string GetDescription(global::UGC.UGWorkspace* Handle) => NativeStore.Get<string>(Handle, "Description");
+        internal static string GetDescription(global::UGC.UGWorkspace* Handle) => NativeStore.Get(Handle, "Description", string.Empty);
         internal static global::UGC.UGLayoutStorages* GetLayoutStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGLayoutStorages>(m_pUGWorkspace, "LayoutStorages");
         internal static global::UGC.UGMapStorages* GetMapStorages(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGMapStorages>(m_pUGWorkspace, "MapStorages");
         internal static global::UGC.UGResources* GetResources(global::UGC.UGWorkspace* m_pUGWorkspace) => NativeStore.Child<global::UGC.UGResources>(m_pUGWorkspace, "Resources");
