@@ -2,8 +2,8 @@
 // datasource holds, kept in the shared value store. A datasource created, or opened from memory or
 // from a file that exists, is a fresh block keeping its connection; a dataset created is a fresh
 // open block of its name and type, a vector one holding the system fields its readers name (a
-// network also its node dataset). Reading a file's content is the engine's: an opened file holds
-// no datasets.
+// network also its node dataset); a copy holds copies of its source's fields and records. Reading
+// a file's content is the engine's: an opened file holds no datasets.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -60,6 +60,21 @@ namespace UGC
             UGDataset* dataset = NewDataset(datasource, name, (DatasetType)type);
             Datasets(datasource).Add((IntPtr)dataset);
             return dataset;
+        }
+
+        /// <summary>A dataset of the source's type under the name, with the codec and copies of the
+        /// source's fields and records; none when the name is taken.</summary>
+        internal static UGDataset* CopyDataset(UGDataSource* datasource, UGDataset* source, string name, UGDataCodec.CodecType codec)
+        {
+            UGDataset* copy = CreateDataset(datasource, name, NativeStore.Get<int>(source, "DatasetType"));
+            if (copy != null)
+            {
+                NativeStore.Set(copy, "CodecType", codec);
+                global::Module1.dfjw(UGDatasetVector.GetFieldInfos((UGDatasetVector*)copy), UGDatasetVector.GetFieldInfos((UGDatasetVector*)source));
+                UGDatasetVector.Records((UGDatasetVector*)copy).AddRange(UGDatasetVector.Records((UGDatasetVector*)source).ConvertAll(record => record.Copy()));
+                NativeStore.Set(copy, "LastID", NativeStore.Get<int>(source, "LastID"));
+            }
+            return copy;
         }
 
         internal static int DeleteDataset(UGDataSource* datasource, string name) => Datasets(datasource).Remove((IntPtr)Find(datasource, name)) ? 1 : 0;

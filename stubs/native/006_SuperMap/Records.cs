@@ -1,7 +1,8 @@
 // Stands in for the absent native engine: the records of a vector dataset, one list per dataset in
 // the shared value store, and the recordsets that move over them. A record keeps its ID, its
 // geometry and its field values by name; a recordset keeps its records, its cursor and the record
-// being added or edited until Update. Filtering is the engine's: a query finds no records.
+// being added or edited until Update; a dataset appends a recordset's records under new IDs.
+// Filtering is the engine's: a query finds no records.
 using System;
 using System.Collections.Generic;
 using NativeLayouts;
@@ -30,12 +31,36 @@ namespace UGC
         internal static List<Record> Records(UGDatasetVector* dataset) => NativeStore.List<Record>(dataset, "Records");
 
         internal static int GetRecordCount(UGDatasetVector* pDataset) => Records(pDataset).Count;
-        internal static UGRecordset* GetAllRecords(UGDatasetVector* dataset, OgdcQueryDef.CursorType cursorType) => UGRecordset.New(dataset, Records(dataset));
+        internal static UGRecordset* GetAllRecords(UGDatasetVector* dataset, OgdcQueryDef.CursorType cursorType)
+        {
+            UGRecordset* recordset = UGRecordset.New(dataset, Records(dataset));
+            NativeStore.Set(recordset, "All", true);
+            return recordset;
+        }
         internal static UGRecordset* GetEmptyRecordset(UGDatasetVector* dataset, OgdcQueryDef.CursorType cursorType) => UGRecordset.New(dataset, new Record[0]);
         internal static UGRecordset* Query(UGDatasetVector* dataset, UGQueryDef* queryDef) => UGRecordset.New(dataset, new Record[0]);
         internal static UGRecordset* QueryByBounds(UGDatasetVector* dataset, double left, double bottom, double right, double top, string filter, OgdcQueryDef.CursorType cursorType) => UGRecordset.New(dataset, new Record[0]);
         internal static UGRecordset* QueryByBuffer(UGDatasetVector* dataset, UGGeometry* geometry, double bufferDistance, string filter, OgdcQueryDef.CursorType cursorType) => UGRecordset.New(dataset, new Record[0]);
         internal static UGRecordset* QueryByFilter(UGDatasetVector* dataset, string filter, OgdcQueryDef.CursorType cursorType) => UGRecordset.New(dataset, new Record[0]);
+        /// <summary>Adds a copy of each record of the recordset, under the next IDs of the dataset,
+        /// with the values of the fields the dataset holds.</summary>
+        internal static int Append(UGDatasetVector* dataset, UGRecordset* recordset)
+        {
+            List<IntPtr> fields = OgdcFieldInfos.Items(GetFieldInfos(dataset));
+            foreach (Record source in UGRecordset.Records(recordset))
+            {
+                Record record = source.Copy();
+                record.ID = NativeStore.Get<int>(dataset, "LastID") + 1;
+                NativeStore.Set(dataset, "LastID", record.ID);
+                foreach (string name in source.Values.Keys)
+                {
+                    if (!fields.Exists(info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase))) record.Values.Remove(name);
+                }
+                Records(dataset).Add(record);
+            }
+            return 1;
+        }
+
         internal static void ReleaseRecordset(UGDatasetVector* dataset, UGRecordset* recordset) { NativeStore.Free(recordset); }
     }
 
@@ -50,7 +75,7 @@ namespace UGC
         }
 
         private static UGDatasetVector* Dataset(UGRecordset* recordset) => (UGDatasetVector*)NativeStore.Get<IntPtr>(recordset, "Dataset");
-        private static List<Record> Records(UGRecordset* recordset) => NativeStore.List<Record>(recordset, "Records");
+        internal static List<Record> Records(UGRecordset* recordset) => NativeStore.List<Record>(recordset, "Records");
         private static int Position(UGRecordset* recordset) => NativeStore.Get<int>(recordset, "Position");
         private static Record Pending(UGRecordset* recordset) => NativeStore.Get<Record>(recordset, "Pending");
 
@@ -68,6 +93,19 @@ namespace UGC
         {
             NativeStore.Set(recordset, "Position", position);
             return Current(recordset) == null ? 0 : 1;
+        }
+
+        /// <summary>Reads the dataset's records again into a recordset of all of them, the cursor
+        /// on the first; a query's stays as it is (filtering is the engine's).</summary>
+        internal static int Refresh(UGRecordset* Handle)
+        {
+            if (NativeStore.Get<bool>(Handle, "All"))
+            {
+                Records(Handle).Clear();
+                Records(Handle).AddRange(UGDatasetVector.Records(Dataset(Handle)));
+            }
+            MoveTo(Handle, 0);
+            return 1;
         }
 
         internal static int GetRecordCount(UGRecordset* Handle) => Records(Handle).Count;

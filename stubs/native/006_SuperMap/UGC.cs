@@ -407,7 +407,6 @@ namespace UGC
     internal unsafe partial struct UGDataSource
     {
         private long storage;
-        internal static global::UGC.UGDataset* CopyDataset(global::UGC.UGDataSource* pDatasource, global::UGC.UGDataset* ugcHandle, string destDatasetName, global::UGC.UGDataCodec.CodecType p3) => default;
         internal static int ExecuteSQL(global::UGC.UGDataSource* pDatasource, string sql) => default;
         internal static global::UGC.UGDsConnection* GetConnection(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDsConnection>(pUGDatasource, "Connection");
         internal static global::UGC.UGDomainManagerBase* GetDomainManager(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Child<global::UGC.UGDomainManagerBase>(pUGDatasource, "DomainManager");
@@ -583,7 +582,6 @@ namespace UGC
     internal unsafe partial struct UGDatasetVector
     {
         private long storage;
-        internal static int Append(global::UGC.UGDatasetVector* pDataset, global::UGC.UGRecordset* ugcHandle) => default;
         internal static int BuildSpatialIndex(global::UGC.UGDatasetVector* VectorHandle, global::UGC.UGSpatialIndexInfo* pSpatialIndexInfo) => default;
         internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => global::NativeLayouts.OgdcFieldInfos.Items(GetFieldInfos(pDataset)).RemoveAll(info => string.Equals(global::NativeLayouts.OgdcFieldInfo.GetName((global::NativeLayouts.OgdcFieldInfo*)info), Name, StringComparison.OrdinalIgnoreCase)) > 0 ? 1 : 0;
         internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pDataset, "FieldInfos");
@@ -2285,7 +2283,6 @@ namespace UGC
         private long storage;
         internal static void GetBounds(global::UGC.UGRecordset* Handle, out double left, out double bottom, out double right, out double top) { left = default; bottom = default; right = default; top = default; }
         internal static int IsReadOnly(global::UGC.UGRecordset* Handle) => NativeStore.Get<int>(Handle, "ReadOnly");
-        internal static int Refresh(global::UGC.UGRecordset* Handle) => default;
         internal static int SetRepresentation(global::UGC.UGRecordset* Handle, string representationField, global::UGC.UGRepresentationElement* pElement, object customValue) => default;
     }
 

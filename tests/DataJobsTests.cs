@@ -1,0 +1,78 @@
+using System;
+using SuperMap.Data;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The jobs of SuperMap.Data past datasets and records, from a workspace made behind its licence check.</summary>
+    public class DataJobsTests
+    {
+        private static Datasource Memory(Workspace workspace, string alias)
+        {
+            DatasourceConnectionInfo info = new DatasourceConnectionInfo();
+            info.Alias = alias;
+            info.EngineType = EngineType.Memory;
+            info.Server = ":memory:";
+            return workspace.Datasources.Create(info);
+        }
+
+        /// <summary>A point dataset of the name with a Population field and a record per value, at (value, value).</summary>
+        private static DatasetVector Points(Datasource datasource, string name, params int[] populations)
+        {
+            DatasetVector points = datasource.Datasets.Create(new DatasetVectorInfo(name, DatasetType.Point));
+            FieldInfo population = new FieldInfo(points.FieldInfos["SmUserID"]);
+            population.Name = "Population";
+            points.FieldInfos.Add(population);
+            using (Recordset adding = points.GetRecordset(true, CursorType.Dynamic))
+            {
+                foreach (int value in populations)
+                {
+                    adding.AddNew(new GeoPoint(value, value));
+                    adding.SetFieldValue("Population", value);
+                    adding.Update();
+                }
+            }
+            return points;
+        }
+
+        private static string Read(DatasetVector dataset)
+        {
+            string read = string.Empty;
+            using (Recordset records = dataset.GetRecordset(false, CursorType.Static))
+            {
+                for (records.MoveFirst(); !records.IsEOF; records.MoveNext())
+                {
+                    read += records.GetID() + ":" + ((GeoPoint)records.GetGeometry()).X + ":" + records.GetFieldValue("Population") + " ";
+                }
+            }
+            return read.TrimEnd();
+        }
+
+        [Fact]
+        public void ADatasetIsCopiedToAnotherDatasourceAndRecordsAreAppended()
+        {
+            Workspace workspace = BehindTheLicence.Workspace();
+            DatasetVector cities = Points(Memory(workspace, "a"), "cities", 10, 20);
+            Datasource target = Memory(workspace, "b");
+            string created = null;
+            target.Datasets.Created += (sender, e) => created = e.DatasetName;
+            DatasetVector copy = (DatasetVector)target.CopyDataset(cities, "towns", EncodeType.None);
+            Assert.Equal("towns", created);
+            Assert.Same(copy, target.Datasets["towns"]);
+            Assert.Equal(DatasetType.Point, copy.Type);
+            Assert.Equal("1:10:10 2:20:20", Read(copy));
+            Assert.Null(target.CopyDataset(cities, "Towns", EncodeType.None));
+            Assert.Throws<ArgumentException>(() => target.CopyDataset(cities, "1towns", EncodeType.None));
+            // appended records take the next IDs
+            DatasetVector villages = Points(target, "villages", 30);
+            Recordset all = copy.GetRecordset(false, CursorType.Dynamic);
+            Assert.True(copy.Append(villages.GetRecordset(false, CursorType.Static)));
+            Assert.Equal("1:10:10 2:20:20 3:30:30", Read(copy));
+            Assert.Equal("1:10:10 2:20:20", Read(cities));
+            // a recordset of all records reads them again on Refresh
+            Assert.Equal(2, all.RecordCount);
+            Assert.True(all.Refresh());
+            Assert.Equal(3, all.RecordCount);
+        }
+    }
+}
