@@ -74,5 +74,28 @@ namespace Tests
             Assert.True(all.Refresh());
             Assert.Equal(3, all.RecordCount);
         }
+
+        [Fact]
+        public void VersionsAreCreatedUnderTheirParentsAndListedByNameAndID()
+        {
+            Datasource datasource = Memory(BehindTheLicence.Workspace(), "mem");
+            VersionManager versions = datasource.VersionManager;
+            VersionInfo root = versions.RootVersion;
+            Assert.Equal(-1, root.ParentID);
+            VersionInfo edits = versions.CreateVersion("edits", root.ID, "field edits");
+            VersionInfo review = versions.CreateVersion("review", "EDITS", "checked");
+            Assert.Equal("field edits", edits.Description);
+            Assert.Equal(edits.ID, review.ParentID);
+            Assert.Null(versions.CreateVersion("Review", "edits", null));
+            Assert.Null(versions.CreateVersion("draft", "missing", null));
+            Assert.Equal(new[] { "edits" }, Array.ConvertAll(versions.GetChildVersions(root.ID), version => version.Name));
+            Assert.Equal(new[] { review.ID }, Array.ConvertAll(versions.GetChildVersions("edits"), version => version.ID));
+            Assert.Throws<ArgumentException>(() => versions.GetChildVersions("missing"));
+            Assert.True(versions.CheckInheritingRelation(review.ID, root.ID));
+            Assert.False(versions.CheckInheritingRelation("edits", "review"));
+            // reconciling is the engine's: it finds no conflicts
+            DatasetVector cities = Points(datasource, "cities", 10);
+            Assert.Empty(versions.Reconcile(cities, "edits", VersionConflictOption.Target));
+        }
     }
 }

@@ -2596,16 +2596,9 @@ namespace UGC
     internal unsafe partial struct UGVersionManager
     {
         private long storage;
-        internal static int CheckInheritingRelationByName(global::UGC.UGVersionManager* Handle, string childVersionName, string ancestorVersionName) => default;
-        internal static global::UGC.UGVersionInfo* CreateVersionByName(global::UGC.UGVersionManager* Handle, string name, string parentVersionName, string description) => default;
-        internal static int[] GetChildVersionIDs(global::UGC.UGVersionManager* Handle, int versionID) => default;
-        internal static global::UGC.UGVersionInfo* GetCurrentVersion(global::UGC.UGVersionManager* pUGVersionManager) => NativeStore.Child<global::UGC.UGVersionInfo>(pUGVersionManager, "CurrentVersion");
         internal static global::UGC.UGRecordset* GetReconcileCommonRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
         internal static global::UGC.UGRecordset* GetReconcileCurrentRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
         internal static global::UGC.UGRecordset* GetReconcileTargetRecordsetByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle, global::UGC.UGQueryDef* ugcHandle2) => default;
-        internal static global::UGC.UGVersionInfo* GetRootVersion(global::UGC.UGVersionManager* pUGVersionManager) => NativeStore.Child<global::UGC.UGVersionInfo>(pUGVersionManager, "RootVersion");
-        internal static global::UGC.UGVersionInfo* GetVersionInfoByID(global::UGC.UGVersionManager* Handle, int versionID) => default;
-        internal static global::UGC.UGVersionInfo* GetVersionInfoByName(global::UGC.UGVersionManager* Handle, string versionName) => default;
         internal static int IsSaveNeededByMAP(global::UGC.UGVersionManager* m_pUGVersionManager, global::UGC.UGDataset* ugcHandle) => default;
         internal static int ReconcileByMAP(global::UGC.UGVersionManager* pUGVersionManager, global::UGC.UGDataset* ugcHandle, string targetVersionName, int option, out int[] conflictIds) { conflictIds = default; return default; }
     }
