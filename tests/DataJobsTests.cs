@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using SuperMap.Data;
 using Xunit;
 
@@ -96,6 +97,31 @@ namespace Tests
             // reconciling is the engine's: it finds no conflicts
             DatasetVector cities = Points(datasource, "cities", 10);
             Assert.Empty(versions.Reconcile(cities, "edits", VersionConflictOption.Target));
+        }
+
+        [Fact]
+        public void AWorkspaceFileThatExistsOpensAfterClosingWhatWasOpen()
+        {
+            Workspace workspace = BehindTheLicence.Workspace();
+            Memory(workspace, "mem");
+            string file = Path.GetTempFileName();
+            try
+            {
+                string opened = null;
+                workspace.Opened += (sender, e) => opened = e.Workspace.ConnectionInfo.Server;
+                Assert.False(workspace.Open(new WorkspaceConnectionInfo(file + ".missing")));
+                Assert.Equal(0, workspace.Datasources.Count);
+                // the file's content is the engine's: the workspace opens holding no datasources
+                Assert.True(workspace.Open(new WorkspaceConnectionInfo(file)));
+                Assert.Equal(file, opened);
+                Assert.Equal(0, workspace.Datasources.Count);
+                // writing the file is the engine's too
+                Assert.False(workspace.Save());
+            }
+            finally
+            {
+                File.Delete(file);
+            }
         }
     }
 }

@@ -3,7 +3,8 @@
 // from a file that exists, is a fresh block keeping its connection; a dataset created is a fresh
 // open block of its name and type, a vector one holding the system fields its readers name (a
 // network also its node dataset); a copy holds copies of its source's fields and records. Reading
-// a file's content is the engine's: an opened file holds no datasets.
+// a file's content is the engine's: an opened file holds no datasets, and a workspace file that
+// exists opens holding nothing.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -20,6 +21,8 @@ namespace UGC
         internal static UGDataSource* GetDataSourceAt(UGWorkspace* pWorkspace, int i) => (UGDataSource*)DataSources(pWorkspace)[i];
         internal static UGDataSource* CreateDataSource(UGWorkspace* pWorkspace, UGDsConnection* connection) => Connect(pWorkspace, connection, true);
         internal static UGDataSource* OpenDataSource(UGWorkspace* pWorkspace, UGDsConnection* connection) => Connect(pWorkspace, connection, false);
+        /// <summary>Opens a workspace file that exists; its content is the engine's, so it holds nothing.</summary>
+        internal static int Open(UGWorkspace* pWorkspace, UGWorkspaceConnection* connection) => File.Exists(UGWorkspaceConnection.GetServer(connection)) ? 1 : 0;
         internal static void CloseDataSource(UGWorkspace* pWorkspace, UGDataSource* datasource) { DataSources(pWorkspace).Remove((IntPtr)datasource); }
 
         /// <summary>A fresh datasource keeping the connection, in the workspace's list; none for a

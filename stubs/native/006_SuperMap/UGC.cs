@@ -2631,7 +2631,6 @@ namespace UGC
         internal static global::UGC.UGWorkspace.UGWorkspaceType GetWorkspaceType(global::UGC.UGWorkspace* Handle) => NativeStore.Get<global::UGC.UGWorkspace.UGWorkspaceType>(Handle, "WorkspaceType");
         internal static int IsModified(global::UGC.UGWorkspace* Handle) => NativeStore.Get<int>(Handle, "Modified");
         internal static global::UGC.UGWorkspace* New() => (global::UGC.UGWorkspace*)NativeStore.Alloc(sizeof(global::UGC.UGWorkspace));
-        internal static int Open(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
         internal static int Save(global::UGC.UGWorkspace* Handle) => default;
         internal static int SaveAs(global::UGC.UGWorkspace* pWorkspace, global::UGC.UGWorkspaceConnection* ugcHandle) => default;
         internal static void SetCaption(global::UGC.UGWorkspace* Handle, string p1) { NativeStore.Set(Handle, "Caption", p1); }
