@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using SuperMap.Data;
+using SuperMap.UI;
 using Xunit;
 
 namespace Tests
@@ -121,6 +122,42 @@ namespace Tests
             finally
             {
                 File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void EditsAreUndoneAndRedoneThroughTheMapControlsHistory()
+        {
+            DatasetVector cities = Points(Memory(BehindTheLicence.Workspace(), "mem"), "cities", 10);
+            using (MapControl control = new MapControl())
+            {
+                EditHistory history = control.EditHistory;
+                Recordset records = cities.GetRecordset(false, CursorType.Dynamic);
+                // records added in a batch are one entry; a record is recorded before it is modified
+                history.BatchBegin();
+                foreach (int value in new[] { 20, 30 })
+                {
+                    records.AddNew(new GeoPoint(value, value));
+                    records.SetFieldValue("Population", value);
+                    records.Update();
+                    Assert.True(history.Add(EditType.AddNew, records, true));
+                }
+                history.BatchEnd();
+                records.SeekID(1);
+                history.Add(EditType.Modify, records, true);
+                records.Edit();
+                records.SetFieldValue("Population", 11);
+                records.Update();
+                Assert.Equal(2, history.Count);
+                Assert.True(control.Undo());
+                Assert.Equal("1:10:10 2:20:20 3:30:30", Read(cities));
+                Assert.True(history.Undo());
+                Assert.Equal("1:10:10", Read(cities));
+                Assert.False(history.CanUndo);
+                Assert.True(history.Redo(2));
+                Assert.Equal("1:10:11 2:20:20 3:30:30", Read(cities));
+                history.BatchBegin();
+                Assert.Throws<InvalidOperationException>(() => history.Undo());
             }
         }
     }

@@ -265,18 +265,6 @@ internal unsafe partial class Module1
     internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
     internal static double dfxq(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
     internal static void dfxr(global::UGC.UGPlane* m_pPlane, double value) { NativeStore.Set(m_pPlane, "Distance", value); }
-    internal static int dfys(global::UGC.UGDataHistory* history) => default;
-    internal static int dfyt(global::UGC.UGDataHistory* m_pUGHistory, int p1) => default;
-    internal static int dfyu(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CurrentIndex");
-    internal static int dfyv(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
-    internal static void dfyw(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
-    internal static int dfyx(global::UGC.UGDataHistory* m_pUGHistory, int index) => default;
-    internal static void dfyz(global::UGC.UGDataHistory* history, int p1) { }
-    internal static int dfzb(global::UGC.UGDataHistory* history) => default;
-    internal static int dfzc(global::UGC.UGDataHistory* history) => default;
-    internal static int dfzd(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CanRedo");
-    internal static int dfze(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "CanUndo");
-    internal static int dfzf(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Count");
     internal static int dfzn(int p0) => default;
     internal static void dfzp(int p0, byte p1) { NativeStore.Set(NativeStore.Engine, "OneLogFilePerProcess", (int)p1); }
     internal static int dfzq(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");

@@ -74,12 +74,12 @@ namespace UGC
             return recordset;
         }
 
-        private static UGDatasetVector* Dataset(UGRecordset* recordset) => (UGDatasetVector*)NativeStore.Get<IntPtr>(recordset, "Dataset");
+        internal static UGDatasetVector* Dataset(UGRecordset* recordset) => (UGDatasetVector*)NativeStore.Get<IntPtr>(recordset, "Dataset");
         internal static List<Record> Records(UGRecordset* recordset) => NativeStore.List<Record>(recordset, "Records");
         private static int Position(UGRecordset* recordset) => NativeStore.Get<int>(recordset, "Position");
         private static Record Pending(UGRecordset* recordset) => NativeStore.Get<Record>(recordset, "Pending");
 
-        private static Record Current(UGRecordset* recordset)
+        internal static Record Current(UGRecordset* recordset)
         {
             int position = Position(recordset);
             List<Record> records = Records(recordset);

@@ -391,8 +391,6 @@ namespace UGC
     internal unsafe partial struct UGDataHistory
     {
         private long storage;
-        internal static int AddRecords(global::UGC.UGDataHistory* history, global::UGC.UGDataHistory.OptType p1, global::UGC.UGRecordset* ugcHandle, byte p3) => default;
-        internal static void BatchBegin(global::UGC.UGDataHistory* history) { }
         internal enum OptType
         {
             UGOP_NEW,
