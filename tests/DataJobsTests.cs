@@ -160,5 +160,30 @@ namespace Tests
                 Assert.Throws<InvalidOperationException>(() => history.Undo());
             }
         }
+
+        private sealed class Runnable : CoordSysTransRunnable
+        {
+            internal int Runs;
+            internal PrjCoordSys Source => SourcePrj;
+            internal PrjCoordSys Target => TragetPrj;
+
+            public override void Run(CoordSysTransRunnableArgs args) => Runs++;
+        }
+
+        [Fact]
+        public void ADatasetsCoordinateSystemIsConvertedByTheEngineWithTheHostsRunnable()
+        {
+            Datasource datasource = Memory(BehindTheLicence.Workspace(), "mem");
+            DatasetVector cities = Points(datasource, "cities", 10);
+            PrjCoordSys target = datasource.PrjCoordSys;
+            Assert.Throws<ArgumentNullException>(() => CoordSysTranslator.Convert(cities, target, null, "moved", null, default(CoordSysTransMethod)));
+            // the runnable is handed both systems; projecting is the engine's: no dataset comes back, none is added
+            Runnable runnable = new Runnable();
+            Assert.Null(CoordSysTranslator.Convert(cities, target, datasource, "moved", null, default(CoordSysTransMethod), runnable));
+            Assert.Same(target, runnable.Target);
+            Assert.Equal(cities.PrjCoordSys.Type, runnable.Source.Type);
+            Assert.Equal(0, runnable.Runs);
+            Assert.Equal(1, datasource.Datasets.Count);
+        }
     }
 }
