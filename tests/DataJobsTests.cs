@@ -185,5 +185,16 @@ namespace Tests
             Assert.Equal(0, runnable.Runs);
             Assert.Equal(1, datasource.Datasets.Count);
         }
+
+        [Fact]
+        public void DynamicSegmentInfosAreRemovedByTheEngineThatMakesThem()
+        {
+            Datasource datasource = Memory(BehindTheLicence.Workspace(), "mem");
+            Assert.False(DynamicSegmentManager.RemoveDynamicSegmentInfos(null));
+            Assert.Throws<ObjectDisposedException>(() => DynamicSegmentManager.RemoveAllDynamicSegmentInfos(null));
+            // dynamic segmentation is the engine's: a dataset it never segmented has no infos to remove
+            Assert.False(DynamicSegmentManager.RemoveDynamicSegmentInfos(Points(datasource, "routes")));
+            Assert.False(DynamicSegmentManager.RemoveAllDynamicSegmentInfos(datasource));
+        }
     }
 }
