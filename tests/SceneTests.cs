@@ -118,21 +118,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ADatasetLayerTakesANewVectorSetting()
-        {
-            Dataset roads = UiMapTests.City().Datasets["Roads"];
-            Scene scene = new Scene();
-            scene.Type = SceneType.NonEarthFlat; // a globe takes no data in metres
-            scene.Workspace = roads.Datasource.Workspace;
-            Layer3DSettingVector setting = new Layer3DSettingVector();
-            setting.ExtendedHeightField = "Height";
-            Layer3DDataset layer = scene.Layers.Add(roads, setting, true);
-            Assert.Equal("Roads@City", layer.Name);
-            Assert.Same(roads, layer.Dataset);
-            Assert.Equal("Height", ((Layer3DSettingVector)layer.AdditionalSetting).ExtendedHeightField);
-        }
-
-        [Fact]
         public void ThemeItemsKeepTheirRules()
         {
             Theme3DRangeItem item = new Theme3DRangeItem(0, 10, new GeoStyle3D(), "low");

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using SuperMap.Data;
+using SuperMap.Realspace;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>Scenes over data: a workspace made behind its licence check, a memory datasource
+    /// "City" with datasets of each kind a scene shows, and records made in the test.</summary>
+    public class SceneDataTests
+    {
+        /// <summary>The City datasource (Roads, Parks) with a point, model, network, grid, image and volume
+        /// dataset; rasters come as an opened datasource holds them.</summary>
+        private static unsafe Datasource City()
+        {
+            Datasource city = UiMapTests.City();
+            city.Datasets.Create(new DatasetVectorInfo("Pois", DatasetType.Point));
+            city.Datasets.Create(new DatasetVectorInfo("Houses", DatasetType.Model));
+            DatasetVectorInfo network = new DatasetVectorInfo("Streets", DatasetType.Line);
+            UGC.UGDatasetVectorInfo.SetDatasetType(network.ugcHandle, (int)DatasetType.Network);
+            city.Datasets.Create(network);
+            foreach (DatasetType type in new[] { DatasetType.Grid, DatasetType.Image, DatasetType.Volume })
+                city.Datasets.Add(UGC.UGDataSource.CreateDataset(city.ugcHandle, type == DatasetType.Grid ? "DEM" : type.ToString(), (int)type));
+            return city;
+        }
+
+        /// <summary>A flat scene bound to the datasource's workspace (a globe takes no data in metres).</summary>
+        private static Scene FlatScene(Datasource datasource)
+        {
+            Scene scene = new Scene(datasource.Workspace);
+            scene.Type = SceneType.NonEarthFlat;
+            return scene;
+        }
+
+        private static void AddRecords(Datasource datasource, string name, int count, Geometry geometry)
+        {
+            Recordset records = ((DatasetVector)datasource.Datasets[name]).GetRecordset(false, CursorType.Dynamic);
+            for (int i = 0; i < count; i++)
+            {
+                records.AddNew(geometry);
+                records.Update();
+            }
+            records.Close();
+        }
+
+        private static GeoLine Line(params double[] xy)
+        {
+            Point2Ds points = new Point2Ds();
+            for (int i = 0; i < xy.Length; i += 2)
+                points.Add(new Point2D(xy[i], xy[i + 1]));
+            return new GeoLine(points);
+        }
+
+        [Fact]
+        public void LayersOfEachDatasetKindTakeTheSettingOfTheirKind()
+        {
+            Datasource city = City();
+            Scene scene = FlatScene(city);
+            var kinds = new Dictionary<string, Type>
+            {
+                { "Pois", typeof(Layer3DSettingVector) }, { "Roads", typeof(Layer3DSettingVector) }, { "Parks", typeof(Layer3DSettingVector) },
+                { "Houses", typeof(Layer3DSettingVector) }, { "Streets", typeof(Layer3DSettingVector) }, { "Image", typeof(Layer3DSettingImage) },
+                { "Volume", typeof(Layer3DSettingVolume) },
+            };
+            foreach (KeyValuePair<string, Type> kind in kinds)
+            {
+                Layer3DDataset layer = scene.Layers.Add(city.Datasets[kind.Key], true);
+                Assert.Equal(kind.Key + "@City", layer.Name);
+                Assert.Same(city.Datasets[kind.Key], layer.Dataset);
+                Assert.IsType(kind.Value, layer.AdditionalSetting);
+            }
+            // A new setting of the dataset's kind is taken by the layer; one of another kind is refused.
+            Assert.True(scene.Layers.Remove("Roads@City"));
+            Layer3DSettingVector vector = new Layer3DSettingVector();
+            vector.ExtendedHeightField = "Height";
+            Assert.Equal("Height", ((Layer3DSettingVector)scene.Layers.Add(city.Datasets["Roads"], vector, true).AdditionalSetting).ExtendedHeightField);
+            Layer3DSettingGrid grid = new Layer3DSettingGrid();
+            grid.IsSpecialValueTransparent = true;
+            Assert.True(((Layer3DSettingGrid)scene.Layers.Add(city.Datasets["DEM"], grid, true).AdditionalSetting).IsSpecialValueTransparent);
+            Assert.Equal(kinds.Count + 1, scene.Layers.Count);
+            Assert.True(scene.Layers.Remove("DEM@City"));
+            Assert.Equal("layer3DSetting", Assert.Throws<ArgumentException>(() => scene.Layers.Add(city.Datasets["DEM"], new Layer3DSettingVector(), true)).ParamName);
+            // A table, data in metres on a globe, and a dataset of another workspace are refused.
+            Dataset table = city.Datasets.Create(new DatasetVectorInfo("Owners", DatasetType.Tabular));
+            Assert.Equal("dataset.Type", Assert.Throws<ArgumentException>(() => scene.Layers.Add(table, true)).ParamName);
+            Assert.Equal("dataset.PrjCoordSysType", Assert.Throws<ArgumentException>(() => new Scene(city.Workspace).Layers.Add(city.Datasets["DEM"], true)).ParamName);
+            Assert.Equal("dataset", Assert.Throws<ArgumentException>(() => FlatScene(UiMapTests.City()).Layers.Add(city.Datasets["DEM"], true)).ParamName);
+        }
+    }
+}
