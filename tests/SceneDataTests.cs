@@ -87,5 +87,25 @@ namespace Tests
             Assert.Equal("dataset.PrjCoordSysType", Assert.Throws<ArgumentException>(() => new Scene(city.Workspace).Layers.Add(city.Datasets["DEM"], true)).ParamName);
             Assert.Equal("dataset", Assert.Throws<ArgumentException>(() => FlatScene(UiMapTests.City()).Layers.Add(city.Datasets["DEM"], true)).ParamName);
         }
+
+        [Fact]
+        public unsafe void AnOpenedSceneFindsTheDataOfItsLayersAndTerrainInItsWorkspace()
+        {
+            Datasource city = City();
+            Scene scene = new Scene(city.Workspace);
+            // The engine, opening a scene, makes its layers and terrain over the data they name.
+            SceneTests.Load(scene, "Roads", UGC.UGLayer3DType.tlUGC3DLayerTypeLine, "Roads@City");
+            SceneTests.Load(scene, "Lost", UGC.UGLayer3DType.tlUGC3DLayerTypePoint, "Roads@Elsewhere");
+            UGC.UGTerrainAccessor* terrain = NativeStore.Alloc<UGC.UGTerrainAccessor>();
+            NativeStore.Set(terrain, "TerrainAccessorDataName", "DEM@City");
+            NativeStore.List<IntPtr>(scene.ugcHandle, "TerrainLayers").Add((IntPtr)terrain);
+            BehindTheLicence.Call(scene.TerrainLayers, "Reset");
+
+            Layer3DDataset roads = (Layer3DDataset)scene.Layers["Roads"];
+            Assert.Same(city.Datasets["Roads"], roads.Dataset);
+            Assert.IsType<Layer3DSettingVector>(roads.AdditionalSetting);
+            Assert.Null(((Layer3DDataset)scene.Layers["Lost"]).Dataset);
+            Assert.Same(city.Datasets["DEM"], scene.TerrainLayers[0].Dataset);
+        }
     }
 }

@@ -12,7 +12,7 @@ namespace Tests
     public class SceneTests
     {
         /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
-        private static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
+        internal static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
         {
             UGC.UGLayer3D* layer = NativeStore.Alloc<UGC.UGLayer3D>();
             NativeStore.Set(layer, "Type", type);

@@ -130,7 +130,7 @@ namespace SuperMap.Realspace
       /// The dataset a data name such as "Roads@City" names: dataset before the '@', datasource
       /// alias after it; null when either is not in the workspace.
       /// </summary>
-      private static Dataset FindDataset(Workspace workspace, string dataName)
+      internal static Dataset FindDataset(Workspace workspace, string dataName)
       {
          int at = dataName == null ? -1 : dataName.LastIndexOf('@');
          if (workspace == null || at < 0)

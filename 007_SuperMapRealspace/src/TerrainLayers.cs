@@ -213,15 +213,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                string dataName = DataName;
-                Workspace workspace = m_terrainLayers.m_scene == null ? null : m_terrainLayers.m_scene.Workspace;
-                int at = dataName == null ? -1 : dataName.LastIndexOf('@');
-                if (workspace == null || at < 0)
-                {
-                    return null;
-                }
-                Datasource datasource = workspace.Datasources[dataName.Substring(at + 1)];
-                return datasource == null ? null : datasource.Datasets[dataName.Substring(0, at)];
+                return Layer3D.FindDataset(m_terrainLayers.m_scene == null ? null : m_terrainLayers.m_scene.Workspace, DataName);
             }
         }
     }
