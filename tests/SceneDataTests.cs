@@ -107,5 +107,30 @@ namespace Tests
             Assert.Null(((Layer3DDataset)scene.Layers["Lost"]).Dataset);
             Assert.Same(city.Datasets["DEM"], scene.TerrainLayers[0].Dataset);
         }
+
+        [Fact]
+        public void ThemesFromAFieldReachTheEngineAndALayerShowsItsOwnCopy()
+        {
+            Datasource city = City();
+            DatasetVector parks = (DatasetVector)city.Datasets["Parks"];
+            FieldInfo kind = new FieldInfo(parks.FieldInfos["SmUserID"]);
+            kind.Name = "Kind";
+            parks.FieldInfos.Add(kind);
+            // Reading the field's values into items is the engine's: the themes come back with none.
+            Theme3DUnique unique = Theme3DUnique.MakeDefault(parks, "Kind");
+            Theme3DRange range = Theme3DRange.MakeDefault(parks, "Kind", RangeMode3D.Quantile, 4);
+            Assert.Equal(0, unique.Count);
+            Assert.Equal(RangeMode3D.Quantile, range.RangeMode);
+            Assert.Throws<ArgumentNullException>(() => Theme3DUnique.MakeDefault(null, "Kind"));
+            Assert.Throws<ArgumentNullException>(() => Theme3DRange.MakeDefault(parks, null, RangeMode3D.Quantile, 4));
+
+            Scene scene = FlatScene(city);
+            Theme3DUnique shown = (Theme3DUnique)scene.Layers.Add(parks, unique, true).Theme;
+            Assert.NotSame(unique, shown);
+            shown.UniqueExpression = "SmUserID";
+            Assert.Equal("Kind", unique.UniqueExpression);
+            Assert.True(scene.Layers.Remove("Parks@City"));
+            Assert.Equal("Kind", ((Theme3DRange)scene.Layers.Add(parks, range, true).Theme).RangeExpression);
+        }
     }
 }
