@@ -33,6 +33,17 @@ namespace Tests
             return scene;
         }
 
+        /// <summary>Puts a visible terrain layer over the named data into the scene, as the engine does when it opens one.</summary>
+        private static unsafe void Terrain(Scene scene, string dataName)
+        {
+            UGC.UGTerrainAccessor* terrain = NativeStore.Alloc<UGC.UGTerrainAccessor>();
+            NativeStore.Set(terrain, "TerrainAccessorCaption", dataName);
+            NativeStore.Set(terrain, "TerrainAccessorDataName", dataName);
+            NativeStore.Set(terrain, "TerrainAccessorVisible", 1);
+            NativeStore.List<IntPtr>(scene.ugcHandle, "TerrainLayers").Add((IntPtr)terrain);
+            BehindTheLicence.Call(scene.TerrainLayers, "Reset");
+        }
+
         private static void AddRecords(Datasource datasource, string name, int count, Geometry geometry)
         {
             Recordset records = ((DatasetVector)datasource.Datasets[name]).GetRecordset(false, CursorType.Dynamic);
@@ -89,17 +100,14 @@ namespace Tests
         }
 
         [Fact]
-        public unsafe void AnOpenedSceneFindsTheDataOfItsLayersAndTerrainInItsWorkspace()
+        public void AnOpenedSceneFindsTheDataOfItsLayersAndTerrainInItsWorkspace()
         {
             Datasource city = City();
             Scene scene = new Scene(city.Workspace);
             // The engine, opening a scene, makes its layers and terrain over the data they name.
             SceneTests.Load(scene, "Roads", UGC.UGLayer3DType.tlUGC3DLayerTypeLine, "Roads@City");
             SceneTests.Load(scene, "Lost", UGC.UGLayer3DType.tlUGC3DLayerTypePoint, "Roads@Elsewhere");
-            UGC.UGTerrainAccessor* terrain = NativeStore.Alloc<UGC.UGTerrainAccessor>();
-            NativeStore.Set(terrain, "TerrainAccessorDataName", "DEM@City");
-            NativeStore.List<IntPtr>(scene.ugcHandle, "TerrainLayers").Add((IntPtr)terrain);
-            BehindTheLicence.Call(scene.TerrainLayers, "Reset");
+            Terrain(scene, "DEM@City");
 
             Layer3DDataset roads = (Layer3DDataset)scene.Layers["Roads"];
             Assert.Same(city.Datasets["Roads"], roads.Dataset);
@@ -131,6 +139,25 @@ namespace Tests
             Assert.Equal("Kind", unique.UniqueExpression);
             Assert.True(scene.Layers.Remove("Parks@City"));
             Assert.Equal("Kind", ((Theme3DRange)scene.Layers.Add(parks, range, true).Theme).RangeExpression);
+        }
+
+        [Fact]
+        public void PerformanceCheckWeighsDatasetLayersAndTerrainByTheirData()
+        {
+            Datasource city = City();
+            AddRecords(city, "Roads", 50, Line(0, 0, 10, 0));
+            AddRecords(city, "Parks", 51, Line(0, 0, 10, 0, 10, 10, 0, 0).ConvertToRegion());
+            Scene scene = FlatScene(city);
+            foreach (string name in new[] { "Roads", "Parks", "Image" })
+                scene.Layers.Add(city.Datasets[name], true);
+            Terrain(scene, "DEM@City");
+            PerformanceResult result = new Performance3D().Check(scene);
+            // Important: Parks' 51 records want a map cache (15; Roads' 50 do not), the image a pyramid (15),
+            // then the terrain's grid one (10); advice: three layers off UDB (7, 5, 3) and their settings (8).
+            Assert.Equal(37, result.Value);
+            Assert.Contains(result.EachEvaluate, info => info.Contains("Parks@City" + RS.GetString(RS.Performance3D_BuildMapCache)));
+            Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Roads@City" + RS.GetString(RS.Performance3D_BuildMapCache)));
+            Assert.Contains(result.EachEvaluate, info => info.Contains("DEM@City" + RS.GetString(RS.Performance3D_BuildPyramidAdvice)));
         }
     }
 }
