@@ -159,5 +159,29 @@ namespace Tests
             Assert.DoesNotContain(result.EachEvaluate, info => info.Contains("Roads@City" + RS.GetString(RS.Performance3D_BuildMapCache)));
             Assert.Contains(result.EachEvaluate, info => info.Contains("DEM@City" + RS.GetString(RS.Performance3D_BuildPyramidAdvice)));
         }
+
+        [Fact]
+        public void ARouteFromALineOfADatasetReachesTheEngine()
+        {
+            Datasource city = City();
+            AddRecords(city, "Roads", 1, Line(116.39, 39.91, 116.40, 39.92));
+            Recordset records = ((DatasetVector)city.Datasets["Roads"]).GetRecordset(false, CursorType.Static);
+            Point3Ds points = new Point3Ds();
+            foreach (Point2D point in ((GeoLine)records.GetGeometry())[0])
+                points.Add(new Point3D(point.X, point.Y, 100));
+            GeoLine3D line = new GeoLine3D();
+            line.AddPart(points);
+
+            FlyManager manager = new Scene(city.Workspace).FlyManager;
+            manager.Routes.Add(new Route());
+            Route route = manager.Routes[0];
+            List<FlyEventType> changes = new List<FlyEventType>();
+            manager.PropertiesChanged += (sender, e) => changes.Add(e.EventType);
+            // Building stops from the line is the engine's: none are built, and the manager hears the stops changed.
+            Assert.False(route.FromGeoLine3D(line));
+            Assert.Equal(0, route.Stops.Count);
+            Assert.Equal(FlyEventType.StopCountChanged, Assert.Single(changes));
+            Assert.Throws<ArgumentNullException>(() => route.FromGeoLine3D(null));
+        }
     }
 }
