@@ -99,7 +99,11 @@ namespace Example
                     Application.DoEvents();
                 }
                 manager.Stop();
-                return "routes " + manager.Routes.Count + ", stops " + manager.Routes[0].Stops.Count + ", status " + status + ", polled arrival at " + arrived + ", then " + manager.Status + "; status changes:" + changes;
+                GeoLine3D line = new GeoLine3D();
+                line.AddPart(new Point3Ds(new Point3D(116.39, 39.91, 100), new Point3D(116.40, 39.92, 100)));
+                Route fromLine = new Route();
+                return "routes " + manager.Routes.Count + ", stops " + manager.Routes[0].Stops.Count + ", status " + status + ", polled arrival at " + arrived + ", then " + manager.Status + "; status changes:" + changes
+                    + "; a route from a 3D line -> " + fromLine.FromGeoLine3D(line) + " (stops " + fromLine.Stops.Count + ", the engine builds them)";
             });
             Job("effects", () =>
             {
