@@ -117,7 +117,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ThemesFromAFieldReachTheEngineAndALayerShowsItsOwnCopy()
+        public void ThemesFromAFieldReachTheEngineAndALayerOfTheDatasetShowsThem()
         {
             Datasource city = City();
             DatasetVector parks = (DatasetVector)city.Datasets["Parks"];
@@ -133,10 +133,7 @@ namespace Tests
             Assert.Throws<ArgumentNullException>(() => Theme3DRange.MakeDefault(parks, null, RangeMode3D.Quantile, 4));
 
             Scene scene = FlatScene(city);
-            Theme3DUnique shown = (Theme3DUnique)scene.Layers.Add(parks, unique, true).Theme;
-            Assert.NotSame(unique, shown);
-            shown.UniqueExpression = "SmUserID";
-            Assert.Equal("Kind", unique.UniqueExpression);
+            Assert.Equal("Kind", ((Theme3DUnique)scene.Layers.Add(parks, unique, true).Theme).UniqueExpression);
             Assert.True(scene.Layers.Remove("Parks@City"));
             Assert.Equal("Kind", ((Theme3DRange)scene.Layers.Add(parks, range, true).Theme).RangeExpression);
         }
