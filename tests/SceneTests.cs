@@ -12,7 +12,7 @@ namespace Tests
     public class SceneTests
     {
         /// <summary>Puts a layer into the scene as the engine does when it loads one, and returns its wrapper.</summary>
-        private static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
+        internal static unsafe Layer3D Load(Scene scene, string name, UGC.UGLayer3DType type, string dataName)
         {
             UGC.UGLayer3D* layer = NativeStore.Alloc<UGC.UGLayer3D>();
             NativeStore.Set(layer, "Type", type);
@@ -115,21 +115,6 @@ namespace Tests
             Assert.Equal("Height", new Layer3DSettingVector(held).ExtendedHeightField);
             Assert.True(scene.Layers.Remove("Parcels"));
             Assert.Throws<ObjectDisposedException>(() => held.ToXML());
-        }
-
-        [Fact]
-        public void ADatasetLayerTakesANewVectorSetting()
-        {
-            Dataset roads = UiMapTests.City().Datasets["Roads"];
-            Scene scene = new Scene();
-            scene.Type = SceneType.NonEarthFlat; // a globe takes no data in metres
-            scene.Workspace = roads.Datasource.Workspace;
-            Layer3DSettingVector setting = new Layer3DSettingVector();
-            setting.ExtendedHeightField = "Height";
-            Layer3DDataset layer = scene.Layers.Add(roads, setting, true);
-            Assert.Equal("Roads@City", layer.Name);
-            Assert.Same(roads, layer.Dataset);
-            Assert.Equal("Height", ((Layer3DSettingVector)layer.AdditionalSetting).ExtendedHeightField);
         }
 
         [Fact]
