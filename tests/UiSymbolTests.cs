@@ -17,7 +17,7 @@ namespace Tests
         /// Shows a dialog; when it is up, acts on it and presses its OK button. A message box it
         /// raises, or the dialog itself if OK leaves it open, is closed.
         /// </summary>
-        private static T Answer<T>(Func<T> show, Action<Form> act)
+        internal static T Answer<T>(Func<T> show, Action<Form> act)
         {
             Form dialog = null;
             Exception failed = null;
@@ -48,7 +48,7 @@ namespace Tests
                 {
                     failed = e;
                 }
-                Button ok = UiMapTests.Find<Button>(dialog, c => c.Name.EndsWith("OK"));
+                Button ok = UiMapTests.Find<Button>(dialog, c => c.Name.EndsWith("OK")) ?? UiMapTests.Find<Button>(dialog, c => c.Text == "OK");
                 if (ok != null) dialog.BeginInvoke(new MethodInvoker(ok.PerformClick));
             };
             timer.Start();

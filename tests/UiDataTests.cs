@@ -1,0 +1,189 @@
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using SuperMap.Data;
+using SuperMap.Mapping;
+using SuperMap.UI;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>The jobs of the workspace and layers trees over data made behind the licence check.</summary>
+    public class UiDataTests
+    {
+        private static void Press(Control tree, Keys key) => UiMapTests.Raise(tree, "OnKeyUp", new KeyEventArgs(key));
+
+        /// <summary>Presses the key and answers the message box it raises with OK.</summary>
+        private static void PressAndConfirm(Control tree, Keys key) => UiSymbolTests.Answer(() => { Press(tree, key); return 0; }, box => { });
+
+        private static string[] Texts(TreeNode node) => node.Nodes.Cast<TreeNode>().Select(child => child.Text).ToArray();
+
+        /// <summary>A workspace control showing the workspace of the datasource, in a form that is shown.</summary>
+        private static WorkspaceTree ShowTree(Form form, Datasource datasource)
+        {
+            WorkspaceControl control = new WorkspaceControl();
+            control.Dock = DockStyle.Left;
+            form.Controls.Add(control);
+            form.Show();
+            control.WorkspaceTree.Workspace = datasource.Workspace;
+            return control.WorkspaceTree;
+        }
+
+        /// <summary>Drops the data on the node as a drag from the workspace tree ends there: the pointer over the node.</summary>
+        private static void Drop(TreeView tree, TreeNode target, object data)
+        {
+            System.Drawing.Point at = tree.PointToScreen(new System.Drawing.Point(target.Bounds.X + 2, target.Bounds.Y + target.Bounds.Height / 2));
+            Cursor.Position = at;
+            DragEventArgs e = new DragEventArgs(new DataObject(data), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+            UiMapTests.Raise(tree, "OnDragOver", e);
+            UiMapTests.Raise(tree, "OnDragDrop", e);
+        }
+
+        [Fact]
+        public void WorkspaceTreeShowsANewDatasetAndDeletesTheSelectedOneOnDelete()
+        {
+            Datasource city = UiMapTests.City();
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, city);
+                TreeNode datasource = tree.Nodes[0].Nodes[0].Nodes[0];
+                city.Datasets.Create(new DatasetVectorInfo("Wells", DatasetType.Point));
+                Assert.Equal(new[] { "Roads", "Parks", "Wells" }, Texts(datasource));
+                tree.SelectedNodes = new[] { datasource.Nodes[1] };
+                PressAndConfirm(tree, Keys.Delete);
+                Assert.Equal(new[] { "Roads", "Wells" }, Texts(datasource));
+                Assert.False(city.Datasets.Contains("Parks"));
+            }
+        }
+
+        [Fact]
+        public void WorkspaceTreeRenamesADatasourceOnF2AndClosesItOnDelete()
+        {
+            Datasource city = UiMapTests.City();
+            Workspace workspace = city.Workspace;
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, city);
+                TreeNode datasources = tree.Nodes[0].Nodes[0];
+                tree.SelectedNodes = new[] { datasources.Nodes[0] };
+                Press(tree, Keys.F2);
+                tree.Controls[0].Text = "Town";
+                datasources.Nodes[0].EndEdit(false);
+                Assert.Equal("Town", city.Alias);
+                Assert.Equal(new[] { "Town" }, Texts(datasources));
+                PressAndConfirm(tree, Keys.Delete);
+                Assert.Empty(datasources.Nodes);
+                Assert.Equal(0, workspace.Datasources.Count);
+            }
+        }
+
+        [Fact]
+        public void WorkspaceToolBarSortsTheDatasetsOfTheSelectedDatasourceByNameOrderAndKind()
+        {
+            Datasource city = UiMapTests.City();
+            city.Datasets.Create(new DatasetVectorInfo("Wells", DatasetType.Point));
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, city);
+                WorkspaceControl control = (WorkspaceControl)tree.Parent;
+                TreeNode datasource = tree.Nodes[0].Nodes[0].Nodes[0];
+                tree.SelectedNodes = new[] { datasource };
+                ToolStripItemCollection tools = control.WorkspaceToolBar.Items;
+                ((ToolStripSplitButton)tools["toolStripSplitButtonSortName"]).PerformButtonClick();
+                Assert.Equal(new[] { "Parks", "Roads", "Wells" }, Texts(datasource));
+                ((ToolStripSplitButton)tools["toolStripSplitButtonSortCreateTime"]).DropDownItems["ToolStripMenuItemSortCreateTimeReverse"].PerformClick();
+                Assert.Equal(new[] { "Wells", "Parks", "Roads" }, Texts(datasource));
+                // by kind: point, line, region
+                tools["toolStripButtonCategorized"].PerformClick();
+                Assert.Equal(new[] { "Wells", "Roads", "Parks" }, Texts(datasource));
+            }
+        }
+
+        [Fact]
+        public void AFileDroppedOnTheWorkspaceTreeOpensAsADatasourceOnce()
+        {
+            Datasource city = UiMapTests.City();
+            string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "rivers.udb");
+            System.IO.File.WriteAllText(file, "");
+            try
+            {
+                using (Form form = new Form())
+                {
+                    WorkspaceTree tree = ShowTree(form, city);
+                    List<string> opened = new List<string>();
+                    tree.AfterFileOpen += (s, e) => opened.Add(e.FilePath);
+                    for (int i = 0; i < 2; i++)
+                    {
+                        UiMapTests.Raise(tree, "OnDragDrop", new DragEventArgs(new DataObject(DataFormats.FileDrop, new[] { file }), 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy));
+                    }
+                    Assert.Equal(new[] { file, file }, opened);
+                    Assert.Equal(new[] { "City", "rivers" }, Texts(tree.Nodes[0].Nodes[0]));
+                    Assert.Equal(file, city.Workspace.Datasources["rivers"].ConnectionInfo.Server);
+                }
+            }
+            finally
+            {
+                System.IO.File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void DatasetsDroppedOnALayerOfTheLayersTreeComeInAfterItSelected()
+        {
+            Datasource city = UiMapTests.City();
+            city.Datasets.Create(new DatasetVectorInfo("Wells", DatasetType.Point));
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                LayersControl layersControl = new LayersControl(mapControl.Map);
+                layersControl.Dock = DockStyle.Fill;
+                form.Controls.Add(layersControl);
+                mapControl.Map.Workspace = city.Workspace;
+                mapControl.Map.Layers.Add(city.Datasets["Roads"], true);
+                form.Show();
+                LayersTree tree = layersControl.LayersTree;
+                Drop(tree, tree.Nodes[0], new WorkspaceTreeDragData(WorkspaceTreeNodeDataType.DatasetVector, new List<Dataset> { city.Datasets["Parks"], city.Datasets["Wells"] }));
+                Assert.Equal(new[] { "Roads@City", "Parks@City", "Wells@City" }, mapControl.Map.Layers.Cast<Layer>().Select(layer => layer.Name));
+                Assert.Equal(new[] { "Roads@City", "Parks@City", "Wells@City" }, tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
+                Assert.Equal(new[] { tree.Nodes[1], tree.Nodes[2] }, tree.SelectedNodes);
+            }
+        }
+
+        [Fact]
+        public void ThemeItemsOfALayerOfDataShowUnderItAndTakeVisibilityAndCaptionFromTheTree()
+        {
+            Datasource city = UiMapTests.City();
+            ThemeUnique theme = new ThemeUnique();
+            foreach (string caption in new[] { "main", "minor" })
+            {
+                ThemeUniqueItem item = new ThemeUniqueItem();
+                item.Caption = caption;
+                item.Style = new GeoStyle();
+                theme.Add(item);
+            }
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                LayersControl layersControl = new LayersControl(mapControl.Map);
+                form.Controls.Add(layersControl);
+                mapControl.Map.Workspace = city.Workspace;
+                Layer roads = Layer.CreateLayer(city.Datasets["Roads"]);
+                roads.Theme = theme;
+                mapControl.Map.Layers.Insert(0, roads);
+                form.Show();
+                LayersTree tree = layersControl.LayersTree;
+                Assert.Equal(new[] { "main", "minor" }, Texts(tree.Nodes[0]));
+                LayersTreeNodeBase minor = (LayersTreeNodeBase)tree.Nodes[0].Nodes[1];
+                tree.SelectedNodes = new TreeNode[] { minor };
+                minor.OnClickVisibleBitmap();
+                Assert.False(theme[1].IsVisible);
+                Assert.True(theme[0].IsVisible);
+                Press(tree, Keys.F2);
+                tree.Controls[0].Text = "lanes";
+                minor.EndEdit(false);
+                Assert.Equal("lanes", theme[1].Caption);
+                Assert.Equal("lanes", minor.Text);
+            }
+        }
+    }
+}
