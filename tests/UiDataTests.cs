@@ -128,6 +128,87 @@ namespace Tests
         }
 
         [Fact]
+        public void AVectorDatasetDroppedOnAnotherGivesItItsUserFieldsBeforeAppending()
+        {
+            Datasource city = UiMapTests.City();
+            DatasetVector parks = (DatasetVector)city.Datasets["Parks"];
+            DatasetVector lakes = (DatasetVector)city.Datasets.Create(new DatasetVectorInfo("Lakes", DatasetType.Region));
+            FieldInfo area = new FieldInfo(parks.FieldInfos["SmUserID"]);
+            area.Name = "Area";
+            area.Type = FieldType.Double;
+            parks.FieldInfos.Add(area);
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, city);
+                TreeNode datasource = tree.Nodes[0].Nodes[0].Nodes[0];
+                tree.SelectedNodes = new[] { datasource.Nodes[1] };
+                UiSymbolTests.Answer(() => { Drop(tree, datasource.Nodes[2], new WorkspaceTreeDragData(WorkspaceTreeNodeDataType.DatasetVector, new List<Dataset> { parks })); return 0; }, box => { });
+            }
+            // the records themselves go over through DatasetVector.Append
+            Assert.Equal(FieldType.Double, lakes.FieldInfos["Area"].Type);
+            Assert.Equal(parks.FieldInfos.Count, lakes.FieldInfos.Count);
+        }
+
+        [Fact]
+        public void LocationEditorShowsItsBoxesWhileOneGeometryIsSelected()
+        {
+            Datasource city = UiMapTests.City();
+            Recordset recordset = ((DatasetVector)city.Datasets["Roads"]).GetRecordset(false, CursorType.Dynamic);
+            recordset.AddNew(new GeoLine(new Point2Ds(new[] { new Point2D(0, 0), new Point2D(10, 10) })));
+            recordset.Update();
+            int id = recordset.GetID();
+            recordset.Dispose();
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(200, 200);
+                form.Controls.Add(mapControl);
+                mapControl.Map.Workspace = city.Workspace;
+                Layer roads = mapControl.Map.Layers.Add(city.Datasets["Roads"], true);
+                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                form.Show();
+                roads.Selection.Add(id);
+                LocationEditor editor = new LocationEditor(mapControl, roads);
+                editor.BeginEdit();
+                PrecisionEditorTextBox[] boxes = mapControl.Controls.OfType<PrecisionEditorTextBox>().ToArray();
+                Assert.Equal(2, boxes.Length);
+                Assert.True(boxes.All(box => box.Visible));
+                // a click finds no object (finding one is the engine's), so the boxes go
+                mapControl.Action = SuperMap.UI.Action.Select;
+                mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 150, 20, 0));
+                mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 150, 20, 0));
+                Assert.Equal(0, roads.Selection.Count);
+                Assert.False(boxes.Any(box => box.Visible));
+                editor.EndEdit();
+                Assert.Empty(mapControl.Controls);
+            }
+        }
+
+        [Fact]
+        public void MarkerEditorModelMovesAStrokeUpDownToTheTopAndToTheBottom()
+        {
+            Workspace workspace = BehindTheLicence.Workspace();
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Map.Workspace = workspace;
+                MarkerEditorModel model = new MarkerEditorModel(workspace, mapControl);
+                foreach (int x in new[] { 1, 2, 3, 4 })
+                {
+                    model.AddGeometry(new GeoPoint(x, 0));
+                }
+                System.Func<string> order = () => string.Join("", Enumerable.Range(0, 4).Select(i => ((GeoPoint)model.GetGeometryFromIndex(i)).X));
+                model.MoveFirst(1);
+                Assert.Equal("1342", order());
+                model.MoveLast(2);
+                Assert.Equal("4132", order());
+                model.MoveNext(0);
+                Assert.Equal("1432", order());
+                model.MovePrev(3);
+                Assert.Equal("1423", order());
+            }
+        }
+
+        [Fact]
         public void DatasetsDroppedOnALayerOfTheLayersTreeComeInAfterItSelected()
         {
             Datasource city = UiMapTests.City();
