@@ -231,6 +231,34 @@ namespace Tests
         }
 
         [Fact]
+        public void ClickingTheEditableIconOfASelectedLayerOfDataTurnsEditingOnForTheVisibleSelectedLayers()
+        {
+            Datasource city = UiMapTests.City();
+            city.Datasets.Create(new DatasetVectorInfo("Wells", DatasetType.Point));
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                LayersControl layersControl = new LayersControl(mapControl.Map);
+                form.Controls.Add(layersControl);
+                mapControl.Map.Workspace = city.Workspace;
+                foreach (string name in new[] { "Wells", "Parks", "Roads" })
+                {
+                    mapControl.Map.Layers.Add(city.Datasets[name], true);
+                }
+                Layer[] layers = mapControl.Map.Layers.Cast<Layer>().ToArray();
+                layers[2].IsVisible = false;
+                form.Show();
+                LayersTree tree = layersControl.LayersTree;
+                tree.SelectedNodes = tree.Nodes.Cast<TreeNode>().ToArray();
+                // the icons: visible, selectable, editable, snapable, kind
+                TreeNode roads = tree.Nodes[0];
+                int x = roads.Bounds.X + 2 * ImageBuilder.IMAGEWIDTH + ImageBuilder.IMAGEWIDTH / 2;
+                UiMapTests.Raise(tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(roads, MouseButtons.Left, 1, x, roads.Bounds.Y + 2));
+                Assert.Equal(new[] { true, true, false }, layers.Select(layer => layer.IsEditable));
+            }
+        }
+
+        [Fact]
         public void ThemeItemsOfALayerOfDataShowUnderItAndTakeVisibilityAndCaptionFromTheTree()
         {
             Datasource city = UiMapTests.City();
