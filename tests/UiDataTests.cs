@@ -227,6 +227,15 @@ namespace Tests
                 Assert.Equal(new[] { "Roads@City", "Parks@City", "Wells@City" }, mapControl.Map.Layers.Cast<Layer>().Select(layer => layer.Name));
                 Assert.Equal(new[] { "Roads@City", "Parks@City", "Wells@City" }, tree.Nodes.Cast<TreeNode>().Select(node => node.Text));
                 Assert.Equal(new[] { tree.Nodes[1], tree.Nodes[2] }, tree.SelectedNodes);
+                // dropped on a layer in a group, a dataset comes in after it in the group
+                LayerSnapshot water = new LayerSnapshot("water");
+                mapControl.Map.Layers.Insert(0, water);
+                water.Add(mapControl.Map.Layers.Add(city.Datasets["Roads"], true));
+                TreeNode group = tree.FindNode(water);
+                group.Expand();
+                Drop(tree, group.Nodes[0], new WorkspaceTreeDragData(WorkspaceTreeNodeDataType.DatasetVector, new List<Dataset> { city.Datasets["Wells"] }));
+                Assert.Equal(new[] { "Roads", "Wells" }, water.Cast<Layer>().Select(layer => layer.Dataset.Name));
+                Assert.Equal(new[] { group.Nodes[1] }, tree.SelectedNodes);
             }
         }
 
