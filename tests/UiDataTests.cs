@@ -137,6 +137,10 @@ namespace Tests
             area.Name = "Area";
             area.Type = FieldType.Double;
             parks.FieldInfos.Add(area);
+            using (Recordset records = parks.GetRecordset(true, CursorType.Dynamic))
+            {
+                Assert.True(records.AddNew(null) && records.SetFieldValue("Area", 2.5) && records.Update());
+            }
             using (Form form = new Form())
             {
                 WorkspaceTree tree = ShowTree(form, city);
@@ -144,9 +148,31 @@ namespace Tests
                 tree.SelectedNodes = new[] { datasource.Nodes[1] };
                 UiSymbolTests.Answer(() => { Drop(tree, datasource.Nodes[2], new WorkspaceTreeDragData(WorkspaceTreeNodeDataType.DatasetVector, new List<Dataset> { parks })); return 0; }, box => { });
             }
-            // the records themselves go over through DatasetVector.Append
             Assert.Equal(FieldType.Double, lakes.FieldInfos["Area"].Type);
             Assert.Equal(parks.FieldInfos.Count, lakes.FieldInfos.Count);
+            using (Recordset appended = lakes.GetRecordset(false, CursorType.Static))
+            {
+                Assert.Equal(1, appended.RecordCount);
+                Assert.Equal(2.5, appended.GetFieldValue("Area"));
+            }
+        }
+
+        [Fact]
+        public void ADatasetDroppedOnAnotherDatasourceIsCopiedThereUnderAFreeName()
+        {
+            Datasource city = UiMapTests.City();
+            DatasourceConnectionInfo info = new DatasourceConnectionInfo { Alias = "Town", Server = ":memory:", EngineType = EngineType.Memory };
+            Datasource town = city.Workspace.Datasources.Create(info);
+            town.Datasets.Create(new DatasetVectorInfo("Roads", DatasetType.Point));
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, city);
+                TreeNode datasources = tree.Nodes[0].Nodes[0];
+                tree.SelectedNodes = new[] { datasources.Nodes[0].Nodes[0] };
+                UiSymbolTests.Answer(() => { Drop(tree, datasources.Nodes[1], new WorkspaceTreeDragData(WorkspaceTreeNodeDataType.DatasetVector, new List<Dataset> { city.Datasets["Roads"] })); return 0; }, box => { });
+                Assert.Equal(new[] { "Roads", "Roads_1" }, Texts(datasources.Nodes[1]));
+            }
+            Assert.Equal(DatasetType.Line, town.Datasets["Roads_1"].Type);
         }
 
         [Fact]

@@ -1247,13 +1247,13 @@ namespace SuperMap.UI
                     }
                 }
             }
-            catch (System.Threading.ThreadAbortException)
-            {
-                // the list aborts its own drawing thread when it lets go of its images
-            }
             catch (System.Exception ex)
             {
-                TraceMessage.Show(ex);
+                // the list aborts its own drawing thread when it lets go of its images: that is not reported
+                if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) == 0)
+                {
+                    TraceMessage.Show(ex);
+                }
             }
         }
 
