@@ -142,12 +142,15 @@ namespace UGC
 
     internal unsafe partial struct UGDatasetVector
     {
+        /// <summary>Whether an entry of a field list bears the name (in any case).</summary>
+        internal static Predicate<IntPtr> Named(string name) => info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase);
+
         /// <summary>Adds a copy of the field, as a user field, unless its name is blank or the dataset holds it.</summary>
         internal static int CreateField(UGDatasetVector* dataset, OgdcFieldInfo* field)
         {
             string name = OgdcFieldInfo.GetName(field);
             List<IntPtr> fields = OgdcFieldInfos.Items(GetFieldInfos(dataset));
-            if (string.IsNullOrWhiteSpace(name) || fields.Exists(info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase)))
+            if (string.IsNullOrWhiteSpace(name) || fields.Exists(Named(name)))
             {
                 return 0;
             }
@@ -157,6 +160,8 @@ namespace UGC
             fields.Add(copy);
             return 1;
         }
+
+        internal static int DeleteField(UGDatasetVector* pDataset, string Name) => OgdcFieldInfos.Items(GetFieldInfos(pDataset)).RemoveAll(Named(Name)) > 0 ? 1 : 0;
 
         internal static string GetFieldNameBySign(UGDatasetVector* dataset, OgdcFieldInfo.FieldSign sign)
         {

@@ -50,15 +50,22 @@ namespace UGC
             foreach (Record source in UGRecordset.Records(recordset))
             {
                 Record record = source.Copy();
-                record.ID = NativeStore.Get<int>(dataset, "LastID") + 1;
-                NativeStore.Set(dataset, "LastID", record.ID);
+                record.ID = NextID(dataset);
                 foreach (string name in source.Values.Keys)
                 {
-                    if (!fields.Exists(info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase))) record.Values.Remove(name);
+                    if (!fields.Exists(Named(name))) record.Values.Remove(name);
                 }
                 Records(dataset).Add(record);
             }
             return 1;
+        }
+
+        /// <summary>The ID of the dataset's next record: one past the last it gave.</summary>
+        internal static int NextID(UGDatasetVector* dataset)
+        {
+            int id = NativeStore.Get<int>(dataset, "LastID") + 1;
+            NativeStore.Set(dataset, "LastID", id);
+            return id;
         }
 
         internal static void ReleaseRecordset(UGDatasetVector* dataset, UGRecordset* recordset) { NativeStore.Free(recordset); }
@@ -160,10 +167,7 @@ namespace UGC
         /// <summary>Begins a new record, with the next ID of its dataset; Update adds it.</summary>
         internal static int AddNew(UGRecordset* pRecordset, UGGeometry* geometry)
         {
-            UGDatasetVector* dataset = Dataset(pRecordset);
-            int id = NativeStore.Get<int>(dataset, "LastID") + 1;
-            NativeStore.Set(dataset, "LastID", id);
-            Record record = new Record { ID = id };
+            Record record = new Record { ID = UGDatasetVector.NextID(Dataset(pRecordset)) };
             record.SetGeometry(geometry);
             NativeStore.Set(pRecordset, "Pending", record);
             NativeStore.Set(pRecordset, "Adding", true);
@@ -190,7 +194,7 @@ namespace UGC
         internal static int SetFieldValue(UGRecordset* Handle, string name, object value)
         {
             Record pending = Pending(Handle);
-            bool field = OgdcFieldInfos.Items(UGDatasetVector.GetFieldInfos(Dataset(Handle))).Exists(info => string.Equals(OgdcFieldInfo.GetName((OgdcFieldInfo*)info), name, StringComparison.OrdinalIgnoreCase));
+            bool field = OgdcFieldInfos.Items(UGDatasetVector.GetFieldInfos(Dataset(Handle))).Exists(UGDatasetVector.Named(name));
             if (pending == null || !field || string.Equals(name, "SmID", StringComparison.OrdinalIgnoreCase))
             {
                 return 0;

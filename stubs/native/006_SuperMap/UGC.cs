@@ -581,7 +581,6 @@ namespace UGC
     {
         private long storage;
         internal static int BuildSpatialIndex(global::UGC.UGDatasetVector* VectorHandle, global::UGC.UGSpatialIndexInfo* pSpatialIndexInfo) => default;
-        internal static int DeleteField(global::UGC.UGDatasetVector* pDataset, string Name) => global::NativeLayouts.OgdcFieldInfos.Items(GetFieldInfos(pDataset)).RemoveAll(info => string.Equals(global::NativeLayouts.OgdcFieldInfo.GetName((global::NativeLayouts.OgdcFieldInfo*)info), Name, StringComparison.OrdinalIgnoreCase)) > 0 ? 1 : 0;
         internal static global::NativeLayouts.OgdcFieldInfos* GetFieldInfos(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::NativeLayouts.OgdcFieldInfos>(pDataset, "FieldInfos");
         internal static global::UGC.UGDataset* GetParentDataset(global::UGC.UGDatasetVector* pDataset) => NativeStore.Child<global::UGC.UGDataset>(pDataset, "ParentDataset");
         internal static int IsSpatialIndexDirty(global::UGC.UGDatasetVector* VectorHandle) => NativeStore.Get<int>(VectorHandle, "SpatialIndexDirty");
