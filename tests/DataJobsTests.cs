@@ -22,9 +22,7 @@ namespace Tests
         private static DatasetVector Points(Datasource datasource, string name, params int[] populations)
         {
             DatasetVector points = datasource.Datasets.Create(new DatasetVectorInfo(name, DatasetType.Point));
-            FieldInfo population = new FieldInfo(points.FieldInfos["SmUserID"]);
-            population.Name = "Population";
-            points.FieldInfos.Add(population);
+            DataRecordsTests.AddField(points, "Population", FieldType.Int32);
             using (Recordset adding = points.GetRecordset(true, CursorType.Dynamic))
             {
                 foreach (int value in populations)

@@ -18,6 +18,15 @@ namespace Tests
             return info;
         }
 
+        /// <summary>Adds a user field to the dataset as a host does: a copy of its SmUserID field given the name and type.</summary>
+        internal static void AddField(DatasetVector dataset, string name, FieldType type)
+        {
+            FieldInfo field = new FieldInfo(dataset.FieldInfos["SmUserID"]);
+            field.Name = name;
+            field.Type = type;
+            Assert.NotEqual(-1, dataset.FieldInfos.Add(field));
+        }
+
         [Fact]
         public void DatasourcesAreCreatedOpenedAndClosedByAlias()
         {

@@ -20,16 +20,9 @@ namespace Tests
             return datasource.Datasets.Create(info);
         }
 
-        /// <summary>Adds user fields to a dataset, each a copy of its SmUserID field under the name.</summary>
-        private static void AddFields(DatasetVector dataset, params string[] names)
-        {
-            foreach (string name in names)
-            {
-                FieldInfo field = new FieldInfo(dataset.FieldInfos["SmUserID"]);
-                field.Name = name;
-                Assert.NotEqual(-1, dataset.FieldInfos.Add(field));
-            }
-        }
+        /// <summary>Adds whole-number user fields of the names to a dataset.</summary>
+        private static void AddFields(DatasetVector dataset, params string[] names) =>
+            Array.ForEach(names, name => DataRecordsTests.AddField(dataset, name, FieldType.Int32));
 
         /// <summary>Runs a private step of a job as the job runs it, throwing what it throws.</summary>
         private static void Step(object target, string method)

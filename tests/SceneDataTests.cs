@@ -121,9 +121,7 @@ namespace Tests
         {
             Datasource city = City();
             DatasetVector parks = (DatasetVector)city.Datasets["Parks"];
-            FieldInfo kind = new FieldInfo(parks.FieldInfos["SmUserID"]);
-            kind.Name = "Kind";
-            parks.FieldInfos.Add(kind);
+            DataRecordsTests.AddField(parks, "Kind", FieldType.Int32);
             // Reading the field's values into items is the engine's: the themes come back with none.
             Theme3DUnique unique = Theme3DUnique.MakeDefault(parks, "Kind");
             Theme3DRange range = Theme3DRange.MakeDefault(parks, "Kind", RangeMode3D.Quantile, 4);

@@ -47,17 +47,13 @@ namespace Tests
             return analyst;
         }
 
-        /// <summary>A dataset of a memory datasource with user fields, each added to its field list as
-        /// a copy of its SmUserID field given the name and type.</summary>
+        /// <summary>A dataset of a memory datasource with user fields of the names and types.</summary>
         private static DatasetVector Dataset(Datasource source, string name, DatasetType type, params object[] fields)
         {
             DatasetVector dataset = source.Datasets.Create(new DatasetVectorInfo(name, type));
             for (int i = 0; i < fields.Length; i += 2)
             {
-                FieldInfo field = new FieldInfo(dataset.FieldInfos["SmUserID"]);
-                field.Name = (string)fields[i];
-                field.Type = (FieldType)fields[i + 1];
-                Assert.NotEqual(-1, dataset.FieldInfos.Add(field));
+                DataRecordsTests.AddField(dataset, (string)fields[i], (FieldType)fields[i + 1]);
             }
             return dataset;
         }

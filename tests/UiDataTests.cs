@@ -133,10 +133,7 @@ namespace Tests
             Datasource city = UiMapTests.City();
             DatasetVector parks = (DatasetVector)city.Datasets["Parks"];
             DatasetVector lakes = (DatasetVector)city.Datasets.Create(new DatasetVectorInfo("Lakes", DatasetType.Region));
-            FieldInfo area = new FieldInfo(parks.FieldInfos["SmUserID"]);
-            area.Name = "Area";
-            area.Type = FieldType.Double;
-            parks.FieldInfos.Add(area);
+            DataRecordsTests.AddField(parks, "Area", FieldType.Double);
             using (Recordset records = parks.GetRecordset(true, CursorType.Dynamic))
             {
                 Assert.True(records.AddNew(null) && records.SetFieldValue("Area", 2.5) && records.Update());
