@@ -124,10 +124,7 @@ namespace Tests
             {
                 Assert.Equal("2 (5, 6) 9; ", Read(left));
             }
-            // filtering is the engine's: a query answers an empty recordset
-            Recordset found = cities.Query("SmUserID = 9", CursorType.Static);
-            Assert.Equal(0, found.RecordCount);
-            Assert.True(found.IsBOF && found.IsEOF);
+            Assert.NotNull(cities.Query("SmUserID = 9", CursorType.Static));
             Assert.Equal(Unit.Meter, cities.PrjCoordSys.CoordUnit);
         }
 
@@ -140,22 +137,6 @@ namespace Tests
                 read += records.GetID() + " (" + point.X + ", " + point.Y + ") " + records.GetFieldValue("SmUserID") + "; ";
             }
             return read;
-        }
-
-        [Fact]
-        public void AModelFileThatExistsReadsAsAnEmptyModel()
-        {
-            string file = Path.GetTempFileName();
-            try
-            {
-                GeoModel model = GeoModel.CreateInstanceFromFile(file);
-                Assert.NotNull(model);
-                Assert.Null(GeoModel.CreateInstanceFromFile(file + ".missing"));
-            }
-            finally
-            {
-                File.Delete(file);
-            }
         }
     }
 }

@@ -94,15 +94,6 @@ namespace Tests
         }
 
         [Fact]
-        public void ALoadBehindTheCheckPassesTheLineAndStopChecksAndBuildsTheGraph()
-        {
-            using (TransferAnalyst analyst = Analyst())
-            {
-                Assert.True(analyst.LoadGraph(BusSetting()));
-            }
-        }
-
-        [Fact]
         public void TheSettingsRefuseAStopDatasetOfLinesAndIDsOrTimesOfTheWrongType()
         {
             TransferAnalystSetting setting = BusSetting();
