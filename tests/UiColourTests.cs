@@ -50,6 +50,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AFinalizedColourButtonLeavesItsDropDownToItsOwnFinalizer()
+        {
+            using (ColorButton button = new ColorButton())
+            {
+                ColorDropDown dropDown = (ColorDropDown)typeof(ColorButton).GetField("m_colorDropDownMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
+                // Dispose(false) is what the finalizer calls, on its own thread
+                typeof(ColorButton).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(button, new object[] { false });
+                Assert.False(dropDown.IsDisposed);
+            }
+        }
+
+        [Fact]
         public void TheEyedropperPicksTheColourUnderTheMouseAndEscapeKeepsTheOldOne()
         {
             using (Form form = new Form())

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
@@ -94,6 +95,18 @@ namespace Tests
                 dialog.Style3D = style;
                 Assert.Equal(DialogResult.OK, Answer(() => dialog.ShowDialog(), form => UiMapTests.Find<DoubleUpDownControl>(form, c => c.Parent is SymbolMarkerSettingForGeoStyle3D).Value = 9));
                 Assert.Equal(9, dialog.Style3D.MarkerSize, 6);
+            }
+        }
+
+        [Fact]
+        public void AFinalizedSymbolDialogLeavesItsFormToItsOwnFinalizer()
+        {
+            using (SymbolDialog dialog = new SymbolDialog())
+            {
+                Form form = dialog.m_symbolDialogForm;
+                // Dispose(false) is what the finalizer calls, on its own thread
+                typeof(SymbolDialog).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(dialog, new object[] { false });
+                Assert.False(form.IsDisposed);
             }
         }
 

@@ -161,9 +161,9 @@ namespace SuperMap.UI
         /// <param name="disposing">是否释放托管资源。<c>true</c> 表示释放托管资源与非托管资源；<c>false</c> 表示仅释放非托管资源。</param>
         protected override void Dispose(bool disposing)
         {
-            // The drop-down is released whatever the value of disposing, and the field is cleared
-            // so later null checks see it as gone.
-            if (this.m_colorDropDownMain != null)
+            // The drop-down is released only from Dispose(), never on the finalizer thread, and the
+            // field is cleared so later null checks see it as gone.
+            if (disposing && this.m_colorDropDownMain != null)
             {
                 this.m_colorDropDownMain.Dispose();
                 this.m_colorDropDownMain = null;

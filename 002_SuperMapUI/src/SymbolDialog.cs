@@ -718,12 +718,12 @@ namespace SuperMap.UI
         }
 
         /// <summary>
-        /// Disposes the owned form and clears the reference. After this, any property other than
-        /// AlphaEnabled throws, because it dereferences a null form.
+        /// When disposing, disposes the owned form and clears the reference. After this, any property
+        /// other than AlphaEnabled throws, because it dereferences a null form.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (this.m_symbolDialogForm != null)
+            if (disposing && this.m_symbolDialogForm != null)
             {
                 this.m_symbolDialogForm.Dispose();
                 this.m_symbolDialogForm = null;

@@ -155,7 +155,7 @@ namespace SuperMap.UI
 		/// </summary>
 		protected override void Dispose(bool disposing)
 		{
-			if (m_textStyleForm != null)
+			if (disposing && m_textStyleForm != null)
 			{
 				m_textStyleForm.Dispose();
 				m_textStyleForm = null;
