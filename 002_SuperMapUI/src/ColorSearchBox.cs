@@ -51,7 +51,8 @@ namespace SuperMap.UI
 
         protected override void Dispose(bool disposing)
         {
-            Control.Dispose();
+            if (disposing)
+                Control.Dispose();
             base.Dispose(disposing);
         }
 
