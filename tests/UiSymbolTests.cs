@@ -270,6 +270,28 @@ namespace Tests
         }
 
         [Fact]
+        public void APipeNodeHoldsItsSettingsAndItsEditorShowsThem()
+        {
+            SymbolPipeNode node = new SymbolPipeNode();
+            SymbolPipeNodeSetting[] settings = node.GetSettings();
+            Assert.Equal(new[] { "CoverLength", "SliceNum" }, settings.Select(setting => setting.Name));
+            settings[0].Value = 2.5;
+            settings[1].Value = 24;
+            Assert.Equal(new object[] { 2.5, 24 }, new SymbolPipeNode(node).GetSettings().Select(setting => setting.Value));
+            // the editor behind its constructor's workspace and preview scene
+            SymbolPipeNodeEditorForm form = BehindTheLicence.Make<SymbolPipeNodeEditorForm>();
+            typeof(Form).GetConstructor(Type.EmptyTypes).Invoke(form, null);
+            BehindTheLicence.Call(form, "InitializeComponent");
+            using (form)
+            {
+                BehindTheLicence.Set(form, "m_sceneControlPreview", new SceneControl(SuperMap.Realspace.SceneType.Globe));
+                form.SymbolPipeNode = node;
+                Assert.Equal(2.5, ((DoubleUpDownControl)BehindTheLicence.Get(form, "mc_doubleUpDownLength")).Value);
+                Assert.Equal(24, ((IntegerUpDownControl)BehindTheLicence.Get(form, "mc_intUpDownCount")).Value);
+            }
+        }
+
+        [Fact]
         public void PickingAMarkerHandsBackItsIDAndTheSymbol()
         {
             Resources resources = new Resources();

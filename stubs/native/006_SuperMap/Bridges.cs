@@ -291,8 +291,8 @@ namespace SuperMap.Data
     internal static unsafe partial class UGDataBase
     {
         internal static global::UGC.UGMarkerSymFill* @new(int p0) => (global::UGC.UGMarkerSymFill*)NativeStore.Alloc(sizeof(global::UGC.UGMarkerSymFill));
-        internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { NativeStore.Set(m_pPipeNodePattern, "Value", value); }
-        internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { NativeStore.Set(m_pPipeNodePattern, "Value", value); }
+        internal static void PipeNodePattern_setCoverLength(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, double value) { NativeStore.Set(m_pPipeNodePattern, "CoverLength", value); }
+        internal static void PipeNodePattern_setSliceNum(global::UGC.UGPipeNodePattern* m_pPipeNodePattern, int value) { NativeStore.Set(m_pPipeNodePattern, "SliceNum", value); }
         internal static uint SymbolFillBase_Get_BackColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<uint>(pUGFillSymbolBase, "BackColor");
         internal static uint SymbolFillBase_Get_ForeColor(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<uint>(pUGFillSymbolBase, "ForeColor");
         internal static int SymbolFillBase_IsBackColorFixed(global::UGC.UGFillSymbolBase* pUGFillSymbolBase) => NativeStore.Get<int>(pUGFillSymbolBase, "IsBackColorFixed");

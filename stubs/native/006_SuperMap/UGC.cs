@@ -2167,6 +2167,19 @@ namespace UGC
     internal unsafe partial struct UGPipeNodePattern
     {
         private long storage;
+        // The engine's parameters of a pipe node: name, description, default value, range.
+        private static readonly (string Name, string Description, object Value, object Min, object Max)[] Parameters =
+        {
+            ("CoverLength", "The length of the cover at each end of the pipe node", 1.0, 0.0, 100.0),
+            ("SliceNum", "The number of slices round the pipe node", 16, 3, 255),
+        };
+        internal static int GetParameterCount(global::UGC.UGPipeNodePattern* pPattern) => Parameters.Length;
+        internal static string GetParameterDescription(global::UGC.UGPipeNodePattern* pPattern, int i) => Parameters[i].Description;
+        internal static string GetParameterLabel(global::UGC.UGPipeNodePattern* pPattern, int i) => Parameters[i].Name;
+        internal static object GetParameterMaxValue(global::UGC.UGPipeNodePattern* pPattern, int i) => Parameters[i].Max;
+        internal static object GetParameterMinValue(global::UGC.UGPipeNodePattern* pPattern, int i) => Parameters[i].Min;
+        internal static string GetParameterName(global::UGC.UGPipeNodePattern* pPattern, int i) => Parameters[i].Name;
+        internal static object GetParameterValue(global::UGC.UGPipeNodePattern* pPattern, int i) => NativeStore.Get(pPattern, Parameters[i].Name, Parameters[i].Value);
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -200,6 +200,16 @@ namespace SuperMap.Data
         internal SymbolPipeNode(UGSymbol* pUGSymbol, SymbolLibrary symbolLibrary, bool cloneable)
         {
             Initialize(pUGSymbol, symbolLibrary, cloneable);
+            // One setting for each parameter of the pipe-node pattern, as the engine lists them.
+            UGPipeNodePattern* pPattern = (UGPipeNodePattern*)m_pUGSymbol;
+            m_ParameterArray = new SymbolPipeNodeSetting[UGPipeNodePattern.GetParameterCount(pPattern)];
+            for (int i = 0; i < m_ParameterArray.Length; i++)
+            {
+                object value = UGPipeNodePattern.GetParameterValue(pPattern, i);
+                m_ParameterArray[i] = new SymbolPipeNodeSetting(UGPipeNodePattern.GetParameterName(pPattern, i), value.GetType(),
+                    UGPipeNodePattern.GetParameterDescription(pPattern, i), value, UGPipeNodePattern.GetParameterMinValue(pPattern, i),
+                    UGPipeNodePattern.GetParameterMaxValue(pPattern, i), m_symbolLibrary, pPattern, UGPipeNodePattern.GetParameterLabel(pPattern, i));
+            }
         }
 
         /// <summary>构造一个新的管点符号对象。</summary>
