@@ -99,15 +99,27 @@ namespace Tests
         }
 
         [Fact]
-        public void AFinalizedSymbolDialogLeavesItsFormToItsOwnFinalizer()
+        public void AFinalizedSymbolDialogAndItsControlsLeaveWhatTheyHoldToTheirOwnFinalizers()
         {
             using (SymbolDialog dialog = new SymbolDialog())
+            using (SymbolControl control = new SymbolControl())
+            using (SymbolMarkerSetting setting = new SymbolMarkerSetting())
             {
                 Form form = dialog.m_symbolDialogForm;
-                // Dispose(false) is what the finalizer calls, on its own thread
-                typeof(SymbolDialog).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(dialog, new object[] { false });
-                Assert.False(form.IsDisposed);
+                Control preview = Field<Control>(control, "m_panelPreview");
+                Control colour = Field<Control>(setting, "m_buttonMarkerColor");
+                foreach (IDisposable disposable in new IDisposable[] { dialog, control, setting })
+                {
+                    // Dispose(false) is what the finalizer calls, on its own thread
+                    disposable.GetType().GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(disposable, new object[] { false });
+                }
+                Assert.False(form.IsDisposed || preview.IsDisposed || colour.IsDisposed);
             }
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         [Fact]

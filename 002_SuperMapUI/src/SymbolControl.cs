@@ -1727,25 +1727,25 @@ namespace SuperMap.UI
         /// <param name="disposing"></param>
         protected override void Dispose(bool disposing)
         {
-            // Child objects are released and their fields set to null before the base dispose, so
-            // later calls skip them.
-            if (m_panelPreview != null)
+            // When disposing, child objects are released and their fields set to null before the
+            // base dispose, so later calls skip them.
+            if (disposing && m_panelPreview != null)
             {
                 m_panelPreview.Dispose();
                 m_panelPreview = null;
             }
-            if (m_imageListLarge != null)
+            if (disposing && m_imageListLarge != null)
             {
                 m_imageListLarge.Images.Clear();
                 m_imageListLarge.Dispose();
                 m_imageListLarge = null;
             }
-            if (m_inerSymbolListView != null)
+            if (disposing && m_inerSymbolListView != null)
             {
                 m_inerSymbolListView.Dispose();
                 m_inerSymbolListView = null;
             }
-            if (m_currentSetting != null)
+            if (disposing && m_currentSetting != null)
             {
                 (m_currentSetting as System.Windows.Forms.UserControl).Dispose();
                 m_currentSetting = null;

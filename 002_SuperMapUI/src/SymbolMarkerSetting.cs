@@ -689,9 +689,9 @@ namespace SuperMap.UI
             {
                 components.Dispose();
             }
-            // The colour button is released here directly, and the field is set to null so
-            // AlphaEnabled still works after disposal.
-            if (m_buttonMarkerColor != null)
+            // When disposing, the colour button is released here directly, and the field is set
+            // to null so AlphaEnabled still works after disposal.
+            if (disposing && m_buttonMarkerColor != null)
             {
                 m_buttonMarkerColor.Dispose();
                 m_buttonMarkerColor = null;
