@@ -1249,10 +1249,19 @@ namespace SuperMap.UI
             }
             catch (System.Exception ex)
             {
-                // the list aborts its own drawing thread when it lets go of its images: that is not reported
-                if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) == 0)
+                // the list aborts its own drawing thread when it lets go of its images, whatever the thread is doing:
+                // that is not reported, and an abort landing inside the report (the first trace line loads the
+                // configuration, which wraps the abort in its own exception) does not get out of it; the abort
+                // stays pending and ends the thread quietly
+                try
                 {
-                    TraceMessage.Show(ex);
+                    if ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) == 0)
+                    {
+                        TraceMessage.Show(ex);
+                    }
+                }
+                catch (System.Exception) when ((System.Threading.Thread.CurrentThread.ThreadState & System.Threading.ThreadState.AbortRequested) != 0)
+                {
                 }
             }
         }
