@@ -41,8 +41,7 @@ namespace Tests
             using (ColorDropDown dropDown = new ColorDropDown(button))
             {
                 int items = dropDown.Items.Count;
-                // Dispose(false) is what the finalizer calls, on its own thread
-                typeof(ColorDropDown).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(dropDown, new object[] { false });
+                DisposeAsItsFinalizerDoes(dropDown);
                 Assert.False(dropDown.ColorPallate.IsDisposed);
                 Assert.Equal(items, dropDown.Items.Count);
                 Assert.All(dropDown.Items.Cast<ToolStripItem>(), item => Assert.False(item.IsDisposed));
@@ -54,11 +53,16 @@ namespace Tests
         {
             using (ColorButton button = new ColorButton())
             {
-                ColorDropDown dropDown = (ColorDropDown)typeof(ColorButton).GetField("m_colorDropDownMain", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(button);
-                // Dispose(false) is what the finalizer calls, on its own thread
-                typeof(ColorButton).GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(button, new object[] { false });
+                ColorDropDown dropDown = (ColorDropDown)BehindTheLicence.Get(button, "m_colorDropDownMain");
+                DisposeAsItsFinalizerDoes(button);
                 Assert.False(dropDown.IsDisposed);
             }
+        }
+
+        /// <summary>Dispose(false) is what the finalizer calls, on its own thread.</summary>
+        internal static void DisposeAsItsFinalizerDoes(object disposable)
+        {
+            disposable.GetType().GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(disposable, new object[] { false });
         }
 
         [Fact]

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using SuperMap.Data;
 using SuperMap.UI;
@@ -106,20 +105,14 @@ namespace Tests
             using (SymbolMarkerSetting setting = new SymbolMarkerSetting())
             {
                 Form form = dialog.m_symbolDialogForm;
-                Control preview = Field<Control>(control, "m_panelPreview");
-                Control colour = Field<Control>(setting, "m_buttonMarkerColor");
+                Control preview = (Control)BehindTheLicence.Get(control, "m_panelPreview");
+                Control colour = (Control)BehindTheLicence.Get(setting, "m_buttonMarkerColor");
                 foreach (IDisposable disposable in new IDisposable[] { dialog, control, setting })
                 {
-                    // Dispose(false) is what the finalizer calls, on its own thread
-                    disposable.GetType().GetMethod("Dispose", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(bool) }, null).Invoke(disposable, new object[] { false });
+                    UiColourTests.DisposeAsItsFinalizerDoes(disposable);
                 }
                 Assert.False(form.IsDisposed || preview.IsDisposed || colour.IsDisposed);
             }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         [Fact]
