@@ -52,7 +52,9 @@ namespace SuperMap.UI
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
                 Control.Dispose();
+            }
             base.Dispose(disposing);
         }
 
