@@ -68,9 +68,12 @@ namespace SuperMap.Data.Processing
         unsafe private void DisposeMemory()
         {
             m_pUGModelCache = null;
-            // GCHandle.Free throws InvalidOperationException on an unallocated handle, so a second
-            // Dispose reaches this throw.
-            m_selfHandle.Free();
+            // GCHandle.Free throws InvalidOperationException on an unallocated handle, so it is
+            // freed only while still allocated.
+            if (m_selfHandle.IsAllocated)
+            {
+                m_selfHandle.Free();
+            }
         }
         /// <summary>
         ///  获取或设置要创建缓存的数据集。
