@@ -686,7 +686,7 @@ namespace SuperMap.Data.Processing
 				if (colors != null && colors.ugcHandle != null)
 				{
 					// Returns the cached list without reading back from native code. The setter
-					// below does not update this list.
+					// below stores this list.
 					return m_listGridValues;
 				}
 				throw new ObjectDisposedException("ImageCacheBuilder", RS.GetString(RS.HasDisposed));
@@ -727,6 +727,7 @@ namespace SuperMap.Data.Processing
                             OpenNetCacheBuilder.uColorTable_SetSpecialValueColor(pGlobalValueTable, value[value.Count - 1]);
                             OpenNetCacheBuilder.uColorTable_SetSpecialValue(pGlobalValueTable, value[0]);
                         }
+                        m_listGridValues = value;
                     }
 
                 }
