@@ -85,10 +85,13 @@ namespace SuperMap.Data.Processing
 				OpenNetCacheBuilder.uDelete((void*)pCache3D);
 				m_pUGMapCache = null;
 			}
-			// GCHandle.Free on an unallocated handle throws InvalidOperationException, so this
-			// line relies on Initialize having allocated it. A second Dispose reaches here again
+			// GCHandle.Free on an unallocated handle throws InvalidOperationException, so the
+			// handle is freed only while it is still allocated. A second Dispose reaches here again
 			// after the pointer check.
-			m_selfHandle.Free();
+			if (m_selfHandle.IsAllocated)
+			{
+				m_selfHandle.Free();
+			}
 		}
 
 		#endregion
