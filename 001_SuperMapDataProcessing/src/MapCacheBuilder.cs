@@ -349,7 +349,7 @@ namespace SuperMap.Data.Processing
                 {
                     IntPtr handle;
                     handle = GCHandle.ToIntPtr(m_selfHandle);
-                    SMC.UGChart.UGMapCache.removeStepListener(null, (void*)handle);
+                    SMC.UGChart.UGMapCache.removeStepListener(m_pUGMapCache, (void*)handle);
                 }
             }
         }
