@@ -42,7 +42,7 @@ namespace SuperMap.Data.Processing
                 m_stepped = (SteppedEventHandler)Delegate.Remove(m_stepped, value);
                 // Once the last handler is removed, the native step callback is cleared with 0.
                 // The native side then stops calling back through the self handle.
-                if (m_stepped == null)
+                if (m_stepped == null && m_pOSGBBuilder != null)
                 {
                     UGC.UGOSGBCacheBuilder* pOSGBBuilder = m_pOSGBBuilder;
                     System.IntPtr pSelf = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
