@@ -92,9 +92,9 @@ namespace SuperMap.Data.Processing
                 else
                     Module1.cpck(m_pPoint3DLinkModelCacheBuilder, (UGRecordset*)value.ugcHandle);
                 m_recordset = value;
-                // Setting the recordset clears the cached dataset, so Dataset returns null after
-                // any recordset assignment.
-                m_dataset = null;
+                // Setting the recordset also records the dataset it belongs to; a null recordset
+                // clears it.
+                m_dataset = value == null ? null : value.Dataset;
             }
         }
 
