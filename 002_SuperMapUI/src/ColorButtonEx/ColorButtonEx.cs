@@ -108,6 +108,20 @@ namespace SuperMap.UI.ColorButtonEx
         /// </summary>
         internal static void LoadColors()
         {
+            // Before the first button exists there is no list yet; that button loads the colours.
+            if (g_ColorGrids == null)
+            {
+                return;
+            }
+
+            // On a reload, drop the earlier palette sections and keep the more-colours entry last.
+            ColorGrid moreColorGrid = null;
+            if (g_ColorGrids.Count > 2 && g_ColorGrids[g_ColorGrids.Count - 1].IsMoreColor)
+            {
+                moreColorGrid = g_ColorGrids[g_ColorGrids.Count - 1];
+                g_ColorGrids.RemoveRange(2, g_ColorGrids.Count - 2);
+            }
+
             //事件通知添加扩展XML
             if (ColorsXMLLoading != null)
             {
@@ -174,6 +188,11 @@ namespace SuperMap.UI.ColorButtonEx
                 {
                     g_ColorGrids.Add(normalGrid);
                 }
+            }
+
+            if (moreColorGrid != null)
+            {
+                g_ColorGrids.Add(moreColorGrid);
             }
 
             #endregion
