@@ -543,6 +543,7 @@ namespace SuperMap.UI.ColorButtonEx
             }
             g.Dispose();
             e.Graphics.DrawImage(bufferImage, 0, 0);
+            bufferImage.Dispose();
         }
 
         protected override void OnPaintBackground(PaintEventArgs e)
