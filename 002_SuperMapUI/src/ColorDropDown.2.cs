@@ -405,7 +405,9 @@ namespace SuperMap.UI
             this.m_colorPallate.Size = new Size(controlsWidth, this.m_colorPallate.Size.Height);
             this.m_colorPallate.ColorSwatch = CurrentSwatch;
             this.m_colorPallate.SelectedChanged += new EventHandler(this.m_colorPallate_SelectedChanged);
-            if (String.IsNullOrEmpty(this.m_colorPallate.ColorSwatch.Name))
+            if (this.m_colorPallate.ColorSwatch == null)
+                this.m_itemSwatch.Text = UI.Properties.StringResources.String_ColorButton_NoSwatch;
+            else if (String.IsNullOrEmpty(this.m_colorPallate.ColorSwatch.Name))
                 this.m_itemSwatch.Text = UI.Properties.StringResources.String_UntitledName + UI.Properties.StringResources.String_ColorButton_ColorSwatch;
             else
                 this.m_itemSwatch.Text = this.m_colorPallate.ColorSwatch.Name;
