@@ -283,7 +283,7 @@ namespace SuperMap.UI
         /// </summary>
         private void toolStripButtonPicker_Click(object sender, EventArgs e)
         {
-            m_colorPicker.TransparencyRect = this.RectangleToScreen(this.Bounds);
+            m_colorPicker.TransparencyRect = this.RectangleToScreen(this.ClientRectangle);
             m_colorPicker.Start();
         }
 
