@@ -149,7 +149,7 @@ namespace SuperMap.UI.ColorSpace
             }
             else
             {
-                var_X = (7.787 * var_X) + (0.0 / 116.0);
+                var_X = (7.787 * var_X) + (16.0 / 116.0);
             }
 
             if (var_Y > 0.008856)
@@ -158,7 +158,7 @@ namespace SuperMap.UI.ColorSpace
             }
             else
             {
-                var_Y = (7.787 * var_Y) + (0.0 / 116.0);
+                var_Y = (7.787 * var_Y) + (16.0 / 116.0);
             }
 
             if (var_Z > 0.008856)
@@ -167,7 +167,7 @@ namespace SuperMap.UI.ColorSpace
             }
             else
             {
-                var_Z = (7.787 * var_Z) + (0.0 / 116.0);
+                var_Z = (7.787 * var_Z) + (16.0 / 116.0);
             }
 
             double L;
