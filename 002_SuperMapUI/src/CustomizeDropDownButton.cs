@@ -61,11 +61,12 @@ namespace SuperMap.UI
         {
             InitializeComponent();
             HandleCreated += new EventHandler(CustomizeDropDownButton_HandleCreated);
+            SizeChanged += new EventHandler(CustomizeDropDownButton_HandleCreated);
         }
 
         /// <summary>
-        /// Hit areas are computed once, when the handle is created. Later size changes leave them
-        /// at that size, while OnPaint follows the current Width. Width 75 gives a left area of x 0
+        /// Hit areas are computed when the handle is created and again whenever the size changes,
+        /// so they follow the current Width as OnPaint does. Width 75 gives a left area of x 0
         /// to 59 and a right area starting at x 61, so column 60 under the divider is in neither.
         /// </summary>
         private void CustomizeDropDownButton_HandleCreated(object sender, EventArgs e)
