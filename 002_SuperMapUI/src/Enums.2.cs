@@ -386,7 +386,7 @@ namespace SuperMap.UI
     internal struct NMHDR
     {
         public IntPtr hwndFrom;
-        public uint idFrom;
+        public UIntPtr idFrom;
         public uint code;
     }
 
