@@ -455,31 +455,59 @@ namespace SuperMap.UI
         {
             string fullPath = args.ToString();
             Workspace workspace = new Workspace();
-            Resources resources = workspace.Resources;
-            SymbolLibrary library = GetSymbolLibrary(resources);
-            library.FromFile(fullPath);
+            SymbolLibrary library = null;
+            bool loaded = false;
+            try
+            {
+                Resources resources = workspace.Resources;
+                library = GetSymbolLibrary(resources);
+                loaded = library.FromFile(fullPath);
+            }
+            catch (Exception)
+            {
+                loaded = false;
+            }
+            if (!loaded)
+            {
+                workspace.Dispose();
+            }
 
-            // UI state and events must be updated on the UI thread, so the work is marshalled
-            // through Invoke.
-            this.Invoke(new MethodInvoker(() =>
+            try
             {
-                _lastClickItem.Info.ExternalLibrary = library;
-                SelectedLibrary = _lastClickItem.Info.ExternalLibrary;
-                if (SelectedLibraryChanged != null)
+                // UI state and events must be updated on the UI thread, so the work is marshalled
+                // through Invoke.
+                this.Invoke(new MethodInvoker(() =>
                 {
-                    SelectedLibraryChanged(null, new EventArgs());
-                }
-            }));
-            // 直接调用 close 会产生异常
-            this.Invoke(new MethodInvoker(() =>
+                    if (!loaded)
+                    {
+                        if (_lastClickItem != null)
+                        {
+                            _lastClickItem.BackColor = Color.Transparent;
+                            _lastClickItem = null;
+                        }
+                        return;
+                    }
+                    _lastClickItem.Info.ExternalLibrary = library;
+                    SelectedLibrary = _lastClickItem.Info.ExternalLibrary;
+                    if (SelectedLibraryChanged != null)
+                    {
+                        SelectedLibraryChanged(null, new EventArgs());
+                    }
+                }));
+            }
+            finally
             {
-                if (form != null)
+                // 直接调用 close 会产生异常
+                this.Invoke(new MethodInvoker(() =>
                 {
-                    form.Close();
-                    form.Dispose();
-                    form = null;
-                }
-            }));
+                    if (form != null)
+                    {
+                        form.Close();
+                        form.Dispose();
+                        form = null;
+                    }
+                }));
+            }
         }
 
         /// <summary>
