@@ -140,7 +140,7 @@ namespace SuperMap.UI
             this.Controls.Remove(m_flowLayoutPanel);
             Form form = new Form();
             
-            form.LostFocus += new EventHandler(form_LostFocus);
+            form.Deactivate += new EventHandler(form_LostFocus);
             //flowLayoutPanel在弹出显示的时候跳出控件，所以获取（前提）位置，在控件中删除panel，避免panel重复添加。
             form.Controls.Add(m_flowLayoutPanel);
             form.FormBorderStyle = FormBorderStyle.None;
