@@ -210,19 +210,19 @@ namespace SuperMap.UI
             Brush brushPoint = new SolidBrush(Color.FromArgb(128, Color.LightGray));
             if (this.m_checkBoxImage.Checked == true && string.IsNullOrEmpty(this.m_imageName) == false)
             {
-                Bitmap image = new Bitmap(m_imageName);
+                using (Bitmap image = new Bitmap(m_imageName))
                 switch (m_imageState)
                 {
                     case ImageSizeMode.Normal:
                         {
-                            using (Graphics systemGraphics = Graphics.FromImage(image))
+                            float imageDpiY = image.VerticalResolution;
                             {
                                 // Normal mode anchors the picture to the bottom-left corner. The
                                 // DrawImage overload with a point draws at the image's own
                                 // resolution, so its height is converted by screen DPI over image
                                 // DPI. Example: a 100 px picture at 192 DPI on a 96 DPI screen
                                 // draws 50 px high, so y = 165 - 50 = 115.
-                                backGraphics.DrawImage(image, 0, this.m_pictureBoxPreview.Height - (int)(image.Height * this.m_systemGraphics.DpiY / systemGraphics.DpiY));
+                                backGraphics.DrawImage(image, 0, this.m_pictureBoxPreview.Height - (int)(image.Height * this.m_systemGraphics.DpiY / imageDpiY));
                             }
                         }
                         break;
