@@ -86,9 +86,9 @@ namespace SuperMap.UI
                     // 3 it is drawn at pixel 78.
                     int x = (int)Math.Round(point.X * HUNDRED);
                     int y = (int)Math.Round(point.Y * HUNDRED);
+                    InitializePictureBox();
                     integerUpDownControlOriginX.Value = x;
                     integerUpDownControlOriginY.Value = y;
-                    InitializePictureBox();
                     // Has to follow InitializePictureBox, because DrawOrigin copies m_bitmap,
                     // which is only created there.
                     DrawOrigin(x * VIEWRATIO, y * VIEWRATIO);
@@ -379,7 +379,7 @@ namespace SuperMap.UI
         private void buttonTransParence_Click(object sender, EventArgs e)
         {
             m_isDrawPoint = false;
-            m_isTransparence = true;
+            m_isTransparence = m_bitmapReal != null;
         }
         private void m_buttonOK_Click(object sender, EventArgs e)
         {
