@@ -34,7 +34,7 @@ namespace SuperMap.UI
                 AlphaValue = m_color.A;
                 SetText();
                 // Assigning a colour closes any open editor without applying the text in it.
-                if (m_textBox.Enabled)
+                if (m_textBox != null && m_textBox.Enabled)
                 {
                     m_textBox.Visible = false;
                     m_textBox.Enabled = false;
@@ -50,9 +50,12 @@ namespace SuperMap.UI
             { 
                m_alphaEnabled = value;
                // Eight digits allow AARRGGBB; six allow RRGGBB.
-               m_textBox.MaxLength = value ? 8 : 6;
+               if (m_textBox != null)
+               {
+                   m_textBox.MaxLength = value ? 8 : 6;
+               }
                SetText();
-               if (m_textBox.Enabled)
+               if (m_textBox != null && m_textBox.Enabled)
                {
                    m_textBox.Visible = false;
                    m_textBox.Enabled = false;
@@ -111,7 +114,10 @@ namespace SuperMap.UI
         protected override void OnSizeChanged(EventArgs e)
         {
             base.OnSizeChanged(e);
-            m_textBox.Width = this.Width - 2;
+            if (m_textBox != null)
+            {
+                m_textBox.Width = this.Width - 2;
+            }
         }
 
         protected override void OnPaint(PaintEventArgs e)
