@@ -902,6 +902,13 @@ namespace SuperMap.UI
                     }
                     else if ((node.Parent as Layer3DsTreeNodeBase).Type == Layer3DsTreeNodeDataType.Layer3Ds)
                     {
+                        if (m_DestinationParentNode.Type == Layer3DsTreeNodeDataType.LayerGroup)
+                        {
+                            Layer3DGroup groupNew = m_DestinationParentNode.Tag as Layer3DGroup;
+                            groupNew.Insert(m_DragdropIndex, layer3D);
+                            continue;
+                        }
+
                         Layer3Ds layers = m_DestinationParentNode.Tag as Layer3Ds;
 
                         // Moving a node upwards puts it at the drop index itself. Incrementing the
@@ -1177,9 +1184,8 @@ namespace SuperMap.UI
                             Feature3Ds destinationFeature3Ds = new Feature3Ds();
                             destinationFeature3Ds.FromKML(sourceFeature3Ds.ToKML());
                             destinationFeature3Ds = destinationFeature3DGroup.Insert(m_DragdropIndex, destinationFeature3Ds);
-                            // In the copy branch for a feature group, the source group is still
-                            // removed from its parent collection after the copy is inserted.
-                            sourceFeature3DGroup.Remove(sourceFeature3Ds);
+                            // In the copy branch for a feature group, the source group stays in
+                            // its parent collection.
                             newTreeNode = new Layer3DsTreeNodeFeature3Ds(destinationFeature3Ds);
                         }
                         else
@@ -1407,9 +1413,15 @@ namespace SuperMap.UI
 
                     if (handler(sourceNode, node))
                     {
-                        // Every accepted drag over the tree reports Move, even when the user asks
-                        // for a copy.
+                        // Every accepted drag over the tree reports Move, except a feature drag
+                        // with Ctrl held, which reports Copy.
                         error = DragDropEffects.Move;
+                        if (sourceNode != null &&
+                            (sourceNode.Type == Layer3DsTreeNodeDataType.Feature3D || sourceNode.Type == Layer3DsTreeNodeDataType.Feature3Ds) &&
+                            (Control.ModifierKeys & Keys.Control) == Keys.Control)
+                        {
+                            error = DragDropEffects.Copy;
+                        }
                         oldDragOnButtom = m_isDragOnNodeButtom;
 
                         if (node != null)
@@ -2073,6 +2085,7 @@ namespace SuperMap.UI
                 Graphics g = Graphics.FromImage(bmp);
                 PaintEventArgs newE = new PaintEventArgs(g, ClientRectangle);
                 base.OnPaint(newE);
+                g.Dispose();
 
                 e.Graphics.DrawImage(bmp, 0, 0);
                 bmp.Dispose();
