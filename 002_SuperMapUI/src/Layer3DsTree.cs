@@ -65,7 +65,7 @@ namespace SuperMap.UI
                 SuperMap.Data.GeoStyle3D style = this.m_layer3DVectorFile.Style;
                 // Point layers start unmarked because a plain point symbol is drawn onto the
                 // backing image below; only a readable marker file switches this to true.
-                bool colorSelected = this.m_layer3DVectorFile.DataType != Layer3DVectorFileDataType.Point;
+                bool colorSelected = false;
                 // Model layers use a fixed resource image rather than one built from the style.
                 if (this.m_layer3DVectorFile.DataType == Layer3DVectorFileDataType.Model)
                     image = Properties.ControlsResources.Image_Layer3DManager_VectorModelCache;
