@@ -230,6 +230,7 @@ namespace SuperMap.UI
                     g.Dispose();
 
                     dc.DrawImage(bitmap, bounds.X, bounds.Y);
+                    bitmap.Dispose();
                 }
             }
             catch (Exception ex)
