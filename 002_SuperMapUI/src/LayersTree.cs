@@ -425,7 +425,7 @@ namespace SuperMap.UI
             Point mousePoint = Control.MousePosition;
             Point screenPoint = this.PointToClient(mousePoint);
             LayersTreeNodeBase node = e.Node as LayersTreeNodeBase;
-            TreeIconTypes type = node.HitTest(screenPoint.X);
+            TreeIconTypes type = node != null ? node.HitTest(screenPoint.X) : TreeIconTypes.None;
 
             //重命名情况下BeginEdit之前会执行MouseDown,导致SelectedNodesList.Contains(e.Node)为true,直接返回
             if (type != TreeIconTypes.None && SelectedNodesList.Contains(node))
@@ -1929,6 +1929,11 @@ namespace SuperMap.UI
             for (int i = nodes.Count - 1; i >= 0; i--)
             {
                 currentLayer = nodes[i].Layer;
+
+                LayerGroup srcGroup = nodes[i] is LayersTreeNodeLayerGroup
+                    ? (nodes[i] as LayersTreeNodeLayerGroup).LayerGroup.ParentGroup
+                    : currentLayer.ParentGroup;
+                srcGroup.Moveout(currentLayer, false);
 
                 dstLayerGroup.Insert(0, currentLayer);
 
