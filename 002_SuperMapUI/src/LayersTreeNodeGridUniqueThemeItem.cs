@@ -118,9 +118,7 @@ namespace SuperMap.UI
             try
             {
                 //多选
-                LayersTree tree = this.TreeView as LayersTree;
-                // Here the tree is cast to LayersTree, while the other item nodes use
-                // MultiSelectableTree. A non-LayersTree host gives null and ends in the catch.
+                MultiSelectableTree tree = this.TreeView as MultiSelectableTree;
                 if (tree.SelectedNodesList.Contains(this))
                 {
                     // A single target state taken from this node is applied to every selected
@@ -151,8 +149,7 @@ namespace SuperMap.UI
                 LayersTree layerTree = this.TreeView as LayersTree;
                 if (null != layerTree)
                 {
-                    // Because of the cast above, the 3D branch below runs only if the host is both
-                    // a LayersTree and a Layer3DsTree.
+                    // A 2D host refreshes its map; a 3D host updates its layer in the branch below.
                     layerTree.Map.Refresh();
                 }
                 else
