@@ -128,7 +128,7 @@ namespace SuperMap.UI
             try
             {
                 LayersTree layersTree = TreeView as LayersTree;
-                if (layersTree.SelectedNodesList.Contains(this))
+                if (layersTree != null && layersTree.SelectedNodesList.Contains(this))
                 {
                     bool visible = !m_themeLabelRangeItem.IsVisible;
                     foreach (TreeNode node in layersTree.SelectedNodes)
