@@ -17,6 +17,9 @@ namespace SuperMap.UI
             : base(map, layerMosaicGroup, owner)
         {
             m_layerMosaicGroup = layerMosaicGroup;
+            this.Owner = owner;
+            // The base constructor built the children before Owner was set, so they are built again.
+            UpdateChildNode();
         }
 
         /// <summary>
