@@ -84,7 +84,7 @@ namespace SuperMap.UI
                 // only switches between the two boxes. EndEdit turns them back on.
                 UnableTabStopControl(m_mapControl.ParentForm);
                 // KeyPreview lets the form see Enter, arrow and Tab keys before the focused
-                // control does. The form KeyDown handler is never removed.
+                // control does. EndEdit removes the form KeyDown handler.
                 m_mapControl.ParentForm.KeyPreview = true;
                 m_mapControl.ParentForm.KeyDown += ParentForm_KeyDown;
                 m_xTextBox = new PrecisionEditorTextBox(m_mapControl, Coordinate.X);
@@ -195,7 +195,10 @@ namespace SuperMap.UI
         {
             if (e.KeyCode == Keys.Enter)
             {
-                MoveGeometry();
+                if (m_xTextBox != null && m_xTextBox.Visible)
+                {
+                    MoveGeometry();
+                }
             }
             else if (e.KeyCode == Keys.Up || e.KeyCode == Keys.PageUp)
             {
@@ -240,6 +243,10 @@ namespace SuperMap.UI
                     if (!m_mapControl.IsDisposed)
                     {
                         UnregiditEvent();
+                        if (m_mapControl.ParentForm != null)
+                        {
+                            m_mapControl.ParentForm.KeyDown -= ParentForm_KeyDown;
+                        }
                     }
                 }
                 if (m_yTextBox != null)
@@ -325,7 +332,7 @@ namespace SuperMap.UI
         }
         private void GetPoint()
         {
-            // Text that cannot be parsed becomes 0, so a bad entry moves that coordinate to 0.
+            // Text that cannot be parsed raises an error, so a bad entry does not move the geometry.
             m_x = 0;
             m_y = 0;
             try
@@ -334,6 +341,7 @@ namespace SuperMap.UI
             }
             catch
             {
+                throw;
             }
             try
             {
@@ -341,6 +349,7 @@ namespace SuperMap.UI
             }
             catch
             {
+                throw;
             }
             if(m_isFlipVertical)
             {
