@@ -140,6 +140,7 @@ namespace SuperMap.UI
         {
             //地图长度，实地距离
             double mapLenth = double.Parse(m_textBoxLength.Text)/(Convert.ToDouble(m_markerSize))*(UIBase.SymbolMarker.MAP_VIEWBOUNDS);
+            mapLenth = ConvertDistance(Unit.Meter, m_mapControl.Map.DistanceUnit, mapLenth);
             // Azimuth is measured clockwise from north, so sine gives the X step and cosine the Y
             // step; for example 90 degrees and length 10 moves X by 10 and leaves Y unchanged.
             m_x += mapLenth * Math.Sin(DegreeStringToRadian(m_textBoxAzimuth.Text));
@@ -181,8 +182,8 @@ namespace SuperMap.UI
             try
             {
                 //计算点位
-                m_precisionEditEnable = true;
                 Point point = CalcutePointByAzimuth();
+                m_precisionEditEnable = true;
                 MouseEventArgs me = new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0);
                 //增加结点的捕捉设置会导致角度和长度的精度录入出现问题
                 int tolerance = m_mapControl.SnapSetting.Tolerance;
