@@ -1608,9 +1608,9 @@ namespace SuperMap.UI
             }
             if (m_mapControl != null)
             {
-                // Only the reference is dropped. The buttons stay in the map's Controls and its
-                // event handlers stay attached.
-                m_mapControl = null;
+                // The setter detaches the event handlers and removes the buttons from the map's
+                // Controls before dropping the reference.
+                this.MapControl = null;
             }
             base.Dispose(disposing);
         }
