@@ -275,9 +275,9 @@ namespace SuperMap.UI
                 }
                 this._drawingText = false;
             }
-            // m_processingIndex comes from e.ID, not iD. For converted shapes that is the ID of
-            // the removed original.
-            this.m_processingIndex =this.m_markerEditField.MarkerEditorModel.GetIndexFromID(e.ID);
+            // m_processingIndex comes from iD, so for converted shapes it is the index of the
+            // replacement geometry.
+            this.m_processingIndex =this.m_markerEditField.MarkerEditorModel.GetIndexFromID(iD);
             this.m_markerEditField.MapControl.Map.Refresh();
             if (this.GeometryAdded != null)
             {
