@@ -483,12 +483,12 @@ namespace SuperMap.UI
             Recordset recordset = markerDataset.GetRecordset(false, CursorType.Dynamic);
             Geometry geometry = null;
 
-            if (recordset.RecordCount > 0)
+            if (recordset.RecordCount > 0 && (recordset.Bounds.Height > 0 || recordset.Bounds.Width > 0))
             {
                 m_markerEditField.MapControl.EditHistory.BatchBegin();
                 Rectangle2D fatherBounds = recordset.Bounds;
                 // The larger side drives the scale, so the other side never exceeds the available
-                // size. Zero-size bounds, for example a single point, make the ratio infinite.
+                // size. Zero-size bounds, for example a single point, are not scaled.
                 double max = fatherBounds.Height >= fatherBounds.Width ? fatherBounds.Height : fatherBounds.Width;
                 double ratio = available / Convert.ToDouble(max);
                 Size2D scaledSize = new Size2D();
@@ -858,10 +858,10 @@ namespace SuperMap.UI
                     tempGeoCompound = tempGeometry as GeoCompound;
                     // Parts of nested compounds are lifted out one level instead of being nested
                     // again. Their relative order is preserved as they are inserted at 0 in
-                    // ascending i.
+                    // descending i.
                     if (tempGeoCompound != null)
                     {
-                        for (int i = 0; i < tempGeoCompound.PartCount; i++)
+                        for (int i = tempGeoCompound.PartCount - 1; i >= 0; i--)
                         {
                             geoCompound.InsertPart(0, tempGeoCompound[i].Clone());
                         }
