@@ -956,8 +956,8 @@ namespace SuperMap.UI
         public static Bitmap GetSymbol3DImageBySize(int imageWidth)
         {
             Bitmap bmp = null;
-            // Widths over 40 get the 48 image, widths 36 to 40 get the 40 image, and widths under
-            // 35 get the 32 image. A width of exactly 35 returns null.
+            // Widths over 40 get the 48 image, widths 36 to 40 get the 40 image, and widths of 35
+            // or less get the 32 image.
             if (imageWidth > 40)
             {
                 bmp = ControlsResources.Image_Symbol3D_48;
@@ -966,7 +966,7 @@ namespace SuperMap.UI
             {
                 bmp = ControlsResources.Image_Symbol3D_40;
             }
-            else if (imageWidth < 35)
+            else if (imageWidth <= 35)
             {
                 bmp = ControlsResources.Image_Symbol3D_32;
             }
