@@ -9,7 +9,7 @@ namespace SuperMap.UI
     /// </summary>
     internal class PicSelectPanel : FlowLayoutPanel
     {
-        private static int Count_In_Row = 4;
+        private int Count_In_Row = 4;
         private static readonly int ItemSize = 18;
         private static readonly int Item_Margin = 2;
 
