@@ -251,9 +251,12 @@ namespace SuperMap.UI
                 {
                     m_xTextBox.Dispose();
                     m_xTextBox = null;
-                    // These handlers are removed only while the X box still exists, so a repeated
-                    // EndEdit skips them. ParentForm is reached through the map control, so the
-                    // step is skipped once that control is disposed.
+                }
+                if (m_controls != null)
+                {
+                    // These handlers are removed only while an edit begun by BeginEdit is still
+                    // open, so a repeated EndEdit skips them. ParentForm is reached through the map
+                    // control, so the step is skipped once that control is disposed.
                     if (m_mapControl.IsDisposed == false)
                     {
                         m_mapControl.MouseEnter -= new EventHandler(MapControl_MouseEnter);
