@@ -30,9 +30,10 @@ namespace SuperMap.UI
             }
             set
             {
-                // The label sizes itself to the text, but the form keeps its fixed 194-pixel
-                // client width.
+                // The label sizes itself to the text, and the form widens beyond its 194-pixel
+                // client width when the text needs more room.
                 this.label.Text = value;
+                this.ClientSize = new Size(System.Math.Max(194, this.label.Left + this.label.PreferredWidth + 12), this.ClientSize.Height);
             }
         }
 
