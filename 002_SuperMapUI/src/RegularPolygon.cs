@@ -336,7 +336,7 @@ namespace SuperMap.UI
 
             // The previous track mode is saved so that every exit path can restore it.
             m_beforeMode = m_mapControl.TrackMode;
-            m_mapControl.Action = Action.CreatePolygon;
+            m_mapControl.Action = Action.CreateCircle;
             m_mapControl.TrackMode = TrackMode.Track;
             Register();
 
