@@ -230,6 +230,10 @@ namespace SuperMap.UI
                     tempIndex--;
                 }
                 m_activeItem = tempIndex;
+                if (m_topItem >= m_listItems.Count)
+                {
+                    m_topItem = Math.Max(0, m_listItems.Count - 1);
+                }
 
                 
                 //刷新各个列表项的位置，确保正确的列表项显示在编辑器中
@@ -632,6 +636,7 @@ namespace SuperMap.UI
             m_listItems.Clear();
             m_hScrollBar.Enabled = false;
             m_activeItem = -1;
+            m_topItem = 0;
             // Names restart at solidPatternItem1, so they are unique only among items added since
             // the last Clear.
             _itemAddedCount = 1;
