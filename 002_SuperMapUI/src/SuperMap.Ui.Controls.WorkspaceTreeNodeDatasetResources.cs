@@ -270,12 +270,13 @@ namespace SuperMap.UI
         //建立一个GroupNode
         internal static WorkspaceTreeNodeDatasetGroup BuildNode(DatasetGroup datasetGroup, WorkspaceTreeNodeBase parentNode)
         {
-            // Returns null if the constructor throws. Unlike the collection nodes, this neither
-            // builds children nor wires the group's events.
+            // Returns null if the constructor throws. Unlike the collection nodes, this does not
+            // build children; it only wires the group's events.
             WorkspaceTreeNodeDatasetGroup groupNode = null;
             try
             {
                 groupNode = new WorkspaceTreeNodeDatasetGroup(datasetGroup, WorkspaceTreeNodeStatus.Normal, parentNode);
+                groupNode.RegisterDatasetGroupEvents(datasetGroup);
             }
             catch (System.Exception ex)
             {
@@ -351,8 +352,8 @@ namespace SuperMap.UI
             {
                 SuperMap.Data.DatasetGroups groups = sender as SuperMap.Data.DatasetGroups;
                 SuperMap.Data.DatasetGroup datasetGroup = groups[e.DatasetGroupName];
-                // BuildNode only creates the node, so the new child group starts with no children
-                // and no event wiring.
+                // BuildNode creates the node and wires its events, so the new child group starts
+                // with no children.
                 WorkspaceTreeNodeBase node = BuildNode(datasetGroup, this);
                 this.AddChildNode(node);
                 (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { node };
