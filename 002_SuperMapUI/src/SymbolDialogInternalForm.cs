@@ -752,6 +752,7 @@ namespace SuperMap.UI
             this.panelButtons.Controls.Add(this.m_buttonApply);
             this.panelButtons.Controls.Add(this.m_buttonOK);
             this.panelButtons.Controls.Add(this.m_buttonCancel);
+            this.panelButtons.Controls.Add(this.m_buttonOpenManager);
             this.panelButtons.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelButtons.Location = new System.Drawing.Point(0, 516);
             this.panelButtons.Name = "panelButtons";
