@@ -734,8 +734,11 @@ namespace SuperMap.UI
             System.Windows.Forms.Form form = null;
             ISymbolEditorForm iSymbolEditorForm = GetEditForm(symbol, ref form);
             SetTitleOfForm(form, title);
-            // This assumes GetEditForm returned a form; with a null form this line throws.
-            form.Font = font;
+            // The font is applied only when GetEditForm returned a form.
+            if (form != null)
+            {
+                form.Font = font;
+            }
             return iSymbolEditorForm;
         }
         static ISymbolEditorForm GetEditForm(Symbol symbol, string title, Icon icon, bool showIcon, Point location, FormStartPosition startPosition)
