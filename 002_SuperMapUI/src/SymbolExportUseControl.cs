@@ -187,11 +187,10 @@ namespace SuperMap.UI
             try
             {
                 // This runs before the null check. If the custom text does not parse,
-                // SetExportSize reports the exception and returns. Saving then goes on with
-                // whatever m_exportSize holds: 0 x 0 on first use, or a new width with the old
-                // height.
+                // SetExportSize reports the exception and empties m_exportSize, so nothing is
+                // saved.
                 this.SetExportSize();
-                if (this.m_symbol != null)
+                if (this.m_symbol != null && !this.m_exportSize.IsEmpty)
                 {
                     string fileName = this.FileName;
 
@@ -316,6 +315,7 @@ namespace SuperMap.UI
             catch (Exception ex)
             {
                 TraceMessage.Show(ex);
+                this.m_exportSize = Size.Empty;
             }
 
         }
