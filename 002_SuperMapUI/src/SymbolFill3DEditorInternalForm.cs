@@ -520,10 +520,14 @@ namespace SuperMap.UI
         {
             // The timer is one-shot. Removing a new delegate works because delegates compare by
             // target and method.
-            m_timerCamera.Tick -= new EventHandler(_timerCamera_Tick_Close);
-            m_timerCamera.Stop();
-            m_timerCamera.Dispose();
-            m_timerCamera = null;
+            System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)sender;
+            timer.Tick -= new EventHandler(_timerCamera_Tick_Close);
+            timer.Stop();
+            timer.Dispose();
+            if (m_timerCamera == timer)
+            {
+                m_timerCamera = null;
+            }
 
             m_thumbnail = m_preSceneControl.Scene.OutputSceneToBitmap();
             m_symbolFill3D.SetThumbnail(m_thumbnail);
@@ -566,10 +570,14 @@ namespace SuperMap.UI
         /// </summary>
         private void _timerCamera_Tick(object sender, EventArgs e)
         {
-            m_timerCamera.Tick -= new EventHandler(_timerCamera_Tick);
-            m_timerCamera.Stop();
-            m_timerCamera.Dispose();
-            m_timerCamera = null;
+            System.Windows.Forms.Timer timer = (System.Windows.Forms.Timer)sender;
+            timer.Tick -= new EventHandler(_timerCamera_Tick);
+            timer.Stop();
+            timer.Dispose();
+            if (m_timerCamera == timer)
+            {
+                m_timerCamera = null;
+            }
 
             m_thumbnail = m_preSceneControl.Scene.OutputSceneToBitmap();
             ChangePreviewThumbnail();
