@@ -251,7 +251,9 @@ namespace SuperMap.UI {
             m_position = 0;
             m_materialPosDic = new Dictionary<string, int>();
             for (int i = 0; i < m_fill3DSettingList.Count; i++) {
-                m_materialPosDic[m_fill3DSettingList[i].Name] = i;
+                if (m_fill3DSettingList[i] != null) {
+                    m_materialPosDic[m_fill3DSettingList[i].Name] = i;
+                }
             }
         }
 
