@@ -214,7 +214,7 @@ namespace SuperMap.UI
         /// </summary>
         void m_buttonOK_Click(object sender, EventArgs e)
         {
-            if (m_symbolFill.Count > 0)
+            if (m_symbolFill != null && m_symbolFill.Count > 0)
             {
                 int id = this.m_symbolInfoControl.SymbolFillID;
                 if (id < 0)
