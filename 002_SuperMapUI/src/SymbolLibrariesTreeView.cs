@@ -17,8 +17,8 @@ namespace SuperMap.UI
     {
         public string SelectedSymbolGroupPath
         {
-            // Throws if no node is selected. The setter ignores its value.
-            get { return SelectedNode.FullPath; }
+            // Returns null if no node is selected. The setter ignores its value.
+            get { return SelectedNode != null ? SelectedNode.FullPath : null; }
             set { }
         }
         private static readonly string ImageKey_SymbolGroup = "SymbolGroup";
