@@ -114,6 +114,10 @@ namespace SuperMap.UI
 					m_symbolCopyGroup = m_treeViewSymbolGroup.SelectedNode.Tag as SymbolGroup;
 				}
 			}
+			else if (m_searchedSymbolListView.Visible)
+			{
+				CopySymbolFromListView();
+			}
 			else
 			{
 				for (int i = 0; i < m_listViewSymbol.SelectedIndices.Count; i++)
@@ -636,7 +640,7 @@ namespace SuperMap.UI
                     for (int i = 0; i < m_listViewSymbol.SelectedIndices.Count; i++)
                     {
                         viewItem = m_virtualItems[m_listViewSymbol.SelectedIndices[i]];
-                        Symbol symbol = SymbolLibrary.FindSymbol((int)viewItem.Tag);
+                        Symbol symbol = viewItem.Tag is Int32 ? SymbolLibrary.FindSymbol((int)viewItem.Tag) : null;
                         if (symbol != null)
                         {
                             viewItem.BeginEdit();
