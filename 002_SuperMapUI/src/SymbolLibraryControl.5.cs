@@ -128,6 +128,7 @@ namespace SuperMap.UI
                         }
                         CleanSearchAndFindText();
                         m_listViewSymbol.RefreshSymbolList();
+                        SetWorkspaceModifyStatus();
                     }
                 }
             }
