@@ -183,7 +183,7 @@ namespace SuperMap.UI
         {
             Symbol symbol = null;
 
-            // FillSizable is not mapped here, so for it no symbol is found and null is returned.
+            // Types not mapped here find no symbol, and null is returned.
             if (this.SymbolType == SymbolType.Marker
                 || this.SymbolType == SymbolType.Symbol3DText
                 || this.SymbolType == SymbolType.PipeNode)
@@ -196,7 +196,8 @@ namespace SuperMap.UI
             {
                 symbol = ((SymbolLibrary)this.Resources.LineLibrary).FindSymbol(selectedID);
             }
-            else if (this.SymbolType == SymbolType.Fill)
+            else if (this.SymbolType == SymbolType.Fill
+                    || this.SymbolType == SymbolType.FillSizable)
             {
                 symbol = ((SymbolLibrary)this.Resources.FillLibrary).FindSymbol(selectedID);
             }
