@@ -411,6 +411,8 @@ namespace SuperMap.UI
             // Nulling the field makes a repeated Dispose skip this step.
             if (m_symbolLine3DBaseTree != null)
             {
+                this.HandleDestroyed -= new System.EventHandler(SymbolLine3DBaseControl_HandleDestroyed);
+                UnRegeditEvent();
                 this.m_symbolLine3DBaseTree.Dispose();
                 this.m_symbolLine3DBaseTree = null;
             }
