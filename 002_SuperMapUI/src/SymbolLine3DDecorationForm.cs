@@ -134,6 +134,10 @@ namespace SuperMap.UI
         /// </summary>
         private void Reset()
         {
+            if (this.m_symbolLineDecorationControl.SymbolLine == null || this.m_oldSymbolLine == null)
+            {
+                return;
+            }
             this.m_symbolLineDecorationControl.SymbolLine.SetDecoration(DecorationPositionType.Start, this.m_oldSymbolLine.GetDecoration(DecorationPositionType.Start));
             this.m_symbolLineDecorationControl.SymbolLine.SetDecoration(DecorationPositionType.Middle, this.m_oldSymbolLine.GetDecoration(DecorationPositionType.Middle));
             this.m_symbolLineDecorationControl.SymbolLine.SetDecoration(DecorationPositionType.End, this.m_oldSymbolLine.GetDecoration(DecorationPositionType.End));
