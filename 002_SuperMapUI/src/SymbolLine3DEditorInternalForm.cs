@@ -517,10 +517,14 @@ namespace SuperMap.UI
         /// </summary>
         private void _timerCamera_Tick(object sender, EventArgs e)
         {
-            m_timerCamera.Tick -= new EventHandler(_timerCamera_Tick);
-            m_timerCamera.Stop();
-            m_timerCamera.Dispose();
-            m_timerCamera = null;
+            Timer timer = (Timer)sender;
+            timer.Tick -= new EventHandler(_timerCamera_Tick);
+            timer.Stop();
+            timer.Dispose();
+            if (m_timerCamera == timer)
+            {
+                m_timerCamera = null;
+            }
 
             // 获时缩略图
             m_thumbnail = m_sceneControlPreview.Scene.OutputSceneToBitmap();
@@ -687,10 +691,14 @@ namespace SuperMap.UI
         /// </summary>
         private void _timerCamera_Tick_Close(object sender, EventArgs e)
         {
-            m_timerCamera.Tick -= new EventHandler(_timerCamera_Tick_Close);
-            m_timerCamera.Stop();
-            m_timerCamera.Dispose();
-            m_timerCamera = null;
+            Timer timer = (Timer)sender;
+            timer.Tick -= new EventHandler(_timerCamera_Tick_Close);
+            timer.Stop();
+            timer.Dispose();
+            if (m_timerCamera == timer)
+            {
+                m_timerCamera = null;
+            }
             m_thumbnail = m_sceneControlPreview.Scene.OutputSceneToBitmap();
             m_symbolLine.SetThumbnail(m_thumbnail);
             DialogResult = System.Windows.Forms.DialogResult.OK;
