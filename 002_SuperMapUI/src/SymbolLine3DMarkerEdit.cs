@@ -1396,6 +1396,8 @@ namespace SuperMap.UI
             {
                 if (this.m_markerEditField != null)
                 {
+                    this.HandleDestroyed -= SymbolLine3DMarkerEdit_HandleDestroyed;
+                    UnregisterEvents();
                     this.m_markerEditField.Dispose();
                     this.m_markerEditField = null;
                 }
