@@ -381,6 +381,8 @@ namespace SuperMap.UI
                     for (int i = 0; i < m_strokes.Count; i++)
                     {
                         m = m_strokes[i].GetMaterial();
+                        if (m == null)
+                            continue;
                         m.Diffuse = colorButton.Color;
                         m.Ambient = colorButton.Color;
                         m_strokes[i].SetMaterial(m);
@@ -410,6 +412,8 @@ namespace SuperMap.UI
                     for (int i = 0; i < m_strokes.Count; i++)
                     {
                         m = m_strokes[i].GetMaterial();
+                        if (m == null)
+                            continue;
                         // Each stroke keeps only the file path. The preview below loads its own
                         // Bitmap from the same file.
                         m.TextureFile = dialog.FileName;
@@ -476,7 +480,7 @@ namespace SuperMap.UI
 
 
         /// <summary>
-        /// Drops any preview image present when the handle is created.
+        /// Replaces any preview image present when the handle is created with the first stroke's texture.
         /// </summary>
         private void SymbolLine3DMarkerStrokeSetting_HandleCreated(object sender, EventArgs e)
         {
@@ -484,6 +488,12 @@ namespace SuperMap.UI
             {
                 pictureBox.Image.Dispose();
                 pictureBox.Image = null;
+            }
+            if (m_strokes != null && m_strokes.Count > 0)
+            {
+                Material material = m_strokes[0].GetMaterial();
+                if (material != null)
+                    pictureBox.Image = material.GetTextureData();
             }
         }
         /// <summary>
