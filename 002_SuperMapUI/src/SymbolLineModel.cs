@@ -105,7 +105,10 @@ namespace SuperMap.UI
             if (baseType != SuperMap.Data.SymbolLineBaseType.SimpleLine && baseType != SuperMap.Data.SymbolLineBaseType.None)
             {
                 graphics.DrawString(name, font, System.Drawing.Brushes.Black, bounds.X + 5, (float)bounds.Bottom - stringSize.Height);
-                graphics.DrawImage(DrawLineBase(baseType, new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height / 2)), bounds.Left, bounds.Top);
+                using (Bitmap preview = DrawLineBase(baseType, new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height / 2)))
+                {
+                    graphics.DrawImage(preview, bounds.Left, bounds.Top);
+                }
             }
             else
             {
