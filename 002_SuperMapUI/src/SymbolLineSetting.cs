@@ -289,6 +289,7 @@ namespace SuperMap.UI
                 m_lineWidthControl.Initialize(0.1, 20, 0.1);
                 m_lineWidthControl.Digits = 1;
                 m_lineWidthControl.Increment = 0.1;
+                this.m_preSymbolType = SymbolType.Marker;
             }
             else if (this.m_curStyleType == StyleType.Style3D)
             {
