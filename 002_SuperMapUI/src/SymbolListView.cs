@@ -304,33 +304,11 @@ namespace SuperMap.UI
             {
                 int ID = this.SymbolGroup.IndexOf(this.SymbolID);
                 Symbol curSymbol = this.SymbolGroup[ID];
-                // With system symbols shown in the root group, they occupy the first rows, so the
-                // group index is shifted past them. Markers shift by MaxID + 2 because system
-                // marker IDs start at -1. Lines and fills shift by MaxID + 1 because they start at
-                // 0.
-                if (this.SymbolGroup.Parent == null && m_isSystemSymbolShown)
-                {
-                    switch (this.SymbolType)
-                    {
-                        case SymbolType.Fill:
-                        case SymbolType.FillGradient:
-                            ID += SymbolLibrary.SystemSymbolFillMaxID + 1;
-                            break;
-                        case SymbolType.Marker:
-                        case SymbolType.Pie3D:
-                        case SymbolType.Bar3D:
-                            ID += SymbolLibrary.SystemSymbolMarkerMaxID + 2;
-                            break;
-                        case SymbolType.Line:
-                        case SymbolType.LinePattern:
-                        case SymbolType.LineSpecial3D:
-                            ID += SymbolLibrary.SystemSymbolLineMaxID + 1;
-                            break;
-                        default:
-                            break;
-                    }
-                }
-
+                // System symbols shown first, filters and type exclusions can leave the group
+                // index behind the list, so the list position is looked up by the symbol ID held
+                // in Tag.
+                ID = FindListItemIndex(this.SymbolID);
+                int imageIndex = ID > -1 ? this.m_listViewItems[ID].ImageIndex : -1;
                 Bitmap bitmapTemp;
                 Dictionary<int, Bitmap> dic;
                 if (this.m_imageListLarge.Images.Count > 0)
@@ -348,10 +326,12 @@ namespace SuperMap.UI
                             m_dicImagesViewLarge[curSymbol.GetHashCode()] = bitmapTemp;
                         }
                     }
-                    // The list item at the shifted index supplies the image slot to overwrite.
-                    // This requires the item to have an ImageIndex already and the list to cover
-                    // that index.
-                    this.m_imageListLarge.Images[this.m_listViewItems[ID].ImageIndex] = bitmapTemp;
+                    // The list item showing the symbol supplies the image slot to overwrite, when
+                    // it already has an ImageIndex.
+                    if (imageIndex > -1)
+                    {
+                        this.m_imageListLarge.Images[imageIndex] = bitmapTemp;
+                    }
                 }
                 if (this.m_imageListList.Images.Count > 0)
                 {
@@ -366,7 +346,10 @@ namespace SuperMap.UI
                             m_dicImagesViewList[curSymbol.GetHashCode()] = bitmapTemp;
                         }
                     }
-                    this.m_imageListList.Images[this.m_listViewItems[ID].ImageIndex] = bitmapTemp;
+                    if (imageIndex > -1)
+                    {
+                        this.m_imageListList.Images[imageIndex] = bitmapTemp;
+                    }
                 }
                 if (this.m_imageListDetail.Images.Count > 0)
                 {
@@ -381,11 +364,14 @@ namespace SuperMap.UI
                             m_dicImagesViewDetail[curSymbol.GetHashCode()] = bitmapTemp;
                         }
                     }
-                    this.m_imageListDetail.Images[this.m_listViewItems[ID].ImageIndex] = bitmapTemp;
+                    if (imageIndex > -1)
+                    {
+                        this.m_imageListDetail.Images[imageIndex] = bitmapTemp;
+                    }
                 }
-                // The tooltip refresh uses the shifted ID as an index into m_listViewItems, so it
-                // is guarded by Count.
-                if (this.m_listViewItems.Count > ID)
+                // The tooltip refresh uses ID as an index into m_listViewItems, so it is guarded
+                // by Count.
+                if (ID > -1 && this.m_listViewItems.Count > ID)
                 {
                     this.RefreshItemToolTip(ID, curSymbol);
                 }
@@ -408,7 +394,11 @@ namespace SuperMap.UI
             if (index > -1)
             {
                 Symbol symbolTemp = this.SymbolGroup[index];
-                RefreshItemToolTip(index, symbolTemp);
+                int listIndex = FindListItemIndex(id);
+                if (listIndex > -1)
+                {
+                    RefreshItemToolTip(listIndex, symbolTemp);
+                }
             }
         }
 
@@ -417,6 +407,15 @@ namespace SuperMap.UI
             m_listViewItems[index].Text = symbol.Name;
             m_listViewItems[index].ToolTipText = GetToolTipTextOfItem(symbol.ID, symbol.Name);
             m_listViewItems[index].Tag = symbol.ID;
+        }
+
+        private int FindListItemIndex(int symbolID)
+        {
+            // The group's rows follow the system symbols, whose IDs a group symbol may share.
+            return m_listViewItems.FindLastIndex(delegate(ListViewItem item)
+            {
+                return item.Tag is int && (int)item.Tag == symbolID;
+            });
         }
 
         public void RefreshSymbolList()
@@ -1203,9 +1202,8 @@ namespace SuperMap.UI
         /// <summary>
         /// Background worker started by FillCurGroupSymbol. It renders a thumbnail for every symbol
         /// that passed the filter into the cache for the current view type. It then assigns image
-        /// indices to items that still have none. It reads m_listViewItems and m_curSymbolGroup
-        /// while the UI thread may rebuild them, and only the cache and image list accesses are
-        /// locked.
+        /// indices to items that still have none. That second pass runs on the UI thread and is
+        /// skipped once a newer worker has replaced this one.
         /// </summary>
         private void ThreadDraw(object threadArgs)
         {
@@ -1224,28 +1222,36 @@ namespace SuperMap.UI
                     symbol = curSymbols[i];
                     this.AddSingleSymbolToListView(null, imageType, style, symbol);
                 }
-                foreach (ListViewItem listItem in m_listViewItems)
+                System.Threading.Thread worker = System.Threading.Thread.CurrentThread;
+                this.Invoke((MethodInvoker)delegate
                 {
-                    // An index of -1 means neither this pass nor OnDrawItem has given the item an
-                    // image yet. The lock on the image list keeps the Add and the Count - 1 read
-                    // together, so two threads adding at once cannot hand out the same index.
-                    if (listItem.ImageIndex == -1)
+                    if (m_thread != worker)
                     {
-                        symbol = m_curSymbolGroup.Library.FindSymbol((int)listItem.Tag);
-                        Bitmap bitmap = AddSingleSymbolToListView(null, imageType, style,
-                            symbol);
-                        ImageList imagelist = GetImageList(imageType);
-                        lock (imagelist)
+                        return;
+                    }
+                    foreach (ListViewItem listItem in m_listViewItems)
+                    {
+                        // An index of -1 means neither this pass nor OnDrawItem has given the item an
+                        // image yet. The lock on the image list keeps the Add and the Count - 1 read
+                        // together, so two threads adding at once cannot hand out the same index.
+                        if (listItem.ImageIndex == -1)
                         {
-                            imagelist.Images.Add(bitmap);
-                            listItem.ImageIndex = imagelist.Images.Count - 1;
-                        }
-                        if (m_displaySymbolName)
-                        {
-                            listItem.Text = symbol.Name;
+                            symbol = m_curSymbolGroup.Library.FindSymbol((int)listItem.Tag);
+                            Bitmap bitmap = AddSingleSymbolToListView(null, imageType, style,
+                                symbol);
+                            ImageList imagelist = GetImageList(imageType);
+                            lock (imagelist)
+                            {
+                                imagelist.Images.Add(bitmap);
+                                listItem.ImageIndex = imagelist.Images.Count - 1;
+                            }
+                            if (m_displaySymbolName)
+                            {
+                                listItem.Text = symbol.Name;
+                            }
                         }
                     }
-                }
+                });
             }
             catch (System.Exception ex)
             {
@@ -1277,11 +1283,12 @@ namespace SuperMap.UI
             Bitmap symbolImg = null;
             Dictionary<int, Bitmap> dic = GetDicImages(imageType);
             // 绘制图片
-            if (dic.ContainsKey(symbol.GetHashCode()))
+            bool isCached;
+            lock (dic)
             {
-                symbolImg = dic[symbol.GetHashCode()];
+                isCached = dic.TryGetValue(symbol.GetHashCode(), out symbolImg);
             }
-            else
+            if (!isCached)
             {
                 SymbolMarker symbolMarker = symbol as SymbolMarker;
                 if (symbolMarker != null)
@@ -1316,7 +1323,7 @@ namespace SuperMap.UI
                     symbolImg.Dispose();
                     symbolImg = bitmapTemp;
                 }
-                // The ContainsKey check above runs outside this lock, so two threads can both
+                // The cache check above is released before this lock, so two threads can both
                 // render the same symbol. The later write replaces the earlier bitmap without
                 // disposing it.
                 lock (dic)
