@@ -801,7 +801,7 @@ namespace SuperMap.UI
                 // Level 0 nodes are never recorded as a copied group; only nodes below the top
                 // level are. The node's Tag is expected to hold its SymbolGroup, and a Tag of
                 // another type yields null.
-                if (m_treeViewSymbolGroup.SelectedNode.Level > 0)
+                if (m_treeViewSymbolGroup.SelectedNode != null && m_treeViewSymbolGroup.SelectedNode.Level > 0)
                 {
                     m_symbolCopyGroup = m_treeViewSymbolGroup.SelectedNode.Tag as SymbolGroup;
                 }
@@ -935,7 +935,8 @@ namespace SuperMap.UI
                             int index = 0;
                             // Symbols are handled before child groups, so the new group is filled
                             // level by level as the recursion goes down.
-                            for (int i = 0; i < srcGroup.Count; i++)
+                            int symbolCount = srcGroup.Count;
+                            for (int i = 0; i < symbolCount; i++)
                             {
                                 // When copying, the source keeps its symbols, so each index i is
                                 // read in turn. When moving, each symbol leaves the source, so the
