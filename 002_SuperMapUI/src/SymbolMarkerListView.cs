@@ -74,13 +74,15 @@ namespace SuperMap.UI
             }
             set
             {
-                // The current list is cleared before it is replaced. The getter hands out this
-                // same reference, so a list the caller got earlier is emptied too. With null, the
-                // old list stays in place but empty.
-                m_symbols.Clear();
+                // The current list is replaced, not cleared, so a list the caller got or passed
+                // earlier keeps its contents. With null, an empty list takes its place.
                 if (value != null)
                 {
                     m_symbols = value;
+                }
+                else
+                {
+                    m_symbols = new List<Symbol>();
                 }
             }
         }
@@ -451,9 +453,8 @@ namespace SuperMap.UI
             {
                 DrawAssociatedMarker(imageBitmap);
             }
-            // The list index is used as the image index here, which holds only while images and
-            // items sit in the same order.
-            m_imageList.Images[index] = imageBitmap;
+            // The item's own ImageIndex is used, so the icon changes in place even after removals.
+            m_imageList.Images[m_listViewItems[index].ImageIndex] = imageBitmap;
             m_listViewItems[index].Text = symbol.Name;
             m_listViewItems[index].Tag = itemID;
             m_listViewItems[index].ToolTipText = SymbolListView.GetToolTipTextOfItem(itemID, symbol.Name);
@@ -567,6 +568,7 @@ namespace SuperMap.UI
             }
             if (oriSymbolID == -1 || oriSymbolID != symbolID)
             {
+                tempSymbolIndex = -1;
                 for (int i = 0; i < m_listViewItems.Count; i++)
                 {
                     if (symbolID == (int)m_listViewItems[i].Tag)
