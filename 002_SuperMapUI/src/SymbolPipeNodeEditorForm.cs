@@ -290,6 +290,7 @@ namespace SuperMap.UI
             SymbolPipeNodeSetting setting = null;
             // Only settings whose name has a mapped control and whose type is double or int reach
             // the UI; others are stored by name but have no editor.
+            if (m_symbolPipeNode != null)
             foreach (SymbolPipeNodeSetting original in m_symbolPipeNode.GetSettings())
             {
                 setting = original;
@@ -487,7 +488,7 @@ namespace SuperMap.UI
                         // library already contains the ID.
                         if (_isNeedMessage)
                         {
-                            if (Resources.LineLibrary.Contains(symbolID))
+                            if (Resources.MarkerLibrary.Contains(symbolID))
                             {
                                 string message = string.Format(SuperMap.UI.Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine + SuperMap.UI.Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, symbolID);
                                 // Button3, Cancel, is the default, so pressing Enter neither
