@@ -329,7 +329,7 @@ namespace SuperMap.UI
             // The settings are indexed by name. The handlers below change a control's setting by
             // writing Value on the SymbolLine3DSetting object stored here, then redraw the
             // preview.
-            SymbolLine3DSetting[] settings = m_symbolRibbonTrail.GetSymbolLine3DSettings();
+            SymbolLine3DSetting[] settings = m_symbolRibbonTrail != null ? m_symbolRibbonTrail.GetSymbolLine3DSettings() : new SymbolLine3DSetting[0];
             this.m_nameSettingDic = new Dictionary<string, SymbolLine3DSetting>();
             SymbolLine3DSetting settingTemp = null;
             string nameTemp = string.Empty;
@@ -565,7 +565,7 @@ namespace SuperMap.UI
         {
             if (this.SetSymbolIDAndName())
             {
-                if (this.m_thumbnail == null)
+                if (this.m_thumbnail == null && this.m_sceneControlPreview != null)
                 {
                     // If no thumbnail was set, or it was cleared, the current preview scene is
                     // captured as the thumbnail when OK is pressed.
