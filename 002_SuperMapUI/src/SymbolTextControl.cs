@@ -185,7 +185,7 @@ namespace SuperMap.UI
 
         internal void SetTextSizeInvalid()
         {
-            this.m_doubleUpDownControlSize.Enabled = true;
+            this.m_doubleUpDownControlSize.Enabled = false;
         }
 
         /// <summary>
