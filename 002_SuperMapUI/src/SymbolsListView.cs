@@ -119,8 +119,16 @@ namespace SuperMap.UI
                 {
                     // VirtualListSize is grown to include the new item first, because selecting an
                     // index at or beyond VirtualListSize is out of range in virtual mode.
-                    this.VirtualListSize = m_listViewItems.Count;
-                    this.SelectedIndices.Add(m_listViewItems.Count - 1);
+                    m_isRestoringSelection = true;
+                    try
+                    {
+                        this.VirtualListSize = m_listViewItems.Count;
+                        this.SelectedIndices.Add(m_listViewItems.Count - 1);
+                    }
+                    finally
+                    {
+                        m_isRestoringSelection = false;
+                    }
                     // Stops at the first match, so a duplicate entry in the selection selects the
                     // item only once.
                     break;
@@ -500,6 +508,9 @@ namespace SuperMap.UI
         //是否使用查找功能
         private bool m_isUseFindFunction;
 
+        //是否正在恢复已保存的选中项
+        private bool m_isRestoringSelection;
+
 
         #endregion
 
@@ -580,10 +591,14 @@ namespace SuperMap.UI
         {
             // Rebuilt from SelectedIndices so m_selectedSymbolInfos mirrors the current selection
             // before the base raises SelectedIndexChanged to subscribers.
-            m_selectedSymbolInfos.Clear();
-            foreach (int index in this.SelectedIndices)
+            // While a saved selection is being restored, the saved list is kept as it is.
+            if (!m_isRestoringSelection)
             {
-                m_selectedSymbolInfos.Add(m_listViewItems[index].SymbolInfo);
+                m_selectedSymbolInfos.Clear();
+                foreach (int index in this.SelectedIndices)
+                {
+                    m_selectedSymbolInfos.Add(m_listViewItems[index].SymbolInfo);
+                }
             }
             base.OnSelectedIndexChanged(e);
         }
