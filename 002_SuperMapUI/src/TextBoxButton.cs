@@ -103,7 +103,7 @@ namespace SuperMap.UI
 
         private void _TextBoxButton_MouseLeave(object sender, EventArgs e)
         {
-            if (this.Enabled)
+            if (this.Enabled && m_buttonState != System.Windows.Forms.ButtonState.Inactive)
             {
                 this.m_buttonState = System.Windows.Forms.ButtonState.Normal;
                 this.Invalidate();
@@ -112,7 +112,7 @@ namespace SuperMap.UI
 
         private void _TextBoxButton_MouseEnter(object sender, EventArgs e)
         {
-            if (this.Enabled)
+            if (this.Enabled && m_buttonState != System.Windows.Forms.ButtonState.Inactive)
             {
                 this.m_buttonState = System.Windows.Forms.ButtonState.Flat;
                 this.Invalidate();
@@ -167,9 +167,8 @@ namespace SuperMap.UI
             // Centres the text vertically. A height of 20 and a font height of 13 give y = 3.
             p.Y = this.ClientRectangle.Top + (this.ClientRectangle.Height - this.Font.Height) / 2;
             m_textBox.Bounds = new Rectangle(p.X, p.Y, this.Width - 2, this.Height - 2);
-            // Text is reloaded from the value only in Normal state and cleared in Inactive. Other
-            // states keep whatever text it last held.
-            if (m_buttonState == ButtonState.Normal)
+            // Text is reloaded from the value in every state except Inactive, where it is cleared.
+            if (m_buttonState != ButtonState.Inactive)
             {
                 m_textBox.Text = m_value.ToString();
             }
@@ -203,11 +202,12 @@ namespace SuperMap.UI
             // Drawn off-screen, then copied in a single DrawImage.
             Bitmap bitmap = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, e.Graphics);
             Graphics g = Graphics.FromImage(bitmap);
-            UIEnvriment.Render.DrawButton(g, this.Bounds, m_buttonState);
+            UIEnvriment.Render.DrawButton(g, this.ClientRectangle, m_buttonState);
             Color textColor = UIEnvriment.Render.GetTextColor(m_buttonState);
             DrawString(g, textColor);
             g.Dispose();
             e.Graphics.DrawImage(bitmap, 0, 0);
+            bitmap.Dispose();
         }
 
         private void _TextBoxButton_Click(object sender, EventArgs e)
