@@ -75,7 +75,7 @@ namespace SuperMap.UI
 
         void _TextBoxButton_MouseLeave(object sender, EventArgs e)
         {
-            if (this.Enabled)
+            if (this.Enabled && m_buttonState != ButtonState.Inactive)
             {
                 m_buttonState = ButtonState.Normal;
                 Invalidate();
@@ -84,7 +84,7 @@ namespace SuperMap.UI
 
         void _TextBoxButton_MouseEnter(object sender, EventArgs e)
         {
-            if (this.Enabled)
+            if (this.Enabled && m_buttonState != ButtonState.Inactive)
             {
                 m_buttonState = ButtonState.Flat;
                 Invalidate();
