@@ -21,7 +21,7 @@ namespace SuperMap.UI
 
             Graphics graphics = Graphics.FromImage(_bitmap);
 
-            UIEnvriment.Render.DrawButton(graphics, this.Bounds, m_buttonState);
+            UIEnvriment.Render.DrawButton(graphics, this.ClientRectangle, m_buttonState);
 
             Color _textColor = UIEnvriment.Render.GetTextColor(m_buttonState);
 
@@ -30,6 +30,8 @@ namespace SuperMap.UI
             graphics.Dispose();
 
             e.Graphics.DrawImage(_bitmap, 0, 0);
+
+            _bitmap.Dispose();
         }
     }
 }
