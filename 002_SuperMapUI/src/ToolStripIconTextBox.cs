@@ -187,8 +187,12 @@ namespace SuperMap.UI
 
         void TextBox_TextChanged(object sender, EventArgs e)
         {
-            // This handler only shows the placeholder, when the text is cleared while unfocused.
-            // Hiding happens only on focus.
+            // This handler shows the placeholder when the text is cleared while unfocused, and
+            // hides it when the text becomes non-empty.
+            if (!string.IsNullOrEmpty(Text))
+            {
+                m_watermarkLabel.Visible = false;
+            }
             if (TextBox.Focused || !string.IsNullOrEmpty(Text) || string.IsNullOrEmpty(m_watermarkLabel.Text))
             {
                 return;
