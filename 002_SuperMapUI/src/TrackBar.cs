@@ -209,6 +209,7 @@ namespace SuperMap.UI
         {
             // Each press makes a new 100 ms timer. m_flag makes the first tick do nothing, so
             // repeat starts about 200 ms after the press and then steps every 100 ms.
+            UnRegisterTimer();
             this.m_timer = new Timer();
             this.m_timer.Interval = 100;
             this.m_flag = 0;
