@@ -178,7 +178,10 @@ namespace SuperMap.UI
                         fontColor = ForeColor;
                     }
 
-                    graph.DrawString(node.Text, font, new SolidBrush(fontColor), p);
+                    using (SolidBrush brush = new SolidBrush(fontColor))
+                    {
+                        graph.DrawString(node.Text, font, brush, p);
+                    }
                     graph.Flush();
                     graph.Dispose();
                 }
