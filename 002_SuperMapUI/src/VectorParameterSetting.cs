@@ -39,12 +39,12 @@ namespace SuperMap.UI {
                 if (value is SuperMap.Data.Point2D) {
                     base.ParamValue = value;
                     SuperMap.Data.Point2D point = (SuperMap.Data.Point2D)value;
-                    // The up-down controls and the editor arrow hold the negated point, so each
-                    // displayed X is −point.X.
+                    // The up-down controls hold the negated point and the editor arrow holds the
+                    // point with X negated, so each displayed X is −point.X.
                     m_doubleUpDownControlX.Value = -point.X;
                     m_doubleUpDownControlY.Value = -point.Y;
                     m_vectorEditor.X = -point.X;
-                    m_vectorEditor.Y = -point.Y;
+                    m_vectorEditor.Y = point.Y;
                 }
             }
         }
