@@ -3283,8 +3283,9 @@ namespace SuperMap.UI
                         }
                     }
                 }
-                catch (System.Exception)
+                catch (System.Exception ex)
                 {
+                    TraceMessage.Show(ex);
                 }
                 finally
                 {
