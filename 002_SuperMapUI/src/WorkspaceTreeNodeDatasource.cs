@@ -213,13 +213,13 @@ namespace SuperMap.UI
             {
                 Dataset dataset = parentGroup[i];
                 // Datasets are recorded only for groups that have a parent, so root group entries
-                // never count as grouped. Those entries, and null entries, are removed from the
+                // never count as grouped. Null entries are removed from the
                 // group.
                 if (dataset != null && parentGroup.Parent != null)
                 {
                     _datasetName.Add(dataset.Name);
                 }
-                else
+                else if (dataset == null)
                 {
                     parentGroup.Remove(i);
                 }
