@@ -75,13 +75,19 @@ namespace SuperMap.UI
                     }
                 }
 
-                // If an exception is thrown in the loop, EndUpdate is skipped and the tree stays
-                // in update mode.
-                this.WorkspaceTree.EndUpdate();
+                // EndUpdate runs in the finally block, so the tree leaves update mode even when the
+                // loop throws.
             }
             catch (System.Exception ex)
             {
                 TraceMessage.Show(ex);
+            }
+            finally
+            {
+                if (this.WorkspaceTree != null)
+                {
+                    this.WorkspaceTree.EndUpdate();
+                }
             }
             return result;
         }
