@@ -206,8 +206,8 @@ namespace SuperMap.Analyst.NetworkAnalyst
 
         /// <summary>
         /// Copy constructor. Datasets, barriers and turn weight fields get new lists. The one-way,
-        /// prohibited and two-way rule value lists, the relations and the network names share their
-        /// list objects with the source. Weights are copied into a new collection that is wired to
+        /// prohibited and two-way rule value lists, the relations and the network names also get
+        /// new lists. Weights are copied into a new collection that is wired to
         /// this instance's handler. The owning analyst is not copied, so m_transportation stays
         /// null here. The copy always starts dirty.
         /// </summary>
@@ -263,13 +263,13 @@ namespace SuperMap.Analyst.NetworkAnalyst
             m_nodeNameField = transportationAnalystSetting.m_nodeNameField;
             m_edgeNameField = transportationAnalystSetting.m_edgeNameField;
             m_ruleField = transportationAnalystSetting.m_ruleField;
-            m_FTSingleWayRuleValues = transportationAnalystSetting.m_FTSingleWayRuleValues;
-            m_TFSingleWayRuleValues = transportationAnalystSetting.m_TFSingleWayRuleValues;
-            m_prohibitedWayRuleValues = transportationAnalystSetting.m_prohibitedWayRuleValues;
-            m_twoWayRuleValues = transportationAnalystSetting.m_twoWayRuleValues;
+            m_FTSingleWayRuleValues = transportationAnalystSetting.m_FTSingleWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_FTSingleWayRuleValues);
+            m_TFSingleWayRuleValues = transportationAnalystSetting.m_TFSingleWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_TFSingleWayRuleValues);
+            m_prohibitedWayRuleValues = transportationAnalystSetting.m_prohibitedWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_prohibitedWayRuleValues);
+            m_twoWayRuleValues = transportationAnalystSetting.m_twoWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_twoWayRuleValues);
             m_bBoundsSet = transportationAnalystSetting.m_bBoundsSet;
-            m_relations = transportationAnalystSetting.m_relations;
-            m_arrName = transportationAnalystSetting.m_arrName;
+            m_relations = transportationAnalystSetting.m_relations == null ? null : new List<MultiTransportationAnalystRelation>(transportationAnalystSetting.m_relations);
+            m_arrName = transportationAnalystSetting.m_arrName == null ? null : new List<string>(transportationAnalystSetting.m_arrName);
             // m_needToCreateTRN is not set here, so it keeps its default false. A turn dataset
             // that was copied does not mark the turn table for rebuild.
             m_needSet = true;
