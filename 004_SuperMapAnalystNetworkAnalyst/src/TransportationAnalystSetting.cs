@@ -258,10 +258,10 @@ namespace SuperMap.Analyst.NetworkAnalyst
             m_edgeNameField = transportationAnalystSetting.m_edgeNameField;
             m_ruleField = transportationAnalystSetting.m_ruleField;
 
-            m_FTSingleWayRuleValues = transportationAnalystSetting.m_FTSingleWayRuleValues;
-            m_TFSingleWayRuleValues = transportationAnalystSetting.m_TFSingleWayRuleValues;
-            m_prohibitedWayRuleValues = transportationAnalystSetting.m_prohibitedWayRuleValues;
-            m_twoWayRuleValues = transportationAnalystSetting.m_twoWayRuleValues;
+            m_FTSingleWayRuleValues = transportationAnalystSetting.m_FTSingleWayRuleValues == null ? null : new List<String>(transportationAnalystSetting.m_FTSingleWayRuleValues);
+            m_TFSingleWayRuleValues = transportationAnalystSetting.m_TFSingleWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_TFSingleWayRuleValues);
+            m_prohibitedWayRuleValues = transportationAnalystSetting.m_prohibitedWayRuleValues == null ? null : new List<string>(transportationAnalystSetting.m_prohibitedWayRuleValues);
+            m_twoWayRuleValues = transportationAnalystSetting.m_twoWayRuleValues == null ? null : new List<String>(transportationAnalystSetting.m_twoWayRuleValues);
 
 
             m_bounds = transportationAnalystSetting.m_bounds;
@@ -329,7 +329,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 // A change is detected by name and datasource, not by object identity. Assigning
                 // another DatasetVector instance for the same dataset in the same datasource
                 // raises no flags.
-                if (m_networkDataset == null || m_networkDataset.Name != value.Name || m_networkDataset.Datasource != value.Datasource)
+                if (m_networkDataset == null || value == null || m_networkDataset.Name != value.Name || m_networkDataset.Datasource != value.Datasource)
                 {
                     m_networkDataset = value;
                     m_needSet = true;
