@@ -19,18 +19,18 @@ namespace SuperMap.Analyst.TrafficAnalyst
         #endregion
 
         /// <summary>
-        /// Shares the source's collections and does not copy them, and it also leaves the ratio
+        /// Copies the source's collections and their settings into new ones, and it also leaves the ratio
         /// field unset.
         /// </summary>
         internal void Reset(TransferAnalystSetting value)
         {
-            m_lineSettings = value.m_lineSettings;
-            m_stopSettings = value.m_stopSettings;
+            m_lineSettings = new LineSettings(value.m_lineSettings);
+            m_stopSettings = new StopSettings(value.m_stopSettings);
             m_snapTolerance = value.m_snapTolerance;
             m_mergeTolerance = value.m_mergeTolerance;
             m_walkingTolerance = value.m_walkingTolerance;
             m_unitType = value.m_unitType;
-            m_relationSettings = value.m_relationSettings;
+            m_relationSettings = new RelationSettings(value.m_relationSettings);
 
         }
         #region 属性
