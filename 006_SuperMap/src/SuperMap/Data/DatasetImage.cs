@@ -133,7 +133,7 @@ namespace SuperMap.Data
             DatasetImage[] dtImages = new DatasetImage[]{dataset};
 			int result = -1;
 			// A result of 0 or less from the array overload counts as failure and yields -1. On
-			// success the argument dataset is opened before its BandCount is read.
+			// success the argument dataset is opened and the index of this dataset's last band is returned.
 			if(this.AddBand(dtImages) <= 0)
             {
 				return result; 
@@ -141,7 +141,7 @@ namespace SuperMap.Data
 			else
             {
 				dataset.Open();
-				result = dataset.BandCount; 
+				result = this.BandCount - 1; 
 				return result; 
 			}
 		}
