@@ -681,14 +681,12 @@ namespace SuperMap.Data
                     throw new ArgumentNullException("value", ResourceStrings.GetString(ResourceStrings.ArgumentIsNull));
                 }
                 // Only five values are written to the native engine. Fuzzy is not copied, and the
-                // caller's object replaces the cached one, so later reads return that same
-                // instance.
+                // cached object stays bound to this dataset, so later reads go to the dataset.
                 Module1.dfmr((UGC.UGDatasetVector*)m_pUGDataset, value.Dangle);
                 Module1.dfmv((UGC.UGDatasetVector*)m_pUGDataset, value.Grain);
                 Module1.dfmt((UGC.UGDatasetVector*)m_pUGDataset, value.NodeSnap);
                 Module1.dfmx((UGC.UGDatasetVector*)m_pUGDataset, value.Extend);
                 Module1.dfmp((UGC.UGDatasetVector*)m_pUGDataset, value.SmallPolygon);
-                m_tolerance = value;
             }
         }
 
