@@ -44,6 +44,7 @@ namespace SuperMap.Data
         /// affects the disconnect check for all of them.
         /// </summary>
         private static System.Windows.Forms.Timer g_timer = null;
+        private static int g_disconnectedCount = 0;
         private static int g_connectCheckInterval = 10 * 60 * 1000;
 
         unsafe private UGC.UGMutex* m_pMutex = (UGC.UGMutex*)0;
@@ -161,20 +162,21 @@ namespace SuperMap.Data
             // The shared timer starts when this instance gets its first Disconnected handler.
             add
             {
-                if (m_disconnectedHandler == null)
+                if (m_disconnectedHandler == null && value != null)
                 {
+                    g_disconnectedCount++;
                     g_timer.Start();
                 }
                 m_disconnectedHandler += value;
 
             }
 
-            // The shared timer stops when this instance loses its last handler, even if other
-            // instances still have handlers.
+            // The shared timer stops when no instance has any Disconnected handler left.
             remove
             {
+                bool hadHandler = m_disconnectedHandler != null;
                 m_disconnectedHandler -= value;
-                if (m_disconnectedHandler == null)
+                if (hadHandler && m_disconnectedHandler == null && --g_disconnectedCount == 0)
                 {
                     g_timer.Stop();
                 }
