@@ -250,7 +250,7 @@ namespace SuperMap.Data
 			}
 			// Count and CurrentIndex are read through the properties, so each read checks the
 			// handle for null again.
-			if (count > (this.Count - this.CurrentIndex))
+			if (count > (this.Count - this.CurrentIndex - 1))
 			{
 				throw new ArgumentOutOfRangeException("count", ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
 			}
@@ -283,7 +283,7 @@ namespace SuperMap.Data
 			{
 				throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 			}
-			if ((index < 0) || (index > this.Count))
+			if ((index < 0) || (index >= this.Count))
 			{
 				throw new ArgumentOutOfRangeException("index", ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
 			}
