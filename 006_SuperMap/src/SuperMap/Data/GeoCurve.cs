@@ -268,13 +268,17 @@ namespace SuperMap.Data
                 {
                     throw new ObjectDisposedException("Point2Ds", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                // Each removal shifts later points down, so raising the index each pass skips
-                // points; e.g. index 0, count 2 on A,B,C removes A and then C.
-                for (int i = index; i < (index + count); i++)
+                if ((index < 0) || (count < 0) || (count > (this.Count - index)))
                 {
-                    UGC.UGGeoCurve.Remove(this.m_pUGGeoCurve, i);
+                    throw new ArgumentOutOfRangeException("count", count, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
-                return 1;
+                // Each removal shifts later points down, so the point at index is removed count
+                // times; e.g. index 0, count 2 on A,B,C removes A and then B.
+                for (int i = 0; i < count; i++)
+                {
+                    UGC.UGGeoCurve.Remove(this.m_pUGGeoCurve, index);
+                }
+                return count;
             }
 
             public virtual unsafe Point2D[] ToArray()
