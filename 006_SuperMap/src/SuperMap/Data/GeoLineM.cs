@@ -727,13 +727,14 @@ namespace SuperMap.Data
             int firstIndex = 1;
             for (int i = 0; i < otherLineM.PartCount; i++)
             {
-                // Once any AddPart call returns 0, firstIndex stays -1 and the method returns
-                // null. The partially built copy is not returned in that case.
-                firstIndex = (Convert.ToBoolean(ugGeoLineM.AddPart(otherLineM.m_subPointMs[i]))) ? firstIndex : -1;
+                // Once any AddPart call returns -1, firstIndex stays -1 and the method returns
+                // null. The partially built copy is disposed in that case.
+                firstIndex = (ugGeoLineM.AddPart(otherLineM.m_subPointMs[i]) != -1) ? firstIndex : -1;
             }
 
             if (firstIndex == -1)
             {
+                ugGeoLineM.Dispose();
                 return null;
             }
 
@@ -753,9 +754,14 @@ namespace SuperMap.Data
 			// Both lines need at least one part. The first part of otherLineM and the last part of
 			// this line are read by index, so an empty line throws ArgumentOutOfRangeException.
 			NativeLayouts.OgdcPoint3D* pUGPoint3Ds = Point3Ds.ToUGPoint3DArray(otherLineM.m_subPointMs[0]);
-			if (true == OGDCNamespace.ugcGeoLineMJoint((UGNamespace.UGGeoLineM*)this.m_pGeometry, this.PartCount,
+			bool isJointSucceed = OGDCNamespace.ugcGeoLineMJoint((UGNamespace.UGGeoLineM*)this.m_pGeometry, this.PartCount,
 					this.m_subPointMs[PartCount - 1].Count, pUGPoint3Ds,
-					otherLineM.m_subPointMs[0].Count))
+					otherLineM.m_subPointMs[0].Count);
+			if (pUGPoint3Ds != null)
+			{
+				OGDCNamespace.FreeMemory(pUGPoint3Ds, 3);
+			}
+			if (isJointSucceed)
 			{
 				// The native join appended the other line's first part to this line's last part.
 				// The cached last part is extended to match, and the remaining parts are appended
@@ -850,6 +856,11 @@ namespace SuperMap.Data
             bool isSuccess = OGDCNamespace.ugcGeoLineMCalibrateByUGPointArray(
                 (UGNamespace.UGGeoLineM*)this.m_pGeometry, pUGPoint3Ds, pointMs.Count
                 , (UGNamespace.UGGeoLineM.UGCalibrateBy)calibrateMode, snapMode, isIgnoreGap, tolerance, isFibersonality);
+
+            if (pUGPoint3Ds != null)
+            {
+                OGDCNamespace.FreeMemory(pUGPoint3Ds, 3);
+            }
 
             if (isSuccess)
             {
