@@ -152,14 +152,17 @@ namespace SuperMap.Data
                 throw new ObjectDisposedException("GeoPicture", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
             UGNamespace.UGGeoPicture* pGeoPicture = (UGNamespace.UGGeoPicture*)tempPointer;
+            Point2D center = this.Center;
+            double width = this.Width;
+            double height = this.Height;
+            double rotation = this.Rotation;
             // The image is cleared first, so passing null leaves the picture with no image.
             pGeoPicture->Clear();
             if (image != null)
             {
                 // Reset rebuilds the picture from the new image, using the center, width, height
-                // and rotation read from this object.
-                Point2D center = this.Center;
-                this.Reset(image, center, this.Width, this.Height, this.Rotation);
+                // and rotation read from this object before the clear.
+                this.Reset(image, center, width, height, rotation);
             }
         }
 
