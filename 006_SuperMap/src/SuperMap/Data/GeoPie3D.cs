@@ -40,6 +40,8 @@ namespace SuperMap.Data
                     throw new System.ObjectDisposedException("geoPie3D",ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 this.m_pGeometry = UGCBase.UGObj_Clone(tempPointer);
+                this.m_startAngle = geoPie3D.m_startAngle;
+                this.m_sweepAngle = geoPie3D.m_sweepAngle;
                 isSucceed = true;
             }
             finally
