@@ -100,9 +100,8 @@ namespace SuperMap.Data
         internal unsafe void Reset(Mesh value)
         {
             UGContainer.UGMeshAssign(this.m_pMesh, value.m_pMesh);
-            // m_material may be null here when the mesh had no material; Reset then throws
-            // NullReferenceException.
-            this.m_material.Reset(value.Material);
+            // The Material getter creates a material when the mesh had none.
+            this.Material.Reset(value.Material);
         }
         #endregion
 
