@@ -107,8 +107,8 @@ namespace SuperMap.Data
             }
             else
             {
-                InitializeRel(recodeset, null, queryParameter);
-                InitializeVector(recodeset, (DatasetVector)(object)dataset, queryParameter);
+                InitializeRel(recodeset, dataset as DatasetRelationship, queryParameter);
+                InitializeVector(recodeset, dataset as DatasetVector, queryParameter);
             }
         }
 
