@@ -711,6 +711,16 @@ namespace SuperMap.Data
         /// </param>
         public void Union(Rectangle2D rect)
         {
+            // Empty holds no area, so it adds nothing to the union.
+            if (rect.Equals(Empty))
+            {
+                return;
+            }
+            if (this.Equals(Empty))
+            {
+                this = rect;
+                return;
+            }
             double rectLeft = rect.m_left;
             double thisLeft = m_left;
             // Each edge takes the outer of the two values straight from Min and Max: X spans [0,
