@@ -243,9 +243,14 @@ namespace SuperMap.Data
                     {
                         throw new ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
-                    // The cached m_geometry is not replaced on a non-null set, so the getter may
-                    // keep returning the previous wrapper.
+                    // The cached m_geometry is detached on a non-null set, so the getter wraps the
+                    // geometry the element now refers to.
                     UGC.UGRepresentationElementPro.SetGeometry(m_pUGRepresentationElement, value.ugcHandle);
+                    if (m_geometry != null && !object.ReferenceEquals(m_geometry, value))
+                    {
+                        m_geometry.ClearHandle();
+                    }
+                    m_geometry = null;
                 }
             }
         }
