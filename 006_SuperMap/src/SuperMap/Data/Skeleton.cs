@@ -132,8 +132,8 @@ return m_pSkeleton;
 }
 }
 /// <summary>
-/// The native skeleton is freed only when owned. The material is always released, and the vertex
-/// and index packages are not touched here.
+/// The native skeleton is freed only when owned. The material and the vertex packages are always
+/// released, and the index packages are not touched here.
 /// </summary>
 internal unsafe void ClearHandle() {
 if (m_isSkeDisposable) {
@@ -144,6 +144,18 @@ NativeMethods.OperatorDelete((void*)skeleton);
 }
 }
 m_pSkeleton = null;
+UGC.UGVertexPackageExact* exactPack = m_pVertexPackExact;
+if (exactPack != null) {
+NativeMethods.DestructVertexPackageExact(exactPack);
+NativeMethods.OperatorDelete((void*)exactPack);
+m_pVertexPackExact = null;
+}
+UGC.UGVertexPackage* pack = m_pVertexPack;
+if (pack != null) {
+NativeMethods.DestructVertexPackage(pack);
+NativeMethods.OperatorDelete((void*)pack);
+m_pVertexPack = null;
+}
 Material3D material = m_Material;
 if (material != null) {
 material.ClearHandle();
