@@ -50,14 +50,18 @@ namespace SuperMap.Data
         /// <returns>添加时空图表/文档是否成功。如果集合中存在同名时空图表/文档，则添加不成功。</returns>
         public bool Add(SpatialTemporalObject spatialTemporalObject)
         {
+            if (this.IsExisted(spatialTemporalObject.Name))
+            {
+                return false;
+            }
             // A new object is built from the argument, so the stored item is independent of the
             // caller's object.
             SpatialTemporalObject spatialTemporalObjectNew = new SpatialTemporalObject(spatialTemporalObject);
             
             this.m_SpatialTemporalObjects.Add(spatialTemporalObjectNew);
 
-            // Always returns true: duplicate names are not checked here, so two entries with the
-            // same name can coexist.
+            // Returns true once added; a name already present, as judged by IsExisted, is
+            // rejected above.
             return true;
         }
 
