@@ -768,10 +768,11 @@ namespace SuperMap.Data {
                 Point mousePos = new Point();
                 // The result of GetCursorPos is not checked. On failure, the point stays at 0,0.
                 GetCursorPos(out mousePos);
+                // GetWindowRect fills left, top, right, bottom, so Width and Height hold right and bottom.
                 if (mousePos.X >= rect.Left
-                && mousePos.X <= rect.Right
+                && mousePos.X <= rect.Width
                 && mousePos.Y >= rect.Top
-                && mousePos.Y <= rect.Bottom) {
+                && mousePos.Y <= rect.Height) {
                     return true;
                 }
                 else {
