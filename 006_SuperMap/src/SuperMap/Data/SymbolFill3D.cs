@@ -204,14 +204,24 @@ namespace SuperMap.Data
             if(m_pUGSymbol == null) {
                 throw new ObjectDisposedException("SymbolFill3D", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
-            // The managed list is indexed by 3D entries only, but the native Remove uses the same
-            // index over all fill symbols; these match only when every fill symbol is of the 3D
-            // base type.
+            // The managed list is indexed by 3D entries only, while the native Remove takes an
+            // index over all fill symbols, so the native index of the entry is looked up first.
+            int nativeIndex = -1;
+            int fillSymbolCount = UGC.UGFillSymbol.GetFillSymbolCount((UGC.UGFillSymbol*)m_pUGSymbol);
+            for (int i = 0, found = 0; i < fillSymbolCount; i++) {
+                if (UGC.UGAtomicSymbol.GetType(UGC.UGFillSymbol.GetAtomicSymbol((UGC.UGFillSymbol*)m_pUGSymbol, i)) == UGC.UGAtomicSymbol.UGAtomicSymbolType.FILL3DBASETYPE) {
+                    if (found == index) {
+                        nativeIndex = i;
+                        break;
+                    }
+                    found++;
+                }
+            }
             m_symbolFillBases[index].ClearHandle();
             m_symbolFillBases.RemoveAt(index);
             // The managed entry is already gone before the native call, so a zero result leaves
             // the two out of step.
-            return UGC.UGFillSymbol.Remove((UGC.UGFillSymbol*)m_pUGSymbol, index) == 0 ? false : true;
+            return UGC.UGFillSymbol.Remove((UGC.UGFillSymbol*)m_pUGSymbol, nativeIndex) == 0 ? false : true;
         }
 
         /// <summary>
