@@ -20,7 +20,7 @@ namespace SuperMap.Data
 			}
 		}
 
-		private System.Collections.Generic.Dictionary<Point3D, double> m_points;
+		private System.Collections.Generic.Dictionary<Point3D, double> m_points = new System.Collections.Generic.Dictionary<Point3D, double>();
 
 		/// <summary>
 		/// Nothing to release; this exists so subclasses can override the disposal step.
