@@ -315,10 +315,10 @@ namespace SuperMap.Data
          /// <param name="dz">插入点在 Z 方向平移的距离，单位同当前的三维文本对象所在的数据集坐标单位</param>
          public void Offset(double dx, double dy, double dz)
          {
-             // This changes the cached m_anchorPoint directly, so for an owned part it needs a
-             // prior AnchorPoint read, or the shift starts from a stale cache. Example: cache
-             // (1,2,3) with dx=1 gives (2,2,3).
+             // The cached m_anchorPoint is first refreshed through AnchorPoint, so the shift
+             // starts from the current position. Example: (1,2,3) with dx=1 gives (2,2,3).
              CheckIsNotDisposed();
+             m_anchorPoint = this.AnchorPoint;
              m_anchorPoint.X = m_anchorPoint.X + dx;
              m_anchorPoint.Y = m_anchorPoint.Y + dy;
              m_anchorPoint.Z = m_anchorPoint.Z + dz;
