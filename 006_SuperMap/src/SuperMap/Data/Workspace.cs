@@ -112,9 +112,8 @@ namespace SuperMap.Data
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                // Any assignment, even false, sets the flag to true; it can never be cleared
-                // through this setter.
-                m_isDesignerOpen = true;
+                // Stores the assigned value, so the flag can be cleared through this setter.
+                m_isDesignerOpen = value;
             }
         }
 
@@ -327,9 +326,8 @@ namespace SuperMap.Data
             [param: MarshalAs(UnmanagedType.U1)]
             set
             {
-                // Any assignment, even false, turns automatic backup on; it cannot be turned off
-                // through this setter.
-                m_autoBackupPreFile = true;
+                // Stores the assigned value, so automatic backup can be turned on or off.
+                m_autoBackupPreFile = value;
             }
         }
         #endregion
