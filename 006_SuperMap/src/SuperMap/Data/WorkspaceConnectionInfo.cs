@@ -109,7 +109,7 @@ namespace SuperMap.Data
             builder.Append("\",Database=\"" + this.Database);
             builder.Append("\",Driver=\"" + this.Driver);
             builder.Append("\",User=\"" + this.User);
-            builder.Append("\",Password=\"" + this.Password);
+            builder.Append("\",Password=\"" + "******");
             builder.Append("\"}");
             return builder.ToString();
         }
