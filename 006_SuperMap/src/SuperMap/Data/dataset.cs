@@ -223,12 +223,14 @@ namespace SuperMap.Data
                 {
                     throw new ObjectDisposedException("Dataset", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                // The dataset is opened before its coordinate system is read. Each read builds a
-                // new wrapper and replaces the cached one, which ClearHandle later detaches.
-                Open();
-                PrjCoordSys coordSys = PrjCoordSys.CreateUGCManagedInstance(IndexUtils.GetPrjCoordSys(m_pUGDataset));
-                m_prjCoordSys = coordSys;
-                return coordSys;
+                // The dataset is opened before its coordinate system is first read. The wrapper is
+                // built once and cached, and ClearHandle later detaches it.
+                if (m_prjCoordSys == null)
+                {
+                    Open();
+                    m_prjCoordSys = PrjCoordSys.CreateUGCManagedInstance(IndexUtils.GetPrjCoordSys(m_pUGDataset));
+                }
+                return m_prjCoordSys;
             }
         }
 
