@@ -7,12 +7,14 @@ public partial class Material3D : IDisposable {
 private protected unsafe UGC.UGModelMaterial* m_pMaterial;
 private protected unsafe UGC.UGModelMaterial* m_pLineMaterial;
 private protected unsafe UGC.UGModelTexture*[] m_arrUGTexture;
+private bool m_bOwnsMaterial = true;
 /// <summary>
-/// The pointer is stored as given. The byte flag is not kept, so ClearHandle frees this material
-/// whatever was passed.
+/// The pointer is stored as given. The byte flag is kept, and ClearHandle frees this material
+/// only when it is nonzero.
 /// </summary>
 internal unsafe Material3D(UGC.UGModelMaterial* pMaterial, byte bDisposable) {
 m_pMaterial = pMaterial;
+m_bOwnsMaterial = bDisposable != 0;
 m_arrUGTexture = null;
 }
 internal unsafe UGC.UGModelMaterial* ugcMaterialHandle {
@@ -31,12 +33,12 @@ return m_arrUGTexture;
 }
 }
 /// <summary>
-/// Frees the main material, then the line material, then the textures. Each pointer is set to null
+/// Frees the main material when owned, then the line material, then the textures. Each pointer is set to null
 /// after release, so a repeated call skips what is already gone.
 /// </summary>
 internal unsafe void ClearHandle() {
 UGC.UGModelMaterial* material = m_pMaterial;
-if (material != null)
+if (material != null && m_bOwnsMaterial)
 {
 NativeMethods.DestructModelMaterial(material);
 NativeMethods.OperatorDelete((void*)material);
