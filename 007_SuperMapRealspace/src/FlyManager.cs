@@ -60,9 +60,12 @@ namespace SuperMap.Realspace
             }
             else
             {
-                // The finalizer path frees only the native object. The managed timer and routes
-                // are not touched from the finalizer thread.
-                DisposeUGCObject();
+                // The finalizer path frees only the native object, and only when this instance owns it.
+                // The managed timer and routes are not touched from the finalizer thread.
+                if (m_isDisposable)
+                {
+                    DisposeUGCObject();
+                }
             }
         }
 
