@@ -111,7 +111,7 @@ namespace SuperMap.Realspace
         }
         /// <summary>
         /// An index outside the wrapper list throws ArgumentOutOfRangeException. A valid index is
-        /// passed to Remove(Layer3D), yet this overload always returns false.
+        /// passed to Remove(Layer3D), and the result tells whether the layer left the group.
         /// </summary>
         public bool Remove(int index)
         {
@@ -119,6 +119,7 @@ namespace SuperMap.Realspace
             {
                 Layer3D layer3D=this.m_listLayer3D[index];
                 this.Remove(layer3D);
+                return !this.m_listLayer3D.Contains(layer3D);
             }
             else
             {
