@@ -494,13 +494,20 @@ namespace SuperMap.Realspace
          [return: MarshalAs(UnmanagedType.I1)]
          get
          {
-            // This property does not check the pointer, so on a cleared layer it passes a zero
-            // pointer to the native call.
+            // A cleared layer has a zero pointer, which is rejected before the native call.
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
             return Module1.cpzj(m_pUGLayer3D) != 0;
          }
          [param: MarshalAs(UnmanagedType.I1)]
          set
          {
+            if (m_pUGLayer3D == null)
+            {
+               throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
+            }
             Module1.cpzk(m_pUGLayer3D, value ? (byte)1 : (byte)0);
          }
       }
