@@ -58,13 +58,26 @@ namespace SuperMap.Realspace
         }
 
         /// <summary>
-        /// Sets up only an empty colour table and value list. The argument is not read, and the
-        /// other fields keep their type defaults, so opaque rate starts at 0.
+        /// Copies the colour table, value list and other local values of the given setting.
         /// </summary>
         public Layer3DSettingVolume(Layer3DSettingVolume layer3DSettingGrid)
         {
             this.m_colors=Colors.CreateObjectsManagedInstance();
-            this.m_listGridValues=new List<double>();
+            this.m_colors.Reset(layer3DSettingGrid.m_colors);
+            this.m_listGridValues=new List<double>(layer3DSettingGrid.m_listGridValues);
+            this.m_nOpaqueRate=layer3DSettingGrid.m_nOpaqueRate;
+            this.m_layerName=layer3DSettingGrid.m_layerName;
+            this.m_renderMode=layer3DSettingGrid.m_renderMode;
+            this.m_sliceCoordinate=layer3DSettingGrid.m_sliceCoordinate;
+            this.m_isBoxWireframeVisible=layer3DSettingGrid.m_isBoxWireframeVisible;
+            this.m_lightingEnabled=layer3DSettingGrid.m_lightingEnabled;
+            this.m_ScaleX=layer3DSettingGrid.m_ScaleX;
+            this.m_ScaleY=layer3DSettingGrid.m_ScaleY;
+            this.m_ScaleZ=layer3DSettingGrid.m_ScaleZ;
+            this.m_MaxFiltration=layer3DSettingGrid.m_MaxFiltration;
+            this.m_MinFiltration=layer3DSettingGrid.m_MinFiltration;
+            this.m_TexSampleDist=layer3DSettingGrid.m_TexSampleDist;
+            this.m_VisibleBoundingBox=layer3DSettingGrid.m_VisibleBoundingBox;
         }
         /// <summary>
         /// The argument must be a Layer3DSettingVolume, or the cast throws InvalidCastException.
