@@ -246,7 +246,7 @@ namespace SuperMap.Realspace
                 else
                 {
                     UGC.UGLight* p = m_pUGLight;
-                    return p->GetAttenuationLinear();
+                    return p->GetAttenuationQuadric();
                 }
             }
         }

@@ -607,6 +607,7 @@ namespace UGC
         internal int GetAmbientColor() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<int>(self, "AmbientColor"); }
         internal double GetAttenuationConst() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<double>(self, "AttenuationConst"); }
         internal double GetAttenuationLinear() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<double>(self, "AttenuationLinear"); }
+        internal double GetAttenuationQuadric() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<double>(self, "AttenuationQuadric"); }
         internal int GetDiffuseColor() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<int>(self, "DiffuseColor"); }
         internal int GetSpecularColor() { fixed (global::UGC.UGLight* self = &this) return global::SuperMap.Data.NativeStore.Get<int>(self, "SpecularColor"); }
         internal void SetAmbientColor(int ToArgb) { fixed (global::UGC.UGLight* self = &this) global::SuperMap.Data.NativeStore.Set(self, "AmbientColor", ToArgb); }
