@@ -146,6 +146,7 @@ namespace SuperMap.Realspace
         internal unsafe RotationItems()
         {
             m_pUGRouteStop = null;           
+            m_RotationItems = new List<RotationItem>();
         }
 
         /// <summary>
