@@ -61,14 +61,12 @@ namespace SuperMap.Realspace
         /// </summary>
         private unsafe void ReleaseNative()
         {
-            // ClearHandle nulls m_pUGFlyRoute, so the pointer is read into a local below before it
-            // is cleared? No: the handle is read after ClearHandle has run, so ownership cleanup
-            // relies on the field still being set at this point only if ClearHandle did not null
-            // it.
+            // ClearHandle nulls m_pUGFlyRoute, so the pointer is read into a local before it
+            // is cleared.
+            UGFlyRoute* handle = this.m_pUGFlyRoute;
             this.ClearHandle();
             if (this.m_disposable)
             {
-                UGFlyRoute* handle = this.m_pUGFlyRoute;
                 if (handle != null)
                 {
                     // Destroy the native object before releasing its memory; delete alone would
@@ -132,6 +130,10 @@ namespace SuperMap.Realspace
                 }
             }
             this.m_pUGFlyRoute = copied;
+            if (copied != null)
+            {
+                this.m_RouteStops = RouteStops.CreateUGCManagedInstance((long)(*(ulong*)copied));
+            }
             this.m_flyManager = null;
             this.m_disposable = true;
         }
