@@ -100,9 +100,9 @@ namespace SuperMap.Realspace
                 {
                     ManagementObject managementObject = (ManagementObject)enumerator4.Current;
                     //显存大小
-                    menorySize = (Convert.ToUInt64(managementObject["AdapterRAM"].ToString()) >> 20);
+                    menorySize = (Convert.ToUInt64(managementObject["AdapterRAM"]) >> 20);
                     //驱动日期
-                    driverDate = managementObject["DriverDate"].ToString();
+                    driverDate = Convert.ToString(managementObject["DriverDate"]);
                 }
             }
             finally
