@@ -113,20 +113,22 @@ namespace SuperMap.Realspace
                             try
                             {
                                 string fileExtent = "";
-                                XmlTextReader xmlTextReader = new XmlTextReader(dataName);
-                                // A null resolver stops the reader from fetching external entities
-                                // or DTDs named in the file.
-                                xmlTextReader.XmlResolver = null;
-                                while (xmlTextReader.Read())
+                                using (XmlTextReader xmlTextReader = new XmlTextReader(dataName))
                                 {
-                                    if (xmlTextReader.NodeType == XmlNodeType.Element)
+                                    // A null resolver stops the reader from fetching external entities
+                                    // or DTDs named in the file.
+                                    xmlTextReader.XmlResolver = null;
+                                    while (xmlTextReader.Read())
                                     {
-                                        // If the element appears more than once, the last value
-                                        // read wins; when it is missing, the empty string also
-                                        // takes the non-"dxtz" branch.
-                                        if (xmlTextReader.Name == "sml:FileExtentName")
+                                        if (xmlTextReader.NodeType == XmlNodeType.Element)
                                         {
-                                            fileExtent = xmlTextReader.ReadElementContentAsString();
+                                            // If the element appears more than once, the last value
+                                            // read wins; when it is missing, the empty string also
+                                            // takes the non-"dxtz" branch.
+                                            if (xmlTextReader.Name == "sml:FileExtentName")
+                                            {
+                                                fileExtent = xmlTextReader.ReadElementContentAsString();
+                                            }
                                         }
                                     }
                                 }
@@ -151,21 +153,23 @@ namespace SuperMap.Realspace
                             {
                                 int levelNum = 0;
                                 int levelWidth = 0;
-                                XmlTextReader xmlTextReader = new XmlTextReader(dataName);
-                                xmlTextReader.XmlResolver = null;
-                                while (xmlTextReader.Read())
+                                using (XmlTextReader xmlTextReader = new XmlTextReader(dataName))
                                 {
-                                    if (xmlTextReader.NodeType == XmlNodeType.Element)
+                                    xmlTextReader.XmlResolver = null;
+                                    while (xmlTextReader.Read())
                                     {
-                                        if (xmlTextReader.Name == "sml:Level")
+                                        if (xmlTextReader.NodeType == XmlNodeType.Element)
                                         {
-                                            // The level count is read, but only the level width is
-                                            // used in the decision.
-                                            levelNum = xmlTextReader.ReadElementContentAsInt();
-                                        }
-                                        else if (xmlTextReader.Name == "sml:LevelWidth")
-                                        {
-                                            levelWidth = xmlTextReader.ReadElementContentAsInt();
+                                            if (xmlTextReader.Name == "sml:Level")
+                                            {
+                                                // The level count is read, but only the level width is
+                                                // used in the decision.
+                                                levelNum = xmlTextReader.ReadElementContentAsInt();
+                                            }
+                                            else if (xmlTextReader.Name == "sml:LevelWidth")
+                                            {
+                                                levelWidth = xmlTextReader.ReadElementContentAsInt();
+                                            }
                                         }
                                     }
                                 }
