@@ -77,11 +77,13 @@ namespace SuperMap.Realspace
 			}
 			else
 			{
-				// In the finalizer path the non-disposable check is skipped and the native side is
-				// released directly.
+				// In the finalizer path the native side is released only when this object owns it.
 				try
 				{
-					ReleaseUnmanaged();
+					if (m_isDisposable)
+					{
+						ReleaseUnmanaged();
+					}
 				}
 				finally
 				{
