@@ -211,6 +211,9 @@ namespace SuperMap.Realspace {
             // Wrappers are rebuilt only on success; after a failed load the old item list is kept.
             bool isSucceed = base.FromXML(xml);
             if (isSucceed) {
+                foreach (Theme3DRangeItem item in m_theme3DRangeItems) {
+                    item.ClearHandle();
+                }
                 m_theme3DRangeItems = new System.Collections.Generic.List<Theme3DRangeItem>();
                 ResetItems(false);
             }
