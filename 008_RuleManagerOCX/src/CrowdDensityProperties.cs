@@ -270,9 +270,9 @@ namespace RuleManagerOCX
         public override void SetAlgorithmParam(BRILATOR_RULE H_Rule)
         {
             // NumericUpDown throws ArgumentOutOfRangeException when the assigned value lies
-            // outside its range, so a stored head count above the designer maximum of 1000 (0x3e8)
-            // aborts loading the rule before either level is applied.
-            this.numNowCrowdNum.Value = H_Rule.nSetHumanNumber;
+            // outside its range, so the stored head count is clamped to the spinner's range
+            // (maximum 1000, 0x3e8) before it is assigned.
+            this.numNowCrowdNum.Value = System.Math.Min(this.numNowCrowdNum.Maximum, System.Math.Max(this.numNowCrowdNum.Minimum, (decimal)H_Rule.nSetHumanNumber));
             switch (H_Rule.nSetDensityLevel)
             {
                 case 0:
