@@ -580,10 +580,11 @@ namespace RuleManagerOCX
         #region 人群密度按钮处理
 
         /// <summary>
-        /// Takes effect only on a RenderYUV call made while tempImage is false.
+        /// Puts RenderYUV in capture mode, so its next call sends one frame to the crowd panel.
         /// </summary>
         private void btn_Next_Frame_Click(object sender, EventArgs e)
         {
+            tempImage = false;
             tempnextImage = true;
         }
 
@@ -1867,13 +1868,16 @@ namespace RuleManagerOCX
             {
                 case 0:
                     // This opens a capture window in which the next RenderYUV call sends one frame
-                    // to the crowd panel. Thread.Sleep blocks this UI thread for 100 ms without
-                    // pumping messages, so a RenderYUV call issued on this same thread cannot run
-                    // during the wait. Density is then computed from whatever image the crowd
-                    // panel holds.
+                    // to the crowd panel. Messages are pumped for up to 100 ms, or until the frame
+                    // is taken, so a RenderYUV call issued on this same thread can run during the
+                    // wait. Density is then computed from whatever image the crowd panel holds.
                     this.tempImage = false;
                     this.tempnextImage = true;
-                    System.Threading.Thread.Sleep(100);
+                    DateTime captureDeadline = DateTime.Now.AddMilliseconds(100);
+                    while (this.tempnextImage && DateTime.Now < captureDeadline)
+                    {
+                        System.Windows.Forms.Application.DoEvents();
+                    }
                     this.SetCrowdBtnClick();
                     this.setbtn = true;
                     break;
