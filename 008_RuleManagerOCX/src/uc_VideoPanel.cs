@@ -1805,10 +1805,10 @@ namespace RuleManagerOCX
                                                         System.Windows.Forms.MessageBox.Show(BrilatorStrings.DrawingToolBarErrorMessages.ROIAAndROIBCanNotCross);
                                                     }
                                                 }
-                                                else if ((iROIBPolygonIndex >= 0) && (pPoint.X != pPoint1.X) && (pPoint.Y != pPoint1.Y))
+                                                else if ((iROIBPolygonIndex >= 0) && (st.p1.X != st.p2.X) && (st.p1.Y != st.p2.Y))
                                                 {
                                                     SharpType ROIBPolygon = (SharpType)addArray[iROIBPolygonIndex];
-                                                    if ((PointInSideArea(pPoint, ROIBPolygon.plist)) || (PointInSideArea(pPoint1, ROIBPolygon.plist)) || (PointInSideArea(new Point(pPoint.X, pPoint1.Y), ROIBPolygon.plist)) || (PointInSideArea(new Point(pPoint1.X, pPoint.Y), ROIBPolygon.plist))) 
+                                                    if ((PointInSideArea(st.p1, ROIBPolygon.plist)) || (PointInSideArea(st.p2, ROIBPolygon.plist)) || (PointInSideArea(new Point(st.p1.X, st.p2.Y), ROIBPolygon.plist)) || (PointInSideArea(new Point(st.p2.X, st.p1.Y), ROIBPolygon.plist))) 
                                                     {
                                                         st.p1.X = st.p2.X;
                                                         st.p1.Y = st.p2.Y;
@@ -1816,7 +1816,7 @@ namespace RuleManagerOCX
                                                     }
                                                     for (int j = 0; j < ROIBPolygon.plist.Count; j++)
                                                     {
-                                                        if (PointInRectangle((Point)ROIBPolygon.plist[j], pPoint, pPoint1))
+                                                        if (PointInRectangle((Point)ROIBPolygon.plist[j], st.p1, st.p2))
                                                         {
                                                             st.p1.X = st.p2.X;
                                                             st.p1.Y = st.p2.Y;
@@ -1858,10 +1858,10 @@ namespace RuleManagerOCX
                                                         System.Windows.Forms.MessageBox.Show(BrilatorStrings.DrawingToolBarErrorMessages.ROIAAndROIBCanNotCross);
                                                     }
                                                 }
-                                                else if ((iROIAPolygonIndex >= 0) && (pPoint.X != pPoint1.X) && (pPoint.Y != pPoint1.Y))
+                                                else if ((iROIAPolygonIndex >= 0) && (st.p1.X != st.p2.X) && (st.p1.Y != st.p2.Y))
                                                 {
                                                     SharpType ROIAPolygon = (SharpType)addArray[iROIAPolygonIndex];
-                                                    if ((PointInSideArea(pPoint, ROIAPolygon.plist)) || (PointInSideArea(pPoint1, ROIAPolygon.plist)) || (PointInSideArea(new Point(pPoint.X, pPoint1.Y), ROIAPolygon.plist)) || (PointInSideArea(new Point(pPoint1.X, pPoint.Y), ROIAPolygon.plist)))
+                                                    if ((PointInSideArea(st.p1, ROIAPolygon.plist)) || (PointInSideArea(st.p2, ROIAPolygon.plist)) || (PointInSideArea(new Point(st.p1.X, st.p2.Y), ROIAPolygon.plist)) || (PointInSideArea(new Point(st.p2.X, st.p1.Y), ROIAPolygon.plist)))
                                                     {
                                                         st.p1.X = st.p2.X;
                                                         st.p1.Y = st.p2.Y;
@@ -1869,7 +1869,7 @@ namespace RuleManagerOCX
                                                     }
                                                     for (int j = 0; j < ROIAPolygon.plist.Count; j++)
                                                     {
-                                                        if (PointInRectangle((Point)ROIAPolygon.plist[j], pPoint, pPoint1))
+                                                        if (PointInRectangle((Point)ROIAPolygon.plist[j], st.p1, st.p2))
                                                         {
                                                             st.p1.X = st.p2.X;
                                                             st.p1.Y = st.p2.Y;
@@ -2505,6 +2505,7 @@ namespace RuleManagerOCX
                                             SharpType st = (SharpType)addArray[SelectIndex];
                                             if (st.plistcount <= 16)
                                             {
+                                                bool isRemoved = false;
                                                 if (st.plist.Count > 0)
                                                 {
                                                     // A release on the segment's own start point leaves
@@ -2515,6 +2516,7 @@ namespace RuleManagerOCX
                                                         st.plist.RemoveAt(st.plist.Count - 1);
                                                         st.plistcount = st.plist.Count;
                                                         addArray[SelectIndex] = st;
+                                                        isRemoved = true;
                                                     }
                                                     else
                                                     {
@@ -2528,14 +2530,14 @@ namespace RuleManagerOCX
                                                 // segment is removed.
                                                 int index = SelectRuleShapeListIndex(RuleShapeType.ROIPolygon, addArray);
                                                 int rectangleIndex = SelectRuleShapeListIndex(RuleShapeType.ROIRectangle, addArray);
-                                                if (index >= 0)
+                                                if (index >= 0 && !isRemoved)
                                                 {
                                                     SharpType ROI = (SharpType)addArray[index];
                                                     if (st.plist.Count > 0)
                                                     {
                                                         // Index Count-2 is the start of the newest pair.
                                                         // When the pair was already removed just above, this
-                                                        // checks the previous segment instead.
+                                                        // check is skipped.
                                                         if (PointInSideArea(pPoint1, ROI.plist) && PointInSideArea((Point)st.plist[st.plist.Count - 2], ROI.plist))
                                                         {
                                                             st.plist[st.plist.Count - 1] = pPoint1;
@@ -2551,7 +2553,7 @@ namespace RuleManagerOCX
                                                         }
                                                     }
                                                 }
-                                                if (rectangleIndex >= 0)
+                                                if (rectangleIndex >= 0 && !isRemoved)
                                                 {
                                                     SharpType ROIRect = (SharpType)addArray[rectangleIndex];
                                                     if (st.plist.Count > 0)
