@@ -83,6 +83,29 @@ namespace Tests
         }
 
         [Fact]
+        public void SolidPatternEditorKeepsShowingItsSubLinesWhenTheTopOneGoes()
+        {
+            using (Form form = new Form())
+            {
+                SolidPatternEditor editor = new SolidPatternEditor();
+                form.Controls.Add(editor);
+                editor.Add(new int[] { 8, 4 }, true);
+                editor.Add(new int[] { 4, 4 }, true);
+                editor.Add(new int[] { 2, 2 }, false);
+                // scrolled to the last sub-line, which is then removed
+                editor.SetTopItem(2);
+                editor.Remove(2);
+                Assert.Equal(new[] { 4, 4 }, UiMapTests.Find<SolidPatternItem>(editor, c => c.Top == SolidPatternHelper.ITEM_TOP).GetSolidPattern());
+                // scrolled down, then a line of one sub-line is loaded
+                editor.SetTopItem(1);
+                SymbolLine line = new SymbolLine();
+                line.Add(new SymbolLineBase(new int[] { 6, 2 }, SymbolLineBaseType.Default));
+                editor.Initialize(line);
+                Assert.Equal(new[] { 6, 2 }, UiMapTests.Find<SolidPatternItem>(editor, c => true).GetSolidPattern());
+            }
+        }
+
+        [Fact]
         public void SymbolDialogHandsBackThe3DStyleSetInItsPanel()
         {
             GeoStyle3D style = new GeoStyle3D();
