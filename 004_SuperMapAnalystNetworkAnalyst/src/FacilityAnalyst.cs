@@ -584,9 +584,8 @@ namespace SuperMap.Analyst.NetworkAnalyst
             {
                 // Dataset identity is judged by name and datasource, not by reference. Assigning a
                 // different object for the same dataset changes nothing and leaves the flags as
-                // they were. A null value dereferences value.Name whenever a dataset is already
-                // set.
-                if (null == m_networkDataset || m_networkDataset.Name != value.Name || m_networkDataset.Datasource != value.Datasource)
+                // they were. A null value clears the dataset.
+                if (null == m_networkDataset || null == value || m_networkDataset.Name != value.Name || m_networkDataset.Datasource != value.Datasource)
                 {
                     m_networkDataset = value;
                     m_needSet = true;
