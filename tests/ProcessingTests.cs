@@ -189,6 +189,8 @@ namespace Tests
                 Assert.Throws<ArgumentException>(() => builder.EndLevel = -1);
                 Assert.False(builder.ComputeLevel());
                 Assert.False(builder.Build());
+                // Disposed early, the builder is disposed again as the using block ends.
+                builder.Dispose();
             }
         }
 
