@@ -75,6 +75,10 @@ namespace Tests
             Assert.Equal((IntPtr)turns.ugcHandle, NativeStore.Get<object[]>(native, "Turn")[0]);
             Assert.False(analyst.AnalystSetting.CreateAdjMatrix(native));
             Assert.True(analyst.IsLoadModelNeeded);
+
+            // Clearing the network dataset leaves the setting without one, which the check then reports.
+            analyst.AnalystSetting.NetworkDataset = null;
+            Assert.Equal("AnalystSetting.NetworkDataset", Assert.Throws<ArgumentNullException>(() => Step(analyst, "CheckSetting")).ParamName);
         }
 
         [Fact]
