@@ -93,9 +93,9 @@ namespace SuperMap.Data.Processing
                     Module1.SetRecordset(pOSGBBuilder, (UGC.UGRecordset*)0);
                 }
                 m_recordset = value;
-                // Setting a Recordset always clears the stored dataset, so Dataset reads null
-                // afterwards.
-                m_dataset = null;
+                // Setting a Recordset also records the dataset it belongs to; a null Recordset
+                // clears it.
+                m_dataset = value == null ? null : value.Dataset;
             }
         }
 
@@ -112,7 +112,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new System.ObjectDisposedException("OSGBCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                // There is no setter; the value only changes when the Recordset setter clears it.
+                // There is no setter; the value only changes when the Recordset is set.
                 return m_dataset;
             }
         }
