@@ -146,6 +146,13 @@ namespace SuperMap.Realspace
                                     }
                                 }
                                 catch (Exception) { }
+                                finally
+                                {
+                                    if (xtr != null)
+                                    {
+                                        xtr.Close();
+                                    }
+                                }
                             }
                         }
 
