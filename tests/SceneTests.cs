@@ -181,6 +181,17 @@ namespace Tests
             Assert.Equal(1, manager.Routes[0].Stops.IndexOf("tower"));
         }
 
+        [Fact]
+        public void ACopiedRouteHasTheStopsOfItsSource()
+        {
+            Route route = new Route();
+            RouteStop stop = new RouteStop();
+            stop.Name = "gate";
+            route.Stops.Add(stop);
+            Route copy = new Route(route);
+            Assert.Equal(0, copy.Stops.IndexOf("gate"));
+        }
+
         private static void Pump(int milliseconds)
         {
             DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
