@@ -192,6 +192,18 @@ namespace Tests
             Assert.Equal(0, copy.Stops.IndexOf("gate"));
         }
 
+        [Fact]
+        public void RemovingByIndexTellsTheLayerLeftTheGroup()
+        {
+            Scene scene = new Scene();
+            Load(scene, "Town", UGC.UGLayer3DType.tlUGC3DLayerTypeGroup, "");
+            Layer3D houses = Load(scene, "Houses", UGC.UGLayer3DType.tlUGC3DLayerTypeModel, "Houses.sci");
+            Layer3DGroup group = (Layer3DGroup)scene.Layers["Town"];
+            group.Add(houses);
+            Assert.True(group.Remove(0));
+            Assert.Equal(0, group.Count);
+        }
+
         private static void Pump(int milliseconds)
         {
             DateTime until = DateTime.Now.AddMilliseconds(milliseconds);
