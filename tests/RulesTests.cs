@@ -198,6 +198,26 @@ namespace Tests
         }
 
         [Fact]
+        public void AClickAfterATripWireSegmentLeavesTheSegmentAsDrawn()
+        {
+            using (Host h = new Host())
+            {
+                RULE rule = Host.Rule(EVENT.TRIPWIRE_DETECTION);
+                Host.Points(rule.pPolygonInfo, out rule.nPolyPointNum, 10, 10, 10, 280, 340, 280, 340, 10);
+                h.Set(rule, 0);
+                h.Frame(128, 128, 128);
+                h.Click("lblSatellite");
+                h.Tool("tlbrTripLine", "TripLine");
+                h.Drag(60, 100, 200, 120);
+                h.Vertex(150, 250);             // a click draws no segment
+                Assert.Equal(0, h.Control.GetRule((int)h.Back));
+                RULE back = h.ReadBack();
+                Assert.Equal(2, back.nTripwireNum);
+                Assert.Equal(h.Seen(200, 120).Y, back.pTripwireInfo[1].y);
+            }
+        }
+
+        [Fact]
         public void WarningZoneIsDrawnAroundTheZone()
         {
             using (Host h = new Host())
