@@ -354,6 +354,25 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void NextFrameSendsTheNextFrameToTheCrowdPanel()
+        {
+            using (Host h = new Host())
+            {
+                RULE rule = Host.Rule(EVENT.CROWD_DENSITY);
+                Host.Points(rule.pPolygonInfo, out rule.nPolyPointNum, 10, 10, 10, 280, 340, 280, 340, 10);
+                Host.Points(rule.PedMaxRect, out ushort unused, 100, 50, 0, 0, 160, 170);
+                Host.Points(rule.PedMinRect, out unused, 120, 80, 0, 0, 140, 120);
+                h.Set(rule, 0);
+                h.Answering(() => h.Click("btn_Parmer"));
+                h.Frame(81, 90, 240);                                      // the capture frame
+                h.Click("btn_Next_Frame");
+                h.Frame(41, 240, 110);
+                PictureBox crowd = (PictureBox)h.Find("uc_CrowdImagePanel1").Controls.Find("pictureBox1", true)[0];
+                Assert.Equal(Color.FromArgb(0, 0, 255), ((Bitmap)crowd.Image).GetPixel(100, 100));
+            }
+        }
+
         /// <summary>A host window with the control, and its buffers below 4 GB.</summary>
         private sealed class Host : IDisposable
         {
