@@ -446,6 +446,8 @@ namespace SuperMap.UI
                 for (int i = 0; i < m_strokes.Count; i++)
                 {
                     m = m_strokes[i].GetMaterial();
+                    if (m == null)
+                        continue;
                     // An empty TextureFile removes the texture from every stroke's material.
                     m.TextureFile = string.Empty;
                     m_strokes[i].SetMaterial(m);
