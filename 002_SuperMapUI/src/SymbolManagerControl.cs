@@ -951,7 +951,8 @@ namespace SuperMap.UI
 
                             // 子组
                             SymbolGroup childSubGroup = null;
-                            for (int i = 0; i < srcGroup.ChildGroups.Count; i++)
+                            int childGroupCount = srcGroup.ChildGroups.Count;
+                            for (int i = 0; i < childGroupCount; i++)
                             {
                                 // The same indexing rule applies to child groups. Each one taken
                                 // by a move leaves srcGroup.ChildGroups, so the next one shifts to
