@@ -652,7 +652,10 @@ namespace SuperMap.UI
         /// </summary>
         private void m_toolStripButtonResumeDefault_Click(object sender, EventArgs e)
         {
-            m_sceneControlPreview.Scene.Camera = _camera;
+            if (m_sceneControlPreview != null)
+            {
+                m_sceneControlPreview.Scene.Camera = _camera;
+            }
         }
 
 
@@ -989,7 +992,10 @@ namespace SuperMap.UI
         {
             // The thumbnail is taken from whatever the preview scene shows at the moment of the
             // click.
-            this.m_thumbnail = this.m_sceneControlPreview.Scene.OutputSceneToBitmap();
+            if (this.m_sceneControlPreview != null)
+            {
+                this.m_thumbnail = this.m_sceneControlPreview.Scene.OutputSceneToBitmap();
+            }
             ChangePreviewThumbnail();
         }
         #endregion
