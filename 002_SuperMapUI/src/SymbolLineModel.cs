@@ -114,6 +114,7 @@ namespace SuperMap.UI
             {
                 graphics.DrawString(name, font, System.Drawing.Brushes.Black, (float)bounds.X + 5, (float)bounds.Top + (bounds.Height - stringSize.Height) / 2);
             }
+            font.Dispose();
         }
 
         #region ISymbolModel 成员
