@@ -442,5 +442,64 @@ namespace Tests
                 }
             }
         }
+
+        [Fact]
+        public void ALine3DPartListDisposedWhileShownLetsGoOfItsTree()
+        {
+            using (Form form = new Form())
+            {
+                SymbolLine3DBaseControl parts = new SymbolLine3DBaseControl();
+                form.Controls.Add(parts);
+                form.Show();
+                parts.Dispose();
+                Assert.True(parts.IsDisposed);
+            }
+        }
+
+        [Fact]
+        public void ALine3DWidthPastTwentyStaysWhenA2DStyleWasShownBetween()
+        {
+            Resources resources = new Resources();
+            SymbolLine tube = new SymbolLine();
+            tube.Add(new SymbolLineBase(new int[] { 40, 40 }, SymbolLineBaseType.HorSolidLine));
+            int id = resources.LineLibrary.Add(tube);
+            using (SymbolLineSetting setting = new SymbolLineSetting())
+            {
+                setting.Resources = resources;
+                GeoStyle3D first = new GeoStyle3D();
+                first.LineSymbolID = id;
+                first.LineWidth = 50;
+                setting.GeoStyle3D = first;
+                setting.GeoStyle = new GeoStyle();
+                GeoStyle3D second = new GeoStyle3D();
+                second.LineSymbolID = id;
+                second.LineWidth = 50;
+                setting.GeoStyle3D = second;
+                Assert.Equal(50, second.LineWidth, 6);
+            }
+        }
+
+        [Fact]
+        public void ARefreshedSymbolListSelectsAgainEverySymbolThatWasSelected()
+        {
+            List<SymbolInfo> infos = new List<SymbolInfo>();
+            for (int id = 1; id <= 3; id++)
+            {
+                SymbolInfo info = new SymbolInfo();
+                info.ID = id;
+                info.Name = "symbol " + id;
+                info.ImageLarge = new Bitmap(32, 32);
+                infos.Add(info);
+            }
+            using (Form form = new Form())
+            {
+                SymbolsListView view = new SymbolsListView();
+                form.Controls.Add(view);
+                form.Show();
+                view.SelectedSymbolInfos = new List<SymbolInfo> { infos[0], infos[2] };
+                view.Refresh(infos);
+                Assert.Equal(new[] { 1, 3 }, view.SelectedSymbolInfos.Select(info => info.ID));
+            }
+        }
     }
 }
