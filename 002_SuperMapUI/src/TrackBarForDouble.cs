@@ -237,6 +237,7 @@ namespace SuperMap.UI
         /// </summary>
         private void RegisterTimer(Point location)
         {
+            this.UnRegisterTimer();
             this.m_timer = new Timer();
             this.m_timer.Interval = 100;
             m_flag = 0;
