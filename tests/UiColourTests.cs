@@ -129,6 +129,25 @@ namespace Tests
             Assert.Equal(-107.86, bb, 0.05);
         }
 
+        [Fact]
+        public void ADropDownOpensWithNoSwatchChosen()
+        {
+            ColorSwatch current = ColorDropDown.CurrentSwatch;
+            ColorDropDown.CurrentSwatch = null;
+            try
+            {
+                using (ColorButton button = new ColorButton())
+                using (ColorDropDown dropDown = new ColorDropDown(button))
+                {
+                    Assert.Null(dropDown.ColorPallate.ColorSwatch);
+                }
+            }
+            finally
+            {
+                ColorDropDown.CurrentSwatch = current;
+            }
+        }
+
         /// <summary>Starts the picker and, once its screen is up, moves the mouse to the point and lets the button go.</summary>
         private static void Pick(ToolStripItem picker, Point point, MouseButtons button)
         {
