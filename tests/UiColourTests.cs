@@ -148,6 +148,28 @@ namespace Tests
             }
         }
 
+        [Fact]
+        public void ReloadingTheColoursKeepsEachPaletteOnceAndMoreColoursLast()
+        {
+            SuperMap.UI.ColorButtonEx.ColorButtonEx.ExtraUserColorXML = "<?xml version=\"1.0\"?><userColor text=\"Mine\"><color r=\"255\" g=\"0\" b=\"0\"/></userColor>";
+            try
+            {
+                using (new SuperMap.UI.ColorButtonEx.ColorButtonEx())
+                {
+                    var grids = SuperMap.UI.ColorButtonEx.ColorButtonEx.g_ColorGrids;
+                    SuperMap.UI.ColorButtonEx.ColorButtonEx.LoadColors();
+                    int count = grids.Count;
+                    SuperMap.UI.ColorButtonEx.ColorButtonEx.LoadColors();
+                    Assert.Equal(count, grids.Count);
+                    Assert.True(grids[count - 1].IsMoreColor);
+                }
+            }
+            finally
+            {
+                SuperMap.UI.ColorButtonEx.ColorButtonEx.ExtraUserColorXML = null;
+            }
+        }
+
         /// <summary>Starts the picker and, once its screen is up, moves the mouse to the point and lets the button go.</summary>
         private static void Pick(ToolStripItem picker, Point point, MouseButtons button)
         {
