@@ -125,6 +125,24 @@ namespace Tests
         }
 
         [Fact]
+        public void ASearchBoxHidesItsPlaceholderOnceTextIsSet()
+        {
+            using (Form form = new Form())
+            {
+                ToolStrip strip = new ToolStrip();
+                ToolStripIconTextBox search = new ToolStripIconTextBox();
+                strip.Items.Add(search);
+                form.Controls.Add(strip);
+                form.Show();
+                search.WatermarkText = "Search";
+                Label placeholder = (Label)BehindTheLicence.Get(search, "m_watermarkLabel");
+                Assert.True(placeholder.Visible);
+                search.Text = "roads";
+                Assert.False(placeholder.Visible);
+            }
+        }
+
+        [Fact]
         public void NumberBoxRefusesBadTextAndFlagsOutOfRange()
         {
             using (NumericOnlyTextBox box = new NumericOnlyTextBox())
