@@ -143,6 +143,19 @@ namespace Tests
         }
 
         [Fact]
+        public void AMapGoesOnWorkingOnceItsNavigationIsDisposed()
+        {
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new Size(300, 300);
+                MapNavigationControl navigation = new MapNavigationControl(mapControl);
+                navigation.Dispose();
+                mapControl.Action = SuperMap.UI.Action.ZoomIn;
+                Assert.Empty(mapControl.Controls);
+            }
+        }
+
+        [Fact]
         public void NumberBoxRefusesBadTextAndFlagsOutOfRange()
         {
             using (NumericOnlyTextBox box = new NumericOnlyTextBox())
