@@ -156,6 +156,8 @@ namespace Tests
             Assert.Equal(new Rectangle2D(10, 17, 12, 18), overlap);
             overlap.Intersect(new Rectangle2D(0, 0, 1, 1));
             Assert.Equal(Rectangle2D.Empty, overlap);
+            overlap.Union(new Rectangle2D(1, 2, 3, 4));
+            Assert.Equal(new Rectangle2D(1, 2, 3, 4), overlap);
             rect.Union(new Rectangle2D(0, 18, 9, 30));
             rect.Inflate(1, 2);
             Assert.Equal(new Rectangle2D(-1, 15, 13, 32), rect);
