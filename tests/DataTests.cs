@@ -383,6 +383,7 @@ namespace Tests
             Assert.True(route.RemovePart(0));
             Assert.Equal(1, route.PartCount);
             Assert.Equal(11, route[0][0].M);
+            Assert.Equal(11, GeoLineM.Union(new GeoLineM(), route)[0][0].M);
         }
 
         [Fact]
