@@ -431,6 +431,7 @@ namespace Tests
             SpatialTemporalObject chart = new SpatialTemporalObject();
             chart.Name = "Flights";
             objects.Add(chart);
+            Assert.False(objects.Add(chart));
             chart.Name = "Renamed";
             Assert.True(objects.IsExisted("FLIGHTS"));
             Assert.False(objects.Remove("Renamed"));
