@@ -4368,6 +4368,7 @@ namespace SuperMap.UI
                 {
                     backGraphics.DrawLine(DragLinePen, 0, 0, this.Width, 0);
                 }
+                backGraphics.Dispose();
                 e.Graphics.DrawImage(bit, 0, 0); //显示双缓冲位图到窗体上  
                 bit.Dispose();
             }
