@@ -2303,6 +2303,7 @@ namespace SuperMap.UI
             Graphics g = Graphics.FromImage(bitmapBuffer);
             PaintEventArgs pe = new PaintEventArgs(g, this.ClientRectangle);
             base.OnPaint(pe);
+            g.Dispose();
             e.Graphics.DrawImage(bitmapBuffer, 0, 0);
             bitmapBuffer.Dispose();
         }
