@@ -58,14 +58,17 @@ namespace SuperMap.UI
                 AddNodeDatasetVector(m_datasetTopology.ErrorLineDataset, WorkspaceTreeNodeStatus.Normal);
                 AddNodeDatasetVector(m_datasetTopology.ErrorPointDataset, WorkspaceTreeNodeStatus.Normal);
                 AddNodeDatasetVector(m_datasetTopology.ErrorRegionDataset, WorkspaceTreeNodeStatus.Normal);
-
-                // If an exception is thrown above, EndUpdate is skipped and the tree stays in
-                // update mode.
-                this.WorkspaceTree.EndUpdate();
             }
             catch (System.Exception ex)
             {
                 TraceMessage.Show(ex);
+            }
+            finally
+            {
+                if (this.WorkspaceTree != null)
+                {
+                    this.WorkspaceTree.EndUpdate();
+                }
             }
             return result;
         }
