@@ -326,5 +326,18 @@ namespace Tests
                 Assert.Equal("lanes", minor.Text);
             }
         }
+
+        [Fact]
+        public void GridMarkerFormTakesASymbolWhoseBasePointIsNoWholeHundredth()
+        {
+            SymbolMarker marker = new SymbolMarker();
+            marker.BasePoint = new Point2D(0.257, 0.5);
+            using (GridMarkerForm form = new GridMarkerForm())
+            {
+                form.Symbol = marker;
+                Assert.Equal(0.26, form.SymbolMarker.BasePoint.X, 2);
+                Assert.Equal(0.5, form.SymbolMarker.BasePoint.Y, 2);
+            }
+        }
     }
 }
