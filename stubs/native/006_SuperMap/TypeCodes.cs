@@ -41,7 +41,7 @@ namespace UGC
 
 namespace UGC
 {
-    // The engine's codes for its datasource engines, as the converters in Module1.9.cs read them
+    // The engine's codes for its datasource engines, as the converters in Module1.EngineAndStatisticConverters.cs read them
     // (the public EngineType has the same numbers).
     internal enum UGEngineType
     {
@@ -104,7 +104,7 @@ namespace UGC
         }
     }
 
-    // Spatial relation codes as Module1.9.cs reads them (one below its switch labels).
+    // Spatial relation codes as Module1.EngineAndStatisticConverters.cs reads them (one below its switch labels).
     internal unsafe partial struct UGRelRule
     {
         internal enum SpatialType
