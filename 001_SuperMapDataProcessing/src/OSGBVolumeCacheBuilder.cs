@@ -22,7 +22,7 @@ namespace SuperMap.Data.Processing
         {
             if (m_dataset != null && m_dataset.ugcHandle != null)
             {
-                Module1.cpby(m_pUGCacheBuilder, (UGC.UGDatasetRaster*)m_dataset.ugcHandle);
+                Module1.SetDataset(m_pUGCacheBuilder, (UGC.UGDatasetRaster*)m_dataset.ugcHandle);
             }
             else
                 throw new InvalidOperationException(RS.GetString(RS.CacheBuilder_InvalidDataset));
