@@ -26,7 +26,7 @@ namespace SuperMap.Data.Processing
             ProcessDataset();
             CheckParam();
             // The native result is a number; zero means the build failed.
-            return Module1.cpbq(m_pUGCacheBuilder, 1, 0) == 0 ? false : true;
+            return Module1.BuildCache(m_pUGCacheBuilder, 1, 0) == 0 ? false : true;
         }
 
         /// <summary>
@@ -49,7 +49,7 @@ namespace SuperMap.Data.Processing
             // with remapping; this path differs from Build only in this call and the last flag of
             // the build call.
             Module1.cpbr(m_pUGCacheBuilder, Module1.coxp((UGC.UGRoot3D*)SuperMap.Data.Root3D.SingleInstance.ugcHandle));
-            return Module1.cpbq(m_pUGCacheBuilder, 1, 1) == 0 ? false : true;
+            return Module1.BuildCache(m_pUGCacheBuilder, 1, 1) == 0 ? false : true;
         }
         
 
