@@ -75,7 +75,7 @@ internal unsafe partial class Module1
     internal static void destruct_UGOSGBVolumeCacheBuilder(UGOSGBVolumeCacheBuilder* p) { }
     internal static void SetDataset(UGOSGBVolumeCacheBuilder* p, UGDatasetRaster* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
     internal static byte BuildCache(UGOSGBVolumeCacheBuilder* p, int isBuild, int isTextureRemapping) => 0;
-    internal static void cpbr(UGOSGBVolumeCacheBuilder* p, void* renderRoot) => NativeStore.Set(p, "RenderRoot", (System.IntPtr)renderRoot);
+    internal static void SetRenderRoot(UGOSGBVolumeCacheBuilder* p, void* renderRoot) => NativeStore.Set(p, "RenderRoot", (System.IntPtr)renderRoot);
     /// <summary>The render root of the scene's native root, which only a running scene has: none here.</summary>
     internal static void* coxp(UGRoot3D* root) => null;
     internal static UGInterpolationMethod cpcb(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<UGInterpolationMethod>(p, "InterpolationMethod");
