@@ -48,7 +48,7 @@ namespace SuperMap.Data.Processing
             // Passes the native root of the shared scene instance to the builder before the build
             // with remapping; this path differs from Build only in this call and the last flag of
             // the build call.
-            Module1.SetRenderRoot(m_pUGCacheBuilder, Module1.coxp((UGC.UGRoot3D*)SuperMap.Data.Root3D.SingleInstance.ugcHandle));
+            Module1.SetRenderRoot(m_pUGCacheBuilder, Module1.GetRenderRoot((UGC.UGRoot3D*)SuperMap.Data.Root3D.SingleInstance.ugcHandle));
             return Module1.BuildCache(m_pUGCacheBuilder, 1, 1) == 0 ? false : true;
         }
         
