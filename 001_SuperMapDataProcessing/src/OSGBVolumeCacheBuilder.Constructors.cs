@@ -86,7 +86,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
 
-                var interpolationMethod = Module1.cpcb(m_pUGCacheBuilder);
+                var interpolationMethod = Module1.GetInterpolationMethod(m_pUGCacheBuilder);
                 // Any native method other than Proximity is reported as Bilinear.
                 if (interpolationMethod == UGC.UGInterpolationMethod.Proximity)
                 {
