@@ -116,7 +116,7 @@ namespace SuperMap.Data.Processing
                 {
                     interpolationMethod = UGC.UGInterpolationMethod.Bilinear;
                 }
-                Module1.cpcc(m_pUGCacheBuilder, (int)interpolationMethod);
+                Module1.SetInterpolationMethod(m_pUGCacheBuilder, (int)interpolationMethod);
             }
         }
 
