@@ -132,7 +132,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
 
-                return Module1.cpbt(m_pUGCacheBuilder);
+                return Module1.GetProcessThreadsCount(m_pUGCacheBuilder);
             }
             set
             {

@@ -80,7 +80,7 @@ internal unsafe partial class Module1
     internal static void* GetRenderRoot(UGRoot3D* root) => null;
     internal static UGInterpolationMethod GetInterpolationMethod(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<UGInterpolationMethod>(p, "InterpolationMethod");
     internal static void SetInterpolationMethod(UGOSGBVolumeCacheBuilder* p, int value) => NativeStore.Set(p, "InterpolationMethod", (UGInterpolationMethod)value);
-    internal static uint cpbt(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<uint>(p, "ProcessThreadsCount");
+    internal static uint GetProcessThreadsCount(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<uint>(p, "ProcessThreadsCount");
     internal static void cpbs(UGOSGBVolumeCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
     internal static byte cpbv(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "UsePyramid");
     internal static void cpbu(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "UsePyramid", value);
