@@ -141,7 +141,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
 
-                Module1.cpbs(m_pUGCacheBuilder, value);
+                Module1.SetProcessThreadsCount(m_pUGCacheBuilder, value);
             }
 
         }

@@ -81,7 +81,7 @@ internal unsafe partial class Module1
     internal static UGInterpolationMethod GetInterpolationMethod(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<UGInterpolationMethod>(p, "InterpolationMethod");
     internal static void SetInterpolationMethod(UGOSGBVolumeCacheBuilder* p, int value) => NativeStore.Set(p, "InterpolationMethod", (UGInterpolationMethod)value);
     internal static uint GetProcessThreadsCount(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<uint>(p, "ProcessThreadsCount");
-    internal static void cpbs(UGOSGBVolumeCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
+    internal static void SetProcessThreadsCount(UGOSGBVolumeCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
     internal static byte cpbv(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "UsePyramid");
     internal static void cpbu(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "UsePyramid", value);
     internal static double cpce(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMax");
