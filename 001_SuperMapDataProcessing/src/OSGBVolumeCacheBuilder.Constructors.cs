@@ -159,7 +159,7 @@ namespace SuperMap.Data.Processing
                 }
 
                 // The native flag is a byte: zero reads as false and any other value as true.
-                return Module1.cpbv(m_pUGCacheBuilder) == 0 ? false : true;
+                return Module1.GetUsePyramid(m_pUGCacheBuilder) == 0 ? false : true;
             }
             set
             {

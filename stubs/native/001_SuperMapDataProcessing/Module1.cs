@@ -82,7 +82,7 @@ internal unsafe partial class Module1
     internal static void SetInterpolationMethod(UGOSGBVolumeCacheBuilder* p, int value) => NativeStore.Set(p, "InterpolationMethod", (UGInterpolationMethod)value);
     internal static uint GetProcessThreadsCount(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<uint>(p, "ProcessThreadsCount");
     internal static void SetProcessThreadsCount(UGOSGBVolumeCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
-    internal static byte cpbv(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "UsePyramid");
+    internal static byte GetUsePyramid(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "UsePyramid");
     internal static void cpbu(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "UsePyramid", value);
     internal static double cpce(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMax");
     internal static void cpcd(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMax", value);
