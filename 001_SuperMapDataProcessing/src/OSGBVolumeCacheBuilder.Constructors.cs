@@ -169,7 +169,7 @@ namespace SuperMap.Data.Processing
                 }
 
                 // Written as 1 or 0, matching the byte flag read by the getter.
-                Module1.cpbu(m_pUGCacheBuilder, (byte)(value ? 1 : 0));
+                Module1.SetUsePyramid(m_pUGCacheBuilder, (byte)(value ? 1 : 0));
             }
         }
 
