@@ -184,7 +184,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpce(m_pUGCacheBuilder);
+                return Module1.GetVoxelMax(m_pUGCacheBuilder);
             }
             set
             {
