@@ -192,7 +192,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                Module1.cpcd(m_pUGCacheBuilder, value);
+                Module1.SetVoxelMax(m_pUGCacheBuilder, value);
             }
         }
 
