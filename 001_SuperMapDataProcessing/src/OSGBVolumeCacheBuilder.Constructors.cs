@@ -207,7 +207,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpcg(m_pUGCacheBuilder);
+                return Module1.GetVoxelMin(m_pUGCacheBuilder);
             }
             set
             {

@@ -86,7 +86,7 @@ internal unsafe partial class Module1
     internal static void SetUsePyramid(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "UsePyramid", value);
     internal static double GetVoxelMax(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMax");
     internal static void SetVoxelMax(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMax", value);
-    internal static double cpcg(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMin");
+    internal static double GetVoxelMin(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMin");
     internal static void cpcf(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMin", value);
     internal static byte cpci(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "LODBuild");
     internal static void cpch(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "LODBuild", value);
