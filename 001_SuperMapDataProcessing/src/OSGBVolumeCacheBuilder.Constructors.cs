@@ -215,7 +215,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                Module1.cpcf(m_pUGCacheBuilder, value);
+                Module1.SetVoxelMin(m_pUGCacheBuilder, value);
             }
         }
 

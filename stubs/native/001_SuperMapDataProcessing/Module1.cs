@@ -87,7 +87,7 @@ internal unsafe partial class Module1
     internal static double GetVoxelMax(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMax");
     internal static void SetVoxelMax(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMax", value);
     internal static double GetVoxelMin(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMin");
-    internal static void cpcf(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMin", value);
+    internal static void SetVoxelMin(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMin", value);
     internal static byte cpci(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "LODBuild");
     internal static void cpch(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "LODBuild", value);
     internal static string GetOSGBFile(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<string>(p, "OSGBFile", "");
