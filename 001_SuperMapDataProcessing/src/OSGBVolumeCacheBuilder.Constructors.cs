@@ -232,7 +232,7 @@ namespace SuperMap.Data.Processing
                 }
 
                 // Same byte encoding as IsUsePyramid: zero is false and anything else is true.
-                return Module1.cpci(m_pUGCacheBuilder) == 0 ? false : true;
+                return Module1.GetLODBuild(m_pUGCacheBuilder) == 0 ? false : true;
             }
             set
             {
