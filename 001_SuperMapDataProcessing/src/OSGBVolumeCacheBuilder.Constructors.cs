@@ -241,7 +241,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("OSGBVolumeCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
 
-                Module1.cpch(m_pUGCacheBuilder, (byte)(value ? 1 : 0));
+                Module1.SetLODBuild(m_pUGCacheBuilder, (byte)(value ? 1 : 0));
             }
         }
     }

@@ -89,7 +89,7 @@ internal unsafe partial class Module1
     internal static double GetVoxelMin(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<double>(p, "VoxelMin");
     internal static void SetVoxelMin(UGOSGBVolumeCacheBuilder* p, double value) => NativeStore.Set(p, "VoxelMin", value);
     internal static byte GetLODBuild(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<byte>(p, "LODBuild");
-    internal static void cpch(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "LODBuild", value);
+    internal static void SetLODBuild(UGOSGBVolumeCacheBuilder* p, byte value) => NativeStore.Set(p, "LODBuild", value);
     internal static string GetOSGBFile(UGOSGBVolumeCacheBuilder* p) => NativeStore.Get<string>(p, "OSGBFile", "");
     internal static void SetOSGBFile(UGOSGBVolumeCacheBuilder* p, string value) => NativeStore.Set(p, "OSGBFile", value);
 
