@@ -48,7 +48,7 @@ namespace SuperMap.Data.Processing
                 // handlers were already present.
                 m_stepped = (SteppedEventHandler)System.Delegate.Combine(m_stepped, value);
                 IntPtr val = GCHandle.ToIntPtr(m_selfHandle);
-                Module1.cohr(0L, (void*)val);
+                Module1.SubscribeStepped(0L, (void*)val);
             }
             remove
             {
