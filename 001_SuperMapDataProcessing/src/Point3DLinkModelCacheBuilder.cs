@@ -58,7 +58,7 @@ namespace SuperMap.Data.Processing
                 if (m_stepped == null)
                 {
                     IntPtr val = GCHandle.ToIntPtr(m_selfHandle);
-                    Module1.cohs(0L, (void*)val);
+                    Module1.UnsubscribeStepped(0L, (void*)val);
                 }
             }
         }

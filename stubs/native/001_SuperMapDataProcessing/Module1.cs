@@ -98,7 +98,7 @@ internal unsafe partial class Module1
     internal static void destruct_UGPoint3DLinkModelCacheBuilder(UGPoint3DLinkModelCacheBuilder* p) { }
     internal static byte BuildCache(UGPoint3DLinkModelCacheBuilder* p) => 0;
     internal static void SubscribeStepped(long callback, void* cookie) { }
-    internal static void cohs(long callback, void* cookie) { }
+    internal static void UnsubscribeStepped(long callback, void* cookie) { }
     internal static void cpck(UGPoint3DLinkModelCacheBuilder* p, UGRecordset* recordset) => NativeStore.Set(p, "Recordset", (System.IntPtr)recordset);
     internal static UGVectorCacheParamater* cpcp(UGPoint3DLinkModelCacheBuilder* p) => &p->param;
     internal static UGVectorCacheParamater.TileSplitType cpay(UGVectorCacheParamater* param) => NativeStore.Get<UGVectorCacheParamater.TileSplitType>(param, "SplitType");
