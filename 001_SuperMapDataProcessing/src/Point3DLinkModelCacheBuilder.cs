@@ -86,11 +86,11 @@ namespace SuperMap.Data.Processing
                 // A null recordset is passed on as a null native pointer, which clears the source;
                 // a recordset whose native handle is gone is rejected instead.
                 if (value == null)
-                    Module1.cpck(m_pPoint3DLinkModelCacheBuilder, null);
+                    Module1.SetRecordset(m_pPoint3DLinkModelCacheBuilder, null);
                 else if (value.ugcHandle == null)
                     throw new ObjectDisposedException("value", RS.GetString(RS.HasDisposed));
                 else
-                    Module1.cpck(m_pPoint3DLinkModelCacheBuilder, (UGRecordset*)value.ugcHandle);
+                    Module1.SetRecordset(m_pPoint3DLinkModelCacheBuilder, (UGRecordset*)value.ugcHandle);
                 m_recordset = value;
                 // Setting the recordset also records the dataset it belongs to; a null recordset
                 // clears it.
