@@ -126,7 +126,7 @@ namespace SuperMap.Data.Processing
                 }
                 // Absolute tile splitting is reported as EarthLongitudeLatitude; every other split
                 // type is reported as NonEarth.
-                return Module1.cpay(Module1.GetParamter(m_pPoint3DLinkModelCacheBuilder)) == UGVectorCacheParamater.TileSplitType.Abosulte
+                return Module1.GetTileSplitType(Module1.GetParamter(m_pPoint3DLinkModelCacheBuilder)) == UGVectorCacheParamater.TileSplitType.Abosulte
                     ? PrjCoordSysType.EarthLongitudeLatitude
                     : PrjCoordSysType.NonEarth;
             }

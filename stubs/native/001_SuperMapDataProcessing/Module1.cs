@@ -101,7 +101,7 @@ internal unsafe partial class Module1
     internal static void UnsubscribeStepped(long callback, void* cookie) { }
     internal static void SetRecordset(UGPoint3DLinkModelCacheBuilder* p, UGRecordset* recordset) => NativeStore.Set(p, "Recordset", (System.IntPtr)recordset);
     internal static UGVectorCacheParamater* GetParamter(UGPoint3DLinkModelCacheBuilder* p) => &p->param;
-    internal static UGVectorCacheParamater.TileSplitType cpay(UGVectorCacheParamater* param) => NativeStore.Get<UGVectorCacheParamater.TileSplitType>(param, "SplitType");
+    internal static UGVectorCacheParamater.TileSplitType GetTileSplitType(UGVectorCacheParamater* param) => NativeStore.Get<UGVectorCacheParamater.TileSplitType>(param, "SplitType");
     internal static void ClearDatasetSettings(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Set(p, "DatasetSettingCount", 0);
     internal static void AddDatasetSetting(UGPoint3DLinkModelCacheBuilder* p, void* dataset, string categoryField, string userIDField, string[] fieldNames, UGVertexWeightMode mode) =>
         NativeStore.Set(p, "DatasetSettingCount", NativeStore.Get<int>(p, "DatasetSettingCount") + 1);
