@@ -143,7 +143,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpcq(m_pPoint3DLinkModelCacheBuilder);
+                return Module1.GetTileWidth(m_pPoint3DLinkModelCacheBuilder);
             }
         }
 
