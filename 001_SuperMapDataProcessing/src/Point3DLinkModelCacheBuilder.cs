@@ -158,7 +158,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpcs(m_pPoint3DLinkModelCacheBuilder);
+                return Module1.GetLODSize(m_pPoint3DLinkModelCacheBuilder);
             }
             set
             {

@@ -106,7 +106,7 @@ internal unsafe partial class Module1
     internal static void AddDatasetSetting(UGPoint3DLinkModelCacheBuilder* p, void* dataset, string categoryField, string userIDField, string[] fieldNames, UGVertexWeightMode mode) =>
         NativeStore.Set(p, "DatasetSettingCount", NativeStore.Get<int>(p, "DatasetSettingCount") + 1);
     internal static double GetTileWidth(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "TileWidth");
-    internal static int cpcs(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "LODSize");
+    internal static int GetLODSize(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "LODSize");
     internal static void cpcr(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "LODSize", value);
     internal static int cpcu(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void cpct(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "FileType", value);
