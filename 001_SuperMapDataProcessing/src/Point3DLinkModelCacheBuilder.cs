@@ -170,7 +170,7 @@ namespace SuperMap.Data.Processing
                 // values are rejected.
                 if (value < 0)
                     throw new ArgumentException("Point3DLinkModelCacheBuilder", RS.GetString(RS.MustGreaterThanZero));
-                Module1.cpcr(m_pPoint3DLinkModelCacheBuilder, value);
+                Module1.SetLODSize(m_pPoint3DLinkModelCacheBuilder, value);
             }
         }
 

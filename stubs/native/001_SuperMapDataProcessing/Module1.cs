@@ -107,7 +107,7 @@ internal unsafe partial class Module1
         NativeStore.Set(p, "DatasetSettingCount", NativeStore.Get<int>(p, "DatasetSettingCount") + 1);
     internal static double GetTileWidth(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "TileWidth");
     internal static int GetLODSize(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "LODSize");
-    internal static void cpcr(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "LODSize", value);
+    internal static void SetLODSize(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "LODSize", value);
     internal static int cpcu(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void cpct(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "FileType", value);
     internal static double cpcw(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "ObjectFiltrateThreshold");
