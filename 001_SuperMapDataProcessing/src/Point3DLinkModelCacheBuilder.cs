@@ -185,7 +185,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return ConversionCacheFileType.ToCacheFileType(Module1.cpcu(m_pPoint3DLinkModelCacheBuilder));
+                return ConversionCacheFileType.ToCacheFileType(Module1.GetFileType(m_pPoint3DLinkModelCacheBuilder));
             }
             set
             {

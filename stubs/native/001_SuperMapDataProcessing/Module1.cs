@@ -108,7 +108,7 @@ internal unsafe partial class Module1
     internal static double GetTileWidth(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "TileWidth");
     internal static int GetLODSize(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<int>(p, "LODSize");
     internal static void SetLODSize(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "LODSize", value);
-    internal static int cpcu(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
+    internal static int GetFileType(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get(p, "FileType", (int)UGOSGBCacheFileType.OSGB);
     internal static void cpct(UGPoint3DLinkModelCacheBuilder* p, int value) => NativeStore.Set(p, "FileType", value);
     internal static double cpcw(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "ObjectFiltrateThreshold");
     internal static void cpcv(UGPoint3DLinkModelCacheBuilder* p, double value) => NativeStore.Set(p, "ObjectFiltrateThreshold", value);
