@@ -195,7 +195,7 @@ namespace SuperMap.Data.Processing
                 }
                 // The output type is converted to the native OSGB file type enum before it is
                 // stored; the getter converts it back.
-                Module1.cpct(m_pPoint3DLinkModelCacheBuilder, SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value));
+                Module1.SetFileType(m_pPoint3DLinkModelCacheBuilder, SuperMap.Realspace.ConversionCacheFileType.ToUGOSGBCacheFileType(value));
             }
         }
         
