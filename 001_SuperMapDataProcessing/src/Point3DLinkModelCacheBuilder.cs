@@ -210,7 +210,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpcw(m_pPoint3DLinkModelCacheBuilder);
+                return Module1.GetObjectFiltrateThreshold(m_pPoint3DLinkModelCacheBuilder);
             }
             set
             {
