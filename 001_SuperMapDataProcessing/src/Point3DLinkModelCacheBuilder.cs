@@ -218,7 +218,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                Module1.cpcv(m_pPoint3DLinkModelCacheBuilder, value);
+                Module1.SetObjectFiltrateThreshold(m_pPoint3DLinkModelCacheBuilder, value);
             }
         }
         
