@@ -233,7 +233,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.cpdb(m_pPoint3DLinkModelCacheBuilder);
+                return Module1.GetProcessThreadsCount(m_pPoint3DLinkModelCacheBuilder);
             }
             set
             {
