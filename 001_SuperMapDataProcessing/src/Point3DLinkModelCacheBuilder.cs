@@ -241,7 +241,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("Point3DLinkModelCacheBuilder", RS.GetString(RS.HasDisposed));
                 }
-                Module1.cpda(m_pPoint3DLinkModelCacheBuilder, value);
+                Module1.SetProcessThreadsCount(m_pPoint3DLinkModelCacheBuilder, value);
             }
         }
         

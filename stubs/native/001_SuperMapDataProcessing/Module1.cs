@@ -113,7 +113,7 @@ internal unsafe partial class Module1
     internal static double GetObjectFiltrateThreshold(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<double>(p, "ObjectFiltrateThreshold");
     internal static void SetObjectFiltrateThreshold(UGPoint3DLinkModelCacheBuilder* p, double value) => NativeStore.Set(p, "ObjectFiltrateThreshold", value);
     internal static uint GetProcessThreadsCount(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<uint>(p, "ProcessThreadsCount");
-    internal static void cpda(UGPoint3DLinkModelCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
+    internal static void SetProcessThreadsCount(UGPoint3DLinkModelCacheBuilder* p, uint value) => NativeStore.Set(p, "ProcessThreadsCount", value);
     internal static string GetOutputFolder(UGPoint3DLinkModelCacheBuilder* p) => NativeStore.Get<string>(p, "OutputFolder", "");
     internal static void SetOutputFolder(UGPoint3DLinkModelCacheBuilder* p, string value) => NativeStore.Set(p, "OutputFolder", value);
 
