@@ -134,7 +134,7 @@ namespace SuperMap.Data.Processing
             byte nullable;
             // The region is passed as its native geometry handle; any nonzero native result counts
             // as success and zero as failure.
-            if (global::Module1.cowr(m_pMapCacheFile, (UGC.UGGeoRegion*)((Geometry)region).ugcHandle) == 0)
+            if (global::Module1.MapCacheFile_Clear(m_pMapCacheFile, (UGC.UGGeoRegion*)((Geometry)region).ugcHandle) == 0)
             {
                 nullable = 0;
             }
