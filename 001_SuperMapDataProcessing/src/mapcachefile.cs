@@ -187,7 +187,7 @@ namespace SuperMap.Data.Processing
             }
             // Returns the engine's result unchanged, so false means the reload did not succeed and
             // no exception is raised.
-            return global::Module1.coxd(ptr);
+            return global::Module1.MapCacheFile_Reload(ptr);
         }
 
         /// <summary>
