@@ -202,7 +202,7 @@ namespace SuperMap.Data.Processing
             }
             // The revision number is passed to the engine unchecked, so zero or negative values
             // reach the native call as given.
-            global::Module1.coxf(ptr, value);
+            global::Module1.MapCacheFile_DeleteRevisionNumber(ptr, value);
         }
 
         #endregion 方法
