@@ -35,7 +35,7 @@ namespace SuperMap.Data.Processing
                 }
                 // The engine returns a raw code that ProcessingConvertor maps onto the managed
                 // MapCacheVersion enum.
-                return ProcessingConvertor.ToMapCacheVersion(global::Module1.cowq(ptr));
+                return ProcessingConvertor.ToMapCacheVersion(global::Module1.MapCacheFile_GetVersion(ptr));
             }
         }
 
