@@ -52,7 +52,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("MapCacheFile", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return ProcessingConvertor.ToTileFormat(global::Module1.cows(ptr));
+                return ProcessingConvertor.ToTileFormat(global::Module1.MapCacheFile_GetTileFormat(ptr));
             }
         }
 
