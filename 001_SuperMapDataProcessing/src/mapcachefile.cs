@@ -69,7 +69,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("MapCacheFile", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return ProcessingConvertor.ToStorageType(global::Module1.cowy(ptr));
+                return ProcessingConvertor.ToStorageType(global::Module1.MapCacheFile_GetStorageType(ptr));
             }
         }
 
