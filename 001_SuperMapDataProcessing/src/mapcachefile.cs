@@ -85,7 +85,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("MapCacheFile", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return ProcessingConvertor.ToMapTilingMode(global::Module1.cowx(ptr));
+                return ProcessingConvertor.ToMapTilingMode(global::Module1.MapCacheFile_GetTilingMode(ptr));
             }
         }
 

@@ -188,7 +188,7 @@ internal unsafe partial class Module1
     internal static UGMapCacheVersion MapCacheFile_GetVersion(UGMapCacheFile* p) => NativeStore.Get<UGMapCacheVersion>(p, "Version");
     internal static int MapCacheFile_GetTileFormat(UGMapCacheFile* p) => NativeStore.Get(p, "TileFormat", (int)UGFileType.EmType.jpg);
     internal static StoreType MapCacheFile_GetStorageType(UGMapCacheFile* p) => NativeStore.Get<StoreType>(p, "StorageType");
-    internal static TileType cowx(UGMapCacheFile* p) => NativeStore.Get<TileType>(p, "TilingMode");
+    internal static TileType MapCacheFile_GetTilingMode(UGMapCacheFile* p) => NativeStore.Get<TileType>(p, "TilingMode");
     internal static bool cowu(UGMapCacheFile* p) => NativeStore.Get<bool>(p, "FillMargin");
 
     // oblique model caches (ObliquePhotogrammetry3DModelTool)
