@@ -103,7 +103,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("MapCacheFile", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return global::Module1.cowu(ptr);
+                return global::Module1.MapCacheFile_GetFillMargin(ptr);
             }
         }
         #endregion 属性

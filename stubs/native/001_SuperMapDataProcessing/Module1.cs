@@ -189,7 +189,7 @@ internal unsafe partial class Module1
     internal static int MapCacheFile_GetTileFormat(UGMapCacheFile* p) => NativeStore.Get(p, "TileFormat", (int)UGFileType.EmType.jpg);
     internal static StoreType MapCacheFile_GetStorageType(UGMapCacheFile* p) => NativeStore.Get<StoreType>(p, "StorageType");
     internal static TileType MapCacheFile_GetTilingMode(UGMapCacheFile* p) => NativeStore.Get<TileType>(p, "TilingMode");
-    internal static bool cowu(UGMapCacheFile* p) => NativeStore.Get<bool>(p, "FillMargin");
+    internal static bool MapCacheFile_GetFillMargin(UGMapCacheFile* p) => NativeStore.Get<bool>(p, "FillMargin");
 
     // oblique model caches (ObliquePhotogrammetry3DModelTool)
     internal static int ExtendCacheFiles(byte* sourceJson, byte* osgbDir, int isCreateAllRegion, int isNeedDeleteSmallObject) => 0;
