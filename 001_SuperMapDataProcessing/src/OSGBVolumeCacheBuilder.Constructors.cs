@@ -36,7 +36,7 @@ namespace SuperMap.Data.Processing
         }
         private void Destroy()
         {
-            cvay();
+            DisposeUnmanaged();
         }
         /// <summary>
         /// 获取或设置要执行切片操作的数据集。只能是体数据数据集。

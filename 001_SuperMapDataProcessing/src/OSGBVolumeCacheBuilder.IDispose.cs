@@ -15,7 +15,7 @@ namespace SuperMap.Data.Processing
         {
             // The disposing flag is not used; managed and finalizer paths release the native
             // builder the same way.
-            this.cvay();
+            this.DisposeUnmanaged();
         }
 
         /// <summary>

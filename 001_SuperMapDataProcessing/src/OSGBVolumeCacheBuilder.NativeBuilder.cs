@@ -39,7 +39,7 @@ namespace SuperMap.Data.Processing
             Destroy();
         }
 
-        private void cvay()
+        private void DisposeUnmanaged()
         {
             UGC.UGOSGBVolumeCacheBuilder* pBuilder = m_pUGCacheBuilder;
             if (pBuilder != null)
