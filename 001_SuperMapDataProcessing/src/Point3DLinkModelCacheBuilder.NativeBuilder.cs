@@ -63,7 +63,7 @@ namespace SuperMap.Data.Processing
             return Module1.BuildCache(m_pPoint3DLinkModelCacheBuilder) != 0;
         }
 
-        private void cvbn()
+        private void DisposeUnmanaged()
         {
             UGPoint3DLinkModelCacheBuilder* pBuilder = m_pPoint3DLinkModelCacheBuilder;
             if (pBuilder != null)

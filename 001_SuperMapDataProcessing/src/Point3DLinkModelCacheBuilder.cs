@@ -33,7 +33,7 @@ namespace SuperMap.Data.Processing
 
         private void Destroy()
         {
-            cvbn();
+            DisposeUnmanaged();
         }
 
 
@@ -268,7 +268,7 @@ namespace SuperMap.Data.Processing
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // The disposing flag is not used; both paths release the native builder the same way.
-            this.cvbn();
+            this.DisposeUnmanaged();
         }
 
         /// <summary>
