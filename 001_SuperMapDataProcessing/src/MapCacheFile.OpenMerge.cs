@@ -37,7 +37,7 @@ namespace SuperMap.Data.Processing
             return global::Module1.MapCacheFile_Merge(m_pMapCacheFile, fileName, password);
         }
 
-        private unsafe void cuwh()
+        private unsafe void DisposeUnmanaged()
         {
             UGC.UGMapCacheFile* ptr = m_pMapCacheFile;
             if (ptr != null)

@@ -214,11 +214,11 @@ namespace SuperMap.Data.Processing
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
         {
-            // With true, cuwh releases the native resources; with false, cleanup goes through
+            // With true, DisposeUnmanaged releases the native resources; with false, cleanup goes through
             // DisposeOnFinalize.
             if (A_0)
             {
-                cuwh();
+                DisposeUnmanaged();
                 return;
             }
             DisposeOnFinalize();
