@@ -212,11 +212,11 @@ namespace SuperMap.Data.Processing
         /// skipped by the runtime.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // With true, DisposeUnmanaged releases the native resources; with false, cleanup goes through
             // DisposeOnFinalize.
-            if (A_0)
+            if (disposing)
             {
                 DisposeUnmanaged();
                 return;
