@@ -245,10 +245,10 @@ namespace SuperMap.Data.Processing
 
         #region dispose method
 
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Only explicit disposal frees the native blocks; a call with false does nothing.
-            if (A_0)
+            if (disposing)
             {
                 this.ClearHandle();
             }
