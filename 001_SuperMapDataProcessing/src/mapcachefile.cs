@@ -131,19 +131,9 @@ namespace SuperMap.Data.Processing
             {
                 throw new ObjectDisposedException("MapCacheFile", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
-            byte nullable;
             // The region is passed as its native geometry handle; any nonzero native result counts
             // as success and zero as failure.
-            if (global::Module1.MapCacheFile_Clear(m_pMapCacheFile, (UGC.UGGeoRegion*)((Geometry)region).ugcHandle) == 0)
-            {
-                nullable = 0;
-            }
-            else
-            {
-                nullable = 1;
-            }
-            byte nullable1 = nullable;
-            return (nullable1 != 0 ? true : false);
+            return global::Module1.MapCacheFile_Clear(m_pMapCacheFile, (UGC.UGGeoRegion*)((Geometry)region).ugcHandle) != 0;
         }
 
         /// <summary>
