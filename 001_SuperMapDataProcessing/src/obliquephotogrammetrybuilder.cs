@@ -67,19 +67,9 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
                 // Any nonzero byte is read as true, so values other than 1 written by native code
                 // still count as enabled.
-                if (*(byte*)m_pCombineParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pCombineParam != 0;
             }
         }
 
@@ -94,17 +84,7 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
-                if (*(byte*)m_pCompressTextureParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pCompressTextureParam != 0;
             }
         }
 
@@ -120,17 +100,7 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
-                if (*(byte*)m_pModifyCenterParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pModifyCenterParam != 0;
             }
         }
 
@@ -145,17 +115,7 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
-                if (*(byte*)m_pDiscretParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pDiscretParam != 0;
             }
         }
 
@@ -170,17 +130,7 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
-                if (*(byte*)m_pRemapParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pRemapParam != 0;
             }
         }
         /// <summary>
@@ -198,17 +148,7 @@ namespace SuperMap.Data.Processing
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                byte nullable;
-                if (*(byte*)m_pClipParam == 0)
-                {
-                    nullable = 0;
-                }
-                else
-                {
-                    nullable = 1;
-                }
-                byte nullable1 = nullable;
-                return (nullable1 != 0 ? true : false);
+                return *(byte*)m_pClipParam != 0;
             }
         }
         /// <summary>
