@@ -677,12 +677,12 @@ namespace SuperMap.Realspace
                 }
                 else if (value == null)
                 {
-                    UGCOMAPI.cpmj(pUGScene3D, null);
+                    UGCOMAPI.SetAutoLockTarget(pUGScene3D, null);
                     return;
                 }
 
                 // The geometry's native handle is passed to the scene.
-                UGCOMAPI.cpmj(m_pUGScene, (UGC.UGGeometry3D*)value.Handle);
+                UGCOMAPI.SetAutoLockTarget(m_pUGScene, (UGC.UGGeometry3D*)value.Handle);
             }
         }
 

@@ -183,7 +183,7 @@ internal static unsafe partial class SMPInvoker
 }
 internal static unsafe partial class UGCOMAPI
 {
-    internal static void cpmj(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGGeometry3D* Handle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "AutoLockTarget", (global::System.IntPtr)Handle); }
+    internal static void SetAutoLockTarget(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGGeometry3D* Handle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "AutoLockTarget", (global::System.IntPtr)Handle); }
     internal static void cqoi(global::UGC.UGSceneEditorWnd* ugcHandle) { }
     internal static int cqsf(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsDynamicProjection");
     internal static void cqsg(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsDynamicProjection", value); }
