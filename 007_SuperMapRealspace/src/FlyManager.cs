@@ -220,7 +220,7 @@ namespace SuperMap.Realspace
             }
             set
             {
-                UGC.IServerM.UGCServerM.cpmt(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.SetPlayRate(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
