@@ -216,7 +216,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return UGC.IServerM.UGCServerM.cpmu(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.GetPlayRate(m_pUGFlyManager);
             }
             set
             {
