@@ -235,7 +235,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                int nRet = UGC.IServerM.UGCServerM.cpmx(m_pUGFlyManager);
+                int nRet = UGC.IServerM.UGCServerM.GetCurrentStopIndex(m_pUGFlyManager);
                 return nRet;
             }
             set

@@ -55,7 +55,7 @@ namespace UGC.IServerM
         }
         internal static void cpmv(UGFlyManager* p) { }
 
-        internal static int cpmx(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
+        internal static int GetCurrentStopIndex(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
         /// <summary>Moving to a stop reaches it; the next poll (cpnf) reports it once.</summary>
         internal static void cpmw(UGFlyManager* p, int index)
         {
