@@ -202,7 +202,7 @@ namespace SuperMap.Realspace
             }
             set
             {
-                UGC.IServerM.UGCServerM.cpmy(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.SetProgress(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);

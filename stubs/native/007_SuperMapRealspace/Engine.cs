@@ -803,7 +803,7 @@ namespace UGC.IServerM
     {
         internal static void SetPlayRate(global::UGC.UGFlyManager* m_pUGFlyManager, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyManager, "PlayRate", value); }
         internal static double GetPlayRate(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGFlyManager, "PlayRate");
-        internal static void cpmy(global::UGC.UGFlyManager* m_pUGFlyManager, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyManager, "Progress", value); }
+        internal static void SetProgress(global::UGC.UGFlyManager* m_pUGFlyManager, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyManager, "Progress", value); }
         internal static double cpmz(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGFlyManager, "Progress");
         internal static double cpna(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGFlyManager, "Duration");
         internal static void cpnb(global::UGC.UGFlyManager* m_pUGFlyManager, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyManager, "Duration", value); }
