@@ -198,7 +198,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return UGC.IServerM.UGCServerM.cpmz(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.GetProgress(m_pUGFlyManager);
             }
             set
             {
