@@ -177,7 +177,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                return UGC.IServerM.UGCServerM.cpna(m_pUGFlyManager);
+                return UGC.IServerM.UGCServerM.GetDuration(m_pUGFlyManager);
             }
             set
             {
