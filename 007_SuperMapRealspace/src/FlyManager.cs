@@ -183,7 +183,7 @@ namespace SuperMap.Realspace
             {
                 // The native setter is called before the null check, so PropertiesChanged is
                 // raised only while the native object still exists.
-                UGC.IServerM.UGCServerM.cpnb(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.SetDuration(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);
