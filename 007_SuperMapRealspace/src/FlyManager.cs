@@ -145,7 +145,7 @@ namespace SuperMap.Realspace
             m_isDisposable = true;
             // The Routes wrapper points at the native routes owned by this manager and is not
             // disposable on its own. Its lifetime follows the manager.
-            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnc(pUGFlyManager), this);
+            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoutes(pUGFlyManager), this);
             m_timer = new Timer();
             // The timer polls the native manager every 50 ms, about 20 times a second, for a newly
             // reached stop. It runs on the UI thread because it is a Windows Forms timer.
@@ -163,7 +163,7 @@ namespace SuperMap.Realspace
             m_pUGFlyManager = (UGC.UGFlyManager*)UGCOMAPI.cpnm(scene.ugcHandle);
             m_isDisposable = isDisposable;
             m_scene = scene;
-            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnc(m_pUGFlyManager), this);
+            m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager), this);
             m_timer = new Timer();
             m_timer.Interval = 50;
             m_timer.Tick += new EventHandler(FlyMonitor);
@@ -343,7 +343,7 @@ namespace SuperMap.Realspace
             {
                 // Only the routes' current route is checked. The stop index refers to that route's
                 // stop list.
-                UGC.UGFlyRoute* flyRoute = UGC.IServerM.UGCServerM.cpnn(UGC.IServerM.UGCServerM.cpnc(m_pUGFlyManager));
+                UGC.UGFlyRoute* flyRoute = UGC.IServerM.UGCServerM.cpnn(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager));
                 if (null != flyRoute)
                 {
                     // Out-of-range indices are dropped silently, so the event fires only for a

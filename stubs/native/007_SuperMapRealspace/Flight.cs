@@ -36,8 +36,8 @@ namespace UGC.IServerM
             NativeStore.Set(pMemory, "Routes", (IntPtr)cqlo(@new(80L)));
             return pMemory;
         }
-        internal static void cpmp(UGFlyManager* p) => delete(cpnc(p));
-        internal static UGFlyRoutes* cpnc(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
+        internal static void cpmp(UGFlyManager* p) => delete(GetRoutes(p));
+        internal static UGFlyRoutes* GetRoutes(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
 
         internal static UGFlyStatus cpne(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
         internal static void cpmq(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
