@@ -77,7 +77,7 @@ namespace SuperMap.Realspace
         {
             // Play is only requested when the native status is not already playing, so calling it
             // twice has no further effect.
-            if (UGC.UGFlyStatus.USPlaying != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USPlaying != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpmq(m_pUGFlyManager);
             }
@@ -88,7 +88,7 @@ namespace SuperMap.Realspace
         public unsafe void Pause()
         {
             // Same guard as Play: pausing while already paused does nothing.
-            if (UGC.UGFlyStatus.USPaused != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USPaused != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpmr(m_pUGFlyManager);
             }
@@ -99,7 +99,7 @@ namespace SuperMap.Realspace
         public unsafe void Stop()
         {
             // Same guard as Play: stopping an already stopped flight does nothing.
-            if (UGC.UGFlyStatus.USStopped != UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager))
+            if (UGC.UGFlyStatus.USStopped != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
                 UGC.IServerM.UGCServerM.cpms(m_pUGFlyManager);
             }
@@ -255,7 +255,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                UGC.UGFlyStatus status = UGC.IServerM.UGCServerM.cpne(m_pUGFlyManager);
+                UGC.UGFlyStatus status = UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager);
                 return SpaceConvertor.ToFlyStatus(status);
             }
         }//获取飞行的状态信息

@@ -39,7 +39,7 @@ namespace UGC.IServerM
         internal static void cpmp(UGFlyManager* p) => delete(GetRoutes(p));
         internal static UGFlyRoutes* GetRoutes(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
 
-        internal static UGFlyStatus cpne(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
+        internal static UGFlyStatus GetStatus(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
         internal static void cpmq(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
         internal static void cpmr(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
         internal static void cpms(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
@@ -47,7 +47,7 @@ namespace UGC.IServerM
         /// <summary>Changes the status and tells the window of the manager's scene, when one listens.</summary>
         private static void SetStatus(UGFlyManager* p, UGFlyStatus status)
         {
-            UGFlyStatus old = cpne(p);
+            UGFlyStatus old = GetStatus(p);
             NativeStore.Set(p, "Status", status);
             void* scene = (void*)NativeStore.Get<IntPtr>(p, "Scene");
             Action<long, UGFlyStatus, UGFlyStatus> callBack = NativeStore.Get<Action<long, UGFlyStatus, UGFlyStatus>>(scene, "StatusChangedCallBack");
