@@ -300,11 +300,11 @@ namespace SuperMap.Realspace
                 {
                     if (FlyTurningMode.Directly == value)
                     {
-                        UGC.IServerM.UGCServerM.cpnh(pUGFlyManager, 1);
+                        UGC.IServerM.UGCServerM.SetTurningMode(pUGFlyManager, 1);
                     }
                     else
                     {
-                        UGC.IServerM.UGCServerM.cpnh(pUGFlyManager, 0);
+                        UGC.IServerM.UGCServerM.SetTurningMode(pUGFlyManager, 0);
                     }
                 }
             }
