@@ -288,7 +288,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                int turningMode = UGC.IServerM.UGCServerM.cpni(this.m_pUGFlyManager);
+                int turningMode = UGC.IServerM.UGCServerM.GetTurningMode(this.m_pUGFlyManager);
                 // Any native value other than 0 maps to Directly, not only 1.
                 return turningMode == 0 ? FlyTurningMode.Smooth : FlyTurningMode.Directly;
             }

@@ -808,6 +808,6 @@ namespace UGC.IServerM
         internal static double GetDuration(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGFlyManager, "Duration");
         internal static void SetDuration(global::UGC.UGFlyManager* m_pUGFlyManager, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyManager, "Duration", value); }
         internal static void SetTurningMode(global::UGC.UGFlyManager* pUGFlyManager, int p1) { global::SuperMap.Data.NativeStore.Set(pUGFlyManager, "TurningMode", p1); }
-        internal static int cpni(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGFlyManager, "TurningMode");
+        internal static int GetTurningMode(global::UGC.UGFlyManager* m_pUGFlyManager) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGFlyManager, "TurningMode");
     }
 }
