@@ -160,7 +160,7 @@ namespace SuperMap.Realspace
         /// </summary>
         private unsafe FlyManager(bool isDisposable, Scene scene)
         {
-            m_pUGFlyManager = (UGC.UGFlyManager*)UGCOMAPI.cpnm(scene.ugcHandle);
+            m_pUGFlyManager = (UGC.UGFlyManager*)UGCOMAPI.GetFlyManager(scene.ugcHandle);
             m_isDisposable = isDisposable;
             m_scene = scene;
             m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager), this);

@@ -502,7 +502,7 @@ namespace SuperMap.Realspace
                 {
                     // A native fly manager is attached only when the scene has none yet, so an
                     // existing one is reused.
-                    if (UGCOMAPI.cpnm(m_pUGScene) == null)
+                    if (UGCOMAPI.GetFlyManager(m_pUGScene) == null)
                     {
                         UGC.UGFlyManager* pUGFlyManager = null;
                         if ((pUGFlyManager = (UGC.UGFlyManager*)Module1.@new(304)) != null)

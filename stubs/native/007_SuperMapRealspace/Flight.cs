@@ -108,7 +108,7 @@ namespace UGC.IServerM
 internal static unsafe partial class UGCOMAPI
 {
     internal static UGC.UGFlyManager* cpmo(UGC.UGFlyManager* pMemory) => UGC.IServerM.UGCServerM.cpmo(pMemory);
-    internal static UGC.UGFlyManager* cpnm(UGC.UGScene3D* scene) => (UGC.UGFlyManager*)NativeStore.Get<IntPtr>(scene, "FlyManager");
+    internal static UGC.UGFlyManager* GetFlyManager(UGC.UGScene3D* scene) => (UGC.UGFlyManager*)NativeStore.Get<IntPtr>(scene, "FlyManager");
     internal static void cquf(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager)
     {
         NativeStore.Set(scene, "FlyManager", (IntPtr)flyManager);
