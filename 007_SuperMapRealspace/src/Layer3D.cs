@@ -829,7 +829,7 @@ namespace SuperMap.Realspace
             }
 
             // True for both the selection and the all shadow modes, and false only for none.
-            return (Module1.cpyd(pLayer) != UGC.ShadowType.enSTNone) != false;
+            return (Module1.GetShadowType(pLayer) != UGC.ShadowType.enSTNone) != false;
          }
       }
 
@@ -849,7 +849,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            UGC.ShadowType stType = Module1.cpyd(pLayer);
+            UGC.ShadowType stType = Module1.GetShadowType(pLayer);
             switch (stType)
             {
                case UGC.ShadowType.enSTNone:
