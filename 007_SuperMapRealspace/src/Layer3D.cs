@@ -702,7 +702,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpzd(pLayer);
+            return Module1.GetMaxVisibleAltitude(pLayer);
          }
          set
          {
