@@ -729,7 +729,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpze(pLayer);
+            return Module1.GetMinVisibleAltitude(pLayer);
          }
          set
          {

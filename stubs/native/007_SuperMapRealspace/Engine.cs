@@ -59,7 +59,7 @@ internal unsafe partial class Module1
     internal static void SetTheme3DRangeModellingStyleEnabled(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, byte ToByte) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Theme3DRangeModellingStyleEnabled" + index, ToByte); }
     internal static global::UGC.ShadowType GetShadowType(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<global::UGC.ShadowType>(pLayer, "IsShadowEnabled");
     internal static double GetMaxVisibleAltitude(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "MaxVisibleAltitude");
-    internal static double cpze(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "MinVisibleAltitude");
+    internal static double GetMinVisibleAltitude(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "MinVisibleAltitude");
     internal static void cpzf(global::UGC.UGLayer3D* pLayer, double value) { global::SuperMap.Data.NativeStore.Set(pLayer, "MaxVisibleAltitude", value); }
     internal static void cpzg(global::UGC.UGLayer3D* pLayer, double value) { global::SuperMap.Data.NativeStore.Set(pLayer, "MinVisibleAltitude", value); }
     internal static int cpzj(global::UGC.UGLayer3D* m_pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGLayer3D, "ReceiveSunLight");
