@@ -712,7 +712,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            Module1.cpzf(pLayer, value);
+            Module1.SetMaxVisibleAltitude(pLayer, value);
          }
       }
 
