@@ -739,7 +739,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            Module1.cpzg(pLayer, value);
+            Module1.SetMinVisibleAltitude(pLayer, value);
          }
       }
 
