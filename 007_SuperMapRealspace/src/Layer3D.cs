@@ -1014,7 +1014,7 @@ namespace SuperMap.Realspace
 
          // The index is passed to the native side unchecked. It is the index into the scene's
          // viewport array.
-         return Module1.cpzh(pLayer, index) != 0;
+         return Module1.GetVisibleInViewport(pLayer, index) != 0;
       }
 
       /// <summary>

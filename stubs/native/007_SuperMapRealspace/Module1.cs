@@ -56,7 +56,7 @@ internal unsafe partial class Module1
     internal static void TakeLayer3D(UGC.UGLayer3Ds* layers, int index) => LayerList(layers).RemoveAt(index);
 
     // A layer is visible in every viewport until it is hidden in one.
-    internal static int cpzh(UGC.UGLayer3D* layer, short viewport) => NativeStore.Get(layer, "VisibleInViewport" + viewport, 1);
+    internal static int GetVisibleInViewport(UGC.UGLayer3D* layer, short viewport) => NativeStore.Get(layer, "VisibleInViewport" + viewport, 1);
     internal static void cpzi(UGC.UGLayer3D* layer, short viewport, byte visible) => NativeStore.Set(layer, "VisibleInViewport" + viewport, (int)visible);
 
     internal static void MoveLayer3D(UGC.UGLayer3Ds* layers, int from, int to)
