@@ -1030,7 +1030,7 @@ namespace SuperMap.Realspace
             throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
          }
 
-         Module1.cpzi(pLayer, index, value ? (byte)1 : (byte)0);
+         Module1.SetVisibleInViewport(pLayer, index, value ? (byte)1 : (byte)0);
       }
 
       private RibbonTrailKeyPosReachedEventHandler m_ribbonTrailKeyPosReached;

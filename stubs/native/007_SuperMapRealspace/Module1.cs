@@ -57,7 +57,7 @@ internal unsafe partial class Module1
 
     // A layer is visible in every viewport until it is hidden in one.
     internal static int GetVisibleInViewport(UGC.UGLayer3D* layer, short viewport) => NativeStore.Get(layer, "VisibleInViewport" + viewport, 1);
-    internal static void cpzi(UGC.UGLayer3D* layer, short viewport, byte visible) => NativeStore.Set(layer, "VisibleInViewport" + viewport, (int)visible);
+    internal static void SetVisibleInViewport(UGC.UGLayer3D* layer, short viewport, byte visible) => NativeStore.Set(layer, "VisibleInViewport" + viewport, (int)visible);
 
     internal static void MoveLayer3D(UGC.UGLayer3Ds* layers, int from, int to)
     {
