@@ -499,7 +499,7 @@ namespace SuperMap.Realspace
             {
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
-            return Module1.cpzj(m_pUGLayer3D) != 0;
+            return Module1.GetReceiveSunLight(m_pUGLayer3D) != 0;
          }
          [param: MarshalAs(UnmanagedType.I1)]
          set
