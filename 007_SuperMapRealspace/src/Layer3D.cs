@@ -508,7 +508,7 @@ namespace SuperMap.Realspace
             {
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
-            Module1.cpzk(m_pUGLayer3D, value ? (byte)1 : (byte)0);
+            Module1.SetReceiveSunLight(m_pUGLayer3D, value ? (byte)1 : (byte)0);
          }
       }
 
