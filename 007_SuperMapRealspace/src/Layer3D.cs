@@ -594,7 +594,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return (Module1.cpzl(pUGLayer3D) != 0) != false;
+            return (Module1.GetIsSelectable(pUGLayer3D) != 0) != false;
          }
          [param: MarshalAs(UnmanagedType.I1)]
          set
