@@ -642,7 +642,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpzm(pUGLayer3D) != 0;
+            return Module1.GetIsEditable(pUGLayer3D) != 0;
          }
          [param: MarshalAs(UnmanagedType.I1)]
          set
