@@ -755,7 +755,7 @@ namespace SuperMap.Realspace
             {
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
-            return Module1.cpzn(pLayer);
+            return Module1.GetMaxObjectVisibleDistance(pLayer);
          }
       }
 
