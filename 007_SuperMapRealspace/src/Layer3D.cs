@@ -772,7 +772,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpzo(pLayer);
+            return Module1.GetMinObjectVisibleDistance(pLayer);
          }
       }
 
