@@ -792,7 +792,7 @@ namespace SuperMap.Realspace
             }
 
             // True whenever the native value is anything other than 1.
-            return (Module1.cpzp(pLayer) != 1) != false;
+            return (Module1.GetChangedToLayerStyle(pLayer) != 1) != false;
          }
       }
 

@@ -68,7 +68,7 @@ internal unsafe partial class Module1
     internal static int GetIsEditable(global::UGC.UGLayer3D* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<int>(pUGLayer3D, "IsEditable");
     internal static double GetMaxObjectVisibleDistance(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "MaxObjectVisibleDistance");
     internal static double GetMinObjectVisibleDistance(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "MinObjectVisibleDistance");
-    internal static int cpzp(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<int>(pLayer, "ChangedToLayerStyle");
+    internal static int GetChangedToLayerStyle(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<int>(pLayer, "ChangedToLayerStyle");
     internal static int cpzq(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<int>(pLayer, "FilterPixelSize");
     internal static void cpzr(global::UGC.UGLayer3D* pLayer, int value) { global::SuperMap.Data.NativeStore.Set(pLayer, "FilterPixelSize", value); }
     internal static global::UGC.PlaneClipMode cpzt(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<global::UGC.PlaneClipMode>(pLayer, "BoxClipPart");
