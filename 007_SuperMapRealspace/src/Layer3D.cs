@@ -675,7 +675,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpzq(pLayer);
+            return Module1.GetFilterPixelSize(pLayer);
          }
          set
          {
