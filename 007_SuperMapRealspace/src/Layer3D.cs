@@ -685,7 +685,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            Module1.cpzr(pLayer, value);
+            Module1.SetFilterPixelSize(pLayer, value);
          }
       }
 
