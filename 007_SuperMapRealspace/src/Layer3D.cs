@@ -935,7 +935,7 @@ namespace SuperMap.Realspace
             throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
          }
 
-         return ToBoxClipePart(Module1.cpzt(pLayer));
+         return ToBoxClipePart(Module1.GetBoxClipPart(pLayer));
       }
 
       /// <summary>
