@@ -898,7 +898,7 @@ namespace SuperMap.Realspace
 
             // The native side stores a float, so a double value loses precision here. For example,
             // 0.1 is read back as 0.100000001490116.
-            Module1.cpzw(pLayer, (float)value);
+            Module1.SetAlphaReject(pLayer, (float)value);
          }
       }
 
