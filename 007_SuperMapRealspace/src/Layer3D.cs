@@ -886,7 +886,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            return Module1.cpzx(pLayer);
+            return Module1.GetAlphaReject(pLayer);
          }
          set
          {
