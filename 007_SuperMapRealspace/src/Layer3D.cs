@@ -993,7 +993,7 @@ namespace SuperMap.Realspace
                   throw new InvalidEnumArgumentException("value", (int)value, typeof(MixColorType));
             }
 
-            Module1.cpzy(pLayer, eBlend);
+            Module1.SetMixColorType(pLayer, eBlend);
          }
       }
 
