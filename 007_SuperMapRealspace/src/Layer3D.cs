@@ -954,7 +954,7 @@ namespace SuperMap.Realspace
                throw new ObjectDisposedException("Layer3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
 
-            UGC.LayerBlendOperation eBlend = Module1.cpzz(pLayer);
+            UGC.LayerBlendOperation eBlend = Module1.GetMixColorType(pLayer);
             switch (eBlend)
             {
                case UGC.LayerBlendOperation.enBORelace:
