@@ -655,7 +655,7 @@ namespace SuperMap.Realspace
 
             // The editable flag is set through the owning collection, not on the layer alone. The
             // changed event is raised only after the native call returns.
-            Module1.cqar(m_layers.GetUGLayer3Ds(), pLayer, value ? (byte)1 : (byte)0);
+            Module1.SetIsEditable(m_layers.GetUGLayer3Ds(), pLayer, value ? (byte)1 : (byte)0);
 
             Layer3DEditableChangedEventArgs args = new Layer3DEditableChangedEventArgs(this, value);
             m_layers.OnLayer3DEditableChanged(args);

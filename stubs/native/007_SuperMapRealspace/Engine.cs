@@ -76,7 +76,7 @@ internal unsafe partial class Module1
     internal static double GetAlphaReject(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<double>(pLayer, "AlphaReject");
     internal static void SetMixColorType(global::UGC.UGLayer3D* pLayer, global::UGC.LayerBlendOperation eBlend) { global::SuperMap.Data.NativeStore.Set(pLayer, "MixColorType", eBlend); }
     internal static global::UGC.LayerBlendOperation GetMixColorType(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<global::UGC.LayerBlendOperation>(pLayer, "MixColorType");
-    internal static void cqar(global::UGC.UGLayer3Ds* GetUGLayer3Ds, global::UGC.UGLayer3D* pLayer, byte value) { global::SuperMap.Data.NativeStore.Set(pLayer, "IsEditable", (int)value); }
+    internal static void SetIsEditable(global::UGC.UGLayer3Ds* GetUGLayer3Ds, global::UGC.UGLayer3D* pLayer, byte value) { global::SuperMap.Data.NativeStore.Set(pLayer, "IsEditable", (int)value); }
     internal static void cqfr(global::UGC.UGLayer3DOSGBFile* ugcHandle) { }
     internal static double cqfv(global::UGC.UGLayer3DOSGBFile* ugcHandle) => global::SuperMap.Data.NativeStore.Get<double>(ugcHandle, "SelectionFiltrateByTransparency");
     internal static void cqfw(global::UGC.UGLayer3DOSGBFile* ugcHandle, double value) { global::SuperMap.Data.NativeStore.Set(ugcHandle, "SelectionFiltrateByTransparency", value); }
