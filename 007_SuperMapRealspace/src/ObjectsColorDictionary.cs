@@ -72,7 +72,7 @@ namespace SuperMap.Realspace
                 Layer3D layer = m_layer;
                 if (layer != null && layer.ugcHandle != null)
                 {
-                    return Module1.cqfv((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle);
+                    return Module1.GetSelectionFiltrateByTransparency((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle);
                 }
                 // Returns 0 when there is no usable layer, which cannot be told apart from a real
                 // threshold of 0.
