@@ -83,7 +83,7 @@ namespace SuperMap.Realspace
                 Layer3D layer = m_layer;
                 if (layer != null && layer.ugcHandle != null)
                 {
-                    Module1.cqfw((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle, value);
+                    Module1.SetSelectionFiltrateByTransparency((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle, value);
                 }
             }
         }
