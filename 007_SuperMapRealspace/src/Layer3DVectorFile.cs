@@ -112,7 +112,7 @@ namespace SuperMap.Realspace
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
-                return Module1.cqjc((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
+                return Module1.GetIsQuickRender((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
             }
         }
 
