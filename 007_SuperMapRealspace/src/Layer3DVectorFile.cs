@@ -205,7 +205,7 @@ namespace SuperMap.Realspace
 
                 // Both values are written back on every set, including the one the caller did not
                 // supply.
-                Module1.cqjd((UGLayer3DVector*)(void*)m_pUGLayer3D, low);
+                Module1.SetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D, low);
                 Module1.cqjf((UGLayer3DVector*)(void*)m_pUGLayer3D, high);
             }
         }
