@@ -154,7 +154,7 @@ namespace SuperMap.Realspace
                 lods.Add(0, Module1.cqjg((UGLayer3DVector*)(void*)m_pUGLayer3D));
                 if (IsLOD)
                 {
-                    lods.Add(1, Module1.cqje((UGLayer3DVector*)(void*)m_pUGLayer3D));
+                    lods.Add(1, Module1.GetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D));
                 }
 
                 return lods;
@@ -179,7 +179,7 @@ namespace SuperMap.Realspace
                 // Both values are seeded from the layer, so a dictionary that holds only one key
                 // leaves the other value unchanged.
                 double high = Module1.cqjg((UGLayer3DVector*)(void*)m_pUGLayer3D);
-                double low = Module1.cqje((UGLayer3DVector*)(void*)m_pUGLayer3D);
+                double low = Module1.GetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D);
 
                 foreach (int key in value.Keys)
                 {
