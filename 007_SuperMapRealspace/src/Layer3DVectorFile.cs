@@ -134,7 +134,7 @@ namespace SuperMap.Realspace
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
-                Module1.cqjf((UGLayer3DVector*)(void*)pUGLayer3D, value);
+                Module1.SetLODDistance((UGLayer3DVector*)(void*)pUGLayer3D, value);
             }
         }
 
@@ -206,7 +206,7 @@ namespace SuperMap.Realspace
                 // Both values are written back on every set, including the one the caller did not
                 // supply.
                 Module1.SetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D, low);
-                Module1.cqjf((UGLayer3DVector*)(void*)m_pUGLayer3D, high);
+                Module1.SetLODDistance((UGLayer3DVector*)(void*)m_pUGLayer3D, high);
             }
         }
 
