@@ -126,7 +126,7 @@ namespace SuperMap.Realspace
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
-                return Module1.cqjg((UGLayer3DVector*)(void*)pUGLayer3D);
+                return Module1.GetLODDistance((UGLayer3DVector*)(void*)pUGLayer3D);
             }
             set
             {
@@ -151,7 +151,7 @@ namespace SuperMap.Realspace
                 Dictionary<int, double> lods = new Dictionary<int, double>();
                 // Key 0 is the first LOD distance; key 1 is added only when the layer supports
                 // LOD, matching LODCount.
-                lods.Add(0, Module1.cqjg((UGLayer3DVector*)(void*)m_pUGLayer3D));
+                lods.Add(0, Module1.GetLODDistance((UGLayer3DVector*)(void*)m_pUGLayer3D));
                 if (IsLOD)
                 {
                     lods.Add(1, Module1.GetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D));
@@ -178,7 +178,7 @@ namespace SuperMap.Realspace
 
                 // Both values are seeded from the layer, so a dictionary that holds only one key
                 // leaves the other value unchanged.
-                double high = Module1.cqjg((UGLayer3DVector*)(void*)m_pUGLayer3D);
+                double high = Module1.GetLODDistance((UGLayer3DVector*)(void*)m_pUGLayer3D);
                 double low = Module1.GetBestLOD((UGLayer3DVector*)(void*)m_pUGLayer3D);
 
                 foreach (int key in value.Keys)
