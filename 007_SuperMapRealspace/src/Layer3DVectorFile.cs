@@ -258,7 +258,7 @@ namespace SuperMap.Realspace
                 // Only 0 to 90 degrees is accepted; 45° is stored as 45 × 0.0174533 ≈ 0.7854 rad.
                 if (value < 0.0 || value > 90.0)
                     throw new ArgumentOutOfRangeException("value", value, RS.GetString(RS.ArgumentOutOfRange));
-                Module1.cqjh((UGLayer3DVector*)(void*)pUGLayer3D, value * 0.017453292519943295);
+                Module1.SetPreloadRange((UGLayer3DVector*)(void*)pUGLayer3D, value * 0.017453292519943295);
             }
         }
 

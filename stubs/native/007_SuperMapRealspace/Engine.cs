@@ -85,7 +85,7 @@ internal unsafe partial class Module1
     internal static double GetBestLOD(global::UGC.UGLayer3DVector* m_pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGLayer3D, "BestLOD");
     internal static void SetLODDistance(global::UGC.UGLayer3DVector* pUGLayer3D, double value) { global::SuperMap.Data.NativeStore.Set(pUGLayer3D, "LODDistance", value); }
     internal static double GetLODDistance(global::UGC.UGLayer3DVector* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<double>(pUGLayer3D, "LODDistance");
-    internal static void cqjh(global::UGC.UGLayer3DVector* pUGLayer3D, double value) { global::SuperMap.Data.NativeStore.Set(pUGLayer3D, "PreloadRange", value); }
+    internal static void SetPreloadRange(global::UGC.UGLayer3DVector* pUGLayer3D, double value) { global::SuperMap.Data.NativeStore.Set(pUGLayer3D, "PreloadRange", value); }
     internal static double cqji(global::UGC.UGLayer3DVector* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<double>(pUGLayer3D, "PreloadRange");
     internal static int cqjj(global::UGC.UGLayer3DVector* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<int>(pUGLayer3D, "IsLOD");
     internal static double cqjk(global::UGC.UGLayer3DVector* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<double>(pUGLayer3D, "TileWidth");
