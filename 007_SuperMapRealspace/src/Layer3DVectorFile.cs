@@ -248,7 +248,7 @@ namespace SuperMap.Realspace
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 // The layer stores radians and this property exposes degrees, for example 0.5 rad
                 // × 57.2958 ≈ 28.65°.
-                return Module1.cqji((UGLayer3DVector*)(void*)pUGLayer3D) * 57.29577951308232;
+                return Module1.GetPreloadRange((UGLayer3DVector*)(void*)pUGLayer3D) * 57.29577951308232;
             }
             set
             {
