@@ -232,7 +232,7 @@ namespace SuperMap.Realspace
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
-                return Module1.cqjj((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
+                return Module1.GetIsLOD((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
             }
         }
 
