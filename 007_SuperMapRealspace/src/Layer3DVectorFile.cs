@@ -311,7 +311,7 @@ namespace SuperMap.Realspace
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
                 if ((void*)pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
-                return Module1.cqjk((UGLayer3DVector*)(void*)pUGLayer3D);
+                return Module1.GetTileWidth((UGLayer3DVector*)(void*)pUGLayer3D);
             }
         }
     }
