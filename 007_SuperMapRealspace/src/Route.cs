@@ -210,7 +210,7 @@ namespace SuperMap.Realspace
 
         internal unsafe void SetScene(UGScene3D* pScene)
         {
-            Module1.cqks(this.m_pUGFlyRoute, pScene);
+            Module1.SetScene(this.m_pUGFlyRoute, pScene);
         }
 
         /// <summary>

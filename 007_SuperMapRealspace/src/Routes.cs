@@ -107,7 +107,7 @@ namespace SuperMap.Realspace
                     {
                         // The route is bound to the manager's scene only when both the manager and
                         // the scene are present.
-                        UGC.IServerM.UGCServerM.cqks(route.ugcHandle, scene.ugcHandle);
+                        UGC.IServerM.UGCServerM.SetScene(route.ugcHandle, scene.ugcHandle);
                     }
 
                     newRoute.m_flyManager = m_FlyManager;

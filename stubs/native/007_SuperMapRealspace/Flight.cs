@@ -101,7 +101,7 @@ namespace UGC.IServerM
         internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
         internal static int cqlw(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
         internal static void cqlx(UGFlyRoutes* routes, int index) => NativeStore.Set(routes, "CurrentRouteIndex", index);
-        internal static void cqks(UGFlyRoute* route, UGScene3D* scene) => NativeStore.Set(route, "Scene", (IntPtr)scene);
+        internal static void SetScene(UGFlyRoute* route, UGScene3D* scene) => NativeStore.Set(route, "Scene", (IntPtr)scene);
     }
 }
 
