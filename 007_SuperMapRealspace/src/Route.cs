@@ -333,7 +333,7 @@ namespace SuperMap.Realspace
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
                 // Native code returns a byte; any nonzero value counts as true.
-                byte result; if (Module1.cqkt(handle) != 0)
+                byte result; if (Module1.GetIsStopsVisible(handle) != 0)
                 {
                     result = 1;
                 }
