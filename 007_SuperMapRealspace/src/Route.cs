@@ -353,7 +353,7 @@ namespace SuperMap.Realspace
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
                 // Booleans cross to native code as 0 or 1.
-                Module1.cqku(handle, (byte)(value ? 1 : 0));
+                Module1.SetIsStopsVisible(handle, (byte)(value ? 1 : 0));
                 manager = this.m_flyManager;
                 if (manager != null)
                 {
