@@ -372,7 +372,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqkv(handle) != 0)
+                byte result; if (Module1.GetIsLinesVisible(handle) != 0)
                 {
                     result = 1;
                 }

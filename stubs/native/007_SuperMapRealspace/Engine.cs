@@ -92,7 +92,7 @@ internal unsafe partial class Module1
     internal static void SetScene(global::UGC.UGFlyRoute* m_pUGFlyRoute, global::UGC.UGScene3D* pScene) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyRoute, "Scene", (global::System.IntPtr)pScene); }
     internal static int GetIsStopsVisible(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsStopsVisible");
     internal static void SetIsStopsVisible(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsStopsVisible", value); }
-    internal static int cqkv(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsLinesVisible");
+    internal static int GetIsLinesVisible(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsLinesVisible");
     internal static void cqkw(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsLinesVisible", value); }
     internal static int cqkx(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsAltitudeFixed");
     internal static void cqky(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsAltitudeFixed", value); }
