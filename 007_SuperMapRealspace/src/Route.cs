@@ -410,7 +410,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqkx(handle) != 0)
+                byte result; if (Module1.GetIsAltitudeFixed(handle) != 0)
                 {
                     result = 1;
                 }
