@@ -448,7 +448,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqkz(handle) != 0)
+                byte result; if (Module1.GetIsHeadingFixed(handle) != 0)
                 {
                     result = 1;
                 }

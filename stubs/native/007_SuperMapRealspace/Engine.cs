@@ -96,7 +96,7 @@ internal unsafe partial class Module1
     internal static void SetIsLinesVisible(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsLinesVisible", value); }
     internal static int GetIsAltitudeFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsAltitudeFixed");
     internal static void SetIsAltitudeFixed(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsAltitudeFixed", value); }
-    internal static int cqkz(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsHeadingFixed");
+    internal static int GetIsHeadingFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsHeadingFixed");
     internal static void cqla(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsHeadingFixed", value); }
     internal static int cqlb(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsTiltFixed");
     internal static void cqlc(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsTiltFixed", value); }
