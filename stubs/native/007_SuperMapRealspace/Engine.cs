@@ -97,7 +97,7 @@ internal unsafe partial class Module1
     internal static int GetIsAltitudeFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsAltitudeFixed");
     internal static void SetIsAltitudeFixed(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsAltitudeFixed", value); }
     internal static int GetIsHeadingFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsHeadingFixed");
-    internal static void cqla(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsHeadingFixed", value); }
+    internal static void SetIsHeadingFixed(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsHeadingFixed", value); }
     internal static int cqlb(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsTiltFixed");
     internal static void cqlc(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsTiltFixed", value); }
     internal static void cqlf(global::UGC.UGFlyRoute* handle, double value) { global::SuperMap.Data.NativeStore.Set(handle, "Speed", value); }
