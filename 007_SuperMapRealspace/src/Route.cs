@@ -486,7 +486,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqlb(handle) != 0)
+                byte result; if (Module1.GetIsTiltFixed(handle) != 0)
                 {
                     result = 1;
                 }

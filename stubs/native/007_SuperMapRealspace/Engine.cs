@@ -98,7 +98,7 @@ internal unsafe partial class Module1
     internal static void SetIsAltitudeFixed(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsAltitudeFixed", value); }
     internal static int GetIsHeadingFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsHeadingFixed");
     internal static void SetIsHeadingFixed(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsHeadingFixed", value); }
-    internal static int cqlb(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsTiltFixed");
+    internal static int GetIsTiltFixed(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsTiltFixed");
     internal static void cqlc(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsTiltFixed", value); }
     internal static void cqlf(global::UGC.UGFlyRoute* handle, double value) { global::SuperMap.Data.NativeStore.Set(handle, "Speed", value); }
     internal static double cqlg(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<double>(handle, "Speed");
