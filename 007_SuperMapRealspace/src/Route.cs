@@ -613,7 +613,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                Module1.cqlf(handle, value);
+                Module1.SetSpeed(handle, value);
                 manager = this.m_flyManager;
                 if (manager != null)
                 {
