@@ -603,7 +603,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                return Module1.cqlg(handle);
+                return Module1.GetSpeed(handle);
             }
             set
             {
