@@ -309,7 +309,7 @@ namespace SuperMap.Realspace
                     this.m_DefaultStyle = new GeoStyle3D();
                 }
                 this.m_DefaultStyle.Reset(value);
-                Module1.cqli(this.m_pUGFlyRoute, (UGStyle*)this.m_DefaultStyle.ugcHandle);
+                Module1.SetDefaultStyle(this.m_pUGFlyRoute, (UGStyle*)this.m_DefaultStyle.ugcHandle);
                 FlyManager manager = this.m_flyManager;
                 if (manager != null)
                 {
