@@ -524,7 +524,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqlk(handle) != 0)
+                byte result; if (Module1.GetIsFlyingLoop(handle) != 0)
                 {
                     result = 1;
                 }
