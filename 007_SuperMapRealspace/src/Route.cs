@@ -581,7 +581,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                Module1.cqll(handle, (byte)(value ? 1 : 0));
+                Module1.SetIsFlyAlongTheRoute(handle, (byte)(value ? 1 : 0));
                 manager = this.m_flyManager;
                 if (manager != null)
                 {

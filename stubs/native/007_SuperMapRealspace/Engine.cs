@@ -105,7 +105,7 @@ internal unsafe partial class Module1
     internal static void SetDefaultStyle(global::UGC.UGFlyRoute* m_pUGFlyRoute, global::UGC.UGStyle* ugcHandle) { global::SuperMap.Data.NativeStore.Set(m_pUGFlyRoute, "DefaultStyle", (global::System.IntPtr)ugcHandle); }
     internal static void SetIsFlyingLoop(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyingLoop", value); }
     internal static int GetIsFlyingLoop(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyingLoop");
-    internal static void cqll(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyAlongTheRoute", value); }
+    internal static void SetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyAlongTheRoute", value); }
     internal static int cqlm(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyAlongTheRoute");
     internal static global::UGC.UGSceneOverlapDisplayedOptions* crba(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
     internal static void crbb(global::UGC.UGSceneOverlapDisplayedOptions* pThis) { }
