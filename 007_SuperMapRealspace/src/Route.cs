@@ -562,7 +562,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                byte result; if (Module1.cqlm(handle) != 0)
+                byte result; if (Module1.GetIsFlyAlongTheRoute(handle) != 0)
                 {
                     result = 1;
                 }

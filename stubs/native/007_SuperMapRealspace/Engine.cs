@@ -106,7 +106,7 @@ internal unsafe partial class Module1
     internal static void SetIsFlyingLoop(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyingLoop", value); }
     internal static int GetIsFlyingLoop(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyingLoop");
     internal static void SetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyAlongTheRoute", value); }
-    internal static int cqlm(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyAlongTheRoute");
+    internal static int GetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyAlongTheRoute");
     internal static global::UGC.UGSceneOverlapDisplayedOptions* crba(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
     internal static void crbb(global::UGC.UGSceneOverlapDisplayedOptions* pThis) { }
     internal static void crcr(global::UGC.UGSlider* m_pUGSlider, global::UGC.UGSlider* m_pUGSlider1) { }
