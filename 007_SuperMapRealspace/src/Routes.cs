@@ -269,7 +269,7 @@ namespace SuperMap.Realspace
                         SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
 
-                return (int)UGC.IServerM.UGCServerM.cqlw(pUGFlyRoutes);
+                return (int)UGC.IServerM.UGCServerM.GetCurrentRouteIndex(pUGFlyRoutes);
             }
             set
             {

@@ -72,7 +72,7 @@ namespace UGC.IServerM
         // The current route of a route collection, and a route's stop list and stops.
         internal static UGFlyRoute* cpnn(UGFlyRoutes* routes)
         {
-            int index = cqlw(routes);
+            int index = GetCurrentRouteIndex(routes);
             return index >= 0 && index < cqlz(routes) ? cqly(routes, index) : null;
         }
         internal static UGFlyRouteStops* cpnj(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
@@ -99,7 +99,7 @@ namespace UGC.IServerM
         internal static void cqlv(UGFlyRoutes* routes) => RouteList(routes).Clear();
         internal static int cqlz(UGFlyRoutes* routes) => RouteList(routes).Count;
         internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
-        internal static int cqlw(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
+        internal static int GetCurrentRouteIndex(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
         internal static void cqlx(UGFlyRoutes* routes, int index) => NativeStore.Set(routes, "CurrentRouteIndex", index);
         internal static void SetScene(UGFlyRoute* route, UGScene3D* scene) => NativeStore.Set(route, "Scene", (IntPtr)scene);
     }
