@@ -283,7 +283,7 @@ namespace SuperMap.Realspace
                     // route.
                     if ((value >= 0) && (value <= this.Count))
                     {
-                        UGC.IServerM.UGCServerM.cqlx(this.m_pUGFlyRoutes, value);
+                        UGC.IServerM.UGCServerM.SetCurrentRouteIndex(this.m_pUGFlyRoutes, value);
                         FlyManager manager = this.m_FlyManager;
                         if (manager != null)
                         {

@@ -100,7 +100,7 @@ namespace UGC.IServerM
         internal static int cqlz(UGFlyRoutes* routes) => RouteList(routes).Count;
         internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
         internal static int GetCurrentRouteIndex(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
-        internal static void cqlx(UGFlyRoutes* routes, int index) => NativeStore.Set(routes, "CurrentRouteIndex", index);
+        internal static void SetCurrentRouteIndex(UGFlyRoutes* routes, int index) => NativeStore.Set(routes, "CurrentRouteIndex", index);
         internal static void SetScene(UGFlyRoute* route, UGScene3D* scene) => NativeStore.Set(route, "Scene", (IntPtr)scene);
     }
 }
