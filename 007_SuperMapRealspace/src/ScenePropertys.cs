@@ -636,7 +636,7 @@ namespace SuperMap.Realspace
 
                 // The disposal check uses the scene pointer, but the flag is read from the
                 // separate cross pointer m_pUGCross.
-                return UGCOMAPI.cqqy(m_pUGCross) != 0;
+                return UGCOMAPI.GetAxesAndGridVisible(m_pUGCross) != 0;
                 
             }
             [param: MarshalAs(UnmanagedType.U1)]

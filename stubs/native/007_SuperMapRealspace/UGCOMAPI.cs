@@ -138,6 +138,6 @@ internal static unsafe partial class UGCOMAPI
 
 internal static unsafe partial class UGCOMAPI
 {
-    internal static int cqqy(UGC.UGCross* cross) => NativeStore.Get(cross, "AxesAndGridVisible", 1);
+    internal static int GetAxesAndGridVisible(UGC.UGCross* cross) => NativeStore.Get(cross, "AxesAndGridVisible", 1);
     internal static void SetAxesAndGridVisible(UGC.UGCross* cross, byte visible) => NativeStore.Set(cross, "AxesAndGridVisible", (int)visible);
 }
