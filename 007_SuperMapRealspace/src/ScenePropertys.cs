@@ -1003,7 +1003,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqqz(UGCOMAPI.cqtk(m_pUGScene), value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetVisible(UGCOMAPI.cqtk(m_pUGScene), value ? (byte)1 : (byte)0);
             }
         }
 

@@ -12,7 +12,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void cqsd(UGC.UGScene3D* pScene, UGC.SceneType type, int p2) { NativeStore.Set(pScene->GetScene(), "SceneType", type); }
     internal static UGC.UGCross* cqtk(UGC.UGScene3D* pScene) => GetCross(pScene);
     internal static int cqra(UGC.UGCross* pCross) => NativeStore.Get<int>(pCross, "Visible");
-    internal static void cqqz(UGC.UGCross* pCross, byte visible) { NativeStore.Set(pCross, "Visible", visible); }
+    internal static void SetVisible(UGC.UGCross* pCross, byte visible) { NativeStore.Set(pCross, "Visible", visible); }
     // The engine's global instance the scene releases on clearing; none here.
     internal static void* cqog() => null;
     internal static void cqoe(void* p0) { }
