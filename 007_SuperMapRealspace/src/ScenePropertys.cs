@@ -993,7 +993,7 @@ namespace SuperMap.Realspace
 
                 // The cross visibility flag lives on a native sub-object reached through cqtk, not
                 // on the scene itself.
-                return UGCOMAPI.cqra(UGCOMAPI.cqtk(m_pUGScene)) != 0;
+                return UGCOMAPI.GetVisible(UGCOMAPI.cqtk(m_pUGScene)) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
