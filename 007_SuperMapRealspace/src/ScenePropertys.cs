@@ -282,7 +282,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqsd(m_pUGScene, SpaceConvertor.ToUGSceneType(value), 0);
+                UGCOMAPI.SetSceneType(m_pUGScene, SpaceConvertor.ToUGSceneType(value), 0);
             }
         }
         /// <summary>

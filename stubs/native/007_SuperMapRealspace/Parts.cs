@@ -9,7 +9,7 @@ internal static unsafe partial class UGCOMAPI
 {
     internal static UGC.UGScene* cqdl(UGC.UGScene3D* pScene) => pScene->GetScene();
     internal static UGC.SceneType cqic(UGC.UGScene* pScene) => pScene->GetSceneType();
-    internal static void cqsd(UGC.UGScene3D* pScene, UGC.SceneType type, int p2) { NativeStore.Set(pScene->GetScene(), "SceneType", type); }
+    internal static void SetSceneType(UGC.UGScene3D* pScene, UGC.SceneType type, int p2) { NativeStore.Set(pScene->GetScene(), "SceneType", type); }
     internal static UGC.UGCross* cqtk(UGC.UGScene3D* pScene) => GetCross(pScene);
     internal static int GetVisible(UGC.UGCross* pCross) => NativeStore.Get<int>(pCross, "Visible");
     internal static void SetVisible(UGC.UGCross* pCross, byte visible) { NativeStore.Set(pCross, "Visible", visible); }
