@@ -1029,7 +1029,7 @@ namespace SuperMap.Realspace
                 }
 
                 // Dynamic projection is a native byte flag, read as true when nonzero.
-                return (UGCOMAPI.cqsf(m_pUGScene) != 0);
+                return (UGCOMAPI.GetIsDynamicProjection(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
