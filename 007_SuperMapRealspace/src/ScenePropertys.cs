@@ -1039,7 +1039,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqsg(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetIsDynamicProjection(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
 
