@@ -355,7 +355,7 @@ namespace SuperMap.Realspace
                 }
 
                 // The native pointer of value is passed directly to the scene.
-                UGCOMAPI.cqsh(m_pUGScene, (UGC.UGPrjCoordSys*)value.ugcHandle);
+                UGCOMAPI.SetPrjCoordSys(m_pUGScene, (UGC.UGPrjCoordSys*)value.ugcHandle);
             }
         }
 
