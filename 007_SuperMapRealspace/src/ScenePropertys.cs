@@ -1075,7 +1075,7 @@ namespace SuperMap.Realspace
                     throw new System.ArgumentException(RS.GetString(RS.CannotLessZero), "value");
                 }
 
-                UGCOMAPI.cqsn(m_pUGScene, value);
+                UGCOMAPI.SetFogVisibleAltitude(m_pUGScene, value);
             }
         }
         /// <summary>
