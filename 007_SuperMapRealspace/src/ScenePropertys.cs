@@ -1062,7 +1062,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                return UGCOMAPI.cqso(m_pUGScene);
+                return UGCOMAPI.GetFogVisibleAltitude(m_pUGScene);
             }
             set
             {
