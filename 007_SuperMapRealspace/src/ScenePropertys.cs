@@ -911,7 +911,7 @@ namespace SuperMap.Realspace
 
                 // This is a read-only snapshot taken from the native renderer each time the
                 // property is read.
-                return UGCOMAPI.cqtl(m_pUGScene);
+                return UGCOMAPI.GetFPS(m_pUGScene);
             }
         }
 

@@ -191,7 +191,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetFogVisibleAltitude(global::UGC.UGScene3D* m_pUGScene, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "FogVisibleAltitude", value); }
     internal static double GetFogVisibleAltitude(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "FogVisibleAltitude");
     internal static void cqsr(global::UGC.UGScene3D* m_pUGScene, global::UGC.DrawMode m_Default) { }
-    internal static double cqtl(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "FPS");
+    internal static double GetFPS(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "FPS");
     internal static void cqtm(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsOverlapDisplayed", value); }
     internal static int cqtn(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsOverlapDisplayed");
     internal static void cqtq(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsFullScreen", value); }
