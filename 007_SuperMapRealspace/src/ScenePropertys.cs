@@ -966,7 +966,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqtm(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetIsOverlapDisplayed(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
 
