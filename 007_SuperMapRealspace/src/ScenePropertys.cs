@@ -956,7 +956,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                return (UGCOMAPI.cqtn(m_pUGScene) != 0);
+                return (UGCOMAPI.GetIsOverlapDisplayed(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
