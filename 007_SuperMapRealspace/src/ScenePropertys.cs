@@ -247,7 +247,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqtq(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetIsFullScreen(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
         /// <summary>
