@@ -237,7 +237,7 @@ namespace SuperMap.Realspace
 
                 // Although obsolete, this property still reads and writes the native full-screen
                 // flag.
-                return UGCOMAPI.cqtr(m_pUGScene) != 0;
+                return UGCOMAPI.GetIsFullScreen(m_pUGScene) != 0;
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
