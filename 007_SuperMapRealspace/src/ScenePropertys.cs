@@ -80,7 +80,7 @@ namespace SuperMap.Realspace
                 }
 
                 // The native side takes a byte, so true is passed as 1 and false as 0.
-                UGCOMAPI.cqts(m_pUGScene, (byte)(value ? 1 : 0));
+                UGCOMAPI.SetIsStereoEnabled(m_pUGScene, (byte)(value ? 1 : 0));
             }
         }
 
