@@ -69,7 +69,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                return (UGCOMAPI.cqtt(m_pUGScene) != 0);
+                return (UGCOMAPI.GetIsStereoEnabled(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
