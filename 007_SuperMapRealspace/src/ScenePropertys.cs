@@ -108,7 +108,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqtu(m_pUGScene, SpaceConvertor.ToUGStereoMode(value));
+                UGCOMAPI.SetStereoMode(m_pUGScene, SpaceConvertor.ToUGStereoMode(value));
             }
         }
 
