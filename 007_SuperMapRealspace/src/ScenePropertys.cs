@@ -96,7 +96,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.StereoMode type = UGCOMAPI.cqtv(m_pUGScene);
+                UGC.StereoMode type = UGCOMAPI.GetStereoMode(m_pUGScene);
                 // The native stereo type is mapped through SpaceConvertor in both directions. A
                 // mode that has no mapping there cannot round-trip through this property.
                 return SpaceConvertor.ToStereoMode(type);

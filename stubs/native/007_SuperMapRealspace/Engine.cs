@@ -199,7 +199,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetIsStereoEnabled(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsStereoEnabled", value); }
     internal static int GetIsStereoEnabled(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsStereoEnabled");
     internal static void SetStereoMode(global::UGC.UGScene3D* m_pUGScene, global::UGC.StereoMode ToUGStereoMode) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "StereoMode", ToUGStereoMode); }
-    internal static global::UGC.StereoMode cqtv(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<global::UGC.StereoMode>(m_pUGScene, "StereoMode");
+    internal static global::UGC.StereoMode GetStereoMode(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<global::UGC.StereoMode>(m_pUGScene, "StereoMode");
     internal static void cqtw(global::UGC.UGScene3D* m_pUGScene, double mMoveSpeed) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "HTCMoveSpeed", mMoveSpeed); }
     internal static void cqtx(global::UGC.UGScene3D* m_pUGScene, double durationSec, ushort pulseAmplitude) { }
     internal static void cqty(global::UGC.UGScene3D* m_pUGScene, global::UGC.ParallaxMode ToUGParallaxMode) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "ParallaxMode", ToUGParallaxMode); }
