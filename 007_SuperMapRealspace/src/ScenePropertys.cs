@@ -1205,7 +1205,7 @@ namespace SuperMap.Realspace
                 throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
             }
 
-            UGCOMAPI.cqtw(m_pUGScene, mMoveSpeed);
+            UGCOMAPI.SetHTCMoveSpeed(m_pUGScene, mMoveSpeed);
         }
 
         /// <summary>
