@@ -216,7 +216,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqty(m_pUGScene, SpaceConvertor.ToUGParallaxMode(value));
+                UGCOMAPI.SetParallaxMode(m_pUGScene, SpaceConvertor.ToUGParallaxMode(value));
             }
         }
 
