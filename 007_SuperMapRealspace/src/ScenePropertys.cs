@@ -204,7 +204,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGC.ParallaxMode ugMode = UGCOMAPI.cqtz(m_pUGScene);
+                UGC.ParallaxMode ugMode = UGCOMAPI.GetParallaxMode(m_pUGScene);
                 // The parallax mode is stored natively. The enum is converted on every get and
                 // set, with no managed copy kept.
                 return SpaceConvertor.ToParallaxMode(ugMode);
