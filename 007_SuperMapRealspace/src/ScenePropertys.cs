@@ -143,7 +143,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqua(m_pUGScene, value);
+                UGCOMAPI.SetStereoEyeSeparation(m_pUGScene, value);
             }
         }
 
