@@ -134,7 +134,7 @@ namespace SuperMap.Realspace
 
                 // This value is passed through as is, with no range check. Its unit follows the
                 // scene's coordinate system, as the summary above describes.
-                return UGCOMAPI.cqub(m_pUGScene);
+                return UGCOMAPI.GetStereoEyeSeparation(m_pUGScene);
             }
             set
             {
