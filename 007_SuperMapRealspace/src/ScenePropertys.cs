@@ -178,7 +178,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cquc(m_pUGScene, value);
+                UGCOMAPI.SetStereoEyeAngle(m_pUGScene, value);
             }
         }
 
