@@ -169,7 +169,7 @@ namespace SuperMap.Realspace
 
                 // The eye angle is passed to the native scene unvalidated, so the caller is
                 // responsible for the range.
-                return UGCOMAPI.cqud(m_pUGScene);
+                return UGCOMAPI.GetStereoEyeAngle(m_pUGScene);
             }
             set
             {
