@@ -732,7 +732,7 @@ namespace SuperMap.Realspace
                 case SuperMap.Realspace.StereoMode.QuadBuffer:
                     // QuadBuffer support depends on the native scene, so the answer can differ
                     // from one machine or context to another.
-                    supported = (UGCOMAPI.cque(m_pUGScene) !=0);
+                    supported = (UGCOMAPI.GetStereoModeSupported(m_pUGScene) !=0);
                     break;
                 case SuperMap.Realspace.StereoMode.LeftRight:
                 case SuperMap.Realspace.StereoMode.LeftRightInverse:

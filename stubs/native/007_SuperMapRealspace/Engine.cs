@@ -208,7 +208,7 @@ internal static unsafe partial class UGCOMAPI
     internal static double GetStereoEyeSeparation(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "StereoEyeSeparation");
     internal static void SetStereoEyeAngle(global::UGC.UGScene3D* m_pUGScene, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "StereoEyeAngle", value); }
     internal static double GetStereoEyeAngle(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "StereoEyeAngle");
-    internal static int cque(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "StereoModeSupported");
+    internal static int GetStereoModeSupported(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "StereoModeSupported");
     internal static double cquk(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, byte trackingLayerHeightAvailable) => default;
     internal static double cquk(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, int p4) => default;
     internal static void cquo(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGSceneOverlapDisplayedOptions* ugcHandle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "OverlapDisplayedOptions", (global::System.IntPtr)ugcHandle); }
