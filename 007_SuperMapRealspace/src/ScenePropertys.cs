@@ -338,7 +338,7 @@ namespace SuperMap.Realspace
 
                 // Only the native state of value is handed over. The caller's object is not
                 // stored, and later changes to it are not tracked.
-                UGCOMAPI.cquo(m_pUGScene, value.ugcHandle);
+                UGCOMAPI.SetOverlapDisplayedOptions(m_pUGScene, value.ugcHandle);
             }
         }
         /// <summary>
