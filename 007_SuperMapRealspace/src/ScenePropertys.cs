@@ -391,7 +391,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqup(m_pUGScene, SpaceConvertor.ToUGMultiViewportMode(value));
+                UGCOMAPI.SetMultiViewportMode(m_pUGScene, SpaceConvertor.ToUGMultiViewportMode(value));
             }
         }
 
