@@ -382,7 +382,7 @@ namespace SuperMap.Realspace
 
                 // The enum maps to the native multi-viewport mode through SpaceConvertor in both
                 // directions.
-                return SpaceConvertor.ToMultiViewportMode(UGCOMAPI.cquq(m_pUGScene));
+                return SpaceConvertor.ToMultiViewportMode(UGCOMAPI.GetMultiViewportMode(m_pUGScene));
             }
             set
             {
