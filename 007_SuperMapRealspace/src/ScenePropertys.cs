@@ -410,7 +410,7 @@ namespace SuperMap.Realspace
             {
                 // A value above int.MaxValue becomes negative in this unchecked cast. For example,
                 // 2147483648 is passed as -2147483648.
-                UGCOMAPI.cqux(m_pUGScene, (int)value);
+                UGCOMAPI.SetImageLayerMultiLevel(m_pUGScene, (int)value);
             }
         }
         /// <summary>
