@@ -404,7 +404,7 @@ namespace SuperMap.Realspace
             {
                 // The native value is an int and is cast to uint, so a negative native value reads
                 // as a large unsigned number.
-                return (uint)UGCOMAPI.cquy(m_pUGScene);
+                return (uint)UGCOMAPI.GetImageLayerMultiLevel(m_pUGScene);
             }
             set
             {
