@@ -445,7 +445,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cquz(m_pUGScene, (byte)(value ? 1 : 0));
+                UGCOMAPI.SetIsReceiveShadow(m_pUGScene, (byte)(value ? 1 : 0));
             }
         }
         /// <summary>
