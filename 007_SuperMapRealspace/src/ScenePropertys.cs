@@ -435,7 +435,7 @@ namespace SuperMap.Realspace
                 }
 
                 // Shadow reception is stored natively as a byte flag, and nonzero means enabled.
-                return (UGCOMAPI.cqva(m_pUGScene) != 0);
+                return (UGCOMAPI.GetIsReceiveShadow(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

@@ -217,7 +217,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetImageLayerMultiLevel(global::UGC.UGScene3D* m_pUGScene, int value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "ImageLayerMultiLevel", value); }
     internal static uint GetImageLayerMultiLevel(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<uint>(m_pUGScene, "ImageLayerMultiLevel");
     internal static void SetIsReceiveShadow(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsReceiveShadow", value); }
-    internal static int cqva(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsReceiveShadow");
+    internal static int GetIsReceiveShadow(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsReceiveShadow");
     internal static void cqvb(global::UGC.UGScene3D* m_pUGScene, float value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "ShadowDarkness", value); }
     internal static float cqvc(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<float>(m_pUGScene, "ShadowDarkness");
     internal static void cqvd(global::UGC.UGScene3D* m_pUGScene, uint resolutionWidth, uint resolutionHeight) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "Autostereoscopic3DResolution" + resolutionWidth, resolutionHeight); }
