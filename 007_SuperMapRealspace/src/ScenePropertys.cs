@@ -480,7 +480,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqvb(m_pUGScene, value);
+                UGCOMAPI.SetShadowDarkness(m_pUGScene, value);
             }
         }
 
