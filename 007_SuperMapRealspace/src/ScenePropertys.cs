@@ -471,7 +471,7 @@ namespace SuperMap.Realspace
 
                 // The darkness value is passed through unvalidated, and the native scene is its
                 // only copy.
-                return UGCOMAPI.cqvc(m_pUGScene);
+                return UGCOMAPI.GetShadowDarkness(m_pUGScene);
             }
             set
             {
