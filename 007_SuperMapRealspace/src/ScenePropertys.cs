@@ -1248,7 +1248,7 @@ namespace SuperMap.Realspace
             // In any other state the call quietly does nothing.
             if (this.IsStereoEnabled == verify && this.StereoMode == StereoMode.Autostereoscopic3D)
             {
-                UGCOMAPI.cqvd(m_pUGScene, resolutionWidth, resolutionHeight);
+                UGCOMAPI.SetAutostereoscopic3DResolution(m_pUGScene, resolutionWidth, resolutionHeight);
             }
         }
 
