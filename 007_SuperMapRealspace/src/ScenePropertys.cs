@@ -554,7 +554,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqvg(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetDepthPrecisionOptimization(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
 
