@@ -544,7 +544,7 @@ namespace SuperMap.Realspace
                 }
 
                 // Depth precision optimisation is a native byte flag, read as true when nonzero.
-                return (UGCOMAPI.cqvh(m_pUGScene) != 0);
+                return (UGCOMAPI.GetDepthPrecisionOptimization(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
