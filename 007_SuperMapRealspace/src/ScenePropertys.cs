@@ -517,7 +517,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqvi(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetTransparencyOptimization(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
 
