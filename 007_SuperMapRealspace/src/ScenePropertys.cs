@@ -507,7 +507,7 @@ namespace SuperMap.Realspace
                 }
 
                 // Transparency optimisation is a native byte flag, read as true when nonzero.
-                return (UGCOMAPI.cqvj(m_pUGScene) != 0);
+                return (UGCOMAPI.GetTransparencyOptimization(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
