@@ -676,7 +676,7 @@ namespace SuperMap.Realspace
                     throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
                 }
 
-                UGCOMAPI.cqvk(m_pUGScene, value ? (byte)1 : (byte)0);
+                UGCOMAPI.SetIsHDREnabled(m_pUGScene, value ? (byte)1 : (byte)0);
             }
         }
 
