@@ -666,7 +666,7 @@ namespace SuperMap.Realspace
                 }
 
                 // The HDR switch is a native byte flag, read as true when nonzero.
-                return (UGCOMAPI.cqvl(m_pUGScene) != 0);
+                return (UGCOMAPI.GetIsHDREnabled(m_pUGScene) != 0);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set

@@ -226,7 +226,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetTransparencyOptimization(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "TransparencyOptimization", value); }
     internal static int GetTransparencyOptimization(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "TransparencyOptimization");
     internal static void SetIsHDREnabled(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsHDREnabled", value); }
-    internal static int cqvl(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsHDREnabled");
+    internal static int GetIsHDREnabled(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsHDREnabled");
 }
 
 namespace NativeLayouts
