@@ -120,7 +120,7 @@ namespace SuperMap.Realspace {
                 if (null == pSlider) {
                     throw new ObjectDisposedException("Slider", RS.GetString(RS.HasDisposed));
                 }
-                return Module1.crcs(pSlider);
+                return Module1.GetValue(pSlider);
             }
             set {
                 UGC.UGSlider* pSlider = m_pUGSlider;

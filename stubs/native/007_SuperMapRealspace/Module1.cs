@@ -116,7 +116,7 @@ internal unsafe partial class Module1
     internal static int crcw(UGC.UGSlider* slider) => NativeStore.Get<int>(slider, "LocationY");
     internal static void crcx(UGC.UGSlider* slider, int x) => NativeStore.Set(slider, "LocationX", x);
     internal static void crcy(UGC.UGSlider* slider, int y) => NativeStore.Set(slider, "LocationY", y);
-    internal static double crcs(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
+    internal static double GetValue(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
     internal static void crct(UGC.UGSlider* slider, double value)
     {
         NativeStore.Set(slider, "Value", value);
