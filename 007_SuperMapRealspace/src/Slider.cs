@@ -158,7 +158,7 @@ namespace SuperMap.Realspace {
                 // X is written before Y; a listener reacting to the first write would see the new
                 // X with the old Y.
                 Module1.SetLocationX(m_pUGSlider, value.X);
-                Module1.crcy(m_pUGSlider, value.Y);
+                Module1.SetLocationY(m_pUGSlider, value.Y);
             }
         }
 

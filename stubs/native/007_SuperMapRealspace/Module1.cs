@@ -115,7 +115,7 @@ internal unsafe partial class Module1
     internal static int GetLocationX(UGC.UGSlider* slider) => NativeStore.Get<int>(slider, "LocationX");
     internal static int GetLocationY(UGC.UGSlider* slider) => NativeStore.Get<int>(slider, "LocationY");
     internal static void SetLocationX(UGC.UGSlider* slider, int x) => NativeStore.Set(slider, "LocationX", x);
-    internal static void crcy(UGC.UGSlider* slider, int y) => NativeStore.Set(slider, "LocationY", y);
+    internal static void SetLocationY(UGC.UGSlider* slider, int y) => NativeStore.Set(slider, "LocationY", y);
     internal static double GetValue(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
     internal static void crct(UGC.UGSlider* slider, double value)
     {
