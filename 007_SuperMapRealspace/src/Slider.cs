@@ -101,7 +101,7 @@ namespace SuperMap.Realspace {
                     throw new ObjectDisposedException("Slider", RS.GetString(RS.HasDisposed));
                 }
 
-                return Convert.ToBoolean(Module1.crcz(pSlider));
+                return Convert.ToBoolean(Module1.GetIsTextVisible(pSlider));
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set {
