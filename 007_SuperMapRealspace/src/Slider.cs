@@ -110,7 +110,7 @@ namespace SuperMap.Realspace {
                     throw new ObjectDisposedException("Slider", RS.GetString(RS.HasDisposed));
                 }
 
-                Module1.crda(pSlider, Convert.ToByte(value));
+                Module1.SetIsTextVisible(pSlider, Convert.ToByte(value));
             }
         }
 
