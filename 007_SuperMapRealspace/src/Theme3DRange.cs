@@ -91,7 +91,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe void SetVisible (int index, [MarshalAs(UnmanagedType.U1)] bool visible) {
-            Module1.crip(GetUGTheme3DRange(), index + 1, Convert.ToByte(visible));
+            Module1.SetVisible(GetUGTheme3DRange(), index + 1, Convert.ToByte(visible));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
