@@ -112,7 +112,7 @@ namespace SuperMap.Realspace {
         /// Setting the end of item 2 therefore also moves the start of item 3.
         /// </summary>
         internal unsafe void SetStart (int index, double value) {
-            Module1.crit(GetUGTheme3DRange(), index, value);
+            Module1.SetStart(GetUGTheme3DRange(), index, value);
         }
 
         internal unsafe double GetStart (int index) {
@@ -120,7 +120,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe void SetEnd (int index, double value) {
-            Module1.crit(GetUGTheme3DRange(), index + 1, value);
+            Module1.SetStart(GetUGTheme3DRange(), index + 1, value);
         }
 
         internal unsafe double GetEnd (int index) {
