@@ -116,7 +116,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe double GetStart (int index) {
-            return Module1.criu(GetUGTheme3DRange(), index);
+            return Module1.GetStart(GetUGTheme3DRange(), index);
         }
 
         internal unsafe void SetEnd (int index, double value) {
@@ -124,7 +124,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe double GetEnd (int index) {
-            return Module1.criu(GetUGTheme3DRange(), index + 1);
+            return Module1.GetStart(GetUGTheme3DRange(), index + 1);
         }
 
         /// <summary>
