@@ -96,7 +96,7 @@ namespace SuperMap.Realspace {
 
         [return: MarshalAs(UnmanagedType.U1)]
         internal unsafe bool GetVisible (int index) {
-            return Convert.ToBoolean(Module1.criv(GetUGTheme3DRange(), index + 1));
+            return Convert.ToBoolean(Module1.GetVisible(GetUGTheme3DRange(), index + 1));
         }
 
         internal unsafe void SetStyle (int index, GeoStyle3D style) {

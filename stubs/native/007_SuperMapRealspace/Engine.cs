@@ -118,7 +118,7 @@ internal unsafe partial class Module1
     internal static void SetVisible(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, byte ToByte) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Visible" + index, ToByte); }
     internal static void SetStart(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, double value) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Start" + index, value); }
     internal static double GetStart(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index) => global::SuperMap.Data.NativeStore.Get<double>(GetUGTheme3DRange, "Start" + index);
-    internal static byte criv(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index) => global::SuperMap.Data.NativeStore.Get<byte>(GetUGTheme3DRange, "Visible" + index);
+    internal static byte GetVisible(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index) => global::SuperMap.Data.NativeStore.Get<byte>(GetUGTheme3DRange, "Visible" + index);
 }
 internal static unsafe partial class ModuleRE
 {
