@@ -145,7 +145,7 @@ namespace SuperMap.Realspace {
                     throw new ObjectDisposedException("Theme3DRange", RS.GetString(RS.HasDisposed));
                 }
 
-                return SpaceConvertor.ToRangeMode3D(Module1.criy(GetUGTheme3DRange()));
+                return SpaceConvertor.ToRangeMode3D(Module1.GetRangeMode(GetUGTheme3DRange()));
             }
         }
 
