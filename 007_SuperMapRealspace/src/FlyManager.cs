@@ -119,7 +119,7 @@ namespace SuperMap.Realspace
         public unsafe FlyManager()
         {
             // The native object is built in two steps. First a 304-byte block is allocated, then
-            // cpmo constructs into it.
+            // ConstructFlyManager constructs into it.
             UGC.UGFlyManager* pMemory = (UGC.UGFlyManager*)UGC.IServerM.UGCServerM.@new(304UL);
             UGC.UGFlyManager* pUGFlyManager = null;
             bool isConstructed = false;
@@ -127,9 +127,9 @@ namespace SuperMap.Realspace
             {
                 if (null != pMemory)
                 {
-                    pUGFlyManager = UGC.IServerM.UGCServerM.cpmo(pMemory);
+                    pUGFlyManager = UGC.IServerM.UGCServerM.ConstructFlyManager(pMemory);
                 }
-                // This is reached only when cpmo returned without throwing. If it throws, the
+                // This is reached only when ConstructFlyManager returned without throwing. If it throws, the
                 // finally block frees the raw block so it does not leak.
                 isConstructed = true;
             }

@@ -507,7 +507,7 @@ namespace SuperMap.Realspace
                         UGC.UGFlyManager* pUGFlyManager = null;
                         if ((pUGFlyManager = (UGC.UGFlyManager*)Module1.@new(304)) != null)
                         {
-                            UGCOMAPI.cquf(this.m_pUGScene, UGCOMAPI.cpmo(pUGFlyManager));
+                            UGCOMAPI.cquf(this.m_pUGScene, UGCOMAPI.ConstructFlyManager(pUGFlyManager));
                         }
                         else
                         {

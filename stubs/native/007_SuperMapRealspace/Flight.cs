@@ -29,7 +29,7 @@ namespace UGC.IServerM
         internal static void delete(void* p) => NativeStore.Free(p);
 
         /// <summary>Builds a fly manager in the block: stopped, with an empty route collection.</summary>
-        internal static UGFlyManager* cpmo(UGFlyManager* pMemory)
+        internal static UGFlyManager* ConstructFlyManager(UGFlyManager* pMemory)
         {
             NativeStore.Set(pMemory, "Status", UGFlyStatus.USStopped);
             NativeStore.Set(pMemory, "ReachedStop", -1);
@@ -107,7 +107,7 @@ namespace UGC.IServerM
 
 internal static unsafe partial class UGCOMAPI
 {
-    internal static UGC.UGFlyManager* cpmo(UGC.UGFlyManager* pMemory) => UGC.IServerM.UGCServerM.cpmo(pMemory);
+    internal static UGC.UGFlyManager* ConstructFlyManager(UGC.UGFlyManager* pMemory) => UGC.IServerM.UGCServerM.ConstructFlyManager(pMemory);
     internal static UGC.UGFlyManager* GetFlyManager(UGC.UGScene3D* scene) => (UGC.UGFlyManager*)NativeStore.Get<IntPtr>(scene, "FlyManager");
     internal static void cquf(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager)
     {
