@@ -436,9 +436,9 @@ namespace SuperMap.Realspace
             {
                 UGC.UGFlyManager* pUGFlyManager = m_pUGFlyManager;
                 {
-                    // cpmp runs on the native object before its memory is released with delete.
+                    // DestructFlyManager runs on the native object before its memory is released with delete.
                     // This mirrors the two-step construction.
-                    UGC.IServerM.UGCServerM.cpmp(pUGFlyManager);
+                    UGC.IServerM.UGCServerM.DestructFlyManager(pUGFlyManager);
                     UGC.IServerM.UGCServerM.delete(pUGFlyManager);
                     // Clearing the pointer makes a second dispose a no-op. Every later null check
                     // sees the object as gone.

@@ -36,7 +36,7 @@ namespace UGC.IServerM
             NativeStore.Set(pMemory, "Routes", (IntPtr)cqlo(@new(80L)));
             return pMemory;
         }
-        internal static void cpmp(UGFlyManager* p) => delete(GetRoutes(p));
+        internal static void DestructFlyManager(UGFlyManager* p) => delete(GetRoutes(p));
         internal static UGFlyRoutes* GetRoutes(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
 
         internal static UGFlyStatus GetStatus(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
