@@ -79,7 +79,7 @@ namespace SuperMap.Realspace
             // twice has no further effect.
             if (UGC.UGFlyStatus.USPlaying != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
-                UGC.IServerM.UGCServerM.cpmq(m_pUGFlyManager);
+                UGC.IServerM.UGCServerM.Play(m_pUGFlyManager);
             }
         }//飞行
         /// <summary>

@@ -40,7 +40,7 @@ namespace UGC.IServerM
         internal static UGFlyRoutes* GetRoutes(UGFlyManager* p) => (UGFlyRoutes*)NativeStore.Get<IntPtr>(p, "Routes");
 
         internal static UGFlyStatus GetStatus(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
-        internal static void cpmq(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
+        internal static void Play(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
         internal static void cpmr(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
         internal static void cpms(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
 
