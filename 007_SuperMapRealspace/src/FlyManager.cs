@@ -90,7 +90,7 @@ namespace SuperMap.Realspace
             // Same guard as Play: pausing while already paused does nothing.
             if (UGC.UGFlyStatus.USPaused != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
-                UGC.IServerM.UGCServerM.cpmr(m_pUGFlyManager);
+                UGC.IServerM.UGCServerM.Pause(m_pUGFlyManager);
             }
         }//暂停飞行
         /// <summary>

@@ -41,7 +41,7 @@ namespace UGC.IServerM
 
         internal static UGFlyStatus GetStatus(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
         internal static void Play(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
-        internal static void cpmr(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
+        internal static void Pause(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
         internal static void cpms(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
 
         /// <summary>Changes the status and tells the window of the manager's scene, when one listens.</summary>
