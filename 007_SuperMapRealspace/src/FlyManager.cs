@@ -101,7 +101,7 @@ namespace SuperMap.Realspace
             // Same guard as Play: stopping an already stopped flight does nothing.
             if (UGC.UGFlyStatus.USStopped != UGC.IServerM.UGCServerM.GetStatus(m_pUGFlyManager))
             {
-                UGC.IServerM.UGCServerM.cpms(m_pUGFlyManager);
+                UGC.IServerM.UGCServerM.Stop(m_pUGFlyManager);
             }
         }//停止飞行
         /// <summary>

@@ -42,7 +42,7 @@ namespace UGC.IServerM
         internal static UGFlyStatus GetStatus(UGFlyManager* p) => NativeStore.Get(p, "Status", UGFlyStatus.USStopped);
         internal static void Play(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPlaying);
         internal static void Pause(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USPaused);
-        internal static void cpms(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
+        internal static void Stop(UGFlyManager* p) => SetStatus(p, UGFlyStatus.USStopped);
 
         /// <summary>Changes the status and tells the window of the manager's scene, when one listens.</summary>
         private static void SetStatus(UGFlyManager* p, UGFlyStatus status)
