@@ -109,7 +109,7 @@ namespace SuperMap.Realspace
         /// </summary>
         public unsafe void Update()
         {
-            UGC.IServerM.UGCServerM.cpmv(m_pUGFlyManager);
+            UGC.IServerM.UGCServerM.Update(m_pUGFlyManager);
         }
         #endregion
 

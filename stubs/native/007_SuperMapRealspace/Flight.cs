@@ -53,7 +53,7 @@ namespace UGC.IServerM
             Action<long, UGFlyStatus, UGFlyStatus> callBack = NativeStore.Get<Action<long, UGFlyStatus, UGFlyStatus>>(scene, "StatusChangedCallBack");
             if (callBack != null && old != status) callBack(NativeStore.Get<long>(scene, "StatusChangedOwner"), old, status);
         }
-        internal static void cpmv(UGFlyManager* p) { }
+        internal static void Update(UGFlyManager* p) { }
 
         internal static int GetCurrentStopIndex(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
         /// <summary>Moving to a stop reaches it; the next poll (cpnf) reports it once.</summary>
