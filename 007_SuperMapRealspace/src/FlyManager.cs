@@ -240,7 +240,7 @@ namespace SuperMap.Realspace
             }
             set
             {
-                UGC.IServerM.UGCServerM.cpmw(m_pUGFlyManager, value);
+                UGC.IServerM.UGCServerM.SetCurrentStopIndex(m_pUGFlyManager, value);
                 if (null != m_pUGFlyManager)
                 {
                     SendPropertiesChanged(FlyEventType.FlyManagerPropertiesChanged);

@@ -57,7 +57,7 @@ namespace UGC.IServerM
 
         internal static int GetCurrentStopIndex(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
         /// <summary>Moving to a stop reaches it; the next poll (cpnf) reports it once.</summary>
-        internal static void cpmw(UGFlyManager* p, int index)
+        internal static void SetCurrentStopIndex(UGFlyManager* p, int index)
         {
             NativeStore.Set(p, "CurrentStopIndex", index);
             NativeStore.Set(p, "ReachedStop", index);
