@@ -387,9 +387,9 @@ namespace SuperMap.Realspace
         {
             if (null != m_pUGFlyManager)
             {
-                // cpnf returns -1 when no new stop was reached since the last tick. Otherwise the
+                // GetReachedStop returns -1 when no new stop was reached since the last tick. Otherwise the
                 // stop index is forwarded as a StopArrived event.
-                int nIndex = UGC.IServerM.UGCServerM.cpnf(m_pUGFlyManager);
+                int nIndex = UGC.IServerM.UGCServerM.GetReachedStop(m_pUGFlyManager);
                 if (-1 != nIndex)
                 {
                     SendArrivedNewStop(nIndex);

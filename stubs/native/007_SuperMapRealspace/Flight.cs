@@ -56,13 +56,13 @@ namespace UGC.IServerM
         internal static void Update(UGFlyManager* p) { }
 
         internal static int GetCurrentStopIndex(UGFlyManager* p) => NativeStore.Get<int>(p, "CurrentStopIndex");
-        /// <summary>Moving to a stop reaches it; the next poll (cpnf) reports it once.</summary>
+        /// <summary>Moving to a stop reaches it; the next poll (GetReachedStop) reports it once.</summary>
         internal static void SetCurrentStopIndex(UGFlyManager* p, int index)
         {
             NativeStore.Set(p, "CurrentStopIndex", index);
             NativeStore.Set(p, "ReachedStop", index);
         }
-        internal static int cpnf(UGFlyManager* p)
+        internal static int GetReachedStop(UGFlyManager* p)
         {
             int reached = NativeStore.Get(p, "ReachedStop", -1);
             NativeStore.Set(p, "ReachedStop", -1);
