@@ -343,7 +343,7 @@ namespace SuperMap.Realspace
             {
                 // Only the routes' current route is checked. The stop index refers to that route's
                 // stop list.
-                UGC.UGFlyRoute* flyRoute = UGC.IServerM.UGCServerM.cpnn(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager));
+                UGC.UGFlyRoute* flyRoute = UGC.IServerM.UGCServerM.GetCurrentRoute(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager));
                 if (null != flyRoute)
                 {
                     // Out-of-range indices are dropped silently, so the event fires only for a

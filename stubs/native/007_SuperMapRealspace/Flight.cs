@@ -70,7 +70,7 @@ namespace UGC.IServerM
         }
 
         // The current route of a route collection, and a route's stop list and stops.
-        internal static UGFlyRoute* cpnn(UGFlyRoutes* routes)
+        internal static UGFlyRoute* GetCurrentRoute(UGFlyRoutes* routes)
         {
             int index = GetCurrentRouteIndex(routes);
             return index >= 0 && index < cqlz(routes) ? cqly(routes, index) : null;
