@@ -348,12 +348,12 @@ namespace SuperMap.Realspace
                 {
                     // Out-of-range indices are dropped silently, so the event fires only for a
                     // stop that exists on the current route.
-                    if ((nIndex < 0 || nIndex >= UGC.IServerM.UGCServerM.cpnl(UGC.IServerM.UGCServerM.cpnj(flyRoute))))
+                    if ((nIndex < 0 || nIndex >= UGC.IServerM.UGCServerM.cpnl(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute))))
                     {
                         return;
                     }
 
-                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnk(UGC.IServerM.UGCServerM.cpnj(flyRoute), nIndex)));
+                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnk(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute), nIndex)));
 
                     if (StopArrived != null)
                     {

@@ -75,7 +75,7 @@ namespace UGC.IServerM
             int index = GetCurrentRouteIndex(routes);
             return index >= 0 && index < cqlz(routes) ? cqly(routes, index) : null;
         }
-        internal static UGFlyRouteStops* cpnj(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
+        internal static UGFlyRouteStops* GetRouteStops(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
         internal static int cpnl(UGFlyRouteStops* stops) => SMPInvoker.UGFlyRouteStops_GetCount(stops);
         internal static UGFlyRouteStop* cpnk(UGFlyRouteStops* stops, int index) => SMPInvoker.UGFlyRouteStops_GetItem(stops, index);
 
