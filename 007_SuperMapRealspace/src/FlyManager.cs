@@ -348,7 +348,7 @@ namespace SuperMap.Realspace
                 {
                     // Out-of-range indices are dropped silently, so the event fires only for a
                     // stop that exists on the current route.
-                    if ((nIndex < 0 || nIndex >= UGC.IServerM.UGCServerM.cpnl(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute))))
+                    if ((nIndex < 0 || nIndex >= UGC.IServerM.UGCServerM.GetStopCount(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute))))
                     {
                         return;
                     }

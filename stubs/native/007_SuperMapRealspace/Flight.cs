@@ -76,7 +76,7 @@ namespace UGC.IServerM
             return index >= 0 && index < cqlz(routes) ? cqly(routes, index) : null;
         }
         internal static UGFlyRouteStops* GetRouteStops(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
-        internal static int cpnl(UGFlyRouteStops* stops) => SMPInvoker.UGFlyRouteStops_GetCount(stops);
+        internal static int GetStopCount(UGFlyRouteStops* stops) => SMPInvoker.UGFlyRouteStops_GetCount(stops);
         internal static UGFlyRouteStop* cpnk(UGFlyRouteStops* stops, int index) => SMPInvoker.UGFlyRouteStops_GetItem(stops, index);
 
         private static List<IntPtr> RouteList(UGFlyRoutes* routes)
