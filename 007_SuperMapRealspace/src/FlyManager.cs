@@ -353,7 +353,7 @@ namespace SuperMap.Realspace
                         return;
                     }
 
-                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cpnk(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute), nIndex)));
+                    StopArrivedEventArgs e = new StopArrivedEventArgs(Route.CreateUGCManagedInstance(flyRoute), RouteStop.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetStop(UGC.IServerM.UGCServerM.GetRouteStops(flyRoute), nIndex)));
 
                     if (StopArrived != null)
                     {

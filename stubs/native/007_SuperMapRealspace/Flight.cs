@@ -77,7 +77,7 @@ namespace UGC.IServerM
         }
         internal static UGFlyRouteStops* GetRouteStops(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
         internal static int GetStopCount(UGFlyRouteStops* stops) => SMPInvoker.UGFlyRouteStops_GetCount(stops);
-        internal static UGFlyRouteStop* cpnk(UGFlyRouteStops* stops, int index) => SMPInvoker.UGFlyRouteStops_GetItem(stops, index);
+        internal static UGFlyRouteStop* GetStop(UGFlyRouteStops* stops, int index) => SMPInvoker.UGFlyRouteStops_GetItem(stops, index);
 
         private static List<IntPtr> RouteList(UGFlyRoutes* routes)
         {
