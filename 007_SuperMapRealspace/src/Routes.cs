@@ -471,7 +471,7 @@ namespace SuperMap.Realspace
             {
                 if (null != pMemory)
                 {
-                    pUGFlyRoutes = UGC.IServerM.UGCServerM.cqlo(pMemory);
+                    pUGFlyRoutes = UGC.IServerM.UGCServerM.ConstructRoutes(pMemory);
                 }
                 isConstructed = true;
             }

@@ -33,7 +33,7 @@ namespace UGC.IServerM
         {
             NativeStore.Set(pMemory, "Status", UGFlyStatus.USStopped);
             NativeStore.Set(pMemory, "ReachedStop", -1);
-            NativeStore.Set(pMemory, "Routes", (IntPtr)cqlo(@new(80L)));
+            NativeStore.Set(pMemory, "Routes", (IntPtr)ConstructRoutes(@new(80L)));
             return pMemory;
         }
         internal static void DestructFlyManager(UGFlyManager* p) => delete(GetRoutes(p));
@@ -85,7 +85,7 @@ namespace UGC.IServerM
             if (list == null) NativeStore.Set(routes, "Routes", list = new List<IntPtr>());
             return list;
         }
-        internal static UGFlyRoutes* cqlo(UGFlyRoutes* pMemory)
+        internal static UGFlyRoutes* ConstructRoutes(UGFlyRoutes* pMemory)
         {
             RouteList(pMemory);
             return pMemory;
