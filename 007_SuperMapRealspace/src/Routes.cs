@@ -88,9 +88,9 @@ namespace SuperMap.Realspace
                 throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed), "route");
             }
 
-            // cqlt returns -1 when the native side rejects the route. In that case nothing is
+            // AddRoute returns -1 when the native side rejects the route. In that case nothing is
             // added to the managed list and no event is raised.
-            int nIndex = UGC.IServerM.UGCServerM.cqlt(m_pUGFlyRoutes, route.ugcHandle);
+            int nIndex = UGC.IServerM.UGCServerM.AddRoute(m_pUGFlyRoutes, route.ugcHandle);
 
             if (nIndex != -1)
             {

@@ -90,7 +90,7 @@ namespace UGC.IServerM
             RouteList(pMemory);
             return pMemory;
         }
-        internal static int cqlt(UGFlyRoutes* routes, UGFlyRoute* route)
+        internal static int AddRoute(UGFlyRoutes* routes, UGFlyRoute* route)
         {
             RouteList(routes).Add((IntPtr)route);
             return RouteList(routes).Count - 1;
