@@ -158,7 +158,7 @@ namespace SuperMap.Realspace
             // The native entry is removed first, then the managed entry at the same index. This
             // keeps the two arrays aligned. The method never returns false; it either throws or
             // returns true.
-            UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
+            UGC.IServerM.UGCServerM.RemoveRoute(m_pUGFlyRoutes, index);
             m_Routes.RemoveAt(index);
              
             FlyManager manager = m_FlyManager;
@@ -205,7 +205,7 @@ namespace SuperMap.Realspace
                 // and count 3 remove the original entries 2, 3 and 4.
                 for (int i = 0; i < count; i++)
                 {
-                    UGC.IServerM.UGCServerM.cqlu(m_pUGFlyRoutes, index);
+                    UGC.IServerM.UGCServerM.RemoveRoute(m_pUGFlyRoutes, index);
                 }
 
                 for (int j = 0; j < count; j++)

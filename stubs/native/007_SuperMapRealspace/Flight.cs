@@ -95,7 +95,7 @@ namespace UGC.IServerM
             RouteList(routes).Add((IntPtr)route);
             return RouteList(routes).Count - 1;
         }
-        internal static void cqlu(UGFlyRoutes* routes, int index) => RouteList(routes).RemoveAt(index);
+        internal static void RemoveRoute(UGFlyRoutes* routes, int index) => RouteList(routes).RemoveAt(index);
         internal static void cqlv(UGFlyRoutes* routes) => RouteList(routes).Clear();
         internal static int cqlz(UGFlyRoutes* routes) => RouteList(routes).Count;
         internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
