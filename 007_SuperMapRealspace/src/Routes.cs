@@ -238,7 +238,7 @@ namespace SuperMap.Realspace
 
             // Count is read after the native clear. It reflects the managed list, which is still
             // full at this point, so every wrapper gets detached.
-            UGC.IServerM.UGCServerM.cqlv(pUGFlyRoutes);
+            UGC.IServerM.UGCServerM.ClearRoutes(pUGFlyRoutes);
             int nCount = Count;
 
             for (int i = 0; i < nCount; i++)

@@ -96,7 +96,7 @@ namespace UGC.IServerM
             return RouteList(routes).Count - 1;
         }
         internal static void RemoveRoute(UGFlyRoutes* routes, int index) => RouteList(routes).RemoveAt(index);
-        internal static void cqlv(UGFlyRoutes* routes) => RouteList(routes).Clear();
+        internal static void ClearRoutes(UGFlyRoutes* routes) => RouteList(routes).Clear();
         internal static int cqlz(UGFlyRoutes* routes) => RouteList(routes).Count;
         internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
         internal static int GetCurrentRouteIndex(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
