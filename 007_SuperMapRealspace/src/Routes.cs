@@ -150,7 +150,7 @@ namespace SuperMap.Realspace
 
             // The bound check uses the native count. The managed list is assumed to have the same
             // length.
-            if (index < 0 || index >= UGC.IServerM.UGCServerM.cqlz(pUGFlyRoutes))
+            if (index < 0 || index >= UGC.IServerM.UGCServerM.GetRouteCount(pUGFlyRoutes))
             {
                 throw new ArgumentOutOfRangeException("index", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentOutOfRange));
             }
@@ -570,7 +570,7 @@ namespace SuperMap.Realspace
             // The list is empty from here on. The branch below therefore always rebuilds every
             // wrapper from native entries 0 to N-1, and the shrink branch cannot run.
             this.m_Routes.Clear();
-            int num2 = UGC.IServerM.UGCServerM.cqlz(this.m_pUGFlyRoutes);
+            int num2 = UGC.IServerM.UGCServerM.GetRouteCount(this.m_pUGFlyRoutes);
             int num3 = this.m_Routes.Count;
             if (num3 != num2)
             {
