@@ -510,7 +510,7 @@ namespace SuperMap.Realspace
 
             for (int i = 0; i < nCount; i++)
             {
-                Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i));
+                Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoute(m_pUGFlyRoutes, i));
                 route.m_flyManager = this.m_FlyManager;
                 this.m_Routes.Add(route);
             }
@@ -521,7 +521,7 @@ namespace SuperMap.Realspace
             int nCount = this.Count;
             for (int i = 0; i < nCount; i++)
             {
-                UGC.UGFlyRoute* pUGFlyRoute = UGC.IServerM.UGCServerM.cqly(m_pUGFlyRoutes, i);
+                UGC.UGFlyRoute* pUGFlyRoute = UGC.IServerM.UGCServerM.GetRoute(m_pUGFlyRoutes, i);
                 this.m_Routes[i].m_flyManager = this.m_FlyManager;
                 this.m_Routes[i].SetugcHandle(pUGFlyRoute);
                 // The stop list of each route caches native handles and must be rebuilt after the
@@ -581,7 +581,7 @@ namespace SuperMap.Realspace
                     int num4 = num2 - num3;
                     for (num5 = 0; num5 < num4; num5++)
                     {
-                        Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.cqly(this.m_pUGFlyRoutes, num5 + num3));
+                        Route route = Route.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoute(this.m_pUGFlyRoutes, num5 + num3));
                         route.m_flyManager = this.m_FlyManager;
                         this.m_Routes.Add(route);
                     }

@@ -73,7 +73,7 @@ namespace UGC.IServerM
         internal static UGFlyRoute* GetCurrentRoute(UGFlyRoutes* routes)
         {
             int index = GetCurrentRouteIndex(routes);
-            return index >= 0 && index < GetRouteCount(routes) ? cqly(routes, index) : null;
+            return index >= 0 && index < GetRouteCount(routes) ? GetRoute(routes, index) : null;
         }
         internal static UGFlyRouteStops* GetRouteStops(UGFlyRoute* route) => (UGFlyRouteStops*)(*(ulong*)route);
         internal static int GetStopCount(UGFlyRouteStops* stops) => SMPInvoker.UGFlyRouteStops_GetCount(stops);
@@ -98,7 +98,7 @@ namespace UGC.IServerM
         internal static void RemoveRoute(UGFlyRoutes* routes, int index) => RouteList(routes).RemoveAt(index);
         internal static void ClearRoutes(UGFlyRoutes* routes) => RouteList(routes).Clear();
         internal static int GetRouteCount(UGFlyRoutes* routes) => RouteList(routes).Count;
-        internal static UGFlyRoute* cqly(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
+        internal static UGFlyRoute* GetRoute(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
         internal static int GetCurrentRouteIndex(UGFlyRoutes* routes) => NativeStore.Get<int>(routes, "CurrentRouteIndex");
         internal static void SetCurrentRouteIndex(UGFlyRoutes* routes, int index) => NativeStore.Set(routes, "CurrentRouteIndex", index);
         internal static void SetScene(UGFlyRoute* route, UGScene3D* scene) => NativeStore.Set(route, "Scene", (IntPtr)scene);
