@@ -507,13 +507,13 @@ namespace SuperMap.Realspace
                         UGC.UGFlyManager* pUGFlyManager = null;
                         if ((pUGFlyManager = (UGC.UGFlyManager*)Module1.@new(304)) != null)
                         {
-                            UGCOMAPI.cquf(this.m_pUGScene, UGCOMAPI.ConstructFlyManager(pUGFlyManager));
+                            UGCOMAPI.SetFlyManager(this.m_pUGScene, UGCOMAPI.ConstructFlyManager(pUGFlyManager));
                         }
                         else
                         {
                             // If the allocation returned null, the scene is still given null and
                             // the wrapper is created anyway.
-                            UGCOMAPI.cquf(this.m_pUGScene, null);
+                            UGCOMAPI.SetFlyManager(this.m_pUGScene, null);
                         }
                     }
                     m_flyManager = FlyManager.CreateUGCManagedInstance(this);

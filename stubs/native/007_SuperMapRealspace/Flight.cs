@@ -109,7 +109,7 @@ internal static unsafe partial class UGCOMAPI
 {
     internal static UGC.UGFlyManager* ConstructFlyManager(UGC.UGFlyManager* pMemory) => UGC.IServerM.UGCServerM.ConstructFlyManager(pMemory);
     internal static UGC.UGFlyManager* GetFlyManager(UGC.UGScene3D* scene) => (UGC.UGFlyManager*)NativeStore.Get<IntPtr>(scene, "FlyManager");
-    internal static void cquf(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager)
+    internal static void SetFlyManager(UGC.UGScene3D* scene, UGC.UGFlyManager* flyManager)
     {
         NativeStore.Set(scene, "FlyManager", (IntPtr)flyManager);
         if (flyManager != null) NativeStore.Set(flyManager, "Scene", (IntPtr)scene);
