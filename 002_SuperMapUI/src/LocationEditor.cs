@@ -335,22 +335,8 @@ namespace SuperMap.UI
             // Text that cannot be parsed raises an error, so a bad entry does not move the geometry.
             m_x = 0;
             m_y = 0;
-            try
-            {
-                m_x = Convert.ToDouble(m_xTextBox.Text);
-            }
-            catch
-            {
-                throw;
-            }
-            try
-            {
-                m_y = Convert.ToDouble(m_yTextBox.Text);
-            }
-            catch
-            {
-                throw;
-            }
+            m_x = Convert.ToDouble(m_xTextBox.Text);
+            m_y = Convert.ToDouble(m_yTextBox.Text);
             if(m_isFlipVertical)
             {
                 // With a flipped vertical axis, the typed Y is measured from the other edge. For
