@@ -262,7 +262,7 @@ namespace SuperMap.UI
         }
 
         /// <summary>
-        /// Bug3421 根据传进来的捕捉设置初始化容差，固定角度，最小捕捉长度，固定长度，捕捉折线，最大捕捉
+        /// 根据传进来的捕捉设置初始化容差，固定角度，最小捕捉长度，固定长度，捕捉折线，最大捕捉
         /// </summary>
         private void InitializeSnapParameter()
         {
