@@ -8,7 +8,7 @@ namespace SuperMap.Mapping
 {
     /// <summary>
     /// A map: its layers, tracking and dynamic layers, display settings and view. The view
-    /// members (centre, scale, bounds, conversions) and those that name data types are in Map.2.cs.
+    /// members (centre, scale, bounds, conversions) and those that name data types are in Map.View.cs.
     /// </summary>
     public partial class Map : IDisposable
     {
