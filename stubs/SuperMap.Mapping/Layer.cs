@@ -1,6 +1,6 @@
 // Stands in for the absent map object model: called members only, written from their callers.
 // A layer holds what is set on it; a change of caption or of a state flag is reported through
-// the events of the map's Layers. The members that name data types are in Layer.2.cs.
+// the events of the map's Layers. The members that name data types are in Layer.Dataset.cs.
 namespace SuperMap.Mapping
 {
     /// <summary>The sub-types of layer a map holds.</summary>
