@@ -23,7 +23,7 @@ namespace SuperMap.Data.Processing
         }
 
         /// <summary>Returns the builder to its state before construction: releases the native builder, its index and the self handle.</summary>
-        private unsafe void Initialize()
+        private unsafe void DisposeUnmanaged()
         {
             if (m_pPointCloudBuilder != null)
             {

@@ -44,7 +44,7 @@ namespace SuperMap.Data.Processing
 
         private void Destroy()
         {
-            Initialize();
+            DisposeUnmanaged();
         }
 
         /// <summary>
@@ -284,7 +284,7 @@ namespace SuperMap.Data.Processing
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose(bool disposing)
         {
-            // Both branches end in Initialize, so explicit disposal and finalization release state
+            // Both branches end in DisposeUnmanaged, so explicit disposal and finalization release state
             // the same way.
             if (disposing)
             {
@@ -292,7 +292,7 @@ namespace SuperMap.Data.Processing
             }
             else
             {
-                Initialize();
+                DisposeUnmanaged();
             }
         }
 
