@@ -53,7 +53,7 @@ namespace SuperMap.Data.Processing
         }
 
         /// <summary>Releases what the builder holds: the clip region, the native builder and the self handle.</summary>
-        unsafe private void DisposeClipRegion()
+        unsafe private void DisposeUnmanaged()
         {
             if (m_clipRegion != null)
             {

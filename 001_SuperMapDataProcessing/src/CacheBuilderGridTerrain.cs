@@ -114,7 +114,7 @@ namespace SuperMap.Data.Processing
 
         private void __SuperMapDataProcessingDisposeThisObject()
         {
-            this.DisposeClipRegion();
+            this.DisposeUnmanaged();
         }
 
 
@@ -518,8 +518,8 @@ namespace SuperMap.Data.Processing
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions()]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)]System.Boolean disposing)
         {
-            // Only the clip region is released here; the disposing flag is not consulted.
-            this.DisposeClipRegion();
+            // The clip region, the native builder and the self handle are released here; the disposing flag is not consulted.
+            this.DisposeUnmanaged();
         }
         /// <summary>
         /// 释放对象资源。
