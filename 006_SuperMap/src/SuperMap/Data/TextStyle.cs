@@ -1048,11 +1048,11 @@ namespace SuperMap.Data
         /// 执行与释放或重置非托管资源相关的应用程序定义的任务。
         /// </summary>
         [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose(bool A_0)
+        protected virtual void Dispose(bool disposing)
         {
             // true comes from the public Dispose and may throw for a non-disposable wrapper; false
             // skips that check.
-            if (A_0)
+            if (disposing)
             {
                 DisposeProcess();
             }
