@@ -581,11 +581,11 @@ namespace SuperMap.Data
 
         #region IDispose 成员
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // On explicit dispose the native handle is always released, even if Dispose2 throws.
             // On finalisation the disposable flag is skipped and only the fields are detached.
-            if (A_0)
+            if (disposing)
             {
                 try
                 {
