@@ -54,8 +54,8 @@ namespace SuperMap.Data{
 			this.m_symbolLibrary = null;
 		}
 		[System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool A_0){
-			if( A_0 ){
+		protected override void Dispose([System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]bool disposing){
+			if( disposing ){
 				try{
 					this.DisposeManaged();
 				}
