@@ -97,11 +97,11 @@ namespace SuperMap.Data
         /// bypassing it.
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // Both branches end in the same release, so explicit disposal and finalisation free
             // the block the same way.
-            if (A_0)
+            if (disposing)
             {
                 this.DisposeNativeObject();
             }
