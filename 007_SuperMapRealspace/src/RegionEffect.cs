@@ -41,11 +41,11 @@ namespace SuperMap.Realspace
         /// 对象析构方法。
         /// </summary>
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // When disposing, only the base cleanup runs; on the finalizer path the native effect
             // is released, with base cleanup guaranteed by finally.
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
             }
