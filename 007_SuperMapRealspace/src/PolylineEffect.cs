@@ -43,11 +43,11 @@ namespace SuperMap.Realspace
         }
 
         [HandleProcessCorruptedStateExceptions]
-        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
             // When disposing, only the base cleanup runs; on the finalizer path the native effect
             // is released first, and base cleanup still runs even if that release throws.
-            if (A_0)
+            if (disposing)
             {
                 base.Dispose(true);
             }
