@@ -36,10 +36,10 @@ namespace SuperMap.Realspace
 
 
         /// <summary>
-        /// A_0 is true when called from Dispose(); the base does nothing, so overrides release
+        /// disposing is true when called from Dispose(); the base does nothing, so overrides release
         /// their own resources.
         /// </summary>
-        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+        protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
         }
 
