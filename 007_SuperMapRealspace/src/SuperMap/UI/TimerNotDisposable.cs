@@ -32,10 +32,10 @@ namespace SuperMap.UI
 		/// try/finally blocks here.
 		/// </summary>
 		[HandleProcessCorruptedStateExceptions]
-		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			// A_0 is true for an explicit Dispose call and false for finalizer cleanup.
-			if (A_0)
+			// disposing is true for an explicit Dispose call and false for finalizer cleanup.
+			if (disposing)
 			{
 				try
 				{
