@@ -838,9 +838,9 @@ namespace SuperMap.Data {
 		}
 		
 		[HandleProcessCorruptedStateExceptions]
-		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool A_0)
+		protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
 		{
-			if (A_0)
+			if (disposing)
 			{
 				this.CheckIsNotDisposable();
 				this.DisposeSelf();
