@@ -162,12 +162,12 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void* ReleasePointStorage(OpenGisDataCore.LayoutBlock32_118* l, uint A_0)
+    internal static unsafe void* ReleasePointStorage(OpenGisDataCore.LayoutBlock32_118* l, uint flags)
     {
         Module1.adbh((NativeLayouts.NativeBlock28*)l);
-        // Bit 0 of A_0 asks for the memory itself to be freed after the contents are released;
+        // Bit 0 of flags asks for the memory itself to be freed after the contents are released;
         // with the bit clear only adbh runs and the block stays allocated for its owner.
-        bool flag = (A_0 & 1U) > 0U;
+        bool flag = (flags & 1U) > 0U;
         if (flag)
         {
             Module1.delete((void*)l);
@@ -177,13 +177,13 @@ internal partial class Module1
         return l;
     }
 
-    internal static unsafe void* ReleaseRouteStorage(GeoComponents.UGHmmMapMatching.RealTimeLikelyResultRoute* l, uint A_0)
+    internal static unsafe void* ReleaseRouteStorage(GeoComponents.UGHmmMapMatching.RealTimeLikelyResultRoute* l, uint flags)
     {
         Module1.avaf(l);
         // As in ReleasePointStorage, bit 0 chooses between releasing the route's contents only and
         // also freeing its storage; avaf always runs first so contents are released before the
         // memory goes.
-        bool flag = (A_0 & 1U) > 0U;
+        bool flag = (flags & 1U) > 0U;
         if (flag)
         {
             Module1.delete((void*)l);
