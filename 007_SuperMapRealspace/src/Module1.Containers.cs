@@ -538,13 +538,13 @@ internal partial class Module1
         Module1.signal(22, signalHandler);
     }
 
-    internal unsafe static void* DestroyFlyRoute(UGC.UGFlyRoute* @this, uint A_0)
+    internal unsafe static void* DestroyFlyRoute(UGC.UGFlyRoute* @this, uint flags)
     {
-        // Runs the fly-route destructor first. Bit 0 of A_0 then decides whether the memory itself
-        // is freed, so with A_0 = 0 only destruction happens and the storage stays with the
+        // Runs the fly-route destructor first. Bit 0 of flags then decides whether the memory itself
+        // is freed, so with flags = 0 only destruction happens and the storage stays with the
         // caller.
         Module1.cqkn(@this);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             Module1.delete((void*)@this);
         }
@@ -576,11 +576,11 @@ internal partial class Module1
         Module1.signal(22, signalHandler);
     }
 
-    internal unsafe static void* DestroyFlyRouteStop(UGC.UGFlyRouteStop* @this, uint A_0)
+    internal unsafe static void* DestroyFlyRouteStop(UGC.UGFlyRouteStop* @this, uint flags)
     {
-        // Same pattern as DestroyFlyRoute: destroy, then free only when bit 0 of A_0 is set.
+        // Same pattern as DestroyFlyRoute: destroy, then free only when bit 0 of flags is set.
         Module1.cqmc(@this);
-        if ((A_0 & 1) != 0)
+        if ((flags & 1) != 0)
         {
             Module1.delete((void*)@this);
         }
