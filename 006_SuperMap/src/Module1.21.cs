@@ -290,14 +290,14 @@ internal static void CopyConstructGbc(NativeLayouts2.gbd* e, NativeLayouts2.Node
 }
 
 /// <summary>
-/// Runs dfeb on the style. Bit 0 of A_0 then decides whether its memory is also freed. With the bit
+/// Runs dfeb on the style. Bit 0 of flags then decides whether its memory is also freed. With the bit
 /// set, the returned pointer no longer refers to live storage.
 /// </summary>
-internal static void* DeleteTextStyle(UGC.UGTextStyle* e, uint A_0)
+internal static void* DeleteTextStyle(UGC.UGTextStyle* e, uint flags)
 {
   dfeb(e);
-  // Only bit 0 is read; other bits of A_0 have no effect.
-  if ((A_0 & 1) != 0)
+  // Only bit 0 is read; other bits of flags have no effect.
+  if ((flags & 1) != 0)
   {
     delete(e);
   }
@@ -305,13 +305,13 @@ internal static void* DeleteTextStyle(UGC.UGTextStyle* e, uint A_0)
 }
 
 /// <summary>
-/// Frees the string at the record's start. Bit 0 of A_0 also frees the record, and then the
+/// Frees the string at the record's start. Bit 0 of flags also frees the record, and then the
 /// returned pointer is dangling.
 /// </summary>
-internal static void* DeleteLayerInfo(UGC.UGGeoLegend.LayerInfo* e, uint A_0)
+internal static void* DeleteLayerInfo(UGC.UGGeoLegend.LayerInfo* e, uint flags)
 {
   FreeUnicodeString((NativeLayouts.OgdcUnicodeString*) e);
-  if ((A_0 & 1) != 0)
+  if ((flags & 1) != 0)
   {
     delete(e);
   }
@@ -776,12 +776,12 @@ internal static void DestroyGcu(NativeLayouts.OpaqueRecord32Idx61* e)
 }
 
 /// <summary>
-/// Runs blbz on e viewed as a PointSource. Bit 0 of A_0 then also frees e.
+/// Runs blbz on e viewed as a PointSource. Bit 0 of flags then also frees e.
 /// </summary>
-internal static void* DeleteLa(NativeLayouts.OgdcLa* e, uint A_0)
+internal static void* DeleteLa(NativeLayouts.OgdcLa* e, uint flags)
 {
   blbz((NativeLayouts2.PointSource*) e);
-  if ((A_0 & 1) != 0)
+  if ((flags & 1) != 0)
   {
     delete(e);
   }
