@@ -89,7 +89,7 @@ namespace UGC
 
 namespace UGC
 {
-    // Fill resolutions are their dots per inch, as Module1.12.cs reads them.
+    // Fill resolutions are their dots per inch, as Module1.StyleConverters.cs reads them.
     internal unsafe partial struct UGFillSymbolBase
     {
         internal enum FS_RESOLUTION
