@@ -113,7 +113,7 @@ namespace SuperMap.Realspace
                 if (buffer != null)
                 {
                     sourceHandle = temp.m_pUGFlyRoute;
-                    copied = Module1.cqkm(buffer, sourceHandle);
+                    copied = Module1.ConstructFlyRoute(buffer, sourceHandle);
                     constructed = true;
                 }
                 else
@@ -152,7 +152,7 @@ namespace SuperMap.Realspace
             {
                 if (buffer != null)
                 {
-                    created = Module1.cqkm(buffer);
+                    created = Module1.ConstructFlyRoute(buffer);
                     constructed = true;
                 }
                 else

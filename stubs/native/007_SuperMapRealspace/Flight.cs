@@ -125,15 +125,15 @@ internal static unsafe partial class UGCOMAPI
 internal unsafe partial class Module1
 {
     /// <summary>Builds a route in the block: its first field points at a new, empty stop list.</summary>
-    internal static UGC.UGFlyRoute* cqkm(UGC.UGFlyRoute* buffer)
+    internal static UGC.UGFlyRoute* ConstructFlyRoute(UGC.UGFlyRoute* buffer)
     {
         *(ulong*)buffer = (ulong)SMPInvoker.new_UGFlyRouteStops();
         return buffer;
     }
     /// <summary>Builds a copy of a route in the block, with a copy of its stops.</summary>
-    internal static UGC.UGFlyRoute* cqkm(UGC.UGFlyRoute* buffer, UGC.UGFlyRoute* source)
+    internal static UGC.UGFlyRoute* ConstructFlyRoute(UGC.UGFlyRoute* buffer, UGC.UGFlyRoute* source)
     {
-        cqkm(buffer);
+        ConstructFlyRoute(buffer);
         NativeStore.CopyValues(source, buffer);
         cqln((UGC.UGFlyRouteStops*)(*(ulong*)buffer), (UGC.UGFlyRouteStops*)(*(ulong*)source));
         return buffer;
