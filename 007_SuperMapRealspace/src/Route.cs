@@ -273,7 +273,7 @@ namespace SuperMap.Realspace
                 }
                 // Copies the given stops into this route's existing native stop list instead of
                 // swapping wrappers, so references obtained earlier from Stops stay valid.
-                Module1.cqln(this.m_RouteStops.ugcHandle, value.ugcHandle);
+                Module1.CopyFlyRouteStops(this.m_RouteStops.ugcHandle, value.ugcHandle);
                 FlyManager manager = this.m_flyManager;
                 if (manager != null)
                 {

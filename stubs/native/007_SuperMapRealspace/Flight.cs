@@ -135,7 +135,7 @@ internal unsafe partial class Module1
     {
         ConstructFlyRoute(buffer);
         NativeStore.CopyValues(source, buffer);
-        cqln((UGC.UGFlyRouteStops*)(*(ulong*)buffer), (UGC.UGFlyRouteStops*)(*(ulong*)source));
+        CopyFlyRouteStops((UGC.UGFlyRouteStops*)(*(ulong*)buffer), (UGC.UGFlyRouteStops*)(*(ulong*)source));
         return buffer;
     }
     internal static void cqkn(UGC.UGFlyRoute* route)
@@ -145,7 +145,7 @@ internal unsafe partial class Module1
         NativeStore.Free(stops);
     }
     /// <summary>Replaces the stops of the first list with copies of the second's.</summary>
-    internal static void cqln(UGC.UGFlyRouteStops* target, UGC.UGFlyRouteStops* source)
+    internal static void CopyFlyRouteStops(UGC.UGFlyRouteStops* target, UGC.UGFlyRouteStops* source)
     {
         SMPInvoker.UGFlyRouteStops_Clear(target);
         for (int i = 0; i < SMPInvoker.UGFlyRouteStops_GetCount(source); i++)
