@@ -643,7 +643,7 @@ namespace SuperMap.Realspace
             }
             FlyManager manager;
             byte result;
-            byte converted = Module1.cqkr(this.m_pUGFlyRoute, (UGGeoLine3D*)((Geometry)geoLine3D).ugcHandle);
+            byte converted = Module1.FromGeoLine3D(this.m_pUGFlyRoute, (UGGeoLine3D*)((Geometry)geoLine3D).ugcHandle);
             // The native stop list was rebuilt, so the stops wrapper must refresh its handle
             // before it is used. This runs and the stop count event fires even when the conversion
             // fails, because native code may already have changed the list.

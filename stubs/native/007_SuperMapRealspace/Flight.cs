@@ -156,7 +156,7 @@ internal unsafe partial class Module1
         }
     }
     // Building stops from a 3D line is the engine's work: it fails here.
-    internal static byte cqkr(UGC.UGFlyRoute* route, UGC.UGGeoLine3D* line) => 0;
+    internal static byte FromGeoLine3D(UGC.UGFlyRoute* route, UGC.UGGeoLine3D* line) => 0;
     internal static string GetFlyRouteName(UGC.UGFlyRoute* route) => NativeStore.Get(route, "Name", string.Empty);
     internal static void SetFlyRouteName(UGC.UGFlyRoute* route, string name) => NativeStore.Set(route, "Name", name);
 }
