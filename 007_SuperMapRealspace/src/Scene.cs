@@ -187,7 +187,7 @@ namespace SuperMap.Realspace
 
             // The native scene is changed first, and only then are the managed collections reset
             // to match it.
-            UGCOMAPI.cqsu(m_pUGScene);
+            UGCOMAPI.CloseScene(m_pUGScene);
 
             UGCOMAPI.cqsr(m_pUGScene, UGC.DrawMode.m_Default);
             // After Close the scene keeps running under a default name. It is not disposed and can

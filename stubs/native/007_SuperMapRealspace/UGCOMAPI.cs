@@ -98,7 +98,7 @@ internal static unsafe partial class UGCOMAPI
 internal static unsafe partial class UGCOMAPI
 {
     /// <summary>Closing a scene empties it: its layers and terrain layers are deleted.</summary>
-    internal static void cqsu(UGC.UGScene3D* scene)
+    internal static void CloseScene(UGC.UGScene3D* scene)
     {
         UGC.UGLayer3Ds* layers = GetLayer3Ds(scene);
         while (Module1.GetLayer3DCount(layers) > 0) Module1.RemoveLayer3D(layers, 0);
