@@ -261,10 +261,10 @@ namespace SuperMap.Realspace
 
             // The degree values are converted before the native call, so the inputs to cqwf are in
             // the native unit rather than degrees.
-            double dRadLongitude1 = UGCOMAPI.cqwb(longitude1);
-            double dRadLatitude1 = UGCOMAPI.cqwb(latitude1);
-            double dRadLongitude2 = UGCOMAPI.cqwb(longitude2);
-            double dRadLatitude2 = UGCOMAPI.cqwb(latitude2);
+            double dRadLongitude1 = UGCOMAPI.DegreesToRadians(longitude1);
+            double dRadLatitude1 = UGCOMAPI.DegreesToRadians(latitude1);
+            double dRadLongitude2 = UGCOMAPI.DegreesToRadians(longitude2);
+            double dRadLatitude2 = UGCOMAPI.DegreesToRadians(latitude2);
 
             // The native result is scaled by 6378137.0 to give metres. For example, a native value
             // of 0.001 becomes 6378.137 m.
