@@ -259,7 +259,7 @@ namespace SuperMap.Realspace
                 }
             }
 
-            // The degree values are converted before the native call, so the inputs to cqwf are in
+            // The degree values are converted before the native call, so the inputs to CentralAngle are in
             // the native unit rather than degrees.
             double dRadLongitude1 = UGCOMAPI.DegreesToRadians(longitude1);
             double dRadLatitude1 = UGCOMAPI.DegreesToRadians(latitude1);
@@ -268,7 +268,7 @@ namespace SuperMap.Realspace
 
             // The native result is scaled by 6378137.0 to give metres. For example, a native value
             // of 0.001 becomes 6378.137 m.
-            return UGCOMAPI.cqwf(dRadLongitude1, dRadLatitude1, dRadLongitude2, dRadLatitude2) * 6378137.0;
+            return UGCOMAPI.CentralAngle(dRadLongitude1, dRadLatitude1, dRadLongitude2, dRadLatitude2) * 6378137.0;
         }
 
         #endregion

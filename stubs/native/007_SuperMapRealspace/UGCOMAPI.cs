@@ -107,7 +107,7 @@ internal static unsafe partial class UGCOMAPI
 
     // Degrees to radians, and the angle at the earth's centre between two points given in radians.
     internal static double DegreesToRadians(double degrees) => degrees * Math.PI / 180.0;
-    internal static double cqwf(double longitude1, double latitude1, double longitude2, double latitude2)
+    internal static double CentralAngle(double longitude1, double latitude1, double longitude2, double latitude2)
     {
         double cosAngle = Math.Sin(latitude1) * Math.Sin(latitude2) + Math.Cos(latitude1) * Math.Cos(latitude2) * Math.Cos(longitude2 - longitude1);
         return Math.Acos(Math.Max(-1.0, Math.Min(1.0, cosAngle)));
