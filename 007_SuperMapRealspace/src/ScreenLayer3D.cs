@@ -228,7 +228,7 @@ namespace SuperMap.Realspace {
             if (null == pUGC) {
                 throw new ObjectDisposedException("ScreenLayer3D", RS.GetString(RS.HasDisposed));
             }
-            return Convert.ToBoolean(Module1.crbt(pUGC, objIndex, viewPortIndex));
+            return Convert.ToBoolean(Module1.GetObjVisibleInViewport(pUGC, objIndex, viewPortIndex));
         }
     }
 }

@@ -42,5 +42,5 @@ internal unsafe partial class Module1
     internal static int IsScreenLayerVisible(UGC.UGScreenLayer3D* layer) => NativeStore.Get(layer, "Visible", 1);
     internal static void SetScreenLayerVisible(UGC.UGScreenLayer3D* layer, byte visible) => NativeStore.Set(layer, "Visible", (int)visible);
     // An object's visibility in a viewport: the one it was added with, in every viewport.
-    internal static int crbt(UGC.UGScreenLayer3D* layer, int index, short viewport) => index >= 0 && index < Overlay(layer).Count && Overlay(layer)[index].IsVisible ? 1 : 0;
+    internal static int GetObjVisibleInViewport(UGC.UGScreenLayer3D* layer, int index, short viewport) => index >= 0 && index < Overlay(layer).Count && Overlay(layer)[index].IsVisible ? 1 : 0;
 }
