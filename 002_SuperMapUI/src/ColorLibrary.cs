@@ -246,8 +246,7 @@ namespace SuperMap.UI
         /// <returns>如果成功移除该色板，则为 <c>true</c>；否则为 <c>false</c> 。</returns>
         public bool Remove(ColorSwatch colorSwatch)
         {
-            bool result = this.m_colorSwatches.Remove(colorSwatch);
-            return result;
+            return this.m_colorSwatches.Remove(colorSwatch);
         }
 
         /// <summary>
