@@ -301,8 +301,7 @@ internal partial class Module1
 		Layer3D layer3D = (Layer3D)gchandle.Target;
 		// Target is null when the handle is weak and the layer has been collected; the notice is
 		// then dropped, with no wrappers created for the native geometry or trail.
-		bool flag = layer3D != null;
-		if (flag)
+		if (layer3D != null)
 		{
 			// The geometry is wrapped around the native pointer passed in, so it is only valid
 			// while the engine keeps that object alive; what the true flag controls is defined by
