@@ -185,7 +185,7 @@ internal unsafe partial class Module1
     internal static void dfdw(int p0) { }
     internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
     internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
-    internal static int dffr(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");
+    internal static int DatasetVector_GetSpatialIndexType(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");
     internal static int dfgb(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Width");
     internal static int dfgc(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");
     internal static global::UGC.UGDatasetRasterInfo.IBSizeOption dfgf(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(p0, "BlockSizeOption");

@@ -633,7 +633,7 @@ namespace SuperMap.Data
 
                 // The index type is read from a native object obtained from the dataset, then cast
                 // and converted to the public enum.
-                UGC.IndexType udata = (UGC.IndexType)Module1.dfkx(Module1.dffr((UGC.UGDatasetVector*)pUGDataset));
+                UGC.IndexType udata = (UGC.IndexType)Module1.dfkx(Module1.DatasetVector_GetSpatialIndexType((UGC.UGDatasetVector*)pUGDataset));
 
                 return SpatialIndexTypeConvertor.ToSpatialIndexType(udata);
             }
