@@ -186,9 +186,9 @@ internal unsafe partial class Module1
     internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
     internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
     internal static int DatasetVector_GetSpatialIndexType(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");
-    internal static int dfgb(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Width");
-    internal static int dfgc(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");
-    internal static global::UGC.UGDatasetRasterInfo.IBSizeOption dfgf(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(p0, "BlockSizeOption");
+    internal static int DatasetRaster_GetWidth(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Width");
+    internal static int DatasetRaster_GetHeight(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");
+    internal static global::UGC.UGDatasetRasterInfo.IBSizeOption DatasetRaster_GetBlockSizeOption(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(p0, "BlockSizeOption");
     internal static global::UGC.UGMutex* dfgl(global::UGC.UGMutex* pMemory, int p1) => default;
     internal static void dfgm(global::UGC.UGMutex* mutexToFree) { }
     internal static int dfgs(global::UGC.UGDatasetRasterCollection* p0) => NativeStore.Get<int>(p0, "Count");

@@ -66,7 +66,7 @@ namespace SuperMap.Data
                     }
                 // The dataset pointer is cast to a raster dataset to read the width. A disposed
                 // wrapper throws before the native call.
-                return ((int)Module1.dfgb(((UGC.UGDatasetRaster *)dataset)));
+                return ((int)Module1.DatasetRaster_GetWidth(((UGC.UGDatasetRaster *)dataset)));
             }
              
         }
@@ -82,7 +82,7 @@ namespace SuperMap.Data
                         throw new ObjectDisposedException("DatasetVolume", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                 // The height is read through the raster cast in the same way as the width.
-                return ((int)Module1.dfgc(((UGC.UGDatasetRaster *)dataset)));
+                return ((int)Module1.DatasetRaster_GetHeight(((UGC.UGDatasetRaster *)dataset)));
             }
              
         }
@@ -98,7 +98,7 @@ namespace SuperMap.Data
                         throw new ObjectDisposedException("DatasetVolume", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                 // The native block size value is converted into the public enum.
-                return BlockSizeOptionConvertor.ToBlockSizeOption(Module1.dfgf(((UGC.UGDatasetRaster *)dataset)));
+                return BlockSizeOptionConvertor.ToBlockSizeOption(Module1.DatasetRaster_GetBlockSizeOption(((UGC.UGDatasetRaster *)dataset)));
             }
              
         }
