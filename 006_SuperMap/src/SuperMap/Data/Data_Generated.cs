@@ -485,7 +485,7 @@ namespace SuperMap.Data
                     }
                 // The native count is read while the dataset is guaranteed open. If this call
                 // throws, a dataset opened just above is not closed again.
-                count = ((int)Module1.dfgs(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
+                count = ((int)Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
                 if (!wasOpen)
                      {
                         Close();
@@ -507,7 +507,7 @@ namespace SuperMap.Data
                     }
                 // Each call wraps the native attribute table in a new DatasetVector, so two reads
                 // give two distinct wrapper objects for the same table.
-                return new DatasetVector(Module1.dfha(((UGC.UGDatasetRasterCollection *)dataset)), m_datasource);
+                return new DatasetVector(Module1.DatasetRasterCollection_GetAttributeDataset(((UGC.UGDatasetRasterCollection *)dataset)), m_datasource);
             }
              
         }
@@ -870,7 +870,7 @@ namespace SuperMap.Data
                     }
                 // The count is read between the conditional Open and Close, so it always comes
                 // from an open dataset.
-                count = ((int)Module1.dfgs(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
+                count = ((int)Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
                 if (!wasOpen)
                      {
                         Close();
@@ -891,7 +891,7 @@ namespace SuperMap.Data
                         throw new ObjectDisposedException("DatasetImageCollection", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                 // Each read builds a new DatasetVector bound to this collection's datasource.
-                return new DatasetVector(Module1.dfha(((UGC.UGDatasetRasterCollection *)dataset)), m_datasource);
+                return new DatasetVector(Module1.DatasetRasterCollection_GetAttributeDataset(((UGC.UGDatasetRasterCollection *)dataset)), m_datasource);
             }
              
         }
