@@ -336,7 +336,7 @@ namespace SuperMap.Data
                 ResetugcHandle();
                 bool flag;
                 // The native flag is an integer; any non-zero value means a system field.
-                if (Module1.dfkk(m_pFieldInfo) == 0)
+                if (Module1.OgdcFieldInfo_GetIsSystemField(m_pFieldInfo) == 0)
                 {
                     flag = false;
                 }
