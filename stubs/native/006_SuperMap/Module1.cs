@@ -203,7 +203,7 @@ internal unsafe partial class Module1
     internal static int OgdcFieldInfo_GetIsSystemField(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.Get<int>(m_pFieldInfo, "IsSystemField");
     internal static int dfkl() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
     internal static int dfkx(int p0) => default;
-    internal static global::UGC.UGCharSet dfla(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
+    internal static global::UGC.UGCharSet Table_GetCharset(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
     internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static void dfmo(global::UGC.UGDatasetVector* m_pUGDataset) { }
     internal static void dfmp(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }

@@ -585,7 +585,7 @@ namespace SuperMap.Data
                 {
                     throw new ObjectDisposedException("DatasetVector", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                UGC.UGCharSet cs = Module1.dfla((UGC.UGTable*)pUGDataset);
+                UGC.UGCharSet cs = Module1.Table_GetCharset((UGC.UGTable*)pUGDataset);
                 return Module1.ToSuperMapCharset(cs);
             }
         }
