@@ -174,5 +174,5 @@ namespace UGC
 internal unsafe partial class Module1
 {
     /// <summary>A vector dataset's child dataset, as a network's node dataset; none for others.</summary>
-    internal static UGC.UGDatasetVector* dfmm(UGC.UGDatasetVector* dataset) => (UGC.UGDatasetVector*)SuperMap.Data.NativeStore.Get<IntPtr>(dataset, "ChildDataset");
+    internal static UGC.UGDatasetVector* DatasetVector_GetChildDataset(UGC.UGDatasetVector* dataset) => (UGC.UGDatasetVector*)SuperMap.Data.NativeStore.Get<IntPtr>(dataset, "ChildDataset");
 }

@@ -606,7 +606,7 @@ namespace SuperMap.Data
                 // the property returns null and tries again on the next read.
                 if (m_childDataset == null)
                 {
-                    UGC.UGDatasetVector* udata = Module1.dfmm((UGC.UGDatasetVector*)it);
+                    UGC.UGDatasetVector* udata = Module1.DatasetVector_GetChildDataset((UGC.UGDatasetVector*)it);
                     if (udata != null)
                     {
                         // The child shares this dataset's datasource.
