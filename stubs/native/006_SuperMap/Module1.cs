@@ -217,7 +217,7 @@ internal unsafe partial class Module1
     internal static void dfmx(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double dfmy(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
-    internal static int dfnb(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
+    internal static int DatasetVector_GetHasLOD(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
     internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
     internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpx(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
