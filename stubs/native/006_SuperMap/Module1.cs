@@ -205,17 +205,17 @@ internal unsafe partial class Module1
     internal static int dfkx(int p0) => default;
     internal static global::UGC.UGCharSet Table_GetCharset(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
     internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmo(global::UGC.UGDatasetVector* m_pUGDataset) { }
-    internal static void dfmp(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
-    internal static double dfmq(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmr(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
-    internal static double dfms(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmt(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
-    internal static double dfmu(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmv(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
-    internal static double dfmw(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static void dfmx(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
-    internal static double dfmy(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void DatasetVector_SetToleranceEmpty(global::UGC.UGDatasetVector* m_pUGDataset) { }
+    internal static void DatasetVector_SetToleranceSmallPolygon(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
+    internal static double DatasetVector_GetToleranceSmallPolygon(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void DatasetVector_SetToleranceDangle(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
+    internal static double DatasetVector_GetToleranceDangle(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void DatasetVector_SetToleranceNodeSnap(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
+    internal static double DatasetVector_GetToleranceNodeSnap(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void DatasetVector_SetToleranceGrain(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
+    internal static double DatasetVector_GetToleranceGrain(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static void DatasetVector_SetToleranceExtend(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
+    internal static double DatasetVector_GetToleranceExtend(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
     internal static int DatasetVector_GetHasLOD(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
     internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }

@@ -375,7 +375,7 @@ namespace SuperMap.Data
             // The getters for Dangle, Fuzzy, Grain, SmallPolygon and Extend read the native value
             // without opening the dataset. Every setter opens the dataset first so the write
             // reaches the native engine.
-            return Module1.dfms((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceDangle((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -388,7 +388,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmr((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceDangle((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -398,7 +398,7 @@ namespace SuperMap.Data
         [Obsolete]
         internal unsafe double GetFuzzy()
         {
-            return Module1.dfmu((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceNodeSnap((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -412,7 +412,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmt((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceNodeSnap((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -421,7 +421,7 @@ namespace SuperMap.Data
         /// <returns>double类型果</returns>
         internal unsafe double GetGrain()
         {
-            return Module1.dfmw((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceGrain((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -434,7 +434,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmv((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceGrain((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -449,7 +449,7 @@ namespace SuperMap.Data
             }
             // Node snap is read and written through the same native calls as the obsolete Fuzzy
             // accessors, so both pairs share one stored value.
-            return Module1.dfmu((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceNodeSnap((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -462,7 +462,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmt((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceNodeSnap((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -471,7 +471,7 @@ namespace SuperMap.Data
         /// <returns>double类型果</returns>
         internal unsafe double GetSmallPolygon()
         {
-            return Module1.dfmq((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceSmallPolygon((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -484,7 +484,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmp((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceSmallPolygon((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -493,7 +493,7 @@ namespace SuperMap.Data
         /// <returns>double类果</returns>
         internal unsafe double GetExtend()
         {
-            return Module1.dfmy((UGC.UGDatasetVector*)m_pUGDataset);
+            return Module1.DatasetVector_GetToleranceExtend((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -506,7 +506,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmx((UGC.UGDatasetVector*)m_pUGDataset, value);
+            Module1.DatasetVector_SetToleranceExtend((UGC.UGDatasetVector*)m_pUGDataset, value);
         }
 
         /// <summary>
@@ -518,7 +518,7 @@ namespace SuperMap.Data
             {
                 Open();
             }
-            Module1.dfmo((UGC.UGDatasetVector*)m_pUGDataset);
+            Module1.DatasetVector_SetToleranceEmpty((UGC.UGDatasetVector*)m_pUGDataset);
         }
 
         /// <summary>
@@ -682,11 +682,11 @@ namespace SuperMap.Data
                 }
                 // Only five values are written to the native engine. Fuzzy is not copied, and the
                 // cached object stays bound to this dataset, so later reads go to the dataset.
-                Module1.dfmr((UGC.UGDatasetVector*)m_pUGDataset, value.Dangle);
-                Module1.dfmv((UGC.UGDatasetVector*)m_pUGDataset, value.Grain);
-                Module1.dfmt((UGC.UGDatasetVector*)m_pUGDataset, value.NodeSnap);
-                Module1.dfmx((UGC.UGDatasetVector*)m_pUGDataset, value.Extend);
-                Module1.dfmp((UGC.UGDatasetVector*)m_pUGDataset, value.SmallPolygon);
+                Module1.DatasetVector_SetToleranceDangle((UGC.UGDatasetVector*)m_pUGDataset, value.Dangle);
+                Module1.DatasetVector_SetToleranceGrain((UGC.UGDatasetVector*)m_pUGDataset, value.Grain);
+                Module1.DatasetVector_SetToleranceNodeSnap((UGC.UGDatasetVector*)m_pUGDataset, value.NodeSnap);
+                Module1.DatasetVector_SetToleranceExtend((UGC.UGDatasetVector*)m_pUGDataset, value.Extend);
+                Module1.DatasetVector_SetToleranceSmallPolygon((UGC.UGDatasetVector*)m_pUGDataset, value.SmallPolygon);
             }
         }
 
