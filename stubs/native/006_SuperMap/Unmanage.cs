@@ -25,12 +25,12 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static void delete(void* pMutex) { NativeStore.Free(pMutex); }
         internal static void dffq(void* p0, void* p1) { NativeStore.CopyValues(p1, p0); }
         internal static void dfgm(global::UGC.UGMutex* pMutex) { }
-        internal static int dfnk(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsOpened");
-        internal static int dfnm(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsModified");
+        internal static int DataSource_GetIsOpened(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsOpened");
+        internal static int DataSource_GetIsModified(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsModified");
         internal static void dfnn(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }
-        internal static int dfno(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
-        internal static int dfnp(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
-        internal static void dfnq(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
+        internal static int DataSource_GetIsReadOnly(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
+        internal static int DataSource_GetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
+        internal static void DataSource_SetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
         internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGGeoCoordSys>(m_pUGPrjCoordSys, "GeoCoordSys");
         internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");

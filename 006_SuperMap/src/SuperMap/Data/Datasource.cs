@@ -268,7 +268,7 @@ namespace SuperMap.Data
                 {
                     // The native call returns an integer; any nonzero value counts as true.
                     bool flag;
-                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnp(pUGDatasource) == 0)
+                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_GetIsAutoConnect(pUGDatasource) == 0)
                     {
                         flag = false;
                     }
@@ -289,7 +289,7 @@ namespace SuperMap.Data
                 else
                 {
                     // The native side takes a byte, so true goes across as 1 and false as 0.
-                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnq(pUGDatasource, (byte)(value ? 1 : 0));
+                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_SetIsAutoConnect(pUGDatasource, (byte)(value ? 1 : 0));
                 }
             }
         }
@@ -310,7 +310,7 @@ namespace SuperMap.Data
                 else
                 {
                     bool flag;
-                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnk(pUGDatasource) == 0)
+                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_GetIsOpened(pUGDatasource) == 0)
                     {
                         flag = false;
                     }
@@ -386,7 +386,7 @@ namespace SuperMap.Data
                 else
                 {
                     bool flag;
-                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnm(pUGDatasource) == 0)
+                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_GetIsModified(pUGDatasource) == 0)
                     {
                         flag = false;
                     }
@@ -439,7 +439,7 @@ namespace SuperMap.Data
                 else
                 {
                     bool flag;
-                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfno(pUGDatasource) == 0)
+                    if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_GetIsReadOnly(pUGDatasource) == 0)
                     {
                         flag = false;
                     }
