@@ -224,8 +224,8 @@ internal unsafe partial class Module1
     internal static void dfpy(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }
     internal static void dfpz(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }
     internal static global::UGC.UGGeometry* dfqa(global::UGC.UGGraphicCompound* m_pGeometry, int i) => default;
-    internal static void dfqe(global::UGC.UGGraphicCompound* p0, byte p1) { NativeStore.Set(p0, "IsVisible", p1); }
-    internal static int dfqf(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");
+    internal static void GraphicCompound_SetIsVisible(global::UGC.UGGraphicCompound* p0, byte p1) { NativeStore.Set(p0, "IsVisible", p1); }
+    internal static int GraphicCompound_GetIsVisible(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");
     internal static global::UGC.UGGeometriesQuery* dfqh(global::UGC.UGGeometriesQuery* pMemory, int p1) => pMemory;
     internal static void dfqi(global::UGC.UGGeometriesQuery* pQuery) { }
     internal static void dfqj(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }

@@ -176,12 +176,12 @@ namespace SuperMap.Data
 			[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 			get
 			{
-				return Module1.dfqf((UGC.UGGraphicCompound*)(m_pGeometry == null ? throw new ObjectDisposedException("GeoGraphicCompound", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pGeometry)) != 0;
+				return Module1.GraphicCompound_GetIsVisible((UGC.UGGraphicCompound*)(m_pGeometry == null ? throw new ObjectDisposedException("GeoGraphicCompound", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pGeometry)) != 0;
 			}
 			[param: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 			set
 			{
-				Module1.dfqe((UGC.UGGraphicCompound*)(m_pGeometry == null ? throw new ObjectDisposedException("GeoGraphicCompound", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pGeometry), (byte)(value ? 1 : 0));
+				Module1.GraphicCompound_SetIsVisible((UGC.UGGraphicCompound*)(m_pGeometry == null ? throw new ObjectDisposedException("GeoGraphicCompound", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pGeometry), (byte)(value ? 1 : 0));
 			}
 		}
 
