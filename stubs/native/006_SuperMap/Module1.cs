@@ -228,16 +228,16 @@ internal unsafe partial class Module1
     internal static int GraphicCompound_GetIsVisible(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");
     internal static global::UGC.UGGeometriesQuery* dfqh(global::UGC.UGGeometriesQuery* pMemory, int p1) => pMemory;
     internal static void dfqi(global::UGC.UGGeometriesQuery* pQuery) { }
-    internal static void dfqj(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }
-    internal static double dfqk(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<double>(pQuery, "Tolerance");
+    internal static void GeometriesQuery_SetTolerance(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }
+    internal static double GeometriesQuery_GetTolerance(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<double>(pQuery, "Tolerance");
     internal static int dfql(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) { NativeStore.List<int>(m_pQuery, "Sources").Add(value); return 1; }
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
     internal static int dfqp(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.List<int>(pQuery, "Sources").Count;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
-    internal static void dfqu(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { NativeStore.Set(pQuery, "Gridding", ugLevel); }
-    internal static global::UGC.UGGeometriesQuery.GriddingLevel dfqv(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
+    internal static void GeometriesQuery_SetGridding(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { NativeStore.Set(pQuery, "Gridding", ugLevel); }
+    internal static global::UGC.UGGeometriesQuery.GriddingLevel GeometriesQuery_GetGridding(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
     internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
     internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "SVGXML");

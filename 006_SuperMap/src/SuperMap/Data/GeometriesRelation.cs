@@ -82,7 +82,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					return Module1.dfqk(pQuery);
+					return Module1.GeometriesQuery_GetTolerance(pQuery);
 				}
 			}
 			set
@@ -99,7 +99,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					Module1.dfqj(pQuery, value);
+					Module1.GeometriesQuery_SetTolerance(pQuery, value);
 				}
 			}
 		}
@@ -121,7 +121,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					UGC.UGGeometriesQuery.GriddingLevel ugLevel = Module1.dfqv(pQuery);
+					UGC.UGGeometriesQuery.GriddingLevel ugLevel = Module1.GeometriesQuery_GetGridding(pQuery);
 					switch (ugLevel)
 					{
 						case UGC.UGGeometriesQuery.GriddingLevel.NONE:
@@ -179,7 +179,7 @@ namespace SuperMap.Data
 							break;
 					}
 
-					Module1.dfqu(pQuery, ugLevel);
+					Module1.GeometriesQuery_SetGridding(pQuery, ugLevel);
 				}
 			}
 		}
