@@ -75,7 +75,7 @@ namespace SuperMap.Data
                     // The projection handle is passed to native code together with the record set
                     // pointer; the setter has no getter, so the value cannot be read back through
                     // this property.
-                    Module1.dfug((UGC.UGMemRecordset*)this.m_pRecordset, value.ugcHandle);
+                    Module1.MemRecordset_SetProjection((UGC.UGMemRecordset*)this.m_pRecordset, value.ugcHandle);
                 }
             }
         }
