@@ -253,14 +253,14 @@ internal unsafe partial class Module1
     internal static void dfwm(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM, int p2) { }
     internal static void dfwn(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM) { }
     internal static void dfwp(global::UGC.UGDatasetVector* pDT, global::UGC.UGModelEM* pUGModelEM) { }
-    internal static int dfws(global::UGC.UGNodeAnimationInfo* pAnimation) => NativeStore.Get<int>(pAnimation, "PlayMode");
-    internal static double dfwx(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "TimePostition");
-    internal static void dfwy(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { NativeStore.Set(p0, "TimePostition", value); }
-    internal static double dfwz(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "Length");
-    internal static void dfxa(global::UGC.UGNodeAnimationInfo* p0, double value) { NativeStore.Set(p0, "Length", value); }
-    internal static int dfxb(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<int>(p0, "IsEnabled");
-    internal static void dfxc(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
-    internal static void dfxd(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { NativeStore.Set(pAnimation, "PlayMode", p1); }
+    internal static int NodeAnimationInfo_GetPlayMode(global::UGC.UGNodeAnimationInfo* pAnimation) => NativeStore.Get<int>(pAnimation, "PlayMode");
+    internal static double NodeAnimationInfo_GetTimePostition(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "TimePostition");
+    internal static void NodeAnimationInfo_SetTimePostition(global::UGC.UGNodeAnimationInfo* p0, double value, int p2) { NativeStore.Set(p0, "TimePostition", value); }
+    internal static double NodeAnimationInfo_GetLength(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<double>(p0, "Length");
+    internal static void NodeAnimationInfo_SetLength(global::UGC.UGNodeAnimationInfo* p0, double value) { NativeStore.Set(p0, "Length", value); }
+    internal static int NodeAnimationInfo_GetIsEnabled(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<int>(p0, "IsEnabled");
+    internal static void NodeAnimationInfo_SetIsEnabled(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
+    internal static void NodeAnimationInfo_SetPlayMode(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { NativeStore.Set(pAnimation, "PlayMode", p1); }
     internal static int dfxj(global::UGC.UGPlane* m) => default;
     internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
     internal static double dfxq(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");

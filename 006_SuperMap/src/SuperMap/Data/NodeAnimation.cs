@@ -117,11 +117,11 @@ namespace SuperMap.Data
 		{
 			get
 			{
-				return Module1.dfwz(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation);
+				return Module1.NodeAnimationInfo_GetLength(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation);
 			}
 			set
 			{
-				Module1.dfxa(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, value);
+				Module1.NodeAnimationInfo_SetLength(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, value);
 			}
 		}
 
@@ -133,12 +133,12 @@ namespace SuperMap.Data
 			[return: MarshalAs(UnmanagedType.U1)]
 			get
 			{
-				return Module1.dfxb(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation) != 0;
+				return Module1.NodeAnimationInfo_GetIsEnabled(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation) != 0;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.dfxc(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, (byte)(value ? 1 : 0));
+				Module1.NodeAnimationInfo_SetIsEnabled(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, (byte)(value ? 1 : 0));
 			}
 		}
 
@@ -153,7 +153,7 @@ namespace SuperMap.Data
 				UGC.UGNodeAnimationInfo* pAnimation = m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation;
 				// The native flag holds only looped or not, so every nonzero value reads back as
 				// Loop.
-				if (Module1.dfws(pAnimation) == 0)
+				if (Module1.NodeAnimationInfo_GetPlayMode(pAnimation) == 0)
 				{
 					mode = default(PlayMode);
 				}
@@ -171,11 +171,11 @@ namespace SuperMap.Data
 				// unchanged.
 				if (value == default(PlayMode))
 				{
-					Module1.dfxd(pAnimation, 0);
+					Module1.NodeAnimationInfo_SetPlayMode(pAnimation, 0);
 				}
 				else if (value == PlayMode.Loop)
 				{
-					Module1.dfxd(pAnimation, 1);
+					Module1.NodeAnimationInfo_SetPlayMode(pAnimation, 1);
 				}
 			}
 		}
@@ -187,12 +187,12 @@ namespace SuperMap.Data
 		{
 			get
 			{
-				return Module1.dfwx(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation);
+				return Module1.NodeAnimationInfo_GetTimePostition(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation);
 			}
 			set
 			{
 				// The third argument is passed as 1 every time this property is set.
-				Module1.dfwy(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, value, 1);
+				Module1.NodeAnimationInfo_SetTimePostition(m_pUGAnimation == null ? throw new ObjectDisposedException("Animation", ResourceStrings.GetString(ResourceStrings.HasDisposed)) : m_pUGAnimation, value, 1);
 			}
 		}
 	}
