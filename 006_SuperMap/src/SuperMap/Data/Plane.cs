@@ -54,11 +54,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return SuperMap.Data.Module1.dfxq(m_pPlane);
+                return SuperMap.Data.Module1.Plane_GetDistance(m_pPlane);
             }
             set
             {
-                SuperMap.Data.Module1.dfxr(m_pPlane, value);
+                SuperMap.Data.Module1.Plane_SetDistance(m_pPlane, value);
             }
         }
 
