@@ -59,7 +59,7 @@ namespace UGC
             List<List<HistoryItem>> entries = Entries(history);
             entries.RemoveRange(Current(history) + 1, entries.Count - Current(history) - 1);
             entries.Add(items);
-            int capacity = global::Module1.dfyv(history);
+            int capacity = global::Module1.DataHistory_GetCapacity(history);
             if (capacity > 0 && entries.Count > capacity) entries.RemoveAt(0);
             NativeStore.Set(history, "CurrentIndex", entries.Count - 1);
         }
@@ -94,8 +94,8 @@ internal unsafe partial class Module1
     internal static int dfys(global::UGC.UGDataHistory* history) { global::UGC.UGDataHistory.Entries(history).Clear(); NativeStore.Set(history, "CurrentIndex", -1); return 1; }
     internal static int dfyt(global::UGC.UGDataHistory* m_pUGHistory, int p1) => global::UGC.UGDataHistory.MoveTo(m_pUGHistory, p1);
     internal static int dfyu(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Current(history);
-    internal static int dfyv(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
-    internal static void dfyw(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
+    internal static int DataHistory_GetCapacity(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
+    internal static void DataHistory_SetCapacity(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
 
     /// <summary>Removes the entry at the index without undoing it.</summary>
     internal static int dfyx(global::UGC.UGDataHistory* m_pUGHistory, int index)

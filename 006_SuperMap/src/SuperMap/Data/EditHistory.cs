@@ -123,7 +123,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return SuperMap.Data.Module1.dfyv(history);
+				return SuperMap.Data.Module1.DataHistory_GetCapacity(history);
 			}
 			set
 			{
@@ -137,7 +137,7 @@ namespace SuperMap.Data
 				{
 					throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.CannotLessOrEqualsZero), "count");
 				}
-				SuperMap.Data.Module1.dfyw(history, value);
+				SuperMap.Data.Module1.DataHistory_SetCapacity(history, value);
 			}
 		}
 
