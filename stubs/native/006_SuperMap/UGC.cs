@@ -890,10 +890,10 @@ namespace UGC
     internal unsafe partial struct UGGeoConeClient
     {
         private long storage;
-        internal static double dggh(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "BottomRadius");
-        internal static void dggi(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "BottomRadius", value); }
-        internal static double dggj(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "Height");
-        internal static void dggk(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "Height", value); }
+        internal static double GetBottomRadius(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "BottomRadius");
+        internal static void SetBottomRadius(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "BottomRadius", value); }
+        internal static double GetHeight(global::UGC.UGGeoCone* tempPointer) => NativeStore.Get<double>(tempPointer, "Height");
+        internal static void SetHeight(global::UGC.UGGeoCone* tempPointer, double value) { NativeStore.Set(tempPointer, "Height", value); }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

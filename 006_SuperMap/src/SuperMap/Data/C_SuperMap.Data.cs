@@ -412,7 +412,7 @@ namespace SuperMap.Data {
 					throw new ObjectDisposedException("GeoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
-				return UGC.UGGeoConeClient.dggh((UGC.UGGeoCone *)tempPointer);
+				return UGC.UGGeoConeClient.GetBottomRadius((UGC.UGGeoCone *)tempPointer);
 			}
 			set
 			{
@@ -429,7 +429,7 @@ namespace SuperMap.Data {
 					System.ArgumentException argumentException=new System.ArgumentException(ResourceStrings.GetString(ResourceStrings.MustGreaterThanZero),"value");
 					throw argumentException;
 				}
-				UGC.UGGeoConeClient.dggi((UGC.UGGeoCone *)tempPointer, value);
+				UGC.UGGeoConeClient.SetBottomRadius((UGC.UGGeoCone *)tempPointer, value);
 			}
 		}
 
@@ -446,7 +446,7 @@ namespace SuperMap.Data {
 					throw new ObjectDisposedException("GeoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
-				return UGC.UGGeoConeClient.dggj((UGC.UGGeoCone *)tempPointer);
+				return UGC.UGGeoConeClient.GetHeight((UGC.UGGeoCone *)tempPointer);
 				
 			}
 			set
@@ -463,7 +463,7 @@ namespace SuperMap.Data {
 					throw argumentException;
 				}
 				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
-				UGC.UGGeoConeClient.dggk((UGC.UGGeoCone *)tempPointer, value);
+				UGC.UGGeoConeClient.SetHeight((UGC.UGGeoCone *)tempPointer, value);
 			}
 		}
 		/// <summary>
