@@ -1629,8 +1629,8 @@ namespace UGC
     internal unsafe partial struct UGHorizonDatumClient
     {
         private long storage;
-        internal static void dghk(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { NativeStore.Set(m_pUGDatum, "Type", value); }
-        internal static global::UGC.tagDatumType dghl(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Get<global::UGC.tagDatumType>(m_pUGDatum, "Type");
+        internal static void SetDatumType(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { NativeStore.Set(m_pUGDatum, "Type", value); }
+        internal static global::UGC.tagDatumType GetDatumType(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Get<global::UGC.tagDatumType>(m_pUGDatum, "Type");
         internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Child<global::UGC.UGSpheroid>(m_pUGDatum, "Spheroid");
     }
 

@@ -747,7 +747,7 @@ namespace SuperMap.Data {
 
 		private unsafe void CheckUserDefined()
 		{
-			if (UGC.UGHorizonDatumClient.dghl(m_pUGDatum) != UGC.tagDatumType.usrDatum)
+			if (UGC.UGHorizonDatumClient.GetDatumType(m_pUGDatum) != UGC.tagDatumType.usrDatum)
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.UnsupportedOperation));
 			}
@@ -828,12 +828,12 @@ namespace SuperMap.Data {
 			get
 			{
 				this.CheckIsNotDisposed();
-				return (GeoDatumType)UGC.UGHorizonDatumClient.dghl(m_pUGDatum);
+				return (GeoDatumType)UGC.UGHorizonDatumClient.GetDatumType(m_pUGDatum);
 			}
 			set
 			{
 				this.CheckIsNotDisposed();
-				UGC.UGHorizonDatumClient.dghk(m_pUGDatum, (UGC.tagDatumType)value);
+				UGC.UGHorizonDatumClient.SetDatumType(m_pUGDatum, (UGC.tagDatumType)value);
 			}
 		}
 		
