@@ -17,7 +17,7 @@ namespace UGC
         {
             fixed (UGPrjCoordSys* self = &this)
             {
-                switch (global::SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(self))
+                switch (global::SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(self))
                 {
                     case tagPJCoordSysType.PCS_NON_EARTH: return tagPJSpatialRefType.emSpatialRefNone;
                     case tagPJCoordSysType.PCS_EARTH_LONGITUDE_LATITUDE: return tagPJSpatialRefType.emSpatialRefLonLat;

@@ -31,13 +31,13 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static int DataSource_GetIsReadOnly(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
         internal static int DataSource_GetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
         internal static void DataSource_SetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
-        internal static global::UGC.tagPJCoordSysType dgvk(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
+        internal static global::UGC.tagPJCoordSysType PrjCoordSys_GetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGGeoCoordSys>(m_pUGPrjCoordSys, "GeoCoordSys");
         internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
         internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
         internal static global::UGC.UGProjection* dhcm(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGProjection>(m_pUGPrjCoordSys, "Projection");
         internal static int dhqt(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
-        internal static void dhqw(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }
+        internal static void PrjCoordSys_SetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }
         internal static global::UGC.UGPrjParams* dhqx(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGPrjParams>(m_pUGPrjCoordSys, "PrjParams");
         internal static int dhrb(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
         internal static int dhrc(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int code) => default;

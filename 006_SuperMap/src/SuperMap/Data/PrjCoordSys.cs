@@ -53,7 +53,7 @@ namespace SuperMap.Data
         /// </summary>
         unsafe private void CheckUserDefined()
         {
-            if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_USER_DEFINED)
+            if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_USER_DEFINED)
             {
                 throw (new System.InvalidOperationException(ResourceStrings.GetString(ResourceStrings.UnsupportedOperation)));
             }
@@ -183,7 +183,7 @@ namespace SuperMap.Data
                 GeoCoordSys geoCoordSys = null;
                 // A non-earth system has no geographic part, so null is returned. Otherwise the
                 // same cached wrapper is returned each time.
-                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH)
+                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH)
                 {
                     geoCoordSys = this.m_geoCoordSys;
                 }
@@ -207,7 +207,7 @@ namespace SuperMap.Data
                 PrjParameter prjParameter = null;
                 // Null for both non-earth and plain longitude/latitude systems, since neither
                 // carries projection parameters.
-                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH && SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_EARTH_LONGITUDE_LATITUDE)
+                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH && SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_EARTH_LONGITUDE_LATITUDE)
                 {
                     prjParameter = this.m_prjParameter;
                 }
@@ -230,7 +230,7 @@ namespace SuperMap.Data
             {
                 this.CheckIsNotDisposed();
                 Projection projection = null;
-                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH && SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_EARTH_LONGITUDE_LATITUDE)
+                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_NON_EARTH && SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys) != UGC.tagPJCoordSysType.PCS_EARTH_LONGITUDE_LATITUDE)
                 {
                     projection = this.m_projection;
                 }
@@ -253,14 +253,14 @@ namespace SuperMap.Data
             get
             {
                 this.CheckIsNotDisposed();
-                return (PrjCoordSysType)SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvk(this.m_pUGPrjCoordSys);
+                return (PrjCoordSysType)SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetType(this.m_pUGPrjCoordSys);
             }
             set
             {
                 this.CheckIsNotDisposed();
                 // Writes the type straight to the native object. This getter and setter cast
                 // between the managed and native enums without checking the value.
-                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqw(this.m_pUGPrjCoordSys, (UGC.tagPJCoordSysType)value);
+                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_SetType(this.m_pUGPrjCoordSys, (UGC.tagPJCoordSysType)value);
             }
         }
         /// <summary>
