@@ -33,8 +33,8 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static void DataSource_SetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
         internal static global::UGC.tagPJCoordSysType PrjCoordSys_GetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
         internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGGeoCoordSys>(m_pUGPrjCoordSys, "GeoCoordSys");
-        internal static int dgvy(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
-        internal static void dgvz(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
+        internal static int Geometry_GetID(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
+        internal static void Geometry_SetID(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
         internal static global::UGC.UGProjection* dhcm(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGProjection>(m_pUGPrjCoordSys, "Projection");
         internal static int dhqt(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
         internal static void PrjCoordSys_SetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }

@@ -186,7 +186,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    return SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvy(pUGGeometry);
+                    return SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.Geometry_GetID(pUGGeometry);
                 }
             }
             set
@@ -198,7 +198,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvz(pUGGeometry, value);
+                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.Geometry_SetID(pUGGeometry, value);
                     return;
                 }
             }
