@@ -47,7 +47,7 @@ namespace SuperMap.Data
                 m_pGeometry = pClone;
                 // The systems wrapper is built once here, and the ParticleSystems property returns
                 // this same instance every time.
-                m_ParticleSystems = new ParticleSystems(Module1.dgyj((UGNamespace.UGGeoParticle*)pClone));
+                m_ParticleSystems = new ParticleSystems(Module1.GeoParticle_GetParticleSystems((UGNamespace.UGGeoParticle*)pClone));
                 this.m_bDirty = true;
                 constructed = true;
             }
@@ -75,7 +75,7 @@ namespace SuperMap.Data
                 else {
                     m_pGeometry = (UGNamespace.UGGeometry*)pGeoParticle;
                 }
-                m_ParticleSystems = new ParticleSystems(Module1.dgyj((UGNamespace.UGGeoParticle*)m_pGeometry));
+                m_ParticleSystems = new ParticleSystems(Module1.GeoParticle_GetParticleSystems((UGNamespace.UGGeoParticle*)m_pGeometry));
                 this.m_bDirty = true;
                 constructed = true;
             }
@@ -204,9 +204,9 @@ namespace SuperMap.Data
                     if (pGeometry == null) {
                         throw new ObjectDisposedException("GeoParticle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
-                    // The cached wrapper is returned only while dgyj still yields a non-null
+                    // The cached wrapper is returned only while GeoParticle_GetParticleSystems still yields a non-null
                     // pointer.
-                    if (Module1.dgyj((UGNamespace.UGGeoParticle*)pGeometry) == null) {
+                    if (Module1.GeoParticle_GetParticleSystems((UGNamespace.UGGeoParticle*)pGeometry) == null) {
                         throw new ObjectDisposedException("geometry", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                     return m_ParticleSystems;
