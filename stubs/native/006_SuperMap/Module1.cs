@@ -302,7 +302,7 @@ internal unsafe partial class Module1
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* GeoParticle_GetParticleSystems(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
-    internal static global::UGC.UGNodeAnimationInfo* dgyl(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");
+    internal static global::UGC.UGNodeAnimationInfo* GeoParticle_GetNodeAnimation(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");
     internal static uint dhdx(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillBackColor");
     internal static void dhdy(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillBackColor", p1); }
     internal static uint dhdz(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillForeColor");

@@ -174,13 +174,13 @@ namespace SuperMap.Data
                     // instance.
                     if (m_nodeAnimation == null) {
                         UGNamespace.UGGeoParticle* hGeometry = (UGNamespace.UGGeoParticle*)pGeometry;
-                        // When the geometry has no animation yet, dgyk is called first and dgyl is
+                        // When the geometry has no animation yet, dgyk is called first and GeoParticle_GetNodeAnimation is
                         // then read again.
-                        if (Module1.dgyl(hGeometry) == null) {
+                        if (Module1.GeoParticle_GetNodeAnimation(hGeometry) == null) {
                             Module1.dgyk(hGeometry);
                         }
-                        UGNamespace.UGNodeAnimationInfo* pAnimation = Module1.dgyl(hGeometry);
-                        // If dgyl still returns null, the property returns null, and the next call
+                        UGNamespace.UGNodeAnimationInfo* pAnimation = Module1.GeoParticle_GetNodeAnimation(hGeometry);
+                        // If GeoParticle_GetNodeAnimation still returns null, the property returns null, and the next call
                         // tries again.
                         if (pAnimation != null) {
                             m_nodeAnimation = new NodeAnimation(pAnimation);
