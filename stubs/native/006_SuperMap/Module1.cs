@@ -358,8 +358,8 @@ internal unsafe partial class Module1
     internal static void dhqi(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { NativeStore.Set(pParticleSystem, "IsSorted", p1); }
     internal static int dhqj(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "IsSorted");
     internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
-    internal static void dhtn(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
-    internal static int dhto(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
+    internal static void Resources_SetIsModified(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
+    internal static int Resources_GetIsModified(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
     internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.GetSymbolMaxID(m_pUGSymbolLib);
     internal static global::UGC.UGSymbolGroup* dicg(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => (global::UGC.UGSymbolGroup*)ChildGroups(pSymbolGroups)[i];
     internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;

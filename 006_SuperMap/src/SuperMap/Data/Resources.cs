@@ -74,7 +74,7 @@ namespace SuperMap.Data
 			get
 			{
 				bool result;
-				if (Module1.dhto(this.m_pUGResources) == 0)
+				if (Module1.Resources_GetIsModified(this.m_pUGResources) == 0)
 				{
 					result = false;
 				}
@@ -87,7 +87,7 @@ namespace SuperMap.Data
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
 			{
-				Module1.dhtn(this.m_pUGResources, (byte)(value ? 1 : 0));
+				Module1.Resources_SetIsModified(this.m_pUGResources, (byte)(value ? 1 : 0));
 			}
 		}
 		private void __dispose()
