@@ -303,42 +303,42 @@ internal unsafe partial class Module1
     internal static global::UGC.UGParticleEffect* GeoParticle_GetParticleSystems(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
     internal static global::UGC.UGNodeAnimationInfo* GeoParticle_GetNodeAnimation(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");
-    internal static uint dhdx(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillBackColor");
-    internal static void dhdy(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillBackColor", p1); }
-    internal static uint dhdz(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillForeColor");
-    internal static void dhea(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillForeColor", p1); }
-    internal static int dheb(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillSymbolID");
-    internal static void dhec(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillSymbolID", p1); }
-    internal static uint dhed(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "LineColor");
-    internal static void dhee(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "LineColor", p1); }
-    internal static int dhef(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "LineSymbolID");
-    internal static void dheg(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "LineSymbolID", p1); }
-    internal static double dheh(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "LineWidth");
-    internal static void dhei(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "LineWidth", p1); }
-    internal static double dhej(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "MarkerAngle");
-    internal static void dhek(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerAngle", p1); }
-    internal static double dhel(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
-    internal static void dhem(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
-    internal static int dhen(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "MarkerSymbolID");
-    internal static void dheo(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "MarkerSymbolID", p1); }
-    internal static int dhep(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillBackOpaque");
-    internal static void dheq(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillBackOpaque", p1); }
-    internal static int dher(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillOpaqueRate");
-    internal static void dhes(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillOpaqueRate", p1); }
-    internal static byte dhet(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<byte>(pUGStyle, "FillGradientMode");
-    internal static void dheu(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientMode", p1); }
-    internal static double dhev(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "FillGradientAngle");
-    internal static void dhew(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "FillGradientAngle", p1); }
-    internal static int dhex(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioX");
-    internal static void dhey(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioX", p1); }
-    internal static int dhez(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioY");
-    internal static void dhfa(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioY", p1); }
-    internal static void dhfd(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerWidth", p1); }
-    internal static double dhfe(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerWidth");
-    internal static void dhff(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerHeight", p1); }
-    internal static double dhfg(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerHeight");
-    internal static int dhfw(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "AcrossLongtitude");
-    internal static void dhfx(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "AcrossLongtitude", p1); }
+    internal static uint Style_GetFillBackColor(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillBackColor");
+    internal static void Style_SetFillBackColor(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillBackColor", p1); }
+    internal static uint Style_GetFillForeColor(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "FillForeColor");
+    internal static void Style_SetFillForeColor(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "FillForeColor", p1); }
+    internal static int Style_GetFillSymbolID(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillSymbolID");
+    internal static void Style_SetFillSymbolID(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillSymbolID", p1); }
+    internal static uint Style_GetLineColor(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<uint>(pUGStyle, "LineColor");
+    internal static void Style_SetLineColor(global::UGC.UGStyle* m_pUGStyle, uint p1) { NativeStore.Set(m_pUGStyle, "LineColor", p1); }
+    internal static int Style_GetLineSymbolID(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "LineSymbolID");
+    internal static void Style_SetLineSymbolID(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "LineSymbolID", p1); }
+    internal static double Style_GetLineWidth(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "LineWidth");
+    internal static void Style_SetLineWidth(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "LineWidth", p1); }
+    internal static double Style_GetMarkerAngle(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "MarkerAngle");
+    internal static void Style_SetMarkerAngle(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerAngle", p1); }
+    internal static double Style_GetMarkerSize(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerSize");
+    internal static void Style_SetMarkerSize(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerSize", p1); }
+    internal static int Style_GetMarkerSymbolID(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "MarkerSymbolID");
+    internal static void Style_SetMarkerSymbolID(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "MarkerSymbolID", p1); }
+    internal static int Style_GetFillBackOpaque(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillBackOpaque");
+    internal static void Style_SetFillBackOpaque(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillBackOpaque", p1); }
+    internal static int Style_GetFillOpaqueRate(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillOpaqueRate");
+    internal static void Style_SetFillOpaqueRate(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillOpaqueRate", p1); }
+    internal static byte Style_GetFillGradientMode(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<byte>(pUGStyle, "FillGradientMode");
+    internal static void Style_SetFillGradientMode(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientMode", p1); }
+    internal static double Style_GetFillGradientAngle(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<double>(pUGStyle, "FillGradientAngle");
+    internal static void Style_SetFillGradientAngle(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "FillGradientAngle", p1); }
+    internal static int Style_GetFillGradientOffsetRatioX(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioX");
+    internal static void Style_SetFillGradientOffsetRatioX(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioX", p1); }
+    internal static int Style_GetFillGradientOffsetRatioY(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "FillGradientOffsetRatioY");
+    internal static void Style_SetFillGradientOffsetRatioY(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "FillGradientOffsetRatioY", p1); }
+    internal static void Style_SetMarkerWidth(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerWidth", p1); }
+    internal static double Style_GetMarkerWidth(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerWidth");
+    internal static void Style_SetMarkerHeight(global::UGC.UGStyle* m_pUGStyle, double p1) { NativeStore.Set(m_pUGStyle, "MarkerHeight", p1); }
+    internal static double Style_GetMarkerHeight(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerHeight");
+    internal static int Style_GetAcrossLongtitude(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "AcrossLongtitude");
+    internal static void Style_SetAcrossLongtitude(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "AcrossLongtitude", p1); }
     internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }
     internal static int dhph(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "BillboardType");
     internal static void dhpj(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }

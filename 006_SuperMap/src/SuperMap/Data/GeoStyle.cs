@@ -217,24 +217,24 @@ namespace SuperMap.Data
 		/// <summary>
 		/// The setters called here match the property setters. In order they reset gradient angle,
 		/// X and Y offset ratios, gradient mode, opacity 100, fill symbol 0, line symbol 0, line
-		/// width 0.1, marker angle 0, marker size 2.4 (the dhem value), marker symbol 0,
+		/// width 0.1, marker angle 0, marker size 2.4 (the Style_SetMarkerSize value), marker symbol 0,
 		/// fill-back-opaque off and the across-longitude flag off.
 		/// </summary>
 		internal unsafe void SetDefault()
 		{
-			Module1.dhew(this.m_pUGStyle, 0);
-			Module1.dhey(this.m_pUGStyle, 0);
-			Module1.dhfa(this.m_pUGStyle, 0);
-			Module1.dheu(this.m_pUGStyle, 0);
-			Module1.dhes(this.m_pUGStyle, 100);
-			Module1.dhec(this.m_pUGStyle, 0);
-			Module1.dheg(this.m_pUGStyle, 0);
-			Module1.dhei(this.m_pUGStyle, 0.1);
-			Module1.dhek(this.m_pUGStyle, 0);
-			Module1.dhem(this.m_pUGStyle, 2.4);
-			Module1.dheo(this.m_pUGStyle, 0);
-			Module1.dheq(this.m_pUGStyle, 0);
-			Module1.dhfx(this.m_pUGStyle, 0);
+			Module1.Style_SetFillGradientAngle(this.m_pUGStyle, 0);
+			Module1.Style_SetFillGradientOffsetRatioX(this.m_pUGStyle, 0);
+			Module1.Style_SetFillGradientOffsetRatioY(this.m_pUGStyle, 0);
+			Module1.Style_SetFillGradientMode(this.m_pUGStyle, 0);
+			Module1.Style_SetFillOpaqueRate(this.m_pUGStyle, 100);
+			Module1.Style_SetFillSymbolID(this.m_pUGStyle, 0);
+			Module1.Style_SetLineSymbolID(this.m_pUGStyle, 0);
+			Module1.Style_SetLineWidth(this.m_pUGStyle, 0.1);
+			Module1.Style_SetMarkerAngle(this.m_pUGStyle, 0);
+			Module1.Style_SetMarkerSize(this.m_pUGStyle, 2.4);
+			Module1.Style_SetMarkerSymbolID(this.m_pUGStyle, 0);
+			Module1.Style_SetFillBackOpaque(this.m_pUGStyle, 0);
+			Module1.Style_SetAcrossLongtitude(this.m_pUGStyle, 0);
 			return;
 		}
 		
@@ -284,7 +284,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				
-				uint fillBackColor = Module1.dhdx(pUGStyle);
+				uint fillBackColor = Module1.Style_GetFillBackColor(pUGStyle);
 				return Convertor.ToColor(fillBackColor);
 			}
 			set
@@ -293,7 +293,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dhdy(this.m_pUGStyle, Convertor.ToUGColor(value));
+				Module1.Style_SetFillBackColor(this.m_pUGStyle, Convertor.ToUGColor(value));
 				return;
 			}
 		}
@@ -311,7 +311,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				bool result = (Module1.dhep(pUGStyle) != 0 ? true : false);
+				bool result = (Module1.Style_GetFillBackOpaque(pUGStyle) != 0 ? true : false);
 				return result;
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
@@ -324,7 +324,7 @@ namespace SuperMap.Data
 				}
 				// Native side stores the flag as a byte, 1 or 0. The getter treats any non-zero
 				// value as true.
-				Module1.dheq(pUGStyle, (byte)(value ? 1 : 0));
+				Module1.Style_SetFillBackOpaque(pUGStyle, (byte)(value ? 1 : 0));
 			}
 		}
 
@@ -341,7 +341,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				
-				uint fillForeColor = Module1.dhdz(pUGStyle);
+				uint fillForeColor = Module1.Style_GetFillForeColor(pUGStyle);
 				return Convertor.ToColor(fillForeColor);
 			}
 			set
@@ -350,7 +350,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dhea(this.m_pUGStyle, Convertor.ToUGColor(value));
+				Module1.Style_SetFillForeColor(this.m_pUGStyle, Convertor.ToUGColor(value));
 				return;
 			}
 		}
@@ -367,7 +367,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dhev(pUGStyle);
+				return Module1.Style_GetFillGradientAngle(pUGStyle);
 			}
 			set
 			{
@@ -376,7 +376,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dhew(pUGStyle, value);
+				Module1.Style_SetFillGradientAngle(pUGStyle, value);
 			}
 		}
 
@@ -394,7 +394,7 @@ namespace SuperMap.Data
 				}
 				// Native value is widened to int. The setter truncates to short, so only values in
 				// short range survive a round trip.
-				return (int)Module1.dhex(pUGStyle);
+				return (int)Module1.Style_GetFillGradientOffsetRatioX(pUGStyle);
 			}
 			set
 			{
@@ -405,7 +405,7 @@ namespace SuperMap.Data
 				}
 				// Casting to short wraps out-of-range input without an error, for example 40000 is
 				// stored as -25536.
-				Module1.dhey(pUGStyle, (short)value);
+				Module1.Style_SetFillGradientOffsetRatioX(pUGStyle, (short)value);
 			}
 		}
 
@@ -421,7 +421,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return (int)Module1.dhez(pUGStyle);
+				return (int)Module1.Style_GetFillGradientOffsetRatioY(pUGStyle);
 			}
 			set
 			{
@@ -431,7 +431,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				// Same short truncation as the X ratio.
-				Module1.dhfa(pUGStyle, (short)value);
+				Module1.Style_SetFillGradientOffsetRatioY(pUGStyle, (short)value);
 			}
 		}
 
@@ -447,7 +447,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.ToFillGradientMode(Module1.dhet(pUGStyle));
+				return Module1.ToFillGradientMode(Module1.Style_GetFillGradientMode(pUGStyle));
 			}
 			set
 			{
@@ -455,7 +455,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dheu(this.m_pUGStyle, Module1.ToUgFillGradientMode(value));
+				Module1.Style_SetFillGradientMode(this.m_pUGStyle, Module1.ToUgFillGradientMode(value));
 				return;
 			}
 		}
@@ -474,7 +474,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return (int)Module1.dher(pUGStyle);
+				return (int)Module1.Style_GetFillOpaqueRate(pUGStyle);
 			}
 			set
 			{
@@ -489,7 +489,7 @@ namespace SuperMap.Data
 				{
 					throw new ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
 				}
-				Module1.dhes(pUGStyle, (byte)value);
+				Module1.Style_SetFillOpaqueRate(pUGStyle, (byte)value);
 				return;
 			}
 		}
@@ -506,7 +506,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dheb(pUGStyle);
+				return Module1.Style_GetFillSymbolID(pUGStyle);
 			}
 			set
 			{
@@ -520,7 +520,7 @@ namespace SuperMap.Data
 				{
 					throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.MustEqualsOrGreaterThanZero), "value");
 				}
-				Module1.dhec(pUGStyle, value);
+				Module1.Style_SetFillSymbolID(pUGStyle, value);
 				return;
 			}
 		}
@@ -538,7 +538,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				
-				uint lineColor = Module1.dhed(pUGStyle);
+				uint lineColor = Module1.Style_GetLineColor(pUGStyle);
 				return Convertor.ToColor(lineColor);
 			}
 			set
@@ -547,7 +547,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dhee(this.m_pUGStyle, Convertor.ToUGColor(value));
+				Module1.Style_SetLineColor(this.m_pUGStyle, Convertor.ToUGColor(value));
 				return;
 			}
 		}
@@ -564,7 +564,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dhef(pUGStyle);
+				return Module1.Style_GetLineSymbolID(pUGStyle);
 			}
 			set
 			{
@@ -577,7 +577,7 @@ namespace SuperMap.Data
 				{
 					throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.MustEqualsOrGreaterThanZero), "value");
 				}
-				Module1.dheg(pUGStyle, value);
+				Module1.Style_SetLineSymbolID(pUGStyle, value);
 				return;
 			}
 		}
@@ -594,7 +594,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dheh(pUGStyle);
+				return Module1.Style_GetLineWidth(pUGStyle);
 			}
 			set
 			{
@@ -609,7 +609,7 @@ namespace SuperMap.Data
 				{
 					throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.MustGreaterThanZero), "value");
 				}
-				Module1.dhei(pUGStyle, value);
+				Module1.Style_SetLineWidth(pUGStyle, value);
 				return;
 			}
 		}
@@ -626,7 +626,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dhej(pUGStyle);
+				return Module1.Style_GetMarkerAngle(pUGStyle);
 			}
 			set
 			{
@@ -636,7 +636,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				// No range check is made here, whatever the summary states.
-				Module1.dhek(pUGStyle, value);
+				Module1.Style_SetMarkerAngle(pUGStyle, value);
 				return;
 			}
 		}
@@ -652,22 +652,22 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				double markerWidth = Module1.dhfe(this.m_pUGStyle);
-				double markerHeight = Module1.dhfg(this.m_pUGStyle);
+				double markerWidth = Module1.Style_GetMarkerWidth(this.m_pUGStyle);
+				double markerHeight = Module1.Style_GetMarkerHeight(this.m_pUGStyle);
 				
 				Size2D result = new Size2D(markerWidth, markerHeight);
 				// Either dimension being zero makes the whole size read as (0,0). A negative
-				// dimension is replaced by the value read through dhel, which is the single value
-				// that dhem writes.
+				// dimension is replaced by the value read through Style_GetMarkerSize, which is the single value
+				// that Style_SetMarkerSize writes.
 				if (markerWidth != 0 && markerHeight != 0)
 				{
 					if (markerWidth<0)
 					{
-						result.Width = Module1.dhel(this.m_pUGStyle);
+						result.Width = Module1.Style_GetMarkerSize(this.m_pUGStyle);
 					}
 					if (markerHeight < 0)
 					{
-						result.Height = Module1.dhel(this.m_pUGStyle);
+						result.Height = Module1.Style_GetMarkerSize(this.m_pUGStyle);
 					}
 				}
 				else
@@ -684,7 +684,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				// Three cases. Both dimensions positive stores width, height and the larger of the
-				// two through dhem; for example (3,5) stores width 3, height 5 and dhem 5. Any
+				// two through Style_SetMarkerSize; for example (3,5) stores width 3, height 5 and Style_SetMarkerSize 5. Any
 				// zero with no negative stores all three as 0. Any negative stores all three as
 				// -1.
 				if (value.Width >= 0 && value.Height >= 0)
@@ -700,23 +700,23 @@ namespace SuperMap.Data
 						{
 							markerSize = value.Height;
 						}
-						Module1.dhem(this.m_pUGStyle, markerSize);
+						Module1.Style_SetMarkerSize(this.m_pUGStyle, markerSize);
 						
-						Module1.dhfd(this.m_pUGStyle, value.Width);
-						Module1.dhff(this.m_pUGStyle, value.Height);
+						Module1.Style_SetMarkerWidth(this.m_pUGStyle, value.Width);
+						Module1.Style_SetMarkerHeight(this.m_pUGStyle, value.Height);
 					}
 					else
 					{
-						Module1.dhfd(this.m_pUGStyle, 0);
-						Module1.dhff(this.m_pUGStyle, 0);
-						Module1.dhem(this.m_pUGStyle, 0);
+						Module1.Style_SetMarkerWidth(this.m_pUGStyle, 0);
+						Module1.Style_SetMarkerHeight(this.m_pUGStyle, 0);
+						Module1.Style_SetMarkerSize(this.m_pUGStyle, 0);
 					}
 				}
 				else
 				{
-					Module1.dhfd(this.m_pUGStyle, -1);
-					Module1.dhff(this.m_pUGStyle, -1);
-					Module1.dhem(this.m_pUGStyle, -1);
+					Module1.Style_SetMarkerWidth(this.m_pUGStyle, -1);
+					Module1.Style_SetMarkerHeight(this.m_pUGStyle, -1);
+					Module1.Style_SetMarkerSize(this.m_pUGStyle, -1);
 				}
 			}
 		}
@@ -733,7 +733,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return Module1.dhen(pUGStyle);
+				return Module1.Style_GetMarkerSymbolID(pUGStyle);
 			}
 			set
 			{
@@ -743,7 +743,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
 				// Negative IDs are accepted here, unlike the fill and line symbol IDs.
-				Module1.dheo(pUGStyle, value);
+				Module1.Style_SetMarkerSymbolID(pUGStyle, value);
 				return;
 			}
 		}
@@ -761,7 +761,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return (Module1.dhfw(pUGStyle) != 0 ? true : false);
+				return (Module1.Style_GetAcrossLongtitude(pUGStyle) != 0 ? true : false);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
@@ -771,7 +771,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				Module1.dhfx(pUGStyle, (byte)(value ? 1 : 0));
+				Module1.Style_SetAcrossLongtitude(pUGStyle, (byte)(value ? 1 : 0));
 			}
 		}
 		
