@@ -339,24 +339,24 @@ internal unsafe partial class Module1
     internal static double Style_GetMarkerHeight(global::UGC.UGStyle* m_pUGStyle) => NativeStore.Get<double>(m_pUGStyle, "MarkerHeight");
     internal static int Style_GetAcrossLongtitude(global::UGC.UGStyle* pUGStyle) => NativeStore.Get<int>(pUGStyle, "AcrossLongtitude");
     internal static void Style_SetAcrossLongtitude(global::UGC.UGStyle* m_pUGStyle, int p1) { NativeStore.Set(m_pUGStyle, "AcrossLongtitude", p1); }
-    internal static void dhpg(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }
-    internal static int dhph(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "BillboardType");
+    internal static void ParticleSystem_SetBillboardType(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }
+    internal static int ParticleSystem_GetBillboardType(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "BillboardType");
     internal static void dhpj(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }
     internal static int dhpl(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
     internal static int dhpm(global::UGC.UGParticleSystem* pParticleSystem, int index) => default;
     internal static int dhpn(global::UGC.UGParticleSystem* pParticleSystem) => default;
-    internal static int dhps(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleLifeTime");
-    internal static void dhpt(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleLifeTime", value); }
-    internal static void dhpu(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleCountPerSecond", value); }
-    internal static int dhpv(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleCountPerSecond");
-    internal static void dhpw(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleWidth", value); }
-    internal static float dhpx(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleWidth");
-    internal static void dhpy(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleHeight", value); }
-    internal static float dhpz(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleHeight");
-    internal static void dhqg(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "MaxParticleCount", value); }
-    internal static int dhqh(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "MaxParticleCount");
-    internal static void dhqi(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { NativeStore.Set(pParticleSystem, "IsSorted", p1); }
-    internal static int dhqj(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "IsSorted");
+    internal static int ParticleSystem_GetParticleLifeTime(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleLifeTime");
+    internal static void ParticleSystem_SetParticleLifeTime(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleLifeTime", value); }
+    internal static void ParticleSystem_SetParticleCountPerSecond(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleCountPerSecond", value); }
+    internal static int ParticleSystem_GetParticleCountPerSecond(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleCountPerSecond");
+    internal static void ParticleSystem_SetParticleWidth(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleWidth", value); }
+    internal static float ParticleSystem_GetParticleWidth(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleWidth");
+    internal static void ParticleSystem_SetParticleHeight(global::UGC.UGParticleSystem* pParticleSystem, float value) { NativeStore.Set(pParticleSystem, "ParticleHeight", value); }
+    internal static float ParticleSystem_GetParticleHeight(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<float>(pParticleSystem, "ParticleHeight");
+    internal static void ParticleSystem_SetMaxParticleCount(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "MaxParticleCount", value); }
+    internal static int ParticleSystem_GetMaxParticleCount(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "MaxParticleCount");
+    internal static void ParticleSystem_SetIsSorted(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { NativeStore.Set(pParticleSystem, "IsSorted", p1); }
+    internal static int ParticleSystem_GetIsSorted(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "IsSorted");
     internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
     internal static void Resources_SetIsModified(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
     internal static int Resources_GetIsModified(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");

@@ -443,7 +443,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.dhpx(pParticleSystem);
+                return Module1.ParticleSystem_GetParticleWidth(pParticleSystem);
             }
             set
             {
@@ -452,7 +452,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.dhpw(pParticleSystem, (float)value);
+                Module1.ParticleSystem_SetParticleWidth(pParticleSystem, (float)value);
             }
         }
 
@@ -468,7 +468,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.dhpz(pParticleSystem);
+                return Module1.ParticleSystem_GetParticleHeight(pParticleSystem);
             }
             set
             {
@@ -477,7 +477,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.dhpy(pParticleSystem, (float)value);
+                Module1.ParticleSystem_SetParticleHeight(pParticleSystem, (float)value);
             }
         }
 
@@ -496,7 +496,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.dhps(pParticleSystem);
+                return Module1.ParticleSystem_GetParticleLifeTime(pParticleSystem);
             }
             set
             {
@@ -505,7 +505,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.dhpt(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetParticleLifeTime(pParticleSystem, (int)value);
             }
         }
 
@@ -525,7 +525,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.dhpv(pParticleSystem);
+                return Module1.ParticleSystem_GetParticleCountPerSecond(pParticleSystem);
             }
             set
             {
@@ -534,7 +534,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.dhpu(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetParticleCountPerSecond(pParticleSystem, (int)value);
             }
         }
 
@@ -557,7 +557,7 @@ namespace SuperMap.Data
                 byte num;
                 // Any nonzero native result counts as sorted, and it is normalised to 0 or 1
                 // before being turned into a bool.
-                if (Module1.dhqj(pParticleSystem) == 0)
+                if (Module1.ParticleSystem_GetIsSorted(pParticleSystem) == 0)
                 {
                     num = 0;
                 }
@@ -577,7 +577,7 @@ namespace SuperMap.Data
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 // The bool is passed to the native side as the byte 1 or 0.
-                Module1.dhqi(pParticleSystem, value ? ((byte)1) : ((byte)0));
+                Module1.ParticleSystem_SetIsSorted(pParticleSystem, value ? ((byte)1) : ((byte)0));
             }
         }
 
@@ -597,7 +597,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return Module1.dhqh(pParticleSystem);
+                return Module1.ParticleSystem_GetMaxParticleCount(pParticleSystem);
             }
             set
             {
@@ -606,7 +606,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.dhqg(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetMaxParticleCount(pParticleSystem, (int)value);
             }
         }
 
@@ -625,7 +625,7 @@ namespace SuperMap.Data
 
                 // The native getter returns a plain int, which is read as UGBillboardType before
                 // being mapped.
-                return (BillboardType)ToBillBoardType((UGC.UGBillboardType)Module1.dhph(pParticleSystem));
+                return (BillboardType)ToBillBoardType((UGC.UGBillboardType)Module1.ParticleSystem_GetBillboardType(pParticleSystem));
             }
             set
             {
@@ -635,7 +635,7 @@ namespace SuperMap.Data
                 }
                 // The setter checks the field directly instead of taking a local copy, unlike the
                 // getter above.
-                Module1.dhpg(m_pUGParticleSystem, (int)ToUGBillBoardType(value));
+                Module1.ParticleSystem_SetBillboardType(m_pUGParticleSystem, (int)ToUGBillBoardType(value));
             }
         }
 
