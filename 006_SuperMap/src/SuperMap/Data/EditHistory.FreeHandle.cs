@@ -5,7 +5,7 @@ namespace SuperMap.Data
 		/// <summary>
 		/// Frees the native history when this wrapper owns it, then forgets it.
 		/// </summary>
-		private unsafe void dnzb()
+		private unsafe void DisposeUnmanaged()
 		{
 			if (m_isDisposable && m_pUGHistory != null)
 			{

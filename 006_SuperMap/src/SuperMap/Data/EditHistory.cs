@@ -95,7 +95,7 @@ namespace SuperMap.Data
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CannotDispose));
 			}
-			this.dnzb();
+			this.DisposeUnmanaged();
 		}
 		#endregion 方法
 
@@ -374,7 +374,7 @@ namespace SuperMap.Data
 			else
 			{
 				// The disposing == false path releases without the ownership check.
-				dnzb();
+				DisposeUnmanaged();
 			}
 		}
 
