@@ -5,7 +5,7 @@ namespace SuperMap.Data
         /// <summary>
         /// Frees the native plane and forgets it.
         /// </summary>
-        private unsafe void dnyr()
+        private unsafe void DisposeUnmanaged()
         {
             if (m_pPlane != null)
             {

@@ -78,7 +78,7 @@ namespace SuperMap.Data
 			// releases nothing.
 			if (disposing)
 			{
-				dnyr();
+				DisposeUnmanaged();
 			}
 		}
         public void Dispose()
