@@ -8,7 +8,7 @@ namespace SuperMap.Data
         /// Detaches the connection info, then frees the native link item when this object owns
         /// it.
         /// </summary>
-        private unsafe void doug()
+        private unsafe void DisposeUnmanaged()
         {
             if (this.m_datasourceConnInfo != null)
             {

@@ -46,7 +46,7 @@ namespace SuperMap.Data
 
         /// <summary>
         /// Passes false for disposable, so Dispose() on the result throws InvalidOperationException
-        /// and only the finalizer path can run doug.
+        /// and only the finalizer path can run DisposeUnmanaged.
         /// </summary>
         internal static unsafe LinkItem CreateUGCManagedInstance(NativeLayouts.OgdcLinkItem* pUGlinkItem, [MarshalAs(UnmanagedType.U1)] bool useDefaultValue)
         {
@@ -59,7 +59,7 @@ namespace SuperMap.Data
             {
                 throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CannotDispose));
             }
-            this.doug();
+            this.DisposeUnmanaged();
         }
 
         public unsafe DatasourceConnectionInfo ConnectionInfo
@@ -167,7 +167,7 @@ namespace SuperMap.Data
             }
             else
             {
-                this.doug();
+                this.DisposeUnmanaged();
             }
         }
 
