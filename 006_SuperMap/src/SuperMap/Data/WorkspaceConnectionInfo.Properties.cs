@@ -119,7 +119,7 @@ namespace SuperMap.Data
         /// <summary>
         /// Frees the native connection when this object made it, then forgets it.
         /// </summary>
-        private unsafe void dpqr()
+        private unsafe void DisposeUnmanaged()
         {
             if (this.m_isFinalizable && this.m_pUGWorkspaceConnection != null)
             {

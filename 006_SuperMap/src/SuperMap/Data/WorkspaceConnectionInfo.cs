@@ -94,7 +94,7 @@ namespace SuperMap.Data
             {
                 throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CannotDispose));
             }
-            this.dpqr();
+            this.DisposeUnmanaged();
         }
 
         public override string ToString()
@@ -117,7 +117,7 @@ namespace SuperMap.Data
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
-            // Only the explicit path checks m_isDisposable; the finalizer path calls dpqr without
+            // Only the explicit path checks m_isDisposable; the finalizer path calls DisposeUnmanaged without
             // that check.
             if (disposing)
             {
@@ -125,7 +125,7 @@ namespace SuperMap.Data
             }
             else
             {
-                this.dpqr();
+                this.DisposeUnmanaged();
             }
         }
 
