@@ -6,7 +6,7 @@ namespace SuperMap.Data
         /// Detaches the node animation and the particle systems, which borrow the native
         /// particle's parts; the native particle itself goes with the base.
         /// </summary>
-        private void dokz()
+        private void DisposeManagedResources()
         {
             if (m_nodeAnimation != null)
             {

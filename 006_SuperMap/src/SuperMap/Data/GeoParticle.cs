@@ -238,9 +238,9 @@ namespace SuperMap.Data
         {
             if (disposing) {
                 try {
-                    // dokz runs only when disposing is true; the finally block still disposes the
-                    // base when dokz throws.
-                    dokz();
+                    // DisposeManagedResources runs only when disposing is true; the finally block still disposes the
+                    // base when DisposeManagedResources throws.
+                    DisposeManagedResources();
                 }
                 finally {
                     base.Dispose(true);
