@@ -6,7 +6,7 @@ namespace SuperMap.Data
 		/// A TIN holds no wrappers of its own parts, so there is nothing to detach before the base
 		/// releases the native object.
 		/// </summary>
-		private void dnuf()
+		private void DisposeManagedResources()
 		{
 		}
 	}

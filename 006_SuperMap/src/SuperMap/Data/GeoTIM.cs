@@ -104,7 +104,7 @@ namespace SuperMap.Data
 				{
 					// Extra cleanup runs only on explicit disposal, and the base still releases
 					// the native object if it throws.
-					dnuf();
+					DisposeManagedResources();
 				}
 				finally
 				{
