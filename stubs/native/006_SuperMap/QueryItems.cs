@@ -6,7 +6,7 @@ using SuperMap.Data;
 
 internal unsafe partial class Module1
 {
-    internal static int cwxu(NativeLayouts.lc* items, NativeLayouts.OgdcJoinItem* item) => QueryItems.Add(items, item, sizeof(NativeLayouts.OgdcJoinItem));
+    internal static int AddJoinItem(NativeLayouts.lc* items, NativeLayouts.OgdcJoinItem* item) => QueryItems.Add(items, item, sizeof(NativeLayouts.OgdcJoinItem));
     internal static void cwyc(NativeLayouts.lc* items) => QueryItems.Clear(items);
     internal static int GetJoinItemCount(NativeLayouts.lc* items) => QueryItems.Of(items).Count;
     internal static NativeLayouts.OgdcJoinItem* GetJoinItemAt(NativeLayouts.lc* items, int index) => (NativeLayouts.OgdcJoinItem*)QueryItems.Of(items)[index];
