@@ -83,9 +83,9 @@ namespace SuperMap.Data
                 if (pJoinItems != null)
                 {
                     pUGJoinItems = (NativeLayouts.lc*) pJoinItems;
-                    // blcz and cwyc run before bldc and delete, in the same order as Clear.
+                    // blcz and ClearJoinItems run before bldc and delete, in the same order as Clear.
                     Module1.blcz((NativeLayouts2.ts*) pUGJoinItems);
-                    Module1.cwyc(pUGJoinItems);
+                    Module1.ClearJoinItems(pUGJoinItems);
                     // The field is read again here rather than reusing the local pointer.
                     pJoinItems = this.m_pUGJoinItems;
                     if (pJoinItems != null)
@@ -171,7 +171,7 @@ namespace SuperMap.Data
             }
             pUGJoinItems = (NativeLayouts.lc*) pJoinItems;
             Module1.blcz((NativeLayouts2.ts*) pUGJoinItems);
-            Module1.cwyc(pUGJoinItems);
+            Module1.ClearJoinItems(pUGJoinItems);
             // Wrappers handed out earlier are cleared and stop working. The list stays non-null,
             // so the instance remains usable.
             using (List<JoinItem>.Enumerator enumerator = this.m_joinItems.GetEnumerator())
