@@ -10,7 +10,7 @@ internal unsafe partial class Module1
     internal static void ClearJoinItems(NativeLayouts.lc* items) => QueryItems.Clear(items);
     internal static int GetJoinItemCount(NativeLayouts.lc* items) => QueryItems.Of(items).Count;
     internal static NativeLayouts.OgdcJoinItem* GetJoinItemAt(NativeLayouts.lc* items, int index) => (NativeLayouts.OgdcJoinItem*)QueryItems.Of(items)[index];
-    internal static void deyv(NativeLayouts.OgdcLinkItem* to, NativeLayouts.OgdcLinkItem* from) => NativeStore.CopyValues(from, to);
+    internal static void CopyLinkItem(NativeLayouts.OgdcLinkItem* to, NativeLayouts.OgdcLinkItem* from) => NativeStore.CopyValues(from, to);
 }
 
 namespace SuperMap.Data

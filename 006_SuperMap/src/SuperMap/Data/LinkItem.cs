@@ -34,13 +34,13 @@ namespace SuperMap.Data
         }
 
         /// <summary>
-        /// The result does not wrap pUGlinkItem. deyv receives the new item's own handle together
+        /// The result does not wrap pUGlinkItem. CopyLinkItem receives the new item's own handle together
         /// with the source pointer.
         /// </summary>
         internal static unsafe LinkItem CloneInstance(NativeLayouts.OgdcLinkItem* pUGlinkItem)
         {
             LinkItem item = new LinkItem();
-            Module1.deyv(item.m_pLinkItem, pUGlinkItem);
+            Module1.CopyLinkItem(item.m_pLinkItem, pUGlinkItem);
             return item;
         }
 
