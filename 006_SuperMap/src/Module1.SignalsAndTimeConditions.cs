@@ -103,7 +103,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void AssignTimeConditionWithRollback(TimeConditionAdapter* allocator, UGTimeCondition* _Ptr, UGTimeCondition* _V0)
     {
-        // cajj copies _V0 into _Ptr. If it throws, constructed stays false and _Ptr is passed to
+        // ConstructTimeCondition copies _V0 into _Ptr. If it throws, constructed stays false and _Ptr is passed to
         // delete.
         bool constructed = false;
         try
@@ -111,7 +111,7 @@ internal partial class Module1
             // A null _Ptr means no copy and no release.
             if (_Ptr != null)
             {
-                cajj(_Ptr, _V0);
+                ConstructTimeCondition(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -139,7 +139,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                cajj(_Ptr, _V0);
+                ConstructTimeCondition(_Ptr, _V0);
             }
             constructed = true;
         }
@@ -159,7 +159,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                cajj(_Ptr, _V0);
+                ConstructTimeCondition(_Ptr, _V0);
             }
             constructed = true;
         }

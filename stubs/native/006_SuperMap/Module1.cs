@@ -173,8 +173,8 @@ internal unsafe partial class Module1
     internal static void blcz(global::NativeLayouts2.ts* pUGJoinItems) { }
     internal static void bldc(global::NativeLayouts2.ts* pJoinItems) { }
     internal static void cadv(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
-    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle) => ugcHandle;
-    internal static global::UGC.UGTimeCondition* cajj(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) { NativeStore.CopyValues(timecondition, ugcHandle); return ugcHandle; }
+    internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle) => ugcHandle;
+    internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) { NativeStore.CopyValues(timecondition, ugcHandle); return ugcHandle; }
     internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => p;
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule) => pNewRule;
     internal static global::UGC.UGRelRule* dexe(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) { NativeStore.CopyValues(pUGRule, pNewRule); return pNewRule; }

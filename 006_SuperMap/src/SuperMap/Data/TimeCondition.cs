@@ -20,7 +20,7 @@ namespace SuperMap.Data
 			{
 				if (ugcHandle != null)
 				{
-					pTimeCondition = Module1.cajj(ugcHandle, timecondition);
+					pTimeCondition = Module1.ConstructTimeCondition(ugcHandle, timecondition);
 					flag = true;
 				}
 				else
@@ -52,7 +52,7 @@ namespace SuperMap.Data
 			{
 				if (ugcHandle != null)
 				{
-					pTimeCondition = Module1.cajj(ugcHandle, ptr);
+					pTimeCondition = Module1.ConstructTimeCondition(ugcHandle, ptr);
 					flag = true;
 				}
 				else
@@ -79,7 +79,7 @@ namespace SuperMap.Data
 			{
 				if (ugcHandle != null)
 				{
-					pTimeCondition = Module1.cajj(ugcHandle);
+					pTimeCondition = Module1.ConstructTimeCondition(ugcHandle);
 					flag = true;
 				}
 				else
