@@ -172,7 +172,7 @@ internal unsafe partial class Module1
     internal static void SetTorusRingRadius(global::UGC.UGGeoTorus* mGeometry, double value) { NativeStore.Set(mGeometry, "TorusRingRadius", value); }
     internal static void blcz(global::NativeLayouts2.ts* pUGJoinItems) { }
     internal static void bldc(global::NativeLayouts2.ts* pJoinItems) { }
-    internal static void cadv(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
+    internal static void ReleaseTimeCondition(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
     internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle) => ugcHandle;
     internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) { NativeStore.CopyValues(timecondition, ugcHandle); return ugcHandle; }
     internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => p;

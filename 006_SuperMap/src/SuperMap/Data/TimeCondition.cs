@@ -108,7 +108,7 @@ namespace SuperMap.Data
 			{
 				// Releases the native object; nulling the field afterwards makes a second Dispose
 				// a no-op.
-				Module1.cadv(pTimeCondition, 1u);
+				Module1.ReleaseTimeCondition(pTimeCondition, 1u);
 				this.m_pTimeCondition = null;
 			}
 		}
