@@ -22,7 +22,7 @@ namespace SuperMap.Data
             {
                 if (pNewRule != null)
                 {
-                    pRule = Module1.dexe(pNewRule, pUGRule);
+                    pRule = Module1.ConstructRelRule(pNewRule, pUGRule);
                 }
                 else
                 {
@@ -49,7 +49,7 @@ namespace SuperMap.Data
             {
                 if (pNewRule != null)
                 {
-                    pRule = Module1.dexe(pNewRule);
+                    pRule = Module1.ConstructRelRule(pNewRule);
                 }
                 else
                 {
