@@ -175,7 +175,7 @@ internal unsafe partial class Module1
     internal static void ReleaseTimeCondition(global::UGC.UGTimeCondition* pTimeCondition, uint p1) { }
     internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle) => ugcHandle;
     internal static global::UGC.UGTimeCondition* ConstructTimeCondition(global::UGC.UGTimeCondition* ugcHandle, global::UGC.UGTimeCondition* timecondition) { NativeStore.CopyValues(timecondition, ugcHandle); return ugcHandle; }
-    internal static global::UGC.UGTopoResample.UGResampleInformation* cuxp(global::UGC.UGTopoResample.UGResampleInformation* p) => p;
+    internal static global::UGC.UGTopoResample.UGResampleInformation* ConstructResampleInformation(global::UGC.UGTopoResample.UGResampleInformation* p) => p;
     internal static global::UGC.UGRelRule* ConstructRelRule(global::UGC.UGRelRule* pNewRule) => pNewRule;
     internal static global::UGC.UGRelRule* ConstructRelRule(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) { NativeStore.CopyValues(pUGRule, pNewRule); return pNewRule; }
     internal static global::UGC.UGStyle* dfds(global::UGC.UGStyle* pMemory) => pMemory;

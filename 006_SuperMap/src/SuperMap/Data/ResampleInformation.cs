@@ -46,7 +46,7 @@ namespace SuperMap.Data
             {
                 // A null allocation leaves the handle null, so later property access reports the
                 // object as disposed.
-                m_pResampleInfo=(p != null) ? Module1.cuxp(p) : null;
+                m_pResampleInfo=(p != null) ? Module1.ConstructResampleInformation(p) : null;
                 flag = true;
             }
             finally
