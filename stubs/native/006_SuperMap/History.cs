@@ -91,7 +91,7 @@ namespace UGC
 
 internal unsafe partial class Module1
 {
-    internal static int dfys(global::UGC.UGDataHistory* history) { global::UGC.UGDataHistory.Entries(history).Clear(); NativeStore.Set(history, "CurrentIndex", -1); return 1; }
+    internal static int DataHistory_Clear(global::UGC.UGDataHistory* history) { global::UGC.UGDataHistory.Entries(history).Clear(); NativeStore.Set(history, "CurrentIndex", -1); return 1; }
     internal static int dfyt(global::UGC.UGDataHistory* m_pUGHistory, int p1) => global::UGC.UGDataHistory.MoveTo(m_pUGHistory, p1);
     internal static int dfyu(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Current(history);
     internal static int DataHistory_GetCapacity(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
