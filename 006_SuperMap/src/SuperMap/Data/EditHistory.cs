@@ -213,7 +213,7 @@ namespace SuperMap.Data
 			}
 			// This moves to an absolute position, CurrentIndex - count, for example 4 - 2 = 2,
 			// rather than stepping one entry at a time.
-			byte num = (byte)((SuperMap.Data.Module1.dfyt(m_pUGHistory, this.CurrentIndex - count) != 0) ? 1 : 0);
+			byte num = (byte)((SuperMap.Data.Module1.DataHistory_MoveTo(m_pUGHistory, this.CurrentIndex - count) != 0) ? 1 : 0);
 			return num != 0;
 		}
 
@@ -256,7 +256,7 @@ namespace SuperMap.Data
 			}
 			// The target is CurrentIndex + count, for example Count 10, CurrentIndex 4 and count 3
 			// gives 7.
-			byte num = (byte)((SuperMap.Data.Module1.dfyt(m_pUGHistory, this.CurrentIndex + count) != 0) ? 1 : 0);
+			byte num = (byte)((SuperMap.Data.Module1.DataHistory_MoveTo(m_pUGHistory, this.CurrentIndex + count) != 0) ? 1 : 0);
 			return num != 0;
 		}
 
