@@ -93,7 +93,7 @@ internal unsafe partial class Module1
 {
     internal static int DataHistory_Clear(global::UGC.UGDataHistory* history) { global::UGC.UGDataHistory.Entries(history).Clear(); NativeStore.Set(history, "CurrentIndex", -1); return 1; }
     internal static int DataHistory_MoveTo(global::UGC.UGDataHistory* m_pUGHistory, int p1) => global::UGC.UGDataHistory.MoveTo(m_pUGHistory, p1);
-    internal static int dfyu(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Current(history);
+    internal static int DataHistory_GetCurrentIndex(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Current(history);
     internal static int DataHistory_GetCapacity(global::UGC.UGDataHistory* history) => NativeStore.Get<int>(history, "Capacity");
     internal static void DataHistory_SetCapacity(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
 
@@ -109,9 +109,9 @@ internal unsafe partial class Module1
     }
 
     internal static void dfyz(global::UGC.UGDataHistory* history, int p1) => global::UGC.UGDataHistory.BatchEnd(history, p1 != 0);
-    internal static int dfzb(global::UGC.UGDataHistory* history) => dfze(history) != 0 ? DataHistory_MoveTo(history, dfyu(history) - 1) : 0;
-    internal static int dfzc(global::UGC.UGDataHistory* history) => dfzd(history) != 0 ? DataHistory_MoveTo(history, dfyu(history) + 1) : 0;
-    internal static int dfzd(global::UGC.UGDataHistory* history) => dfyu(history) < dfzf(history) - 1 ? 1 : 0;
-    internal static int dfze(global::UGC.UGDataHistory* history) => dfyu(history) >= 0 ? 1 : 0;
+    internal static int dfzb(global::UGC.UGDataHistory* history) => dfze(history) != 0 ? DataHistory_MoveTo(history, DataHistory_GetCurrentIndex(history) - 1) : 0;
+    internal static int dfzc(global::UGC.UGDataHistory* history) => dfzd(history) != 0 ? DataHistory_MoveTo(history, DataHistory_GetCurrentIndex(history) + 1) : 0;
+    internal static int dfzd(global::UGC.UGDataHistory* history) => DataHistory_GetCurrentIndex(history) < dfzf(history) - 1 ? 1 : 0;
+    internal static int dfze(global::UGC.UGDataHistory* history) => DataHistory_GetCurrentIndex(history) >= 0 ? 1 : 0;
     internal static int dfzf(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Entries(history).Count;
 }

@@ -150,7 +150,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return SuperMap.Data.Module1.dfyu(history);
+				return SuperMap.Data.Module1.DataHistory_GetCurrentIndex(history);
 			}
 		}
 
