@@ -98,7 +98,7 @@ internal unsafe partial class Module1
     internal static void DataHistory_SetCapacity(global::UGC.UGDataHistory* history, int value) { NativeStore.Set(history, "Capacity", value); }
 
     /// <summary>Removes the entry at the index without undoing it.</summary>
-    internal static int dfyx(global::UGC.UGDataHistory* m_pUGHistory, int index)
+    internal static int DataHistory_Remove(global::UGC.UGDataHistory* m_pUGHistory, int index)
     {
         var entries = global::UGC.UGDataHistory.Entries(m_pUGHistory);
         if (index < 0 || index >= entries.Count) return 0;

@@ -287,7 +287,7 @@ namespace SuperMap.Data
 			{
 				throw new ArgumentOutOfRangeException("index", ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
 			}
-			byte num = (byte)((SuperMap.Data.Module1.dfyx(m_pUGHistory, index) != 0) ? 1 : 0);
+			byte num = (byte)((SuperMap.Data.Module1.DataHistory_Remove(m_pUGHistory, index) != 0) ? 1 : 0);
 			return num != 0;
 		}
 
@@ -312,12 +312,12 @@ namespace SuperMap.Data
 			}
 			// Every removal uses the same index because later entries shift down after each one;
 			// index 2 and count 3 removes the entries at 2, 3 and 4.
-			bool flag = SuperMap.Data.Module1.dfyx(m_pUGHistory, index) != 0;
+			bool flag = SuperMap.Data.Module1.DataHistory_Remove(m_pUGHistory, index) != 0;
 			for (int i = count - 1; i > 0; i--)
 			{
 				// After the first failure, && skips the remaining native removals and the result
 				// stays false.
-				flag = flag && (SuperMap.Data.Module1.dfyx(m_pUGHistory, index) != 0);
+				flag = flag && (SuperMap.Data.Module1.DataHistory_Remove(m_pUGHistory, index) != 0);
 			}
 			return flag;
 		}
