@@ -343,7 +343,7 @@ namespace SuperMap.Data
 			}
 			// BatchEnd passes 1 and BatchCancel passes 0; that argument is the only difference
 			// between the two calls.
-			SuperMap.Data.Module1.dfyz(history, 1);
+			SuperMap.Data.Module1.DataHistory_BatchEnd(history, 1);
 			// The flag is cleared after the native call, so if that call throws, the batch stays
 			// open and undo and redo stay blocked.
 			m_isBeginning = false;
@@ -356,7 +356,7 @@ namespace SuperMap.Data
 			{
 				throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 			}
-			SuperMap.Data.Module1.dfyz(history, 0);
+			SuperMap.Data.Module1.DataHistory_BatchEnd(history, 0);
 			m_isBeginning = false;
 		}
 
