@@ -229,7 +229,7 @@ namespace SuperMap.Data
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.BatchBeginIsBegginning));
 			}
-			byte num = (byte)((SuperMap.Data.Module1.dfzb(history) != 0) ? 1 : 0);
+			byte num = (byte)((SuperMap.Data.Module1.DataHistory_Undo(history) != 0) ? 1 : 0);
 			return num != 0;
 		}
 
