@@ -272,7 +272,7 @@ namespace SuperMap.Data
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.BatchBeginIsBegginning));
 			}
-			byte num = (byte)((SuperMap.Data.Module1.dfzc(history) != 0) ? 1 : 0);
+			byte num = (byte)((SuperMap.Data.Module1.DataHistory_Redo(history) != 0) ? 1 : 0);
 			return num != 0;
 		}
 
