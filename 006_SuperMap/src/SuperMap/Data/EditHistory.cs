@@ -164,7 +164,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				byte num = (byte)((SuperMap.Data.Module1.dfzd(history) != 0) ? 1 : 0);
+				byte num = (byte)((SuperMap.Data.Module1.DataHistory_CanRedo(history) != 0) ? 1 : 0);
 				return num != 0;
 			}
 		}
