@@ -179,7 +179,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				byte num = (byte)((SuperMap.Data.Module1.dfze(history) != 0) ? 1 : 0);
+				byte num = (byte)((SuperMap.Data.Module1.DataHistory_CanUndo(history) != 0) ? 1 : 0);
 				return num != 0;
 			}
 		}
