@@ -111,7 +111,7 @@ internal unsafe partial class Module1
     internal static void DataHistory_BatchEnd(global::UGC.UGDataHistory* history, int p1) => global::UGC.UGDataHistory.BatchEnd(history, p1 != 0);
     internal static int DataHistory_Undo(global::UGC.UGDataHistory* history) => DataHistory_CanUndo(history) != 0 ? DataHistory_MoveTo(history, DataHistory_GetCurrentIndex(history) - 1) : 0;
     internal static int DataHistory_Redo(global::UGC.UGDataHistory* history) => DataHistory_CanRedo(history) != 0 ? DataHistory_MoveTo(history, DataHistory_GetCurrentIndex(history) + 1) : 0;
-    internal static int DataHistory_CanRedo(global::UGC.UGDataHistory* history) => DataHistory_GetCurrentIndex(history) < dfzf(history) - 1 ? 1 : 0;
+    internal static int DataHistory_CanRedo(global::UGC.UGDataHistory* history) => DataHistory_GetCurrentIndex(history) < DataHistory_GetCount(history) - 1 ? 1 : 0;
     internal static int DataHistory_CanUndo(global::UGC.UGDataHistory* history) => DataHistory_GetCurrentIndex(history) >= 0 ? 1 : 0;
-    internal static int dfzf(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Entries(history).Count;
+    internal static int DataHistory_GetCount(global::UGC.UGDataHistory* history) => global::UGC.UGDataHistory.Entries(history).Count;
 }

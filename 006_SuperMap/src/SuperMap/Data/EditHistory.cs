@@ -110,7 +110,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("EditHistory", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return SuperMap.Data.Module1.dfzf(history);
+				return SuperMap.Data.Module1.DataHistory_GetCount(history);
 			}
 		}
 
