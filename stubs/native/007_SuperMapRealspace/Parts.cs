@@ -7,7 +7,7 @@ using SuperMap.Data;
 
 internal static unsafe partial class UGCOMAPI
 {
-    internal static UGC.UGScene* cqdl(UGC.UGScene3D* pScene) => pScene->GetScene();
+    internal static UGC.UGScene* GetScene(UGC.UGScene3D* pScene) => pScene->GetScene();
     internal static UGC.SceneType cqic(UGC.UGScene* pScene) => pScene->GetSceneType();
     internal static void SetSceneType(UGC.UGScene3D* pScene, UGC.SceneType type, int p2) { NativeStore.Set(pScene->GetScene(), "SceneType", type); }
     internal static UGC.UGCross* cqtk(UGC.UGScene3D* pScene) => GetCross(pScene);
