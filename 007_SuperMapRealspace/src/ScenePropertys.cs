@@ -272,7 +272,7 @@ namespace SuperMap.Realspace
 
                 // The scene type is read from a native sub-object of the scene, not from the scene
                 // pointer directly.
-                return SpaceConvertor.ToSceneType(UGCOMAPI.cqic(UGCOMAPI.GetScene(m_pUGScene)));
+                return SpaceConvertor.ToSceneType(UGCOMAPI.GetSceneType(UGCOMAPI.GetScene(m_pUGScene)));
 
             }
             set

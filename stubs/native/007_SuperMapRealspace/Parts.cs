@@ -8,7 +8,7 @@ using SuperMap.Data;
 internal static unsafe partial class UGCOMAPI
 {
     internal static UGC.UGScene* GetScene(UGC.UGScene3D* pScene) => pScene->GetScene();
-    internal static UGC.SceneType cqic(UGC.UGScene* pScene) => pScene->GetSceneType();
+    internal static UGC.SceneType GetSceneType(UGC.UGScene* pScene) => pScene->GetSceneType();
     internal static void SetSceneType(UGC.UGScene3D* pScene, UGC.SceneType type, int p2) { NativeStore.Set(pScene->GetScene(), "SceneType", type); }
     internal static UGC.UGCross* cqtk(UGC.UGScene3D* pScene) => GetCross(pScene);
     internal static int GetVisible(UGC.UGCross* pCross) => NativeStore.Get<int>(pCross, "Visible");
