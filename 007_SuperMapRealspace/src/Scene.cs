@@ -189,7 +189,7 @@ namespace SuperMap.Realspace
             // to match it.
             UGCOMAPI.CloseScene(m_pUGScene);
 
-            UGCOMAPI.cqsr(m_pUGScene, UGC.DrawMode.m_Default);
+            UGCOMAPI.RefreshScene(m_pUGScene, UGC.DrawMode.m_Default);
             // After Close the scene keeps running under a default name. It is not disposed and can
             // be opened again.
             this.Name = "UntitledScene";

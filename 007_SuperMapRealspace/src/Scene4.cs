@@ -310,7 +310,7 @@ namespace SuperMap.Realspace
             {
                 throw new System.ObjectDisposedException("Scene", RS.GetString(RS.HasDisposed));
             }
-            UGCOMAPI.cqsr(m_pUGScene, UGC.DrawMode.m_Default);
+            UGCOMAPI.RefreshScene(m_pUGScene, UGC.DrawMode.m_Default);
         }
 
         /// <summary>

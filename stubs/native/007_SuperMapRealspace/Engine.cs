@@ -190,7 +190,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetPrjCoordSys(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGPrjCoordSys* ugcHandle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "PrjCoordSys", (global::System.IntPtr)ugcHandle); }
     internal static void SetFogVisibleAltitude(global::UGC.UGScene3D* m_pUGScene, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "FogVisibleAltitude", value); }
     internal static double GetFogVisibleAltitude(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "FogVisibleAltitude");
-    internal static void cqsr(global::UGC.UGScene3D* m_pUGScene, global::UGC.DrawMode m_Default) { }
+    internal static void RefreshScene(global::UGC.UGScene3D* m_pUGScene, global::UGC.DrawMode m_Default) { }
     internal static double GetFPS(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "FPS");
     internal static void SetIsOverlapDisplayed(global::UGC.UGScene3D* m_pUGScene, byte value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "IsOverlapDisplayed", value); }
     internal static int GetIsOverlapDisplayed(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "IsOverlapDisplayed");
