@@ -1223,7 +1223,7 @@ namespace SuperMap.Realspace
 
             // The amplitude is cut down to 16 bits without a check. For example, 70000 is sent as
             // 4464.
-            UGCOMAPI.cqtx(m_pUGScene, durationSec, (ushort)pulseAmplitude);
+            UGCOMAPI.HTCControllerHapticPulse(m_pUGScene, durationSec, (ushort)pulseAmplitude);
         }
 
         /// <summary>

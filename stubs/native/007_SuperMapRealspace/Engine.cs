@@ -201,7 +201,7 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetStereoMode(global::UGC.UGScene3D* m_pUGScene, global::UGC.StereoMode ToUGStereoMode) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "StereoMode", ToUGStereoMode); }
     internal static global::UGC.StereoMode GetStereoMode(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<global::UGC.StereoMode>(m_pUGScene, "StereoMode");
     internal static void SetHTCMoveSpeed(global::UGC.UGScene3D* m_pUGScene, double mMoveSpeed) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "HTCMoveSpeed", mMoveSpeed); }
-    internal static void cqtx(global::UGC.UGScene3D* m_pUGScene, double durationSec, ushort pulseAmplitude) { }
+    internal static void HTCControllerHapticPulse(global::UGC.UGScene3D* m_pUGScene, double durationSec, ushort pulseAmplitude) { }
     internal static void SetParallaxMode(global::UGC.UGScene3D* m_pUGScene, global::UGC.ParallaxMode ToUGParallaxMode) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "ParallaxMode", ToUGParallaxMode); }
     internal static global::UGC.ParallaxMode GetParallaxMode(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<global::UGC.ParallaxMode>(m_pUGScene, "ParallaxMode");
     internal static void SetStereoEyeSeparation(global::UGC.UGScene3D* m_pUGScene, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "StereoEyeSeparation", value); }
