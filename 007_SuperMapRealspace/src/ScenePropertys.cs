@@ -840,7 +840,7 @@ namespace SuperMap.Realspace
                 coeff = 0.017453292519943295;
             }
             // The managed bool becomes 1 or 0 for the native call.
-            return UGCOMAPI.cquk(m_pUGScene, coeff * longitude, coeff * latitude, 1, trackingLayerHeightAvailable == true ? (byte)1 : (byte)0);
+            return UGCOMAPI.GetHeight(m_pUGScene, coeff * longitude, coeff * latitude, 1, trackingLayerHeightAvailable == true ? (byte)1 : (byte)0);
         }
 
         /// <summary>
@@ -867,7 +867,7 @@ namespace SuperMap.Realspace
             }
             // This overload always passes 1 for the tracking flag, so it behaves like the
             // three-argument overload called with true.
-            return UGCOMAPI.cquk(m_pUGScene, coeff * longitude, coeff * latitude, 1, 1);
+            return UGCOMAPI.GetHeight(m_pUGScene, coeff * longitude, coeff * latitude, 1, 1);
         }
         #endregion
 

@@ -209,8 +209,8 @@ internal static unsafe partial class UGCOMAPI
     internal static void SetStereoEyeAngle(global::UGC.UGScene3D* m_pUGScene, double value) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "StereoEyeAngle", value); }
     internal static double GetStereoEyeAngle(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<double>(m_pUGScene, "StereoEyeAngle");
     internal static int GetStereoModeSupported(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<int>(m_pUGScene, "StereoModeSupported");
-    internal static double cquk(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, byte trackingLayerHeightAvailable) => default;
-    internal static double cquk(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, int p4) => default;
+    internal static double GetHeight(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, byte trackingLayerHeightAvailable) => default;
+    internal static double GetHeight(global::UGC.UGScene3D* m_pUGScene, double coeff, double coeff2, int p3, int p4) => default;
     internal static void SetOverlapDisplayedOptions(global::UGC.UGScene3D* m_pUGScene, global::UGC.UGSceneOverlapDisplayedOptions* ugcHandle) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "OverlapDisplayedOptions", (global::System.IntPtr)ugcHandle); }
     internal static void SetMultiViewportMode(global::UGC.UGScene3D* m_pUGScene, global::UGC.MultiViewportMode ToUGMultiViewportMode) { global::SuperMap.Data.NativeStore.Set(m_pUGScene, "MultiViewportMode", ToUGMultiViewportMode); }
     internal static global::UGC.MultiViewportMode GetMultiViewportMode(global::UGC.UGScene3D* m_pUGScene) => global::SuperMap.Data.NativeStore.Get<global::UGC.MultiViewportMode>(m_pUGScene, "MultiViewportMode");
