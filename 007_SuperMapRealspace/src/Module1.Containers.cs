@@ -543,7 +543,7 @@ internal partial class Module1
         // Runs the fly-route destructor first. Bit 0 of flags then decides whether the memory itself
         // is freed, so with flags = 0 only destruction happens and the storage stays with the
         // caller.
-        Module1.cqkn(@this);
+        Module1.DestructFlyRoute(@this);
         if ((flags & 1) != 0)
         {
             Module1.delete((void*)@this);

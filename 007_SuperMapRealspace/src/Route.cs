@@ -71,7 +71,7 @@ namespace SuperMap.Realspace
                 {
                     // Destroy the native object before releasing its memory; delete alone would
                     // skip the native cleanup.
-                    Module1.cqkn(handle);
+                    Module1.DestructFlyRoute(handle);
                     Module1.delete((void*)handle);
                 }
                 this.m_pUGFlyRoute = null;

@@ -138,7 +138,7 @@ internal unsafe partial class Module1
         CopyFlyRouteStops((UGC.UGFlyRouteStops*)(*(ulong*)buffer), (UGC.UGFlyRouteStops*)(*(ulong*)source));
         return buffer;
     }
-    internal static void cqkn(UGC.UGFlyRoute* route)
+    internal static void DestructFlyRoute(UGC.UGFlyRoute* route)
     {
         UGC.UGFlyRouteStops* stops = (UGC.UGFlyRouteStops*)(*(ulong*)route);
         SMPInvoker.UGFlyRouteStops_Clear(stops);
