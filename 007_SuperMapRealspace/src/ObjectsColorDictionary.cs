@@ -58,7 +58,7 @@ namespace SuperMap.Realspace
             {
                 // The handle is cast to an OSGB file layer, so the layer must really be of that
                 // kind.
-                Module1.cqfr((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle);
+                Module1.ClearObjectsColor((UGLayer3DOSGBFile*)(void*)m_layer.ugcHandle);
             }
         }
 

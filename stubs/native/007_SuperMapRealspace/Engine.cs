@@ -77,7 +77,7 @@ internal unsafe partial class Module1
     internal static void SetMixColorType(global::UGC.UGLayer3D* pLayer, global::UGC.LayerBlendOperation eBlend) { global::SuperMap.Data.NativeStore.Set(pLayer, "MixColorType", eBlend); }
     internal static global::UGC.LayerBlendOperation GetMixColorType(global::UGC.UGLayer3D* pLayer) => global::SuperMap.Data.NativeStore.Get<global::UGC.LayerBlendOperation>(pLayer, "MixColorType");
     internal static void SetIsEditable(global::UGC.UGLayer3Ds* GetUGLayer3Ds, global::UGC.UGLayer3D* pLayer, byte value) { global::SuperMap.Data.NativeStore.Set(pLayer, "IsEditable", (int)value); }
-    internal static void cqfr(global::UGC.UGLayer3DOSGBFile* ugcHandle) { }
+    internal static void ClearObjectsColor(global::UGC.UGLayer3DOSGBFile* ugcHandle) { }
     internal static double GetSelectionFiltrateByTransparency(global::UGC.UGLayer3DOSGBFile* ugcHandle) => global::SuperMap.Data.NativeStore.Get<double>(ugcHandle, "SelectionFiltrateByTransparency");
     internal static void SetSelectionFiltrateByTransparency(global::UGC.UGLayer3DOSGBFile* ugcHandle, double value) { global::SuperMap.Data.NativeStore.Set(ugcHandle, "SelectionFiltrateByTransparency", value); }
     internal static int GetIsQuickRender(global::UGC.UGLayer3DVector* pUGLayer3D) => global::SuperMap.Data.NativeStore.Get<int>(pUGLayer3D, "IsQuickRender");
