@@ -17,14 +17,14 @@ namespace SuperMap.Realspace {
         private bool m_isDisposable;
 
         public unsafe SceneOverlapDisplayedOptions () {
-            // Allocates 8 bytes of raw native memory, which crba then initialises in place.
+            // Allocates 8 bytes of raw native memory, which ConstructSceneOverlapDisplayedOptions then initialises in place.
             UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions = (UGC.UGSceneOverlapDisplayedOptions*)Module1.@new(8ul);
             bool memoryIsAllocated = false;
             UGC.UGSceneOverlapDisplayedOptions* pManaged;
             try {
                 // Both branches set the flag, so the finally block deletes the raw block only if
-                // crba throws.
-                if (null != pSceneOverlapDisplayedOptions) { pManaged = Module1.crba(pSceneOverlapDisplayedOptions); memoryIsAllocated = true; }
+                // ConstructSceneOverlapDisplayedOptions throws.
+                if (null != pSceneOverlapDisplayedOptions) { pManaged = Module1.ConstructSceneOverlapDisplayedOptions(pSceneOverlapDisplayedOptions); memoryIsAllocated = true; }
                 else { pManaged = null; memoryIsAllocated = true; }
             } finally {
                 if (!memoryIsAllocated) {

@@ -107,7 +107,7 @@ internal unsafe partial class Module1
     internal static int GetIsFlyingLoop(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyingLoop");
     internal static void SetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle, byte value) { global::SuperMap.Data.NativeStore.Set(handle, "IsFlyAlongTheRoute", value); }
     internal static int GetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyAlongTheRoute");
-    internal static global::UGC.UGSceneOverlapDisplayedOptions* crba(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
+    internal static global::UGC.UGSceneOverlapDisplayedOptions* ConstructSceneOverlapDisplayedOptions(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
     internal static void crbb(global::UGC.UGSceneOverlapDisplayedOptions* pThis) { }
     internal static void crcr(global::UGC.UGSlider* m_pUGSlider, global::UGC.UGSlider* m_pUGSlider1) { }
     internal static byte GetIsTextVisible(global::UGC.UGSlider* pSlider) => global::SuperMap.Data.NativeStore.Get<byte>(pSlider, "IsTextVisible");
