@@ -77,14 +77,14 @@ namespace SuperMap.Realspace {
         }
 
         /// <summary>
-        /// Runs crbb on the native object before deleting its memory; the pointer is nulled even
+        /// Runs DestructSceneOverlapDisplayedOptions on the native object before deleting its memory; the pointer is nulled even
         /// for borrowed instances, so later use fails the disposed check.
         /// </summary>
         private unsafe void ReleaseUnmanaged () {
             if (m_isDisposable) {
                 UGC.UGSceneOverlapDisplayedOptions* pThis = m_pSceneOverlapDisplayedOptions;
                 if (null != pThis) {
-                    Module1.crbb(pThis);
+                    Module1.DestructSceneOverlapDisplayedOptions(pThis);
                     Module1.delete(pThis);
                 }
             }
