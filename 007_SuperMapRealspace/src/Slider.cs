@@ -64,7 +64,7 @@ namespace SuperMap.Realspace {
         /// since neither is checked here.
         /// </summary>
         internal unsafe void Reset (Slider slider) {
-            Module1.crcr(m_pUGSlider, slider.m_pUGSlider);
+            Module1.Reset(m_pUGSlider, slider.m_pUGSlider);
         }
 
         /// <summary>

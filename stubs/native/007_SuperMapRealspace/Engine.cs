@@ -109,7 +109,7 @@ internal unsafe partial class Module1
     internal static int GetIsFlyAlongTheRoute(global::UGC.UGFlyRoute* handle) => global::SuperMap.Data.NativeStore.Get<int>(handle, "IsFlyAlongTheRoute");
     internal static global::UGC.UGSceneOverlapDisplayedOptions* ConstructSceneOverlapDisplayedOptions(global::UGC.UGSceneOverlapDisplayedOptions* pSceneOverlapDisplayedOptions) => default;
     internal static void DestructSceneOverlapDisplayedOptions(global::UGC.UGSceneOverlapDisplayedOptions* pThis) { }
-    internal static void crcr(global::UGC.UGSlider* m_pUGSlider, global::UGC.UGSlider* m_pUGSlider1) { }
+    internal static void Reset(global::UGC.UGSlider* m_pUGSlider, global::UGC.UGSlider* m_pUGSlider1) { }
     internal static byte GetIsTextVisible(global::UGC.UGSlider* pSlider) => global::SuperMap.Data.NativeStore.Get<byte>(pSlider, "IsTextVisible");
     internal static void SetIsTextVisible(global::UGC.UGSlider* pSlider, byte ToByte) { global::SuperMap.Data.NativeStore.Set(pSlider, "IsTextVisible", ToByte); }
     internal static void crdn(global::UGC.UGColorValue3D* toColor, byte R, byte G, byte B, byte A) { }
