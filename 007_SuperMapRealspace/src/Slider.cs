@@ -133,7 +133,7 @@ namespace SuperMap.Realspace {
                 if (value < 0 || value > 1) {
                     throw new ArgumentOutOfRangeException("Slider", RS.GetString(RS.MustBetween0And1));
                 } else {
-                    Module1.crct(pSlider, value);
+                    Module1.SetValue(pSlider, value);
                 }
             }
         }

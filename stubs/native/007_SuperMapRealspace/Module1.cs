@@ -117,7 +117,7 @@ internal unsafe partial class Module1
     internal static void SetLocationX(UGC.UGSlider* slider, int x) => NativeStore.Set(slider, "LocationX", x);
     internal static void SetLocationY(UGC.UGSlider* slider, int y) => NativeStore.Set(slider, "LocationY", y);
     internal static double GetValue(UGC.UGSlider* slider) => NativeStore.Get<double>(slider, "Value");
-    internal static void crct(UGC.UGSlider* slider, double value)
+    internal static void SetValue(UGC.UGSlider* slider, double value)
     {
         NativeStore.Set(slider, "Value", value);
         NativeStore.Get<Action<long, double>>(slider, "ValueChangedCallBack")?.Invoke(NativeStore.Get<long>(slider, "ValueChangedOwner"), value);
