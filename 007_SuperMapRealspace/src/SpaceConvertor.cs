@@ -342,7 +342,7 @@ namespace SuperMap.Realspace
         {
             // toColor must point to writable memory holding a UGColorValue3D. The byte channels
             // are passed in R, G, B, A order.
-            Module1.crdn((UGC.UGColorValue3D*)toColor, fromColor.R, fromColor.G, fromColor.B, fromColor.A);
+            Module1.SetColorValue3D((UGC.UGColorValue3D*)toColor, fromColor.R, fromColor.G, fromColor.B, fromColor.A);
         }
 
         // 将C#的Theme3DType类型转换为C++的UGTheme3DType类型
