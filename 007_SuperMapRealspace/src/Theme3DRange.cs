@@ -163,7 +163,7 @@ namespace SuperMap.Realspace {
         /// removed native item.
         /// </summary>
         public unsafe void Clear () {
-            Module1.crih(GetUGTheme3DRange());
+            Module1.Clear(GetUGTheme3DRange());
             foreach (Theme3DRangeItem item in m_theme3DRangeItems) {
                 item.ClearHandle();
             }

@@ -113,7 +113,7 @@ internal unsafe partial class Module1
     internal static byte GetIsTextVisible(global::UGC.UGSlider* pSlider) => global::SuperMap.Data.NativeStore.Get<byte>(pSlider, "IsTextVisible");
     internal static void SetIsTextVisible(global::UGC.UGSlider* pSlider, byte ToByte) { global::SuperMap.Data.NativeStore.Set(pSlider, "IsTextVisible", ToByte); }
     internal static void SetColorValue3D(global::UGC.UGColorValue3D* toColor, byte R, byte G, byte B, byte A) { }
-    internal static void crih(global::UGC.UGTheme3DRange* GetUGTheme3DRange) { }
+    internal static void Clear(global::UGC.UGTheme3DRange* GetUGTheme3DRange) { }
     internal static void SetStyle(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, global::UGC.UGStyle* ugcHandle) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Style" + index, (global::System.IntPtr)ugcHandle); }
     internal static void SetVisible(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, byte ToByte) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Visible" + index, ToByte); }
     internal static void SetStart(global::UGC.UGTheme3DRange* GetUGTheme3DRange, int index, double value) { global::SuperMap.Data.NativeStore.Set(GetUGTheme3DRange, "Start" + index, value); }
