@@ -51,7 +51,7 @@ namespace SuperMap.Realspace {
         private unsafe void ResetItemStyleugcHandle () {
             int count = Count;
             for (int i = 0; i < count; i++) {
-                UGC.UGStyle* pUGStyle = Module1.cril(GetUGTheme3DRange(), i + 1);
+                UGC.UGStyle* pUGStyle = Module1.GetStyle(GetUGTheme3DRange(), i + 1);
                 m_theme3DRangeItems[i].RefreshStyle(pUGStyle);
             }
         }
@@ -104,7 +104,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe UGC.UGStyle* GetStyle (int index) {
-            return Module1.cril(GetUGTheme3DRange(), index + 1);
+            return Module1.GetStyle(GetUGTheme3DRange(), index + 1);
         }
 
         /// <summary>

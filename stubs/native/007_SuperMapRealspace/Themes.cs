@@ -34,7 +34,7 @@ internal unsafe partial class Module1
     internal static string GetTheme3DRangeExpression(UGC.UGTheme3DRange* theme) => NativeStore.Get(theme, "Expression", string.Empty);
     internal static void SetTheme3DRangeExpression(UGC.UGTheme3DRange* theme, string expression) => NativeStore.Set(theme, "Expression", expression);
     internal static UGC.UGTheme3D.UGClass3DType GetRangeMode(UGC.UGTheme3DRange* theme) => NativeStore.Get<UGC.UGTheme3D.UGClass3DType>(theme, "RangeMode");
-    internal static UGC.UGStyle* cril(UGC.UGTheme3DRange* theme, int index) => NativeStore.Child<UGC.UGStyle>(theme, "Style" + index);
+    internal static UGC.UGStyle* GetStyle(UGC.UGTheme3DRange* theme, int index) => NativeStore.Child<UGC.UGStyle>(theme, "Style" + index);
 
     internal static string GetTheme3DCustomExpression(UGC.UGTheme3DCustom* theme, string name) => NativeStore.Get(theme, name + "Expression", string.Empty);
     internal static void SetTheme3DCustomExpression(UGC.UGTheme3DCustom* theme, string name, string value) => NativeStore.Set(theme, name + "Expression", value);
