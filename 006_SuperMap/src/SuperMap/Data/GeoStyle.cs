@@ -34,7 +34,7 @@ namespace SuperMap.Data
 		/// </summary>
 		public unsafe GeoStyle()
 		{
-			// Raw block of 280 bytes. If dfds throws, the finally block frees it because
+			// Raw block of 280 bytes. If ConstructStyle throws, the finally block frees it because
 			// constructed is still false. On success the block becomes m_pUGStyle and belongs to
 			// this instance.
 			UGC.UGStyle* pMemory = (UGC.UGStyle*)Module1.@new(280);
@@ -43,10 +43,10 @@ namespace SuperMap.Data
 			{
 				if (pMemory != null)
 				{
-					// dfds is given the raw block, and its return value becomes the handle. A null
+					// ConstructStyle is given the raw block, and its return value becomes the handle. A null
 					// allocation leaves the handle null, so every property would then throw
 					// ObjectDisposedException.
-					m_pUGStyle = Module1.dfds(pMemory);
+					m_pUGStyle = Module1.ConstructStyle(pMemory);
 				}
 				else
 				{
@@ -93,7 +93,7 @@ namespace SuperMap.Data
 			{
 				if (pMemory != null)
 				{
-					m_pUGStyle = Module1.dfds(pMemory);
+					m_pUGStyle = Module1.ConstructStyle(pMemory);
 				}
 				else
 				{
@@ -128,7 +128,7 @@ namespace SuperMap.Data
 			{
 				if (pMemory != null)
 				{
-					m_pUGStyle = Module1.dfds(pMemory);
+					m_pUGStyle = Module1.ConstructStyle(pMemory);
 				}
 				else
 				{
