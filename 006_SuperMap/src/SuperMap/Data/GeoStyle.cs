@@ -64,7 +64,7 @@ namespace SuperMap.Data
 			this.m_isDisposable = true;
 			this.m_isFinalizable = true;
 			// Only this constructor calls SetDefault. The copy constructors take every value from
-			// their source through dfdt instead.
+			// their source through CopyStyle instead.
 			this.SetDefault();
 			return;
 		}
@@ -108,9 +108,9 @@ namespace SuperMap.Data
 					Module1.delete(pMemory);
 				}
 			}
-			// style3D is not checked for null. Its handle goes to dfdt, with the new native style
+			// style3D is not checked for null. Its handle goes to CopyStyle, with the new native style
 			// passed first, just as Reset does.
-			Module1.dfdt(m_pUGStyle, style3D.ugcHandle);
+			Module1.CopyStyle(m_pUGStyle, style3D.ugcHandle);
 			this.m_isDisposable = true;
 			this.m_isFinalizable = true;
 			return;
@@ -145,7 +145,7 @@ namespace SuperMap.Data
 			}
 			// Reads style.m_pUGStyle directly, with no disposed check. Clone checks its own handle
 			// before it comes here.
-			Module1.dfdt(m_pUGStyle, style.m_pUGStyle);
+			Module1.CopyStyle(m_pUGStyle, style.m_pUGStyle);
 			this.m_isDisposable = true;
 			this.m_isFinalizable = true;
 			return;
@@ -185,12 +185,12 @@ namespace SuperMap.Data
 		}
 		
 		/// <summary>
-		/// Overwrites this style with value's settings through dfdt. Neither handle is checked for
+		/// Overwrites this style with value's settings through CopyStyle. Neither handle is checked for
 		/// null here.
 		/// </summary>
 		internal unsafe void Reset(GeoStyle value)
 		{
-			Module1.dfdt(this.m_pUGStyle, value.m_pUGStyle);
+			Module1.CopyStyle(this.m_pUGStyle, value.m_pUGStyle);
 			return;
 		}
 		
