@@ -180,7 +180,7 @@ internal unsafe partial class Module1
     internal static global::UGC.UGRelRule* ConstructRelRule(global::UGC.UGRelRule* pNewRule, global::UGC.UGRelRule* pUGRule) { NativeStore.CopyValues(pUGRule, pNewRule); return pNewRule; }
     internal static global::UGC.UGStyle* ConstructStyle(global::UGC.UGStyle* pMemory) => pMemory;
     internal static void CopyStyle(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { NativeStore.CopyValues(m_pUGStyle1, m_pUGStyle); }
-    internal static void dfdu(global::UGC.UGStyle* pUGStyle2) { }
+    internal static void DestructStyle(global::UGC.UGStyle* pUGStyle2) { }
     internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
     internal static void dfdw(int p0) { }
     internal static global::UGC.UGQueryDef* dfeo(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;

@@ -253,7 +253,7 @@ namespace SuperMap.Data
 		}
 		
 		/// <summary>
-		/// Releases only when this instance owns the native style, destroying it with dfdu before
+		/// Releases only when this instance owns the native style, destroying it with DestructStyle before
 		/// delete. The pointer is cleared in every case, so a second call does nothing.
 		/// </summary>
 		private unsafe void ReleaseHandle()
@@ -263,7 +263,7 @@ namespace SuperMap.Data
 				UGC.UGStyle* pUGStyle2 = this.m_pUGStyle;
 				if (pUGStyle2 != null)
 				{
-					Module1.dfdu(pUGStyle2);
+					Module1.DestructStyle(pUGStyle2);
 					Module1.delete(pUGStyle2);
 				}
 			}
