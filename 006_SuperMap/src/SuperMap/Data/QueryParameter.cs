@@ -141,7 +141,7 @@ namespace SuperMap.Data
                 {
                     // This assigns the field directly, so if allocation returned null the instance
                     // looks disposed to every property.
-                    this.m_pQueryDef = Module1.dfeo(pUGQueryDef);
+                    this.m_pQueryDef = Module1.ConstructQueryDef(pUGQueryDef);
                     isInitialize = true;
                 }
                
@@ -182,7 +182,7 @@ namespace SuperMap.Data
             {
                 if (pUGQueryDef != null)
                 {
-                    this.m_pQueryDef = Module1.dfeo(pUGQueryDef);
+                    this.m_pQueryDef = Module1.ConstructQueryDef(pUGQueryDef);
                     isInitialize = true;
                 }
                 else
@@ -216,7 +216,7 @@ namespace SuperMap.Data
             {
                 if (pUGQueryDef1 != null)
                 {
-                    this.m_pQueryDef = Module1.dfeo(pUGQueryDef1);
+                    this.m_pQueryDef = Module1.ConstructQueryDef(pUGQueryDef1);
                     isInitialize = true;
                 }
                 else
