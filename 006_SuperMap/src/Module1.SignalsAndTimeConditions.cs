@@ -65,7 +65,7 @@ internal partial class Module1
     {
         // The destructor always runs first. Memory is freed only when bit 0 of flags is set, so
         // flags 3 frees and flags 2 does not.
-        dfep(queryDef);
+        DestructQueryDef(queryDef);
         if ((flags & 1u) != 0u)
         {
             delete((void*)queryDef);

@@ -184,7 +184,7 @@ internal unsafe partial class Module1
     internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
     internal static void dfdw(int p0) { }
     internal static global::UGC.UGQueryDef* ConstructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
-    internal static void dfep(global::UGC.UGQueryDef* pUGQueryDef) { }
+    internal static void DestructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) { }
     internal static int DatasetVector_GetSpatialIndexType(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");
     internal static int DatasetRaster_GetWidth(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Width");
     internal static int DatasetRaster_GetHeight(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");

@@ -328,7 +328,7 @@ namespace SuperMap.Data
                 UGC.UGQueryDef* pUGQueryDef = m_pQueryDef;
                 if (pUGQueryDef != null)
                 {
-                    Module1.dfep(pUGQueryDef);
+                    Module1.DestructQueryDef(pUGQueryDef);
                     Module1.delete((void*)pUGQueryDef);
                 }
             }
