@@ -171,8 +171,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Copy-constructs value into target through deyo. A null target skips construction and still
-    /// counts as done. If deyo throws, constructed stays false, the finally passes the slot to the
+    /// Copy-constructs value into target through ConstructFieldInfo. A null target skips construction and still
+    /// counts as done. If ConstructFieldInfo throws, constructed stays false, the finally passes the slot to the
     /// two-argument delete, and the exception then continues to the caller.
     /// </summary>
     internal unsafe static void ConstructFieldInfoGuarded(global::NativeLayouts2.FieldInfoAllocator2* allocator, global::NativeLayouts.OgdcFieldInfo* target, global::NativeLayouts.OgdcFieldInfo* value)
@@ -184,9 +184,9 @@ internal partial class Module1
         {
             if (target != null)
             {
-                deyo(target, value);
+                ConstructFieldInfo(target, value);
             }
-            // Reached only after deyo returns normally; an exception leaves the flag false, and
+            // Reached only after ConstructFieldInfo returns normally; an exception leaves the flag false, and
             // that is what the finally tests.
             constructed = true;
         }
@@ -217,7 +217,7 @@ internal partial class Module1
         {
             if (target != null)
             {
-                deyo(target, value);
+                ConstructFieldInfo(target, value);
             }
             constructed = true;
         }
@@ -265,7 +265,7 @@ internal partial class Module1
 
     /// <summary>
     /// Same guarded construction as ConstructFieldInfoGuarded: a null target counts as success, and
-    /// a throw from deyo releases the slot before propagating.
+    /// a throw from ConstructFieldInfo releases the slot before propagating.
     /// </summary>
     internal unsafe static void ConstructFieldInfoAt(global::NativeLayouts2.FieldInfoAllocator* allocator, global::NativeLayouts.OgdcFieldInfo* target, global::NativeLayouts.OgdcFieldInfo* value)
     {
@@ -276,7 +276,7 @@ internal partial class Module1
         {
             if (target != null)
             {
-                deyo(target, value);
+                ConstructFieldInfo(target, value);
             }
             constructed = true;
         }

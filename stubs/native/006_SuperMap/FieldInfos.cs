@@ -65,7 +65,7 @@ internal unsafe partial class Module1
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) { SuperMap.Data.NativeStore.Free((void*)items[(int)index]); items.RemoveAt((int)index); }
     }
-    internal static NativeLayouts.OgdcFieldInfo* deyo(NativeLayouts.OgdcFieldInfo* info) => info;
+    internal static NativeLayouts.OgdcFieldInfo* ConstructFieldInfo(NativeLayouts.OgdcFieldInfo* info) => info;
     internal static void deyp(NativeLayouts.OgdcFieldInfo* info) { }
     internal static void deyq(NativeLayouts.OgdcFieldInfo* target, NativeLayouts.OgdcFieldInfo* source) => SuperMap.Data.NativeStore.CopyValues(source, target);
 }

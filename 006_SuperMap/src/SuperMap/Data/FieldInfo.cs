@@ -178,7 +178,7 @@ namespace SuperMap.Data
             {
                 if (pNewFieldInfo != null)
                 {
-                    ugFieldInfoPointer = Module1.deyo(pNewFieldInfo);
+                    ugFieldInfoPointer = Module1.ConstructFieldInfo(pNewFieldInfo);
                 }
                 else
                 {
