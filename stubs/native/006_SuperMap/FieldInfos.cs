@@ -66,6 +66,6 @@ internal unsafe partial class Module1
         for (long i = 0; i < count; i++) { SuperMap.Data.NativeStore.Free((void*)items[(int)index]); items.RemoveAt((int)index); }
     }
     internal static NativeLayouts.OgdcFieldInfo* ConstructFieldInfo(NativeLayouts.OgdcFieldInfo* info) => info;
-    internal static void deyp(NativeLayouts.OgdcFieldInfo* info) { }
+    internal static void DestructFieldInfo(NativeLayouts.OgdcFieldInfo* info) { }
     internal static void deyq(NativeLayouts.OgdcFieldInfo* target, NativeLayouts.OgdcFieldInfo* source) => SuperMap.Data.NativeStore.CopyValues(source, target);
 }

@@ -289,7 +289,7 @@ namespace SuperMap.Data
                 {
                     // The native destructor runs before the raw delete, matching the
                     // new-then-construct pattern used in the copy constructor.
-                    Module1.deyp(pFieldInfo);
+                    Module1.DestructFieldInfo(pFieldInfo);
                     Module1.delete((void*)pFieldInfo);
                 }
             }
