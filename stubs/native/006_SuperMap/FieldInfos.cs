@@ -67,5 +67,5 @@ internal unsafe partial class Module1
     }
     internal static NativeLayouts.OgdcFieldInfo* ConstructFieldInfo(NativeLayouts.OgdcFieldInfo* info) => info;
     internal static void DestructFieldInfo(NativeLayouts.OgdcFieldInfo* info) { }
-    internal static void deyq(NativeLayouts.OgdcFieldInfo* target, NativeLayouts.OgdcFieldInfo* source) => SuperMap.Data.NativeStore.CopyValues(source, target);
+    internal static void CopyFieldInfo(NativeLayouts.OgdcFieldInfo* target, NativeLayouts.OgdcFieldInfo* source) => SuperMap.Data.NativeStore.CopyValues(source, target);
 }

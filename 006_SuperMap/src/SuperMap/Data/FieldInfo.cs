@@ -198,7 +198,7 @@ namespace SuperMap.Data
             fieldInfo.ResetugcHandle();
             // Copies the source's native contents into the new object. The copy is owned by this
             // instance, which passes disposable=true below.
-            Module1.deyq(ugFieldInfoPointer, fieldInfo.m_pFieldInfo);
+            Module1.CopyFieldInfo(ugFieldInfoPointer, fieldInfo.m_pFieldInfo);
             // The copy belongs to no collection or dataset, so its properties stay settable and it
             // can be disposed.
             this.Initialize(true, ugFieldInfoPointer, (FieldInfos)null, (Dataset)null);
