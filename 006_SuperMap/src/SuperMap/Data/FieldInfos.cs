@@ -85,7 +85,7 @@ namespace SuperMap.Data
                 // rethrown, so nothing leaks.
                 try
                 {
-                    infosPtr = Module1.dfka(local2);
+                    infosPtr = Module1.ConstructFieldInfos(local2);
                 }
                 catch
                 {
@@ -116,7 +116,7 @@ namespace SuperMap.Data
             {
                 try
                 {
-                    infosPtr = Module1.dfka(local2);
+                    infosPtr = Module1.ConstructFieldInfos(local2);
                 }
                 catch
                 {
@@ -137,7 +137,7 @@ namespace SuperMap.Data
             {
                 try
                 {
-                    infosPtr = Module1.dfka(local2);
+                    infosPtr = Module1.ConstructFieldInfos(local2);
                 }
                 catch
                 {
