@@ -36,13 +36,13 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Deleting destructor. dfkb always runs on self; bit 0 of flags decides whether the memory is
+    /// Deleting destructor. DestructFieldInfos always runs on self; bit 0 of flags decides whether the memory is
     /// freed as well. With flags 0 or 2 the object is only torn down in place; with 1 or 3 it is
     /// also freed.
     /// </summary>
     internal unsafe static void* DestroyFieldInfos(global::NativeLayouts.OgdcFieldInfos* self, uint flags)
     {
-        dfkb(self);
+        DestructFieldInfos(self);
         if ((flags & 1u) != 0u)
         {
             delete((void*)self);

@@ -42,7 +42,7 @@ namespace NativeLayouts
 internal unsafe partial class Module1
 {
     internal static NativeLayouts.OgdcFieldInfos* ConstructFieldInfos(NativeLayouts.OgdcFieldInfos* list) { NativeLayouts.OgdcFieldInfos.Items(list); return list; }
-    internal static void dfkb(NativeLayouts.OgdcFieldInfos* list) => ctii((NativeLayouts.le*)list);
+    internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => ctii((NativeLayouts.le*)list);
     internal static void dfjw(NativeLayouts.OgdcFieldInfos* target, NativeLayouts.OgdcFieldInfos* source)
     {
         ctii((NativeLayouts.le*)target);

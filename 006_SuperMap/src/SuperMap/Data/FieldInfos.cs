@@ -255,7 +255,7 @@ namespace SuperMap.Data
             {
                 if (this.m_pUGFieldInfos != null)
                 {
-                    Module1.dfkb(this.m_pUGFieldInfos);
+                    Module1.DestructFieldInfos(this.m_pUGFieldInfos);
                     Module1.delete(this.m_pUGFieldInfos);
                 }
             }
