@@ -73,7 +73,7 @@ namespace UGC
             if (copy != null)
             {
                 NativeStore.Set(copy, "CodecType", codec);
-                global::Module1.dfjw(UGDatasetVector.GetFieldInfos((UGDatasetVector*)copy), UGDatasetVector.GetFieldInfos((UGDatasetVector*)source));
+                global::Module1.CopyFieldInfos(UGDatasetVector.GetFieldInfos((UGDatasetVector*)copy), UGDatasetVector.GetFieldInfos((UGDatasetVector*)source));
                 UGDatasetVector.Records((UGDatasetVector*)copy).AddRange(UGDatasetVector.Records((UGDatasetVector*)source).ConvertAll(record => record.Copy()));
                 NativeStore.Set(copy, "LastID", NativeStore.Get<int>(source, "LastID"));
             }

@@ -43,7 +43,7 @@ internal unsafe partial class Module1
 {
     internal static NativeLayouts.OgdcFieldInfos* ConstructFieldInfos(NativeLayouts.OgdcFieldInfos* list) { NativeLayouts.OgdcFieldInfos.Items(list); return list; }
     internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => ctii((NativeLayouts.le*)list);
-    internal static void dfjw(NativeLayouts.OgdcFieldInfos* target, NativeLayouts.OgdcFieldInfos* source)
+    internal static void CopyFieldInfos(NativeLayouts.OgdcFieldInfos* target, NativeLayouts.OgdcFieldInfos* source)
     {
         ctii((NativeLayouts.le*)target);
         foreach (IntPtr item in NativeLayouts.OgdcFieldInfos.Items(source)) NativeLayouts.OgdcFieldInfos.Items(target).Add(NativeLayouts.OgdcFieldInfos.Copy((NativeLayouts.OgdcFieldInfo*)item));

@@ -160,7 +160,7 @@ namespace UGC
         internal static OgdcFieldInfos* GetFieldInfos(UGRecordset* Handle)
         {
             OgdcFieldInfos* fields = (OgdcFieldInfos*)NativeStore.Alloc(32);
-            global::Module1.dfjw(fields, UGDatasetVector.GetFieldInfos(Dataset(Handle)));
+            global::Module1.CopyFieldInfos(fields, UGDatasetVector.GetFieldInfos(Dataset(Handle)));
             return fields;
         }
 

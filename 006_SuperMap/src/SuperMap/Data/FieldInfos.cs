@@ -124,7 +124,7 @@ namespace SuperMap.Data
                     throw;
                 }
             }
-            Module1.dfjw(infosPtr, fieldInfos.m_pUGFieldInfos);
+            Module1.CopyFieldInfos(infosPtr, fieldInfos.m_pUGFieldInfos);
             this.m_pMutex = (UGNamespace.UGMutex*) 0L;
             this.Initialize(true, infosPtr, null);
         }
