@@ -48,7 +48,7 @@ internal unsafe partial class Module1
         ctii((NativeLayouts.le*)target);
         foreach (IntPtr item in NativeLayouts.OgdcFieldInfos.Items(source)) NativeLayouts.OgdcFieldInfos.Items(target).Add(NativeLayouts.OgdcFieldInfos.Copy((NativeLayouts.OgdcFieldInfo*)item));
     }
-    internal static void ctif(NativeLayouts.le* list, NativeLayouts.OgdcFieldInfo* item) => NativeLayouts.OgdcFieldInfos.Items(list).Add(NativeLayouts.OgdcFieldInfos.Copy(item));
+    internal static void FieldInfos_Add(NativeLayouts.le* list, NativeLayouts.OgdcFieldInfo* item) => NativeLayouts.OgdcFieldInfos.Items(list).Add(NativeLayouts.OgdcFieldInfos.Copy(item));
     internal static void ctii(NativeLayouts.le* list)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);

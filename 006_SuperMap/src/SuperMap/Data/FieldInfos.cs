@@ -98,7 +98,7 @@ namespace SuperMap.Data
             {
                 do
                 {
-                    Module1.ctif((NativeLayouts.le*) infosPtr, fieldInfos[index].ugcHandle);
+                    Module1.FieldInfos_Add((NativeLayouts.le*) infosPtr, fieldInfos[index].ugcHandle);
                     index++;
                 }
                 while (index < length);
