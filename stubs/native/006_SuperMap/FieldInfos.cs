@@ -42,14 +42,14 @@ namespace NativeLayouts
 internal unsafe partial class Module1
 {
     internal static NativeLayouts.OgdcFieldInfos* ConstructFieldInfos(NativeLayouts.OgdcFieldInfos* list) { NativeLayouts.OgdcFieldInfos.Items(list); return list; }
-    internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => ctii((NativeLayouts.le*)list);
+    internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => FieldInfos_Clear((NativeLayouts.le*)list);
     internal static void CopyFieldInfos(NativeLayouts.OgdcFieldInfos* target, NativeLayouts.OgdcFieldInfos* source)
     {
-        ctii((NativeLayouts.le*)target);
+        FieldInfos_Clear((NativeLayouts.le*)target);
         foreach (IntPtr item in NativeLayouts.OgdcFieldInfos.Items(source)) NativeLayouts.OgdcFieldInfos.Items(target).Add(NativeLayouts.OgdcFieldInfos.Copy((NativeLayouts.OgdcFieldInfo*)item));
     }
     internal static void FieldInfos_Add(NativeLayouts.le* list, NativeLayouts.OgdcFieldInfo* item) => NativeLayouts.OgdcFieldInfos.Items(list).Add(NativeLayouts.OgdcFieldInfos.Copy(item));
-    internal static void ctii(NativeLayouts.le* list)
+    internal static void FieldInfos_Clear(NativeLayouts.le* list)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         foreach (IntPtr item in items) SuperMap.Data.NativeStore.Free((void*)item);

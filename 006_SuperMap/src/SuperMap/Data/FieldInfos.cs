@@ -351,7 +351,7 @@ namespace SuperMap.Data
             }
             // The native list is cleared first, then the wrappers are detached, so none of them
             // keeps a stale entry.
-            Module1.ctii((NativeLayouts.le*) ugcHandle);
+            Module1.FieldInfos_Clear((NativeLayouts.le*) ugcHandle);
             foreach (FieldInfo info in this.m_fieldInfos)
             {
                 info.ClearHandle();
