@@ -55,7 +55,7 @@ internal unsafe partial class Module1
         foreach (IntPtr item in items) SuperMap.Data.NativeStore.Free((void*)item);
         items.Clear();
     }
-    internal static void ctij(NativeLayouts.le* list, ulong index, NativeLayouts.OgdcFieldInfo* item, long count)
+    internal static void FieldInfos_Insert(NativeLayouts.le* list, ulong index, NativeLayouts.OgdcFieldInfo* item, long count)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) items.Insert((int)index, NativeLayouts.OgdcFieldInfos.Copy(item));

@@ -377,7 +377,7 @@ namespace SuperMap.Data
                 throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.FieldInfos_NameAlreadyExist));
             }
             int count = this.Count;
-            Module1.ctij((NativeLayouts.le*) this.m_pUGFieldInfos, (ulong) index, newItem.ugcHandle, 1L);
+            Module1.FieldInfos_Insert((NativeLayouts.le*) this.m_pUGFieldInfos, (ulong) index, newItem.ugcHandle, 1L);
             // Success is judged only by the native count growing by exactly one. The collection
             // stores a new wrapper, not newItem itself, so later changes to newItem do not reach
             // the list.
