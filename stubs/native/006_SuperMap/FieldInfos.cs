@@ -60,7 +60,7 @@ internal unsafe partial class Module1
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) items.Insert((int)index, NativeLayouts.OgdcFieldInfos.Copy(item));
     }
-    internal static void cqar(NativeLayouts.le* list, ulong index, long count)
+    internal static void FieldInfos_RemoveAt(NativeLayouts.le* list, ulong index, long count)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) { SuperMap.Data.NativeStore.Free((void*)items[(int)index]); items.RemoveAt((int)index); }

@@ -423,7 +423,7 @@ namespace SuperMap.Data
                 else
                 {
                     // Only a list with no owning dataset removes the native entry directly.
-                    Module1.cqar((NativeLayouts.le*) ugcHandle, (ulong) index, 1L);
+                    Module1.FieldInfos_RemoveAt((NativeLayouts.le*) ugcHandle, (ulong) index, 1L);
                 }
             }
             flag = true;
