@@ -398,7 +398,7 @@ namespace UGC
 
     internal unsafe partial struct UGGeometryClient
     {
-        internal static UGGeometry* dfpe(UGGeometry* geometry) => UGGeometry.Clone(geometry);
+        internal static UGGeometry* Clone(UGGeometry* geometry) => UGGeometry.Clone(geometry);
     }
 }
 

@@ -30,7 +30,7 @@ namespace SuperMap.Data {
 					// When cloneable is true the compound owns a native copy and leaves the
 					// caller's pointer untouched; when false it wraps the given native object
 					// directly.
-					m_pGeometry = UGC.UGGeometryClient.dfpe((UGC.UGGeometry *)pUGGeoCompound);
+					m_pGeometry = UGC.UGGeometryClient.Clone((UGC.UGGeometry *)pUGGeoCompound);
 				}
 				else
 				{
@@ -117,7 +117,7 @@ namespace SuperMap.Data {
 					}
 					// The part is stored as a native copy of value, so the caller keeps ownership
 					// of value and later changes to it do not reach this compound.
-					valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.dfpe(value.m_pGeometry);
+					valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(value.m_pGeometry);
 					// The native slot is replaced before the old wrapper's handle is cleared, so
 					// if the native call throws, the managed list still matches the native parts.
 					UGC.UGGeoCompoundClient.dgga((UGC.UGGeoCompound *)m_pGeometry, index, valueInitPtr);
@@ -175,7 +175,7 @@ namespace SuperMap.Data {
 			}
 			// The native compound receives a copy of geometry, so the caller's object stays
 			// independent and may be disposed separately.
-			UGC.UGGeometry *valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.dfpe(geometry.m_pGeometry);
+			UGC.UGGeometry *valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(geometry.m_pGeometry);
 			UGC.UGGeoCompoundClient.dgfz((UGC.UGGeoCompound *)m_pGeometry, valueInitPtr, 0);
 			m_geometryList.Add(Geometry.CreateUGCManagedInstance(valueInitPtr));
 			// The new part goes at the end, so its index is the new count minus one; for example,
@@ -242,7 +242,7 @@ namespace SuperMap.Data {
 				}
 				else
 				{
-					UGC.UGGeometry *ptrOfUGGeometry = (UGC.UGGeometry *)UGC.UGGeometryClient.dfpe(geometry.m_pGeometry);
+					UGC.UGGeometry *ptrOfUGGeometry = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(geometry.m_pGeometry);
 					UGC.UGGeoCompoundClient.dggb((UGC.UGGeoCompound *)m_pGeometry, index, ptrOfUGGeometry);
 					// Inserting the wrapper at the same index keeps list and native order equal;
 					// later parts shift up by one in both.
@@ -361,7 +361,7 @@ namespace SuperMap.Data {
 				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
 				// The copy constructor owns a fresh native clone, so disposing either cone never
 				// affects the other.
-				this.m_pGeometry = UGC.UGGeometryClient.dfpe(tempPointer);
+				this.m_pGeometry = UGC.UGGeometryClient.Clone(tempPointer);
 				mustUnInit = true;
 			}
 			finally
@@ -381,7 +381,7 @@ namespace SuperMap.Data {
 				
 				if (cloneable)
 				{
-					m_pGeometry = UGC.UGGeometryClient.dfpe((UGC.UGGeometry *)pGeoCone);
+					m_pGeometry = UGC.UGGeometryClient.Clone((UGC.UGGeometry *)pGeoCone);
 					mustUnInit = true;
 				}
 				else
