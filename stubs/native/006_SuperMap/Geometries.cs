@@ -333,7 +333,6 @@ namespace UGC
 
 internal unsafe partial class Module1
 {
-    internal static UGC.UGGeometry* dfpe(UGC.UGGeometry* geometry) => UGC.UGGeometry.Clone(geometry);
     internal static UGC.UGGeometry* CloneGeometry(UGC.UGGeometry* geometry) => UGC.UGGeometry.Clone(geometry);
     internal static int dgks(UGC.UGGeoLine* line, int index, OgdcPoint2D* points, int count) => UGC.UGGeometry.InsertPart((UGC.UGGeometry*)line, index, points, count);
     internal static int dgkt(UGC.UGGeoLine* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);

@@ -59,7 +59,7 @@ namespace SuperMap.Data
 				{
 					// When cloneable, the object owns a private native copy; otherwise it wraps
 					// the given pointer directly.
-					m_pGeometry = Module1.dfpe((UGC.UGGeometry*)(pUGGraphicCompound));
+					m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)(pUGGraphicCompound));
 				}
 				else
 				{
@@ -132,7 +132,7 @@ namespace SuperMap.Data
 					{
 						// The engine stores a copy of the value, so the caller keeps ownership of
 						// the geometry passed in.
-						pCopy = Module1.dfpe(pSource);
+						pCopy = Module1.CloneGeometry(pSource);
 						Module1.dfpw((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
 						// The old wrapper's handle is cleared because the native part it pointed
 						// to has just been replaced.
@@ -213,7 +213,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					pCopy = Module1.dfpe(pSource);
+					pCopy = Module1.CloneGeometry(pSource);
 					// The copy is appended natively before its wrapper is added, which keeps both
 					// lists the same length.
 					Module1.dfpv((UGC.UGGraphicCompound*)(m_pGeometry), pCopy, 0);
@@ -294,7 +294,7 @@ namespace SuperMap.Data
 					else
 					{
 						UGC.UGGeometry* pCopy;
-						pCopy = Module1.dfpe(geometry.m_pGeometry);
+						pCopy = Module1.CloneGeometry(geometry.m_pGeometry);
 						Module1.dfpx((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
 						m_geometryList.Insert(index, Geometry.CreateUGCManagedInstance(pCopy));
 					}

@@ -89,7 +89,7 @@ namespace SuperMap.Data
                 if (cloneable)
                 {
 
-                    m_pGeometry = (UGGeometry*)Module1.dfpe((UGGeometry*)pUGGeoLine);
+                    m_pGeometry = (UGGeometry*)Module1.CloneGeometry((UGGeometry*)pUGGeoLine);
                 }
                 else
                 {

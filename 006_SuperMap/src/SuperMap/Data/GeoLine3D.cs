@@ -14,7 +14,7 @@ namespace SuperMap.Data
 		private List<Point3Ds> m_subPoints;
 		
 		/// <summary>
-		/// With cloneable, this object wraps its own copy made by dfpe; otherwise it wraps the
+		/// With cloneable, this object wraps its own copy made by CloneGeometry; otherwise it wraps the
 		/// caller's pointer directly. If building the part list throws, base.Dispose(true) releases
 		/// what was taken.
 		/// </summary>
@@ -25,7 +25,7 @@ namespace SuperMap.Data
 			{
 				if (cloneable)
 				{
-					this.m_pGeometry = Module1.dfpe((UGC.UGGeometry*)pGeoLine3D);
+					this.m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)pGeoLine3D);
 				}
 				else
 				{

@@ -47,7 +47,7 @@ namespace SuperMap.Data
 				{
 					// When cloneable, a native copy is taken so this object owns its own geometry
 					// rather than the caller's pointer.
-					this.m_pGeometry = Module1.dfpe((UGC.UGGeometry*)pUGGeoMap);
+					this.m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)pUGGeoMap);
 				}
 				else
 				{

@@ -43,7 +43,7 @@ namespace SuperMap.Data
                 if (pGeometry == null) {
                     throw new ObjectDisposedException("geoParticle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                UGNamespace.UGGeometry* pClone = Module1.dfpe(pGeometry);
+                UGNamespace.UGGeometry* pClone = Module1.CloneGeometry(pGeometry);
                 m_pGeometry = pClone;
                 // The systems wrapper is built once here, and the ParticleSystems property returns
                 // this same instance every time.
@@ -66,11 +66,11 @@ namespace SuperMap.Data
             // Same rule as the copy constructor: a failed build is disposed in the finally block.
             bool constructed = false;
             try {
-                // Only when cloneable is true is the pointer passed through dfpe; otherwise this
+                // Only when cloneable is true is the pointer passed through CloneGeometry; otherwise this
                 // object stores the caller's pointer itself, and both then refer to the same
                 // native geometry.
                 if (cloneable) {
-                    m_pGeometry = Module1.dfpe((UGNamespace.UGGeometry*)pGeoParticle);
+                    m_pGeometry = Module1.CloneGeometry((UGNamespace.UGGeometry*)pGeoParticle);
                 }
                 else {
                     m_pGeometry = (UGNamespace.UGGeometry*)pGeoParticle;

@@ -23,7 +23,7 @@ namespace SuperMap.Data
 					UGC.UGGeometry* pOriginal = pSource;
 					// The clone always gets its own native copy, so disposing one GeoTIM does not
 					// affect the other.
-					m_pGeometry = Module1.dfpe(pOriginal);
+					m_pGeometry = Module1.CloneGeometry(pOriginal);
 					succeeded = true;
 				}
 			}
@@ -43,7 +43,7 @@ namespace SuperMap.Data
 			{
 				if (cloneable)
 				{
-					m_pGeometry = Module1.dfpe((UGC.UGGeometry*)(pGeoTIM));
+					m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)(pGeoTIM));
 					succeeded = true;
 				}
 				else

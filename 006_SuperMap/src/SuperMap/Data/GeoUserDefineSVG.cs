@@ -31,7 +31,7 @@ namespace SuperMap.Data
                     // When cloneable is true, the wrapper owns a copy of the native geometry, and
                     // the caller keeps its own pointer. Otherwise the wrapper takes the passed
                     // pointer itself, so the caller must not free it separately.
-                    m_pGeometry = Module1.dfpe((UGC.UGGeometry*)pUGGeoUser);
+                    m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)pUGGeoUser);
                     success = true;
                 }
                 else

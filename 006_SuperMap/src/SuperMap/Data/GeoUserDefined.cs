@@ -16,7 +16,7 @@ namespace SuperMap.Data
 				// pointer.
 				if (cloneable)
 				{
-					m_pGeometry = Module1.dfpe((UGC.UGGeometry*)(pUGGeoUser));
+					m_pGeometry = Module1.CloneGeometry((UGC.UGGeometry*)(pUGGeoUser));
 					succeeded = true;
 				}
 				else
