@@ -389,7 +389,7 @@ namespace UGC
             UGGeometry.Delete((UGGeometry*)Parts(compound)[index]);
             Parts(compound)[index] = (IntPtr)part;
         }
-        internal static void dggc(UGGeoCompound* compound, int index, int count)
+        internal static void RemoveParts(UGGeoCompound* compound, int index, int count)
         {
             for (int i = 0; i < count; i++) { UGGeometry.Delete((UGGeometry*)Parts(compound)[index]); Parts(compound).RemoveAt(index); }
         }

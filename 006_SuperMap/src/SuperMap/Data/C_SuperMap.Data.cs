@@ -199,7 +199,7 @@ namespace SuperMap.Data {
 			{
 				// The native part is removed first, then the managed wrapper's handle is cleared,
 				// because that wrapper pointed into the removed native object.
-				UGC.UGGeoCompoundClient.dggc((UGC.UGGeoCompound *)m_pGeometry, index, 1);
+				UGC.UGGeoCompoundClient.RemoveParts((UGC.UGGeoCompound *)m_pGeometry, index, 1);
 				if (m_geometryList[index] != null)
                 {
                     m_geometryList[index].ClearHandle();
