@@ -42,7 +42,7 @@ namespace SuperMap.Data {
 				this.m_geometryList = new List<Geometry>();
 				for (int i = 0; i < this.PartCount; i++)
 				{
-					m_geometryList.Add(Geometry.CreateUGCManagedInstance(UGC.UGGeoCompoundClient.dgge((UGC.UGGeoCompound *)m_pGeometry, i)));
+					m_geometryList.Add(Geometry.CreateUGCManagedInstance(UGC.UGGeoCompoundClient.GetPart((UGC.UGGeoCompound *)m_pGeometry, i)));
 				}
 				// The flag is set only after every part wrapper is built, so any exception while
 				// copying or wrapping releases the base geometry in the finally block.
@@ -276,7 +276,7 @@ namespace SuperMap.Data {
 			{
 				for (int j = 0; j < geometries.Count; j++)
 				{
-					if (geometries[j].m_pGeometry == UGC.UGGeoCompoundClient.dgge((UGC.UGGeoCompound *)m_pGeometry, i))
+					if (geometries[j].m_pGeometry == UGC.UGGeoCompoundClient.GetPart((UGC.UGGeoCompound *)m_pGeometry, i))
 					{
 						this.m_geometryList[i] = geometries[j];
 						geometries.RemoveAt(j);
