@@ -176,7 +176,7 @@ namespace SuperMap.Data {
 			// The native compound receives a copy of geometry, so the caller's object stays
 			// independent and may be disposed separately.
 			UGC.UGGeometry *valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(geometry.m_pGeometry);
-			UGC.UGGeoCompoundClient.dgfz((UGC.UGGeoCompound *)m_pGeometry, valueInitPtr, 0);
+			UGC.UGGeoCompoundClient.AddPart((UGC.UGGeoCompound *)m_pGeometry, valueInitPtr, 0);
 			m_geometryList.Add(Geometry.CreateUGCManagedInstance(valueInitPtr));
 			// The new part goes at the end, so its index is the new count minus one; for example,
 			// adding to a compound of 3 parts returns 3.
