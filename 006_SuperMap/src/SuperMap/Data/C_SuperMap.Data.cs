@@ -243,7 +243,7 @@ namespace SuperMap.Data {
 				else
 				{
 					UGC.UGGeometry *ptrOfUGGeometry = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(geometry.m_pGeometry);
-					UGC.UGGeoCompoundClient.dggb((UGC.UGGeoCompound *)m_pGeometry, index, ptrOfUGGeometry);
+					UGC.UGGeoCompoundClient.InsertPart((UGC.UGGeoCompound *)m_pGeometry, index, ptrOfUGGeometry);
 					// Inserting the wrapper at the same index keeps list and native order equal;
 					// later parts shift up by one in both.
 					m_geometryList.Insert(index, Geometry.CreateUGCManagedInstance(ptrOfUGGeometry));
