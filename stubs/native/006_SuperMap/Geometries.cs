@@ -384,7 +384,7 @@ namespace UGC
         internal static UGGeometry* GetPart(UGGeoCompound* compound, int index) => (UGGeometry*)Parts(compound)[index];
         internal static void AddPart(UGGeoCompound* compound, UGGeometry* part, int flag) => Parts(compound).Add((IntPtr)part);
         internal static void InsertPart(UGGeoCompound* compound, int index, UGGeometry* part) => Parts(compound).Insert(index, (IntPtr)part);
-        internal static void dgga(UGGeoCompound* compound, int index, UGGeometry* part)
+        internal static void SetPart(UGGeoCompound* compound, int index, UGGeometry* part)
         {
             UGGeometry.Delete((UGGeometry*)Parts(compound)[index]);
             Parts(compound)[index] = (IntPtr)part;

@@ -120,7 +120,7 @@ namespace SuperMap.Data {
 					valueInitPtr = (UGC.UGGeometry *)UGC.UGGeometryClient.Clone(value.m_pGeometry);
 					// The native slot is replaced before the old wrapper's handle is cleared, so
 					// if the native call throws, the managed list still matches the native parts.
-					UGC.UGGeoCompoundClient.dgga((UGC.UGGeoCompound *)m_pGeometry, index, valueInitPtr);
+					UGC.UGGeoCompoundClient.SetPart((UGC.UGGeoCompound *)m_pGeometry, index, valueInitPtr);
 					if (m_geometryList[index] != null)
 					{
 						// The old wrapper's handle is cleared rather than disposed, since its
