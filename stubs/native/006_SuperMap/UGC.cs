@@ -877,7 +877,7 @@ namespace UGC
 
     internal unsafe partial struct UGGeoCompoundClient
     {
-        internal static void dggd(global::UGC.UGGeoCompound* m_pGeometry, byte p1) { }
+        internal static void Adjust(global::UGC.UGGeoCompound* m_pGeometry, byte p1) { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -266,7 +266,7 @@ namespace SuperMap.Data {
 			{
 				throw new ObjectDisposedException("GeoCompound", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 			}
-			UGC.UGGeoCompoundClient.dggd((UGC.UGGeoCompound *)m_pGeometry, isMinGeometryMovedUp ? ((byte)1) : ((byte)0));
+			UGC.UGGeoCompoundClient.Adjust((UGC.UGGeoCompound *)m_pGeometry, isMinGeometryMovedUp ? ((byte)1) : ((byte)0));
 			// The native reorder moves parts in place, so the managed wrappers are matched back to
 			// native positions by pointer identity rather than by old index. The copy lets each
 			// matched wrapper be removed so it is picked only once.
