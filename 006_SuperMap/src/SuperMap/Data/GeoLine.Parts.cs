@@ -120,7 +120,7 @@ namespace SuperMap.Data
             CheckPoints(points);
             this.CheckInsertPartIndex(index);
             NativeLayouts.OgdcPoint2D* pPoints = Point2Ds.ToUGPoint2DArray(points.ToArray());
-            bool inserted = Module1.dgks((UGGeoLine*)this.m_pGeometry, index, pPoints, points.Count) != 0;
+            bool inserted = Module1.GeoLine_InsertPart((UGGeoLine*)this.m_pGeometry, index, pPoints, points.Count) != 0;
             OGDCNamespace.FreeMemory(pPoints, 2);
             if (inserted)
             {
@@ -208,7 +208,7 @@ namespace SuperMap.Data
             internal unsafe int SetPartToUGC(List<Point2D> part, int index)
             {
                 NativeLayouts.OgdcPoint2D* pPoints = Point2Ds.ToUGPoint2DArray(part);
-                bool written = Module1.dgks(this.m_pGeoLine, index, pPoints, part.Count) != 0
+                bool written = Module1.GeoLine_InsertPart(this.m_pGeoLine, index, pPoints, part.Count) != 0
                     && Module1.dgkt(this.m_pGeoLine, index + 1) != 0;
                 OGDCNamespace.FreeMemory(pPoints, 2);
                 return written ? part.Count - 1 : -1;

@@ -59,14 +59,14 @@ namespace SuperMap.Data
 
 
         /// <summary>
-        /// Writes the points at index with dgks. Only if that succeeds, it removes the part at
+        /// Writes the points at index with GeoLine_InsertPart. Only if that succeeds, it removes the part at
         /// index + 1 with dgkt, the call RemovePart uses. It returns true only when both calls
         /// succeed.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
         private unsafe bool ugcSetPart(int index, NativeLayouts.OgdcPoint2D* pUGPoint2Ds, int pointCount)
         {
-            int nTemp = Module1.dgks((UGGeoLine*)m_pGeometry, index, pUGPoint2Ds, pointCount);
+            int nTemp = Module1.GeoLine_InsertPart((UGGeoLine*)m_pGeometry, index, pUGPoint2Ds, pointCount);
             if (nTemp != 0)
             {
                 Byte removeResult = Module1.dgkt((UGGeoLine*)m_pGeometry, index + 1) == 0 ? (byte)0 : (byte)1;
