@@ -335,7 +335,7 @@ internal unsafe partial class Module1
 {
     internal static UGC.UGGeometry* CloneGeometry(UGC.UGGeometry* geometry) => UGC.UGGeometry.Clone(geometry);
     internal static int GeoLine_InsertPart(UGC.UGGeoLine* line, int index, OgdcPoint2D* points, int count) => UGC.UGGeometry.InsertPart((UGC.UGGeometry*)line, index, points, count);
-    internal static int dgkt(UGC.UGGeoLine* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
+    internal static int GeoLine_RemovePart(UGC.UGGeoLine* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
     internal static int dgku(UGC.UGGeoLine* line) => UGC.UGGeometry.ReversePart((UGC.UGGeometry*)line);
 }
 

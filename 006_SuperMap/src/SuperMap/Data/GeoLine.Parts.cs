@@ -209,7 +209,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcPoint2D* pPoints = Point2Ds.ToUGPoint2DArray(part);
                 bool written = Module1.GeoLine_InsertPart(this.m_pGeoLine, index, pPoints, part.Count) != 0
-                    && Module1.dgkt(this.m_pGeoLine, index + 1) != 0;
+                    && Module1.GeoLine_RemovePart(this.m_pGeoLine, index + 1) != 0;
                 OGDCNamespace.FreeMemory(pPoints, 2);
                 return written ? part.Count - 1 : -1;
             }

@@ -60,7 +60,7 @@ namespace SuperMap.Data
 
         /// <summary>
         /// Writes the points at index with GeoLine_InsertPart. Only if that succeeds, it removes the part at
-        /// index + 1 with dgkt, the call RemovePart uses. It returns true only when both calls
+        /// index + 1 with GeoLine_RemovePart, the call RemovePart uses. It returns true only when both calls
         /// succeed.
         /// </summary>
         [return: MarshalAs(UnmanagedType.U1)]
@@ -69,7 +69,7 @@ namespace SuperMap.Data
             int nTemp = Module1.GeoLine_InsertPart((UGGeoLine*)m_pGeometry, index, pUGPoint2Ds, pointCount);
             if (nTemp != 0)
             {
-                Byte removeResult = Module1.dgkt((UGGeoLine*)m_pGeometry, index + 1) == 0 ? (byte)0 : (byte)1;
+                Byte removeResult = Module1.GeoLine_RemovePart((UGGeoLine*)m_pGeometry, index + 1) == 0 ? (byte)0 : (byte)1;
 
                 return removeResult != 0;
 
@@ -199,7 +199,7 @@ namespace SuperMap.Data
             bool result = false;
             // The native part is removed first. The wrapper list changes only when that succeeds,
             // so a failed removal leaves both sides unchanged.
-            if (Module1.dgkt((UGGeoLine*)this.m_pGeometry, index) != 0)
+            if (Module1.GeoLine_RemovePart((UGGeoLine*)this.m_pGeometry, index) != 0)
             {
                 result = true;
                 this.m_subPoints[index].ClearHandle();
