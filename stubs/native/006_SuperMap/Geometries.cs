@@ -336,7 +336,7 @@ internal unsafe partial class Module1
     internal static UGC.UGGeometry* CloneGeometry(UGC.UGGeometry* geometry) => UGC.UGGeometry.Clone(geometry);
     internal static int GeoLine_InsertPart(UGC.UGGeoLine* line, int index, OgdcPoint2D* points, int count) => UGC.UGGeometry.InsertPart((UGC.UGGeometry*)line, index, points, count);
     internal static int GeoLine_RemovePart(UGC.UGGeoLine* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
-    internal static int dgku(UGC.UGGeoLine* line) => UGC.UGGeometry.ReversePart((UGC.UGGeometry*)line);
+    internal static int GeoLine_Reverse(UGC.UGGeoLine* line) => UGC.UGGeometry.ReversePart((UGC.UGGeometry*)line);
 }
 
 namespace UGC

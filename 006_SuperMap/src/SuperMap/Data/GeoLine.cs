@@ -224,7 +224,7 @@ namespace SuperMap.Data
         public unsafe bool Reverse()
         {
             this.CheckIsNotDisposed();
-            return Module1.dgku((UGGeoLine*)this.m_pGeometry) != 0;
+            return Module1.GeoLine_Reverse((UGGeoLine*)this.m_pGeometry) != 0;
         }
 
         /// <summary>
