@@ -355,7 +355,7 @@ namespace UGC
 
 internal unsafe partial class Module1
 {
-    internal static int dgkz(UGC.UGGeoLine3D* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
+    internal static int GeoLine3D_RemovePart(UGC.UGGeoLine3D* line, int index) => UGC.UGGeometry.RemovePart((UGC.UGGeometry*)line, index);
 }
 
 namespace SuperMap.Data

@@ -119,7 +119,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcPoint3D* pPoints = Point3Ds.ToUGPoint3DArray(part);
                 bool written = UGC.UGGeoLine3D.InsertPart(this.m_pGeoLine3D, index, pPoints, part.Count) != 0
-                    && Module1.dgkz(this.m_pGeoLine3D, index + 1) != 0;
+                    && Module1.GeoLine3D_RemovePart(this.m_pGeoLine3D, index + 1) != 0;
                 OGDCNamespace.FreeMemory(pPoints, 3);
                 return written ? part.Count - 1 : -1;
             }

@@ -124,7 +124,7 @@ namespace SuperMap.Data
 			}
 			// On native failure the managed list is left untouched, so it still matches the native
 			// parts.
-			if (Module1.dgkz((UGC.UGGeoLine3D*)this.m_pGeometry, index) == 0)
+			if (Module1.GeoLine3D_RemovePart((UGC.UGGeoLine3D*)this.m_pGeometry, index) == 0)
 			{
 				return false;
 			}
