@@ -181,7 +181,7 @@ internal unsafe partial class Module1
     internal static global::UGC.UGStyle* ConstructStyle(global::UGC.UGStyle* pMemory) => pMemory;
     internal static void CopyStyle(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { NativeStore.CopyValues(m_pUGStyle1, m_pUGStyle); }
     internal static void DestructStyle(global::UGC.UGStyle* pUGStyle2) { }
-    internal static global::NativeLayouts.OGDCCharset.Charset dfdv() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
+    internal static global::NativeLayouts.OGDCCharset.Charset GetCurrentCharset() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
     internal static void dfdw(int p0) { }
     internal static global::UGC.UGQueryDef* ConstructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
     internal static void DestructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) { }

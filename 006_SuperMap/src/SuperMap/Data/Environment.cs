@@ -292,7 +292,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.ToSuperMapCharset(Module1.dfdv());
+                return Module1.ToSuperMapCharset(Module1.GetCurrentCharset());
             }
             set
             {
