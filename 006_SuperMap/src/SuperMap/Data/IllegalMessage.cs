@@ -32,7 +32,7 @@ namespace SuperMap.Data
             {
                 if (ugIllMsgPointer2 != null)
                 {
-                    ugIllMsgPointer3 = Module1.dfju(ugIllMsgPointer2, pRelMsg);
+                    ugIllMsgPointer3 = Module1.CopyConstructIllegalMsg(ugIllMsgPointer2, pRelMsg);
                 }
                 else
                 {
