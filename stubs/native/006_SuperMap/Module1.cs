@@ -199,7 +199,7 @@ internal unsafe partial class Module1
     internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo) => pNewInfo;
     internal static global::UGC.RelationshipClassInfo* dfjv(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) { NativeStore.CopyValues(pSourceInfo, pNewInfo); return pNewInfo; }
     internal static void dfjx(global::UGC.RelationshipClassInfo* pInfo) { }
-    internal static void dfjz(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
+    internal static void DestructIllegalMsg(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
     internal static int OgdcFieldInfo_GetIsSystemField(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.Get<int>(m_pFieldInfo, "IsSystemField");
     internal static int dfkl() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
     internal static int dfkx(int p0) => default;

@@ -60,7 +60,7 @@ namespace SuperMap.Data
             UGC.UGIllegalMsg* ugIllMsgPointer = this.m_pRelMsg;
             if (ugIllMsgPointer != null)
             {
-                Module1.dfjz(ugIllMsgPointer);
+                Module1.DestructIllegalMsg(ugIllMsgPointer);
                 Module1.delete((void*)ugIllMsgPointer);
                 this.m_pRelMsg = null;
             }
