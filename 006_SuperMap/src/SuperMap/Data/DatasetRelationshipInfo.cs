@@ -45,7 +45,7 @@ namespace SuperMap.Data
                 if (pNewInfo != null)
                 {
                     UGC.RelationshipClassInfo* pSourceInfo = datasetRelationshipInfo.m_pUGDatasetRelationshipInfo;
-                    pInfo = Module1.dfjv(pNewInfo, pSourceInfo);
+                    pInfo = Module1.ConstructRelationshipClassInfo(pNewInfo, pSourceInfo);
                 }
                 else
                 {
@@ -72,7 +72,7 @@ namespace SuperMap.Data
             {
                 if (pNewInfo != null)
                 {
-                    pInfo = Module1.dfjv(pNewInfo);
+                    pInfo = Module1.ConstructRelationshipClassInfo(pNewInfo);
                 }
                 else
                 {
