@@ -198,7 +198,7 @@ internal unsafe partial class Module1
     internal static global::UGC.UGIllegalMsg* CopyConstructIllegalMsg(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) { NativeStore.CopyValues(pRelMsg, ugIllMsgPointer2); return ugIllMsgPointer2; }
     internal static global::UGC.RelationshipClassInfo* ConstructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pNewInfo) => pNewInfo;
     internal static global::UGC.RelationshipClassInfo* ConstructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) { NativeStore.CopyValues(pSourceInfo, pNewInfo); return pNewInfo; }
-    internal static void dfjx(global::UGC.RelationshipClassInfo* pInfo) { }
+    internal static void DestructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pInfo) { }
     internal static void DestructIllegalMsg(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
     internal static int OgdcFieldInfo_GetIsSystemField(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.Get<int>(m_pFieldInfo, "IsSystemField");
     internal static int dfkl() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");

@@ -101,7 +101,7 @@ namespace SuperMap.Data
             UGC.RelationshipClassInfo* pInfo = this.m_pUGDatasetRelationshipInfo;
             if (pInfo != null)
             {
-                Module1.dfjx(pInfo);
+                Module1.DestructRelationshipClassInfo(pInfo);
                 Module1.delete((void*)pInfo);
             }
             this.m_pUGDatasetRelationshipInfo = null;
@@ -118,7 +118,7 @@ namespace SuperMap.Data
                 UGC.RelationshipClassInfo* pInfo = this.m_pUGDatasetRelationshipInfo;
                 if (pInfo != null)
                 {
-                    Module1.dfjx(pInfo);
+                    Module1.DestructRelationshipClassInfo(pInfo);
                     Module1.delete((void*)pInfo);
                 }
                 this.m_pUGDatasetRelationshipInfo = null;
