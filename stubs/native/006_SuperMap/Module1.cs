@@ -182,7 +182,7 @@ internal unsafe partial class Module1
     internal static void CopyStyle(global::UGC.UGStyle* m_pUGStyle, global::UGC.UGStyle* m_pUGStyle1) { NativeStore.CopyValues(m_pUGStyle1, m_pUGStyle); }
     internal static void DestructStyle(global::UGC.UGStyle* pUGStyle2) { }
     internal static global::NativeLayouts.OGDCCharset.Charset GetCurrentCharset() => NativeStore.Get<global::NativeLayouts.OGDCCharset.Charset>(NativeStore.Engine, "CurrentCharset");
-    internal static void dfdw(int p0) { }
+    internal static void SetGraphicsType(int p0) { }
     internal static global::UGC.UGQueryDef* ConstructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) => pUGQueryDef;
     internal static void DestructQueryDef(global::UGC.UGQueryDef* pUGQueryDef) { }
     internal static int DatasetVector_GetSpatialIndexType(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "SpatialIndexType");

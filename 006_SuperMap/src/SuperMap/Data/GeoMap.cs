@@ -35,7 +35,7 @@ namespace SuperMap.Data
 
 		private static void SetGraphicsType()
 		{
-			Module1.dfdw(1);
+			Module1.SetGraphicsType(1);
 		}
 
 		internal unsafe GeoMap(UGC.UGGeoMap* pUGGeoMap, bool cloneable)
