@@ -242,7 +242,7 @@ namespace SuperMap.Data
                 if (m_stepped == null)
                 {
                     IntPtr selfHandle = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
-                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dffq(null, selfHandle.ToPointer());
+                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.SetSteppedCallback(null, selfHandle.ToPointer());
                 }
             }
         }
