@@ -566,7 +566,7 @@ namespace SuperMap.Data
                             // The flag is set only after the native constructor returns. The
                             // finally block uses it to tell a failed construction from a
                             // successful one.
-                            mutex = Module1.dfgl(mutexMemory, 1);
+                            mutex = Module1.ConstructMutex(mutexMemory, 1);
                             constructed = true;
                         }
                      else

@@ -327,7 +327,7 @@ namespace SuperMap.Data
                 // ClearHandle tolerates a null mutex.
                 if (pMemory != null)
                 {
-                    pMutex = Module1.dfgl(pMemory, 1);
+                    pMutex = Module1.ConstructMutex(pMemory, 1);
                 }
                 constructed = true;
             }

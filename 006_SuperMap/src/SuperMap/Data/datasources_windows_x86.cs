@@ -29,7 +29,7 @@ namespace SuperMap.Data {
             {
                 // A null allocation leaves the pointer null, and ClearHandle then skips the
                 // release step.
-                mutex2 = mutext != null ? Module1.dfgl(mutext, 1) : (UGNamespace.UGMutex*)null;
+                mutex2 = mutext != null ? Module1.ConstructMutex(mutext, 1) : (UGNamespace.UGMutex*)null;
                 flag = true;
             }
             finally
