@@ -190,7 +190,7 @@ internal unsafe partial class Module1
     internal static int DatasetRaster_GetHeight(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<int>(p0, "Height");
     internal static global::UGC.UGDatasetRasterInfo.IBSizeOption DatasetRaster_GetBlockSizeOption(global::UGC.UGDatasetRaster* p0) => NativeStore.Get<global::UGC.UGDatasetRasterInfo.IBSizeOption>(p0, "BlockSizeOption");
     internal static global::UGC.UGMutex* ConstructMutex(global::UGC.UGMutex* pMemory, int p1) => default;
-    internal static void dfgm(global::UGC.UGMutex* mutexToFree) { }
+    internal static void DestroyMutex(global::UGC.UGMutex* mutexToFree) { }
     internal static int DatasetRasterCollection_GetCount(global::UGC.UGDatasetRasterCollection* p0) => NativeStore.Get<int>(p0, "Count");
     internal static global::UGC.UGDatasetVector* DatasetRasterCollection_GetAttributeDataset(global::UGC.UGDatasetRasterCollection* p0) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(p0, "AttributeDataset");
     internal static global::UGC.RelObjects* dfjs(global::UGC.RelObjects* pNewObjects, global::UGC.RelObjects* pRelObjecs) { NativeStore.CopyValues(pRelObjecs, pNewObjects); return pNewObjects; }

@@ -24,7 +24,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         private long storage;
         internal static void delete(void* pMutex) { NativeStore.Free(pMutex); }
         internal static void SetSteppedCallback(void* p0, void* p1) { NativeStore.CopyValues(p1, p0); }
-        internal static void dfgm(global::UGC.UGMutex* pMutex) { }
+        internal static void DestroyMutex(global::UGC.UGMutex* pMutex) { }
         internal static int DataSource_GetIsOpened(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsOpened");
         internal static int DataSource_GetIsModified(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsModified");
         internal static void dfnn(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }

@@ -38,13 +38,13 @@ namespace SuperMap.Data
                     geoRegion.ClearHandle();
                     m_geoRegion = null;
                 }
-            // The mutex is passed to dfgm before its memory is deleted, and the pointer is then
+            // The mutex is passed to DestroyMutex before its memory is deleted, and the pointer is then
             // set to null so that a later call cannot free it twice.
             mutex = m_pMutex;
             if (mutex!=null)
                  {
                     mutexToFree = mutex;
-                    Module1.dfgm(mutexToFree);
+                    Module1.DestroyMutex(mutexToFree);
                     Module1.delete(((void *)mutexToFree));
                     m_pMutex = null;
                 }
@@ -209,13 +209,13 @@ namespace SuperMap.Data
                     geoRegion.ClearHandle();
                     m_geoRegion = null;
                 }
-            // The mutex is released through dfgm and then deleted, and the pointer is cleared so
+            // The mutex is released through DestroyMutex and then deleted, and the pointer is cleared so
             // that it is freed at most once.
             mutex = m_pMutex;
             if (mutex!=null)
                  {
                     mutexToFree = mutex;
-                    Module1.dfgm(mutexToFree);
+                    Module1.DestroyMutex(mutexToFree);
                     Module1.delete(((void *)mutexToFree));
                     m_pMutex = null;
                 }
@@ -606,7 +606,7 @@ namespace SuperMap.Data
             if (mutex!=null)
                  {
                     mutexToFree = mutex;
-                    Module1.dfgm(mutexToFree);
+                    Module1.DestroyMutex(mutexToFree);
                     Module1.delete(((void *)mutexToFree));
                     m_pMutex = null;
                 }

@@ -561,7 +561,7 @@ namespace SuperMap.Data
                 // The mutex is destroyed before its memory is deleted, in the reverse order of the
                 // constructor. The pointer is then nulled so a repeated release is skipped.
                 var it = m_pMutex;
-                Module1.dfgm(it);
+                Module1.DestroyMutex(it);
                 Module1.delete(it);
                 m_pMutex = null;
             }

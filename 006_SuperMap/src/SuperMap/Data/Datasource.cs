@@ -126,7 +126,7 @@ namespace SuperMap.Data
             UGC.UGMutex* pMutex = m_pMutex;
             if (pMutex != null)
             {
-                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfgm(pMutex);
+                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DestroyMutex(pMutex);
                 SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.delete((void*)pMutex);
                 m_pMutex = (UGC.UGMutex*)0;
             }

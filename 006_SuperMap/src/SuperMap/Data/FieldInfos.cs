@@ -223,7 +223,7 @@ namespace SuperMap.Data
             UGNamespace.UGMutex* local1 = this.m_pMutex;
             if (local1 != null)
             {
-                Module1.dfgm(local1);
+                Module1.DestroyMutex(local1);
                 Module1.delete(local1);
                 this.m_pMutex = (UGNamespace.UGMutex*) 0L;
             }
@@ -275,7 +275,7 @@ namespace SuperMap.Data
             UGNamespace.UGMutex* local1 = this.m_pMutex;
             if (local1 != null)
             {
-                Module1.dfgm(local1);
+                Module1.DestroyMutex(local1);
                 Module1.delete(local1);
                 this.m_pMutex = (UGNamespace.UGMutex*) 0L;
             }

@@ -76,7 +76,7 @@ namespace SuperMap.Data {
             if (mutexPtr != null)
             {
                 UGNamespace.UGMutex* ptr = mutexPtr;
-                Module1.dfgm(ptr);
+                Module1.DestroyMutex(ptr);
                 Module1.delete(ptr);
                 m_pMutex = (UGNamespace.UGMutex*)0;
             }
