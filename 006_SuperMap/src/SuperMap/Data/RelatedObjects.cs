@@ -28,7 +28,7 @@ namespace SuperMap.Data
             {
                 if (pNewObjects != null)
                 {
-                    pObjects = Module1.dfjs(pNewObjects, pRelObjecs);
+                    pObjects = Module1.CopyConstructRelObjects(pNewObjects, pRelObjecs);
                 }
                 else
                 {
