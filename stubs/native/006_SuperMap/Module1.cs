@@ -194,7 +194,7 @@ internal unsafe partial class Module1
     internal static int DatasetRasterCollection_GetCount(global::UGC.UGDatasetRasterCollection* p0) => NativeStore.Get<int>(p0, "Count");
     internal static global::UGC.UGDatasetVector* DatasetRasterCollection_GetAttributeDataset(global::UGC.UGDatasetRasterCollection* p0) => (global::UGC.UGDatasetVector*)NativeStore.Get<IntPtr>(p0, "AttributeDataset");
     internal static global::UGC.RelObjects* CopyConstructRelObjects(global::UGC.RelObjects* pNewObjects, global::UGC.RelObjects* pRelObjecs) { NativeStore.CopyValues(pRelObjecs, pNewObjects); return pNewObjects; }
-    internal static void dfjt(global::UGC.RelObjects* pObjects) { }
+    internal static void DestructRelObjects(global::UGC.RelObjects* pObjects) { }
     internal static global::UGC.UGIllegalMsg* CopyConstructIllegalMsg(global::UGC.UGIllegalMsg* ugIllMsgPointer2, global::UGC.UGIllegalMsg* pRelMsg) { NativeStore.CopyValues(pRelMsg, ugIllMsgPointer2); return ugIllMsgPointer2; }
     internal static global::UGC.RelationshipClassInfo* ConstructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pNewInfo) => pNewInfo;
     internal static global::UGC.RelationshipClassInfo* ConstructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pNewInfo, global::UGC.RelationshipClassInfo* pSourceInfo) { NativeStore.CopyValues(pSourceInfo, pNewInfo); return pNewInfo; }

@@ -56,7 +56,7 @@ namespace SuperMap.Data
             UGC.RelObjects* pObjects = this.m_pRelObjects;
             if (pObjects != null)
             {
-                Module1.dfjt(pObjects);
+                Module1.DestructRelObjects(pObjects);
                 Module1.delete((void*)pObjects);
                 this.m_pRelObjects = null;
             }
