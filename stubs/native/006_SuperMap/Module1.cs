@@ -201,7 +201,7 @@ internal unsafe partial class Module1
     internal static void DestructRelationshipClassInfo(global::UGC.RelationshipClassInfo* pInfo) { }
     internal static void DestructIllegalMsg(global::UGC.UGIllegalMsg* ugIllMsgPointer) { }
     internal static int OgdcFieldInfo_GetIsSystemField(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.Get<int>(m_pFieldInfo, "IsSystemField");
-    internal static int dfkl() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
+    internal static int GetLogger() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
     internal static int dfkx(int p0) => default;
     internal static global::UGC.UGCharSet Table_GetCharset(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
     internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
