@@ -26,7 +26,7 @@ namespace SuperMap.Data
         internal static bool GetLogEnabled()
         {
             // Logging state is read from the native logger handle. A non-zero value means enabled.
-            return Module1.dfzn(Module1.GetLogger()) != 0;
+            return Module1.Log_GetIsEnabled(Module1.GetLogger()) != 0;
         }
 
         /// <summary>
