@@ -266,8 +266,8 @@ internal unsafe partial class Module1
     internal static double Plane_GetDistance(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
     internal static void Plane_SetDistance(global::UGC.UGPlane* m_pPlane, double value) { NativeStore.Set(m_pPlane, "Distance", value); }
     internal static int Log_GetIsEnabled(int p0) => default;
-    internal static void dfzp(int p0, byte p1) { NativeStore.Set(NativeStore.Engine, "OneLogFilePerProcess", (int)p1); }
-    internal static int dfzq(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");
+    internal static void Log_SetIsOneLogFilePerProcess(int p0, byte p1) { NativeStore.Set(NativeStore.Engine, "OneLogFilePerProcess", (int)p1); }
+    internal static int Log_GetIsOneLogFilePerProcess(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");
     internal static global::UGC.UGCUDARaster.CUDACapability dfzr() => default;
     internal static double dfzs() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
     internal static int dfzt() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");

@@ -472,13 +472,13 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dfzq(Module1.GetLogger()) != 0;
+                return Module1.Log_GetIsOneLogFilePerProcess(Module1.GetLogger()) != 0;
             }
             set
             {
                 // A bool is passed to native code as byte 1 or 0. If true, one log file is kept
                 // per process and deleted at exit; otherwise one file is written per day.
-                Module1.dfzp(Module1.GetLogger(), value ? (byte)1 : (byte)0);
+                Module1.Log_SetIsOneLogFilePerProcess(Module1.GetLogger(), value ? (byte)1 : (byte)0);
             }
         }
     }
