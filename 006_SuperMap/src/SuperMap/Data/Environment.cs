@@ -63,7 +63,7 @@ namespace SuperMap.Data
         /// <returns> CUDA 能力。</returns>
         public static CUDACapability CheckCUDACapability()
         {
-            return Convertor.ToCUDACapability(Module1.dfzr());
+            return Convertor.ToCUDACapability(Module1.GetCUDACapability());
         }
 
         /// <summary>
