@@ -269,7 +269,7 @@ internal unsafe partial class Module1
     internal static void Log_SetIsOneLogFilePerProcess(int p0, byte p1) { NativeStore.Set(NativeStore.Engine, "OneLogFilePerProcess", (int)p1); }
     internal static int Log_GetIsOneLogFilePerProcess(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");
     internal static global::UGC.UGCUDARaster.CUDACapability GetCUDACapability() => default;
-    internal static double dfzs() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
+    internal static double GetSystemDPI() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
     internal static int dfzt() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
     internal static double dgae() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }

@@ -244,7 +244,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dfzs();
+                return Module1.GetSystemDPI();
             }
             set
             {
