@@ -270,7 +270,7 @@ internal unsafe partial class Module1
     internal static int Log_GetIsOneLogFilePerProcess(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OneLogFilePerProcess");
     internal static global::UGC.UGCUDARaster.CUDACapability GetCUDACapability() => default;
     internal static double GetSystemDPI() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
-    internal static int dfzt() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
+    internal static int GetIsCustomMapRatioEnabled() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
     internal static double dgae() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }
     internal static int dgag() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
@@ -298,7 +298,7 @@ internal unsafe partial class Module1
     internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
     internal static int dgbl(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
     internal static void dgbm(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
-    internal static void dgbn(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
+    internal static void SetIsCustomMapRatioEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* GeoParticle_GetParticleSystems(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }

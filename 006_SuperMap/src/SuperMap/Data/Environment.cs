@@ -182,11 +182,11 @@ namespace SuperMap.Data
             {
                 // This reads the same native flag as CustomDPIEnabled, and the setter writes
                 // through the same call, so the two properties always agree.
-                return Module1.dfzt() != 0; ;
+                return Module1.GetIsCustomMapRatioEnabled() != 0; ;
             }
             set
             {
-                Module1.dgbn(System.Convert.ToByte(value));
+                Module1.SetIsCustomMapRatioEnabled(System.Convert.ToByte(value));
             }
         }
 
@@ -227,11 +227,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dfzt() != 0;
+                return Module1.GetIsCustomMapRatioEnabled() != 0;
             }
             set
             {
-                Module1.dgbn(System.Convert.ToByte(value));
+                Module1.SetIsCustomMapRatioEnabled(System.Convert.ToByte(value));
             }
         }
 
