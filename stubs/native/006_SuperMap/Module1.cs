@@ -271,7 +271,7 @@ internal unsafe partial class Module1
     internal static global::UGC.UGCUDARaster.CUDACapability GetCUDACapability() => default;
     internal static double GetSystemDPI() => NativeStore.Get<double>(NativeStore.Engine, "SystemDPI");
     internal static int GetIsCustomMapRatioEnabled() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
-    internal static double dgae() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
+    internal static double GetCustomMapRatioY() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void dgaf(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }
     internal static int dgag() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
     internal static long dgah(int p0) => default;
@@ -279,7 +279,7 @@ internal unsafe partial class Module1
     internal static global::UGC.OpenCLCapability dgaj() => default;
     internal static int dgan() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
     internal static void dgap(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
-    internal static double dgat() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
+    internal static double GetCustomMapRatioX() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
     internal static int dgau() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
     internal static void dgav(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
     internal static int dgaw() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");

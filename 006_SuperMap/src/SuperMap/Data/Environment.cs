@@ -198,7 +198,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgat();
+                return Module1.GetCustomMapRatioX();
             }
         }
 
@@ -210,7 +210,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgae();
+                return Module1.GetCustomMapRatioY();
             }
         }
 
@@ -260,7 +260,7 @@ namespace SuperMap.Data
         {
             get
             {
-                double m_dbCustomMapRatioX = Module1.dgat();
+                double m_dbCustomMapRatioX = Module1.GetCustomMapRatioX();
 
                 // The stored ratio is multiplied by 25.4, the number of millimetres per inch, to
                 // convert from a per-millimetre value to DPI. For example, a ratio of 3.0 gives
@@ -277,7 +277,7 @@ namespace SuperMap.Data
         {
             get
             {
-                double m_dbCustomMapRatioY = Module1.dgae();
+                double m_dbCustomMapRatioY = Module1.GetCustomMapRatioY();
 
                 // The Y value uses the same millimetre-to-inch conversion as the X value. For
                 // example, a ratio of 4.0 gives 101.6 DPI.
