@@ -298,7 +298,7 @@ namespace SuperMap.Data
             {
                 // The managed charset is converted to the native enum before storing. The 1 is
                 // passed on every set.
-                Module1.dgaf(Module1.ToOgdcCharset(value), 1);
+                Module1.SetCurrentCharset(Module1.ToOgdcCharset(value), 1);
             }
         }
 
