@@ -273,7 +273,7 @@ internal unsafe partial class Module1
     internal static int GetIsCustomMapRatioEnabled() => NativeStore.Get<int>(NativeStore.Engine, "CustomMapRatioEnabled");
     internal static double GetCustomMapRatioY() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void SetCurrentCharset(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }
-    internal static int dgag() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
+    internal static int GetAnalystMemory() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
     internal static long dgah(int p0) => default;
     internal static int dgai(int p0, long value) => default;
     internal static global::UGC.OpenCLCapability dgaj() => default;

@@ -327,13 +327,13 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgah(Module1.dgag());
+                return Module1.dgah(Module1.GetAnalystMemory());
             }
             set
             {
                 // The native setter returns 0 when it rejects the size. That is surfaced as an
                 // exception rather than silently keeping the old limit.
-                if (Module1.dgai(Module1.dgag(), value) == 0)
+                if (Module1.dgai(Module1.GetAnalystMemory(), value) == 0)
                 {
                     throw new ObjectsRuntimeException(ResourceStrings.GetString(ResourceStrings.SettingAnalystMemorySizeFailed));
                 }
