@@ -274,8 +274,8 @@ internal unsafe partial class Module1
     internal static double GetCustomMapRatioY() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioY");
     internal static void SetCurrentCharset(global::NativeLayouts.OGDCCharset.Charset p0, int p1) { NativeStore.Set(NativeStore.Engine, "CurrentCharset", p0); }
     internal static int GetAnalystMemory() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
-    internal static long dgah(int p0) => default;
-    internal static int dgai(int p0, long value) => default;
+    internal static long AnalystMemory_GetSize(int p0) => default;
+    internal static int AnalystMemory_SetSize(int p0, long value) => default;
     internal static global::UGC.OpenCLCapability dgaj() => default;
     internal static int dgan() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
     internal static void dgap(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }

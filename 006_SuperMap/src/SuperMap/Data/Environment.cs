@@ -327,13 +327,13 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgah(Module1.GetAnalystMemory());
+                return Module1.AnalystMemory_GetSize(Module1.GetAnalystMemory());
             }
             set
             {
                 // The native setter returns 0 when it rejects the size. That is surfaced as an
                 // exception rather than silently keeping the old limit.
-                if (Module1.dgai(Module1.GetAnalystMemory(), value) == 0)
+                if (Module1.AnalystMemory_SetSize(Module1.GetAnalystMemory(), value) == 0)
                 {
                     throw new ObjectsRuntimeException(ResourceStrings.GetString(ResourceStrings.SettingAnalystMemorySizeFailed));
                 }
