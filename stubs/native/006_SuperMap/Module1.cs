@@ -276,7 +276,7 @@ internal unsafe partial class Module1
     internal static int GetAnalystMemory() => NativeStore.Get<int>(NativeStore.Engine, "AnalystMemorySize");
     internal static long AnalystMemory_GetSize(int p0) => default;
     internal static int AnalystMemory_SetSize(int p0, long value) => default;
-    internal static global::UGC.OpenCLCapability dgaj() => default;
+    internal static global::UGC.OpenCLCapability GetOpenCLCapability() => default;
     internal static int dgan() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
     internal static void dgap(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
     internal static double GetCustomMapRatioX() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");

@@ -72,7 +72,7 @@ namespace SuperMap.Data
         /// <returns> OpenCL 能力。</returns>
         public static OpenCLCapability CheckOpenCLCapability()
         {
-            return Convertor.ToOpenCLCapability(Module1.dgaj());
+            return Convertor.ToOpenCLCapability(Module1.GetOpenCLCapability());
         }
 
         /// <summary>
