@@ -82,7 +82,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgan() != 0;
+                return Module1.GetIsUnicodeVersion() != 0;
             }
         }
 
