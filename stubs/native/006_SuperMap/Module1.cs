@@ -278,7 +278,7 @@ internal unsafe partial class Module1
     internal static int AnalystMemory_SetSize(int p0, long value) => default;
     internal static global::UGC.OpenCLCapability GetOpenCLCapability() => default;
     internal static int GetIsUnicodeVersion() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
-    internal static void dgap(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
+    internal static void SetSystemDPI(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
     internal static double GetCustomMapRatioX() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
     internal static int dgau() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
     internal static void dgav(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }

@@ -248,7 +248,7 @@ namespace SuperMap.Data
             }
             set
             {
-                Module1.dgap(value);
+                Module1.SetSystemDPI(value);
             }
         }
 
