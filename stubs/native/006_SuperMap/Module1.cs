@@ -280,8 +280,8 @@ internal unsafe partial class Module1
     internal static int GetIsUnicodeVersion() => NativeStore.Get<int>(NativeStore.Engine, "IsUnicodeVersion");
     internal static void SetSystemDPI(double value) { NativeStore.Set(NativeStore.Engine, "SystemDPI", value); }
     internal static double GetCustomMapRatioX() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
-    internal static int dgau() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
-    internal static void dgav(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
+    internal static int GetIsMapInflated() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
+    internal static void SetIsMapInflated(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
     internal static int dgaw() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");
     internal static void dgax(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
     internal static int dgay() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");

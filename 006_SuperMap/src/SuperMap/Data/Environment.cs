@@ -346,11 +346,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgau() != 0;
+                return Module1.GetIsMapInflated() != 0;
             }
             set
             {
-                Module1.dgav(System.Convert.ToByte(value));
+                Module1.SetIsMapInflated(System.Convert.ToByte(value));
             }
         }
 
