@@ -282,8 +282,8 @@ internal unsafe partial class Module1
     internal static double GetCustomMapRatioX() => NativeStore.Get<double>(NativeStore.Engine, "CustomMapRatioX");
     internal static int GetIsMapInflated() => NativeStore.Get<int>(NativeStore.Engine, "IsMapInflated");
     internal static void SetIsMapInflated(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
-    internal static int dgaw() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");
-    internal static void dgax(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
+    internal static int GetIsCUDAComputingEnabled() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");
+    internal static void SetIsCUDAComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
     internal static int dgay() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");
     internal static void dgaz(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
     internal static int dgba() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");

@@ -361,11 +361,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgaw() != 0;
+                return Module1.GetIsCUDAComputingEnabled() != 0;
             }
             set
             {
-                Module1.dgax(System.Convert.ToByte(value));
+                Module1.SetIsCUDAComputingEnabled(System.Convert.ToByte(value));
             }
         }
 
