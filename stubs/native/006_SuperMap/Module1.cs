@@ -284,8 +284,8 @@ internal unsafe partial class Module1
     internal static void SetIsMapInflated(byte p0) { NativeStore.Set(NativeStore.Engine, "IsMapInflated", p0); }
     internal static int GetIsCUDAComputingEnabled() => NativeStore.Get<int>(NativeStore.Engine, "IsCUDAComputingEnabled");
     internal static void SetIsCUDAComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
-    internal static int dgay() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");
-    internal static void dgaz(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
+    internal static int GetIsOpenCLComputingEnabled() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");
+    internal static void SetIsOpenCLComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
     internal static int dgba() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");
     internal static void dgbb(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
     internal static void dgbc(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }

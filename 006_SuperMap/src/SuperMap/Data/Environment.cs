@@ -376,11 +376,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgay() != 0;
+                return Module1.GetIsOpenCLComputingEnabled() != 0;
             }
             set
             {
-                Module1.dgaz(System.Convert.ToByte(value));
+                Module1.SetIsOpenCLComputingEnabled(System.Convert.ToByte(value));
             }
         }
 
