@@ -286,8 +286,8 @@ internal unsafe partial class Module1
     internal static void SetIsCUDAComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsCUDAComputingEnabled", p0); }
     internal static int GetIsOpenCLComputingEnabled() => NativeStore.Get<int>(NativeStore.Engine, "IsOpenCLComputingEnabled");
     internal static void SetIsOpenCLComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
-    internal static int dgba() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");
-    internal static void dgbb(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
+    internal static int GetIsHardwareAccelerationEnable() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");
+    internal static void SetIsHardwareAccelerationEnable(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
     internal static void dgbc(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }
     internal static int dgbd() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
     internal static void dgbe(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }

@@ -391,11 +391,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgba() != 0;
+                return Module1.GetIsHardwareAccelerationEnable() != 0;
             }
             set
             {
-                Module1.dgbb(System.Convert.ToByte(value));
+                Module1.SetIsHardwareAccelerationEnable(System.Convert.ToByte(value));
             }
         }
 
