@@ -288,8 +288,8 @@ internal unsafe partial class Module1
     internal static void SetIsOpenCLComputingEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "IsOpenCLComputingEnabled", p0); }
     internal static int GetIsHardwareAccelerationEnable() => NativeStore.Get<int>(NativeStore.Engine, "IsHardwareAccelerationEnable");
     internal static void SetIsHardwareAccelerationEnable(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
-    internal static void dgbc(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }
-    internal static int dgbd() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
+    internal static void SetTileLayerBufferSize(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }
+    internal static int GetTileLayerBufferSize() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
     internal static void dgbe(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }
     internal static int dgbf() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
     internal static void dgbg(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }

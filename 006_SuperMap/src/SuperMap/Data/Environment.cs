@@ -406,11 +406,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgbd();
+                return Module1.GetTileLayerBufferSize();
             }
             set
             {
-                Module1.dgbc(value);
+                Module1.SetTileLayerBufferSize(value);
             }
         }
 
