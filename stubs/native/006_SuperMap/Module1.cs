@@ -290,8 +290,8 @@ internal unsafe partial class Module1
     internal static void SetIsHardwareAccelerationEnable(byte p0) { NativeStore.Set(NativeStore.Engine, "IsHardwareAccelerationEnable", p0); }
     internal static void SetTileLayerBufferSize(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerBufferSize", value); }
     internal static int GetTileLayerBufferSize() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
-    internal static void dgbe(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }
-    internal static int dgbf() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
+    internal static void SetTileLayerDownLoadThreadCount(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }
+    internal static int GetTileLayerDownLoadThreadCount() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
     internal static void dgbg(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
     internal static int dgbh() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
     internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => NativeStore.String(NativeStore.Engine, "CurrentCulture");

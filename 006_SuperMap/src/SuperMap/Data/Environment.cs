@@ -421,11 +421,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgbf();
+                return Module1.GetTileLayerDownLoadThreadCount();
             }
             set
             {
-                Module1.dgbe(value);
+                Module1.SetTileLayerDownLoadThreadCount(value);
             }
         }
 
