@@ -292,8 +292,8 @@ internal unsafe partial class Module1
     internal static int GetTileLayerBufferSize() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerBufferSize");
     internal static void SetTileLayerDownLoadThreadCount(int value) { NativeStore.Set(NativeStore.Engine, "TileLayerDownLoadThreadCount", value); }
     internal static int GetTileLayerDownLoadThreadCount() => NativeStore.Get<int>(NativeStore.Engine, "TileLayerDownLoadThreadCount");
-    internal static void dgbg(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
-    internal static int dgbh() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
+    internal static void SetMaxStdIO(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
+    internal static int GetMaxStdIO() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
     internal static global::NativeLayouts.OgdcUnicodeString* dgbi() => NativeStore.String(NativeStore.Engine, "CurrentCulture");
     internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
     internal static int dgbl(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");

@@ -436,11 +436,11 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgbh();
+                return Module1.GetMaxStdIO();
             }
             set
             {
-                Module1.dgbg(value);
+                Module1.SetMaxStdIO(value);
             }
         }
 
