@@ -461,7 +461,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Convertor.ToString(Module1.dgbi());
+                return Convertor.ToString(Module1.GetCurrentCulture());
             }
         }
 
