@@ -295,7 +295,7 @@ internal unsafe partial class Module1
     internal static void SetMaxStdIO(int value) { NativeStore.Set(NativeStore.Engine, "MaxStdIO", value); }
     internal static int GetMaxStdIO() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
     internal static global::NativeLayouts.OgdcUnicodeString* GetCurrentCulture() => NativeStore.String(NativeStore.Engine, "CurrentCulture");
-    internal static int dgbk() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
+    internal static int GetOMP() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
     internal static int dgbl(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
     internal static void dgbm(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
     internal static void SetIsCustomMapRatioEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
