@@ -296,8 +296,8 @@ internal unsafe partial class Module1
     internal static int GetMaxStdIO() => NativeStore.Get<int>(NativeStore.Engine, "MaxStdIO");
     internal static global::NativeLayouts.OgdcUnicodeString* GetCurrentCulture() => NativeStore.String(NativeStore.Engine, "CurrentCulture");
     internal static int GetOMP() => NativeStore.Get<int>(NativeStore.Engine, "OMPNumThreads");
-    internal static int dgbl(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
-    internal static void dgbm(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
+    internal static int OMP_GetNumThreads(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
+    internal static void OMP_SetNumThreads(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
     internal static void SetIsCustomMapRatioEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
     internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* GeoParticle_GetParticleSystems(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");

@@ -95,7 +95,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return Module1.dgbl(Module1.GetOMP());
+                return Module1.OMP_GetNumThreads(Module1.GetOMP());
             }
             set
             {
@@ -112,7 +112,7 @@ namespace SuperMap.Data
                 }
 
                 // The trailing 0 is passed unchanged to the native setter on every assignment.
-                Module1.dgbm(Module1.GetOMP(), value, 0);
+                Module1.OMP_SetNumThreads(Module1.GetOMP(), value, 0);
             }
         }
 
