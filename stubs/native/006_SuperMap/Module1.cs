@@ -299,7 +299,7 @@ internal unsafe partial class Module1
     internal static int OMP_GetNumThreads(int p0) => NativeStore.Get<int>(NativeStore.Engine, "OMPThreads");
     internal static void OMP_SetNumThreads(int p0, int value, int p2) { NativeStore.Set(NativeStore.Engine, "OMPThreads", value); }
     internal static void SetIsCustomMapRatioEnabled(byte p0) { NativeStore.Set(NativeStore.Engine, "CustomMapRatioEnabled", p0); }
-    internal static global::NativeLayouts.OgdcUnicodeString* dgbu(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
+    internal static global::NativeLayouts.OgdcUnicodeString* OgdcFieldInfo_GetDefaultValue(global::NativeLayouts.OgdcFieldInfo* m_pFieldInfo) => NativeStore.String(m_pFieldInfo, "DefaultValue");
     internal static global::UGC.UGParticleEffect* GeoParticle_GetParticleSystems(global::UGC.UGGeoParticle* pClone) => (global::UGC.UGParticleEffect*)NativeStore.Get<IntPtr>(pClone, "ParticleSystems");
     internal static void dgyk(global::UGC.UGGeoParticle* hGeometry) { }
     internal static global::UGC.UGNodeAnimationInfo* GeoParticle_GetNodeAnimation(global::UGC.UGGeoParticle* hGeometry) => (global::UGC.UGNodeAnimationInfo*)NativeStore.Get<IntPtr>(hGeometry, "NodeAnimation");

@@ -315,7 +315,7 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("FieldInfo", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 ResetugcHandle();
-                return Convertor.ToString(Module1.dgbu(m_pFieldInfo));
+                return Convertor.ToString(Module1.OgdcFieldInfo_GetDefaultValue(m_pFieldInfo));
             }
         }
 
