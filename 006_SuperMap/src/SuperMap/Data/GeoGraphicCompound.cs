@@ -71,7 +71,7 @@ namespace SuperMap.Data
 				// exactly one entry per native part.
 				for (i = 0; i < PartCount; ++i)
 				{
-					m_geometryList.Add(Geometry.CreateUGCManagedInstance(Module1.dfqa((UGC.UGGraphicCompound*)(m_pGeometry), i)));
+					m_geometryList.Add(Geometry.CreateUGCManagedInstance(Module1.GraphicCompound_GetPart((UGC.UGGraphicCompound*)(m_pGeometry), i)));
 				}
 				succeeded = true;
 			}
@@ -336,7 +336,7 @@ namespace SuperMap.Data
 					int j;
 					for (j = 0; j < remaining.Count; ++j)
 					{
-						if (remaining[j].m_pGeometry == Module1.dfqa((UGC.UGGraphicCompound*)(m_pGeometry), i))
+						if (remaining[j].m_pGeometry == Module1.GraphicCompound_GetPart((UGC.UGGraphicCompound*)(m_pGeometry), i))
 						{
 							m_geometryList[i] = remaining[j];
 							remaining.RemoveAt(j);
