@@ -218,7 +218,7 @@ internal unsafe partial class Module1
     internal static double DatasetVector_GetToleranceExtend(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
     internal static int DatasetVector_GetHasLOD(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
-    internal static void dfpv(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
+    internal static void GraphicCompound_AddPart(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
     internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpx(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpy(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }

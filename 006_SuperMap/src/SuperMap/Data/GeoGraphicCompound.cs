@@ -216,7 +216,7 @@ namespace SuperMap.Data
 					pCopy = Module1.CloneGeometry(pSource);
 					// The copy is appended natively before its wrapper is added, which keeps both
 					// lists the same length.
-					Module1.dfpv((UGC.UGGraphicCompound*)(m_pGeometry), pCopy, 0);
+					Module1.GraphicCompound_AddPart((UGC.UGGraphicCompound*)(m_pGeometry), pCopy, 0);
 					m_geometryList.Add(Geometry.CreateUGCManagedInstance(pCopy));
 					// The new part is always the last one, so its index is the count minus one,
 					// e.g. 3 parts gives 2.
