@@ -295,7 +295,7 @@ namespace SuperMap.Data
 					{
 						UGC.UGGeometry* pCopy;
 						pCopy = Module1.CloneGeometry(geometry.m_pGeometry);
-						Module1.dfpx((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
+						Module1.GraphicCompound_InsertPart((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
 						m_geometryList.Insert(index, Geometry.CreateUGCManagedInstance(pCopy));
 					}
 
