@@ -219,7 +219,7 @@ internal unsafe partial class Module1
     internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
     internal static int DatasetVector_GetHasLOD(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
     internal static void GraphicCompound_AddPart(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
-    internal static void dfpw(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
+    internal static void GraphicCompound_SetPart(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void GraphicCompound_InsertPart(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void dfpy(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }
     internal static void dfpz(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }

@@ -133,7 +133,7 @@ namespace SuperMap.Data
 						// The engine stores a copy of the value, so the caller keeps ownership of
 						// the geometry passed in.
 						pCopy = Module1.CloneGeometry(pSource);
-						Module1.dfpw((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
+						Module1.GraphicCompound_SetPart((UGC.UGGraphicCompound*)(m_pGeometry), index, pCopy);
 						// The old wrapper's handle is cleared because the native part it pointed
 						// to has just been replaced.
 						if (m_geometryList[index] != null)
