@@ -243,7 +243,7 @@ namespace SuperMap.Data
 			{
 				// The native part is removed first; its old wrapper is then cleared so it cannot
 				// reach freed memory.
-				Module1.dfpy((UGC.UGGraphicCompound*)(m_pGeometry), index, 1);
+				Module1.GraphicCompound_RemoveParts((UGC.UGGraphicCompound*)(m_pGeometry), index, 1);
 				if (m_geometryList[index] != null)
 				{
 					m_geometryList[index].ClearHandle();
