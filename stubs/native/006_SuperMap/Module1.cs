@@ -222,7 +222,7 @@ internal unsafe partial class Module1
     internal static void GraphicCompound_SetPart(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void GraphicCompound_InsertPart(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }
     internal static void GraphicCompound_RemoveParts(global::UGC.UGGraphicCompound* m_pGeometry, int index, int p2) { }
-    internal static void dfpz(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }
+    internal static void GraphicCompound_Adjust(global::UGC.UGGraphicCompound* pGeometry, byte p1) { }
     internal static global::UGC.UGGeometry* GraphicCompound_GetPart(global::UGC.UGGraphicCompound* m_pGeometry, int i) => default;
     internal static void GraphicCompound_SetIsVisible(global::UGC.UGGraphicCompound* p0, byte p1) { NativeStore.Set(p0, "IsVisible", p1); }
     internal static int GraphicCompound_GetIsVisible(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");

@@ -325,7 +325,7 @@ namespace SuperMap.Data
 			{
 				// The engine reorders its parts in place, after which the managed list must be
 				// rebuilt to match.
-				Module1.dfpz((UGC.UGGraphicCompound*)(pGeometry), (byte)(isMinGeometryMovedUp ? 1 : 0));
+				Module1.GraphicCompound_Adjust((UGC.UGGraphicCompound*)(pGeometry), (byte)(isMinGeometryMovedUp ? 1 : 0));
 				// Wrappers are matched to their new slots by native pointer; each one is removed
 				// from this copy once used, so no wrapper is placed twice.
 				List<Geometry> remaining = new List<Geometry>(m_geometryList);
