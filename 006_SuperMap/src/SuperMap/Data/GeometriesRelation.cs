@@ -25,7 +25,7 @@ namespace SuperMap.Data
 			{
 				if (pMemory != null)
 				{
-					m_pQuery = Module1.dfqh(pMemory, 0);
+					m_pQuery = Module1.ConstructGeometriesQuery(pMemory, 0);
 					succeeded = true;
 				}
 				else
