@@ -196,7 +196,7 @@ namespace SuperMap.Data
 			}
 			else
 			{
-				return Module1.dfqp(pQuery);
+				return Module1.GeometriesQuery_GetSourceCount(pQuery);
 			}
 		}
 
