@@ -233,7 +233,7 @@ namespace SuperMap.Data
 			}
 			else
 			{
-				return Module1.dfql(m_pQuery, geometry.ugcHandle, value) != 0;
+				return Module1.GeometriesQuery_InsertSource(m_pQuery, geometry.ugcHandle, value) != 0;
 			}
 		}
 
