@@ -231,8 +231,8 @@ internal unsafe partial class Module1
     internal static void GeometriesQuery_SetTolerance(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }
     internal static double GeometriesQuery_GetTolerance(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<double>(pQuery, "Tolerance");
     internal static int GeometriesQuery_InsertSource(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) { NativeStore.List<int>(m_pQuery, "Sources").Add(value); return 1; }
-    internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
-    internal static int dfqn(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
+    internal static int GeometriesQuery_IsMatch(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
+    internal static int GeometriesQuery_IsMatch(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
     internal static int GeometriesQuery_GetSourceCount(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.List<int>(pQuery, "Sources").Count;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;

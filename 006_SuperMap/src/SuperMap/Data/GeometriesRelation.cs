@@ -297,7 +297,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					return Module1.dfqn(m_pQuery, point.X, point.Y, ugMode, value) != 0;
+					return Module1.GeometriesQuery_IsMatch(m_pQuery, point.X, point.Y, ugMode, value) != 0;
 				}
 			}
 		}
@@ -341,7 +341,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					return Module1.dfqn(m_pQuery, geometry.ugcHandle, ugMode, value) != 0;
+					return Module1.GeometriesQuery_IsMatch(m_pQuery, geometry.ugcHandle, ugMode, value) != 0;
 				}
 			}
 		}
