@@ -18,7 +18,7 @@ namespace UGC
 		public static unsafe void ReleaseNative(UGCSkeletonID* pSkeletonID)
 		{
 			// Frees native resources held by the identifier at the given address.
-			Module1.dfqw(pSkeletonID);
+			Module1.DestructSkeletonID(pSkeletonID);
 		}
 	}
 }

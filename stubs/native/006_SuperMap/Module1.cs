@@ -238,7 +238,7 @@ internal unsafe partial class Module1
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
     internal static void GeometriesQuery_SetGridding(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { NativeStore.Set(pQuery, "Gridding", ugLevel); }
     internal static global::UGC.UGGeometriesQuery.GriddingLevel GeometriesQuery_GetGridding(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
-    internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
+    internal static void DestructSkeletonID(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* dfry(global::UGC.UGGeoTIM* m_pGeometry) => default;
     internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "SVGXML");
     internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "FilePath");

@@ -62,7 +62,7 @@ namespace UGC
         private long storage;
         internal static void FreeUnicodeString(global::NativeLayouts.OgdcUnicodeString* wkt) { NativeStore.Free(wkt); }
         internal static void delete(global::UGC.UGSubText* pUGSubText) { NativeStore.Free(pUGSubText); }
-        internal static void dfqw(global::UGC.UGCSkeletonID* pSkeletonID) { }
+        internal static void DestructSkeletonID(global::UGC.UGCSkeletonID* pSkeletonID) { }
     }
 
     internal enum OpenCLCapability
