@@ -204,7 +204,7 @@ internal unsafe partial class Module1
     internal static int GetLogger() => NativeStore.Get<int>(NativeStore.Engine, "IsOneLogFilePerProcess");
     internal static int dfkx(int p0) => default;
     internal static global::UGC.UGCharSet Table_GetCharset(global::UGC.UGTable* pUGDataset) => NativeStore.Get<global::UGC.UGCharSet>(pUGDataset, "Charset");
-    internal static int dfmn(global::UGC.UGDatasetVector* m_pUGDataset) => default;
+    internal static int DatasetVector_GetIsToleranceEmpty(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static void DatasetVector_SetToleranceEmpty(global::UGC.UGDatasetVector* m_pUGDataset) { }
     internal static void DatasetVector_SetToleranceSmallPolygon(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double DatasetVector_GetToleranceSmallPolygon(global::UGC.UGDatasetVector* m_pUGDataset) => default;

@@ -529,7 +529,7 @@ namespace SuperMap.Data
         internal unsafe bool ToleranceIsEmpty()
         {
             // A nonzero native result means the tolerance is empty.
-            bool result = Module1.dfmn((UGC.UGDatasetVector*)m_pUGDataset) != 0 ? true : false;
+            bool result = Module1.DatasetVector_GetIsToleranceEmpty((UGC.UGDatasetVector*)m_pUGDataset) != 0 ? true : false;
             return result;
         }
         internal override unsafe void ClearHandle()
