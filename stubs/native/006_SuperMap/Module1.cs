@@ -216,7 +216,7 @@ internal unsafe partial class Module1
     internal static double DatasetVector_GetToleranceGrain(global::UGC.UGDatasetVector* m_pUGDataset) => default;
     internal static void DatasetVector_SetToleranceExtend(global::UGC.UGDatasetVector* m_pUGDataset, double value) { NativeStore.Set(m_pUGDataset, "Tolerance", value); }
     internal static double DatasetVector_GetToleranceExtend(global::UGC.UGDatasetVector* m_pUGDataset) => default;
-    internal static int dfna(global::UGC.UGDatasetVector* pUGDataset) => default;
+    internal static int DatasetVector_RemoveLOD(global::UGC.UGDatasetVector* pUGDataset) => default;
     internal static int DatasetVector_GetHasLOD(global::UGC.UGDatasetVector* pUGDataset) => NativeStore.Get<int>(pUGDataset, "HasLOD");
     internal static void GraphicCompound_AddPart(global::UGC.UGGraphicCompound* m_pGeometry, global::UGC.UGGeometry* pCopy, int p2) { }
     internal static void GraphicCompound_SetPart(global::UGC.UGGraphicCompound* m_pGeometry, int index, global::UGC.UGGeometry* pCopy) { }

@@ -799,7 +799,7 @@ namespace SuperMap.Data
             {
                 throw new ObjectDisposedException("DatasetVector", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
-            bool result = Module1.dfna((UGC.UGDatasetVector*)pUGDataset) != 0 ? true : false;
+            bool result = Module1.DatasetVector_RemoveLOD((UGC.UGDatasetVector*)pUGDataset) != 0 ? true : false;
             return result;
         }
 
