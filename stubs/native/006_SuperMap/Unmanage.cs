@@ -27,7 +27,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static void DestroyMutex(global::UGC.UGMutex* pMutex) { }
         internal static int DataSource_GetIsOpened(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsOpened");
         internal static int DataSource_GetIsModified(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsModified");
-        internal static void dfnn(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }
+        internal static void DataSource_SetIsModified(global::UGC.UGDataSource* m_pUGDatasource, int p1) { }
         internal static int DataSource_GetIsReadOnly(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsReadOnly");
         internal static int DataSource_GetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
         internal static void DataSource_SetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }

@@ -483,7 +483,7 @@ namespace SuperMap.Data
                     // Changes the unit on the shared PrjCoordSys wrapper, and then notifies the
                     // native data source with a flag of 1.
                     m_prjCoordSys.CoordUnit = value;
-                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnn(m_pUGDatasource, 1);
+                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_SetIsModified(m_pUGDatasource, 1);
                 }
             }
         }
@@ -518,7 +518,7 @@ namespace SuperMap.Data
                     // Same pattern as CoordUnit: the change goes into the shared coordinate
                     // system, then the data source is flagged with 1.
                     m_prjCoordSys.DistanceUnit = value;
-                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dfnn(m_pUGDatasource, 1);
+                    SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DataSource_SetIsModified(m_pUGDatasource, 1);
                 }
             }
         }
