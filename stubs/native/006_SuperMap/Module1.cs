@@ -227,7 +227,7 @@ internal unsafe partial class Module1
     internal static void GraphicCompound_SetIsVisible(global::UGC.UGGraphicCompound* p0, byte p1) { NativeStore.Set(p0, "IsVisible", p1); }
     internal static int GraphicCompound_GetIsVisible(global::UGC.UGGraphicCompound* p0) => NativeStore.Get<int>(p0, "IsVisible");
     internal static global::UGC.UGGeometriesQuery* ConstructGeometriesQuery(global::UGC.UGGeometriesQuery* pMemory, int p1) => pMemory;
-    internal static void dfqi(global::UGC.UGGeometriesQuery* pQuery) { }
+    internal static void DestructGeometriesQuery(global::UGC.UGGeometriesQuery* pQuery) { }
     internal static void GeometriesQuery_SetTolerance(global::UGC.UGGeometriesQuery* pQuery, double value) { NativeStore.Set(pQuery, "Tolerance", value); }
     internal static double GeometriesQuery_GetTolerance(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<double>(pQuery, "Tolerance");
     internal static int GeometriesQuery_InsertSource(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) { NativeStore.List<int>(m_pQuery, "Sources").Add(value); return 1; }

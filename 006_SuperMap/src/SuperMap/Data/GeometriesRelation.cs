@@ -53,7 +53,7 @@ namespace SuperMap.Data
 			{
 				// The native destructor runs before the memory is freed; the handle is then nulled
 				// so a second Dispose does nothing.
-				Module1.dfqi(pQuery);
+				Module1.DestructGeometriesQuery(pQuery);
 				Module1.delete((void*)(pQuery));
 			}
 			m_pQuery = (UGC.UGGeometriesQuery*)0;
