@@ -67,7 +67,7 @@ namespace SuperMap.Data
 		public unsafe GeoModel3D ConvertToModel3D()
 		{
 			// The native pointer is used without a disposed check, unlike Clone.
-			UGC.UGGeoModelPro* pModel = Module1.dfry((UGC.UGGeoTIM*)(m_pGeometry));
+			UGC.UGGeoModelPro* pModel = Module1.GeoTIM_ConvertToModel((UGC.UGGeoTIM*)(m_pGeometry));
 			if (pModel != null)
 			{
 				// A null result from the engine is returned as null, not thrown.
