@@ -240,8 +240,8 @@ internal unsafe partial class Module1
     internal static global::UGC.UGGeometriesQuery.GriddingLevel GeometriesQuery_GetGridding(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.Get<global::UGC.UGGeometriesQuery.GriddingLevel>(pQuery, "Gridding");
     internal static void DestructSkeletonID(global::UGC.UGCSkeletonID* pSkeletonID) { }
     internal static global::UGC.UGGeoModelPro* GeoTIM_ConvertToModel(global::UGC.UGGeoTIM* m_pGeometry) => default;
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsi(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "SVGXML");
-    internal static global::NativeLayouts.OgdcUnicodeString* dfsk(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "FilePath");
+    internal static global::NativeLayouts.OgdcUnicodeString* GeoUserSVG_GetSVGXML(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "SVGXML");
+    internal static global::NativeLayouts.OgdcUnicodeString* GeoUserSVG_GetFilePath(global::UGC.UGGeoUserSVG* m_pGeometry) => NativeStore.String(m_pGeometry, "FilePath");
     internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory) => pMemory;
     internal static global::UGC.UGModelTexture* dftc(global::UGC.UGModelTexture* pMemory, global::UGC.UGModelTexture* pTexture) { NativeStore.CopyValues(pTexture, pMemory); return pMemory; }
     internal static void dftd(global::UGC.UGModelTexture* d) { }

@@ -75,7 +75,7 @@ namespace SuperMap.Data
                 // Every accessor checks for disposal first, because m_pGeometry is null after
                 // Dispose and passing it to native code is not defined.
                 CheckIsNotDisposed();    
-                return Convertor.ToString(Module1.dfsi((UGC.UGGeoUserSVG*)m_pGeometry));
+                return Convertor.ToString(Module1.GeoUserSVG_GetSVGXML((UGC.UGGeoUserSVG*)m_pGeometry));
             }
         }
 
@@ -114,7 +114,7 @@ namespace SuperMap.Data
 
                 // When no file is associated, the returned string has length zero rather than
                 // being null.
-                return Convertor.ToString(Module1.dfsk((UGC.UGGeoUserSVG*)m_pGeometry));
+                return Convertor.ToString(Module1.GeoUserSVG_GetFilePath((UGC.UGGeoUserSVG*)m_pGeometry));
             }
         }
     }
