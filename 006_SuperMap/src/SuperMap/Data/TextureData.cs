@@ -28,7 +28,7 @@ namespace SuperMap.Data
             {
                 if (pMemory != null)
                 {
-                    pTexture = Module1.dftc(pMemory);
+                    pTexture = Module1.ConstructModelTexture(pMemory);
                 }
                 constructed = true;
             }
@@ -57,7 +57,7 @@ namespace SuperMap.Data
                 {
                     // The native texture is copied into new memory, so this object owns its copy
                     // and the caller keeps ownership of pTexture.
-                    pCopy = Module1.dftc(pMemory, pTexture);
+                    pCopy = Module1.ConstructModelTexture(pMemory, pTexture);
                 }
                 constructed = true;
             }
