@@ -163,12 +163,12 @@ internal partial class Module1
 		return (void*)self;
 	}
 	/// <summary>
-	/// Same flag rule as DisposeMaterial: dftd always runs, and delete only runs when bit 0 is set.
+	/// Same flag rule as DisposeMaterial: DestructModelTexture always runs, and delete only runs when bit 0 is set.
 	/// The pointer returned may already be freed.
 	/// </summary>
 	unsafe internal static void* DisposeTexture(UGNamespace.UGModelTexture* self, uint flags)
 	{
-		Module1.dftd(self);
+		Module1.DestructModelTexture(self);
 		if ((flags & 1) != 0)
 		{
 			Module1.delete((void*)self);

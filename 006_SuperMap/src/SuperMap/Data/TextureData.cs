@@ -93,7 +93,7 @@ namespace SuperMap.Data
                 var d = it;
                 // The texture is destroyed and then its memory is deleted, in the reverse order of
                 // construction.
-                Module1.dftd(d);
+                Module1.DestructModelTexture(d);
                 Module1.delete(d);
                 m_pTexutreData = null;
             }
