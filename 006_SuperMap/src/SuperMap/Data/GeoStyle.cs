@@ -936,7 +936,7 @@ namespace SuperMap.Data
 		/// </summary>
 		public unsafe ModelEntityManager()
 		{
-			// Raw block of 512 bytes, freed by the finally block if dfwa throws. A null allocation
+			// Raw block of 512 bytes, freed by the finally block if ConstructModelEM throws. A null allocation
 			// leaves m_pEM null, so the checked methods then throw ObjectDisposedException.
 			UGC.UGModelEM* pEM2 = (UGC.UGModelEM*)Module1.@new(512);
 			bool constructed = false;
@@ -944,7 +944,7 @@ namespace SuperMap.Data
 			{
 				if (pEM2 != null)
 				{
-					m_pEM = Module1.dfwa(pEM2, 0);
+					m_pEM = Module1.ConstructModelEM(pEM2, 0);
 				}
 				else
 				{
