@@ -247,7 +247,7 @@ internal unsafe partial class Module1
     internal static void DestructModelTexture(global::UGC.UGModelTexture* d) { }
     internal static void MemRecordset_SetProjection(global::UGC.UGMemRecordset* m_pRecordset, global::UGC.UGPrjCoordSys* ugcHandle) { NativeStore.Set(m_pRecordset, "Projection", (IntPtr)ugcHandle); }
     internal static global::UGC.UGModelEM* ConstructModelEM(global::UGC.UGModelEM* pEM2, int p1) => default;
-    internal static void dfwb(global::UGC.UGModelEM* pEM3) { }
+    internal static void DestructModelEM(global::UGC.UGModelEM* pEM3) { }
     internal static void dfwc(global::UGC.UGModelEM* pUGModelEM) { }
     internal static void dfwj(global::UGC.UGModelEM* m_pEM) { }
     internal static void dfwm(global::UGC.UGDatasetVector* m_pDT, global::UGC.UGModelEM* m_pEM, int p2) { }

@@ -898,7 +898,7 @@ namespace SuperMap.Data
 	public class ModelEntityManager : IDisposable
 	{
 		/// <summary>
-		/// Always owned by this instance. ClearHandle destroys it with dfwb and then deletes it.
+		/// Always owned by this instance. ClearHandle destroys it with DestructModelEM and then deletes it.
 		/// </summary>
 		private unsafe UGC.UGModelEM* m_pEM;
 		/// <summary>
@@ -924,7 +924,7 @@ namespace SuperMap.Data
 			UGC.UGModelEM* pEM3 = m_pEM;
 			if (pEM3 != null)
 			{
-				Module1.dfwb(pEM3);
+				Module1.DestructModelEM(pEM3);
 				Module1.delete(pEM3);
 			}
 			this.m_pEM = null;
