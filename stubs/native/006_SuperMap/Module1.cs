@@ -261,7 +261,7 @@ internal unsafe partial class Module1
     internal static int NodeAnimationInfo_GetIsEnabled(global::UGC.UGNodeAnimationInfo* p0) => NativeStore.Get<int>(p0, "IsEnabled");
     internal static void NodeAnimationInfo_SetIsEnabled(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
     internal static void NodeAnimationInfo_SetPlayMode(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { NativeStore.Set(pAnimation, "PlayMode", p1); }
-    internal static int dfxj(global::UGC.UGPlane* m) => default;
+    internal static int Plane_IsValid(global::UGC.UGPlane* m) => default;
     internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
     internal static double Plane_GetDistance(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
     internal static void Plane_SetDistance(global::UGC.UGPlane* m_pPlane, double value) { NativeStore.Set(m_pPlane, "Distance", value); }

@@ -35,7 +35,7 @@ namespace SuperMap.Data
 			// plane.
 			int e = 1;
 			UGC.UGPlane* m = m_pPlane;
-			if (m == null || SuperMap.Data.Module1.dfxj(m) == 0)
+			if (m == null || SuperMap.Data.Module1.Plane_IsValid(m) == 0)
 			{
 				e = 0;
 			}
