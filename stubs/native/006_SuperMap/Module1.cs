@@ -262,7 +262,7 @@ internal unsafe partial class Module1
     internal static void NodeAnimationInfo_SetIsEnabled(global::UGC.UGNodeAnimationInfo* p0, byte p1) { NativeStore.Set(p0, "IsEnabled", p1); }
     internal static void NodeAnimationInfo_SetPlayMode(global::UGC.UGNodeAnimationInfo* pAnimation, int p1) { NativeStore.Set(pAnimation, "PlayMode", p1); }
     internal static int Plane_IsValid(global::UGC.UGPlane* m) => default;
-    internal static void dfxm(global::UGC.UGPlane* m_pPlane) { }
+    internal static void Plane_Normalize(global::UGC.UGPlane* m_pPlane) { }
     internal static double Plane_GetDistance(global::UGC.UGPlane* m_pPlane) => NativeStore.Get<double>(m_pPlane, "Distance");
     internal static void Plane_SetDistance(global::UGC.UGPlane* m_pPlane, double value) { NativeStore.Set(m_pPlane, "Distance", value); }
     internal static int Log_GetIsEnabled(int p0) => default;

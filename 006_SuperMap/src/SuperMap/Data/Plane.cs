@@ -46,7 +46,7 @@ namespace SuperMap.Data
         public unsafe void Normalize()
         {
             // The native call gets the pointer unchecked, unlike Valid.
-            SuperMap.Data.Module1.dfxm(m_pPlane);
+            SuperMap.Data.Module1.Plane_Normalize(m_pPlane);
         }
 
         //距离
