@@ -909,8 +909,8 @@ namespace UGC
         private long storage;
         internal static void SetCoordSysType(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys, global::UGC.tagGeoCoordSysType value) { NativeStore.Set(m_pUGGeoCoordSys, "Type", value); }
         internal static global::UGC.tagGeoCoordSysType GetCoordSysType(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagGeoCoordSysType>(m_pUGGeoCoordSys, "Type");
-        internal static global::UGC.UGHorizonDatum* dggo(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGHorizonDatum>(m_pUGGeoCoordSys, "Datum");
-        internal static global::UGC.UGPrimeMeridian* dggq(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGPrimeMeridian>(m_pUGGeoCoordSys, "PrimeMeridian");
+        internal static global::UGC.UGHorizonDatum* GetHorizonDatum(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGHorizonDatum>(m_pUGGeoCoordSys, "Datum");
+        internal static global::UGC.UGPrimeMeridian* GetPrimeMeridian(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Child<global::UGC.UGPrimeMeridian>(m_pUGGeoCoordSys, "PrimeMeridian");
         internal static global::UGC.tagPJSpatialRefType GetGeoSpatialRefType(global::UGC.UGGeoCoordSys* m_pUGGeoCoordSys) => NativeStore.Get<global::UGC.tagPJSpatialRefType>(m_pUGGeoCoordSys, "GeoSpatialRefType");
     }
 

@@ -530,9 +530,9 @@ namespace SuperMap.Data {
 
 		private unsafe void InitializeManagedFields()
 		{
-			UGC.UGHorizonDatum* ugDatum = UGC.UGGeoCoordSysClient.dggo((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
+			UGC.UGHorizonDatum* ugDatum = UGC.UGGeoCoordSysClient.GetHorizonDatum((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
 			this.m_geoDatum = GeoDatum.CreateUGCManagedInstance(ugDatum);
-			UGC.UGPrimeMeridian* ugPrimeMeridian = UGC.UGGeoCoordSysClient.dggq((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
+			UGC.UGPrimeMeridian* ugPrimeMeridian = UGC.UGGeoCoordSysClient.GetPrimeMeridian((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
 			this.m_geoPrimeMeridian = GeoPrimeMeridian.CreateUGCManagedInstance(ugPrimeMeridian);
 		}
 
@@ -559,9 +559,9 @@ namespace SuperMap.Data {
 		internal unsafe void SetugcHandle(UGC.UGGeoCoordSys* pUGGeoCoordSys)
 		{
 			this.m_pUGGeoCoordSys = pUGGeoCoordSys;
-			UGC.UGHorizonDatum* ugDatum = UGC.UGGeoCoordSysClient.dggo((UGC.UGGeoCoordSys*)pUGGeoCoordSys);
+			UGC.UGHorizonDatum* ugDatum = UGC.UGGeoCoordSysClient.GetHorizonDatum((UGC.UGGeoCoordSys*)pUGGeoCoordSys);
 			this.m_geoDatum.SetugcHandle(ugDatum);
-			UGC.UGPrimeMeridian* ugPrimeMeridian = UGC.UGGeoCoordSysClient.dggq((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
+			UGC.UGPrimeMeridian* ugPrimeMeridian = UGC.UGGeoCoordSysClient.GetPrimeMeridian((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
 			this.m_geoPrimeMeridian.SetugcHandle(ugPrimeMeridian);
 		}
 
