@@ -32,7 +32,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static int DataSource_GetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource) => NativeStore.Get<int>(pUGDatasource, "IsAutoConnect");
         internal static void DataSource_SetIsAutoConnect(global::UGC.UGDataSource* pUGDatasource, byte p1) { NativeStore.Set(pUGDatasource, "IsAutoConnect", p1); }
         internal static global::UGC.tagPJCoordSysType PrjCoordSys_GetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Get<global::UGC.tagPJCoordSysType>(m_pUGPrjCoordSys, "Type");
-        internal static global::UGC.UGGeoCoordSys* dgvl(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGGeoCoordSys>(m_pUGPrjCoordSys, "GeoCoordSys");
+        internal static global::UGC.UGGeoCoordSys* PrjCoordSys_GetGeoCoordSys(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGGeoCoordSys>(m_pUGPrjCoordSys, "GeoCoordSys");
         internal static int Geometry_GetID(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
         internal static void Geometry_SetID(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
         internal static global::UGC.UGProjection* dhcm(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGProjection>(m_pUGPrjCoordSys, "Projection");

@@ -67,7 +67,7 @@ namespace SuperMap.Data
         {
             UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhcm(m_pUGPrjCoordSys);
             UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(m_pUGPrjCoordSys);
-            UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvl(m_pUGPrjCoordSys);
+            UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(m_pUGPrjCoordSys);
             m_geoCoordSys = SuperMap.Data.GeoCoordSys.CreateUGCManagedInstance(pUGGeoCoordSys);
             m_prjParameter = SuperMap.Data.PrjParameter.CreateUGCManagedInstance(pUGPrjParams);
             m_projection = SuperMap.Data.Projection.CreateUGCManagedInstance(pUGProject);
@@ -125,7 +125,7 @@ namespace SuperMap.Data
             this.m_pUGPrjCoordSys = pUGPrjCoordSys;
             UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhcm(pUGPrjCoordSys);
             UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(this.m_pUGPrjCoordSys);
-            UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dgvl(pUGPrjCoordSys);
+            UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(pUGPrjCoordSys);
             this.m_geoCoordSys.SetugcHandle(pUGGeoCoordSys);
             this.m_prjParameter.SetugcHandle(pUGPrjParams);
             this.m_projection.SetugcHandle(pUGProject);
