@@ -65,7 +65,7 @@ namespace SuperMap.Data
         /// </summary>
         unsafe private void InitializeManagedFields()
         {
-            UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhcm(m_pUGPrjCoordSys);
+            UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetProjection(m_pUGPrjCoordSys);
             UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(m_pUGPrjCoordSys);
             UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(m_pUGPrjCoordSys);
             m_geoCoordSys = SuperMap.Data.GeoCoordSys.CreateUGCManagedInstance(pUGGeoCoordSys);
@@ -123,7 +123,7 @@ namespace SuperMap.Data
         internal unsafe void SetugcHandle(UGC.UGPrjCoordSys* pUGPrjCoordSys)
         {
             this.m_pUGPrjCoordSys = pUGPrjCoordSys;
-            UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhcm(pUGPrjCoordSys);
+            UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetProjection(pUGPrjCoordSys);
             UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(this.m_pUGPrjCoordSys);
             UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(pUGPrjCoordSys);
             this.m_geoCoordSys.SetugcHandle(pUGGeoCoordSys);
