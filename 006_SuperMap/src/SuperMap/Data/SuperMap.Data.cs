@@ -654,7 +654,7 @@ namespace SuperMap.Data
             // The native add runs before the managed list is updated. This keeps position i in
             // m_ParticleEmitters pointing at the same emitter as native index i, which GetEmitter
             // and RemoveEmitter rely on.
-            Module1.dhpj(m_pUGParticleSystem, particleEmitter.GetugcHandle());
+            Module1.ParticleSystem_AddEmitter(m_pUGParticleSystem, particleEmitter.GetugcHandle());
             m_ParticleEmitters.Add(particleEmitter);
             // The returned index is the native emitter count minus one, so it names the emitter
             // just added only if the native side appends at the end. Adding to an empty system
