@@ -342,7 +342,7 @@ internal unsafe partial class Module1
     internal static void ParticleSystem_SetBillboardType(global::UGC.UGParticleSystem* m_pUGParticleSystem, int p1) { NativeStore.Set(m_pUGParticleSystem, "BillboardType", p1); }
     internal static int ParticleSystem_GetBillboardType(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "BillboardType");
     internal static void ParticleSystem_AddEmitter(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }
-    internal static int dhpl(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
+    internal static int ParticleSystem_GetEmitterCount(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
     internal static int dhpm(global::UGC.UGParticleSystem* pParticleSystem, int index) => default;
     internal static int dhpn(global::UGC.UGParticleSystem* pParticleSystem) => default;
     internal static int ParticleSystem_GetParticleLifeTime(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleLifeTime");

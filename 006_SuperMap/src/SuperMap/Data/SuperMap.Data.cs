@@ -660,7 +660,7 @@ namespace SuperMap.Data
             // just added only if the native side appends at the end. Adding to an empty system
             // gives a count of 1 and returns 0. With two emitters already present the count
             // becomes 3 and the method returns 2.
-            return Module1.dhpl(m_pUGParticleSystem) - 1;
+            return Module1.ParticleSystem_GetEmitterCount(m_pUGParticleSystem) - 1;
         }
 
         /// <summary>
