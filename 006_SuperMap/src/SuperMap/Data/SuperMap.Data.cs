@@ -716,7 +716,7 @@ namespace SuperMap.Data
             // The same index goes to the native removal and to the managed list. The managed entry
             // is dropped only when the native call reports success, so a failed native removal
             // leaves both sides unchanged.
-            if (Module1.dhpm(pParticleSystem, (int)index) != 0)
+            if (Module1.ParticleSystem_RemoveEmitter(pParticleSystem, (int)index) != 0)
             {
                 result = true;
                 // Remove deletes the first list entry equal to the emitter at this index. If one
