@@ -344,7 +344,7 @@ internal unsafe partial class Module1
     internal static void ParticleSystem_AddEmitter(global::UGC.UGParticleSystem* m_pUGParticleSystem, global::UGC.UGEmitter* p1) { }
     internal static int ParticleSystem_GetEmitterCount(global::UGC.UGParticleSystem* m_pUGParticleSystem) => default;
     internal static int ParticleSystem_RemoveEmitter(global::UGC.UGParticleSystem* pParticleSystem, int index) => default;
-    internal static int dhpn(global::UGC.UGParticleSystem* pParticleSystem) => default;
+    internal static int ParticleSystem_RemoveAllEmitters(global::UGC.UGParticleSystem* pParticleSystem) => default;
     internal static int ParticleSystem_GetParticleLifeTime(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "ParticleLifeTime");
     internal static void ParticleSystem_SetParticleLifeTime(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleLifeTime", value); }
     internal static void ParticleSystem_SetParticleCountPerSecond(global::UGC.UGParticleSystem* pParticleSystem, int value) { NativeStore.Set(pParticleSystem, "ParticleCountPerSecond", value); }

@@ -745,7 +745,7 @@ namespace SuperMap.Data
             }
             // The managed list is cleared only when the native call reports success, so the two
             // collections stay the same length.
-            if (Module1.dhpn(pParticleSystem) != 0)
+            if (Module1.ParticleSystem_RemoveAllEmitters(pParticleSystem) != 0)
             {
                 result = true;
                 this.m_ParticleEmitters.Clear();
