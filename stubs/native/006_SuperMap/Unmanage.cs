@@ -36,7 +36,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static int Geometry_GetID(global::UGC.UGGeometry* pUGGeometry) => NativeStore.Get<int>(pUGGeometry, "ID");
         internal static void Geometry_SetID(global::UGC.UGGeometry* pUGGeometry, int value) { NativeStore.Set(pUGGeometry, "ID", value); }
         internal static global::UGC.UGProjection* PrjCoordSys_GetProjection(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGProjection>(m_pUGPrjCoordSys, "Projection");
-        internal static int dhqt(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
+        internal static int PrjCoordSys_Equals(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.UGPrjCoordSys* pUGPrjCoordSys2) => default;
         internal static void PrjCoordSys_SetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }
         internal static global::UGC.UGPrjParams* dhqx(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGPrjParams>(m_pUGPrjCoordSys, "PrjParams");
         internal static int dhrb(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;

@@ -381,7 +381,7 @@ namespace SuperMap.Data
                                 UGC.UGPrjCoordSys* pUGPrjCoordSys2 = pUGPrjCoordSys;
                                 // The native comparison decides equality, using the rules listed
                                 // above; any nonzero result means equal.
-                                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqt(this.m_pUGPrjCoordSys, pUGPrjCoordSys2) == 0)
+                                if (SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_Equals(this.m_pUGPrjCoordSys, pUGPrjCoordSys2) == 0)
                                 {
                                     flag = false;
                                 }
