@@ -66,7 +66,7 @@ namespace SuperMap.Data
         unsafe private void InitializeManagedFields()
         {
             UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetProjection(m_pUGPrjCoordSys);
-            UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(m_pUGPrjCoordSys);
+            UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetPrjParams(m_pUGPrjCoordSys);
             UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(m_pUGPrjCoordSys);
             m_geoCoordSys = SuperMap.Data.GeoCoordSys.CreateUGCManagedInstance(pUGGeoCoordSys);
             m_prjParameter = SuperMap.Data.PrjParameter.CreateUGCManagedInstance(pUGPrjParams);
@@ -124,7 +124,7 @@ namespace SuperMap.Data
         {
             this.m_pUGPrjCoordSys = pUGPrjCoordSys;
             UGC.UGProjection* pUGProject = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetProjection(pUGPrjCoordSys);
-            UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhqx(this.m_pUGPrjCoordSys);
+            UGC.UGPrjParams* pUGPrjParams = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetPrjParams(this.m_pUGPrjCoordSys);
             UGC.UGGeoCoordSys* pUGGeoCoordSys = SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_GetGeoCoordSys(pUGPrjCoordSys);
             this.m_geoCoordSys.SetugcHandle(pUGGeoCoordSys);
             this.m_prjParameter.SetugcHandle(pUGPrjParams);
