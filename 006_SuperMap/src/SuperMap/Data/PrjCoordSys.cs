@@ -302,7 +302,7 @@ namespace SuperMap.Data
         {
             CheckIsNotDisposed();
             // Returns the native result unchanged, which is -1 when no EPSG code exists.
-            return SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.dhrb(this.m_pUGPrjCoordSys);
+            return SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.PrjCoordSys_ToEPSGCode(this.m_pUGPrjCoordSys);
         }
 
 
