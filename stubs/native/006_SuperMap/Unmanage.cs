@@ -40,7 +40,7 @@ namespace SuperMap.Data.Unmanage.NotExistDLLTest
         internal static void PrjCoordSys_SetType(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, global::UGC.tagPJCoordSysType value) { NativeStore.Set(m_pUGPrjCoordSys, "Type", value); }
         internal static global::UGC.UGPrjParams* PrjCoordSys_GetPrjParams(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => NativeStore.Child<global::UGC.UGPrjParams>(m_pUGPrjCoordSys, "PrjParams");
         internal static int PrjCoordSys_ToEPSGCode(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys) => default;
-        internal static int dhrc(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int code) => default;
+        internal static int PrjCoordSys_FromEPSGCode(global::UGC.UGPrjCoordSys* m_pUGPrjCoordSys, int code) => default;
     }
 
 }

@@ -317,7 +317,7 @@ namespace SuperMap.Data
             CheckIsNotDisposed();
             bool result;
             // Zero from the native call means the code was not applied.
-            if (pInvoke.dhrc(this.m_pUGPrjCoordSys, code) == 0)
+            if (pInvoke.PrjCoordSys_FromEPSGCode(this.m_pUGPrjCoordSys, code) == 0)
             {
                 result = false;
             }
