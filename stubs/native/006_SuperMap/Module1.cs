@@ -357,7 +357,7 @@ internal unsafe partial class Module1
     internal static int ParticleSystem_GetMaxParticleCount(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "MaxParticleCount");
     internal static void ParticleSystem_SetIsSorted(global::UGC.UGParticleSystem* pParticleSystem, byte p1) { NativeStore.Set(pParticleSystem, "IsSorted", p1); }
     internal static int ParticleSystem_GetIsSorted(global::UGC.UGParticleSystem* pParticleSystem) => NativeStore.Get<int>(pParticleSystem, "IsSorted");
-    internal static void dhro(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
+    internal static void CopyQueryDef(global::UGC.UGQueryDef* m_pQueryDef, global::UGC.UGQueryDef* m_pQueryDef1) { NativeStore.CopyValues(m_pQueryDef1, m_pQueryDef); }
     internal static void Resources_SetIsModified(global::UGC.UGResources* m_pUGResources, byte p1) { NativeStore.Set(m_pUGResources, "IsModified", p1); }
     internal static int Resources_GetIsModified(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
     internal static int dhym(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.GetSymbolMaxID(m_pUGSymbolLib);

@@ -163,7 +163,7 @@ namespace SuperMap.Data
             Initialize(true);
 
             //复制UGC中的属性
-            Module1.dhro(this.m_pQueryDef, queryParameter.m_pQueryDef);
+            Module1.CopyQueryDef(this.m_pQueryDef, queryParameter.m_pQueryDef);
 
             //设置管理属性，如SpatialQueryObject。
             this.InitializeManagedFields(queryParameter.HasGeometry, queryParameter.m_spatialFilter, queryParameter.m_spatialQueryObject, queryParameter.m_spatialQueryMode);
@@ -234,7 +234,7 @@ namespace SuperMap.Data
                 }
             }
             this.Initialize(true);
-            Module1.dhro(this.m_pQueryDef, pUGQueryDef);
+            Module1.CopyQueryDef(this.m_pQueryDef, pUGQueryDef);
         }
 
         /// <summary>
@@ -291,7 +291,7 @@ namespace SuperMap.Data
         /// </summary>
         internal unsafe void Reset(QueryParameter value)
         {
-            Module1.dhro(m_pQueryDef, value.m_pQueryDef);
+            Module1.CopyQueryDef(m_pQueryDef, value.m_pQueryDef);
             m_linkItems.Reset(value.LinkItems);
             m_joinItems.Reset(value.JoinItems);
             m_spatialFilter = value.m_spatialFilter;
