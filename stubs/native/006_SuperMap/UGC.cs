@@ -1631,7 +1631,7 @@ namespace UGC
         private long storage;
         internal static void SetDatumType(global::UGC.UGHorizonDatum* m_pUGDatum, global::UGC.tagDatumType value) { NativeStore.Set(m_pUGDatum, "Type", value); }
         internal static global::UGC.tagDatumType GetDatumType(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Get<global::UGC.tagDatumType>(m_pUGDatum, "Type");
-        internal static global::UGC.UGSpheroid* dgho(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Child<global::UGC.UGSpheroid>(m_pUGDatum, "Spheroid");
+        internal static global::UGC.UGSpheroid* GetSpheroid(global::UGC.UGHorizonDatum* m_pUGDatum) => NativeStore.Child<global::UGC.UGSpheroid>(m_pUGDatum, "Spheroid");
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

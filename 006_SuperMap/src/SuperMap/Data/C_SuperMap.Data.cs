@@ -756,7 +756,7 @@ namespace SuperMap.Data {
         private unsafe void InitializeManagedFields()
         {
             UGC.UGSpheroid* ugSpheroid;
-            ugSpheroid = UGC.UGHorizonDatumClient.dgho(m_pUGDatum);
+            ugSpheroid = UGC.UGHorizonDatumClient.GetSpheroid(m_pUGDatum);
             m_geoSpheroid = GeoSpheroid.CreateUGCManagedInstance(ugSpheroid);
         }
 
@@ -787,7 +787,7 @@ namespace SuperMap.Data {
 		internal unsafe void SetugcHandle(UGC.UGHorizonDatum* pUGDatum)
 		{
             this.m_pUGDatum = pUGDatum;
-			UGC.UGSpheroid* cSpheroid = UGC.UGHorizonDatumClient.dgho(pUGDatum);
+			UGC.UGSpheroid* cSpheroid = UGC.UGHorizonDatumClient.GetSpheroid(pUGDatum);
 			// The existing spheroid wrapper is re-pointed to the new datum's spheroid so outside
 			// references to it stay in step.
 			this.m_geoSpheroid.SetugcHandle(cSpheroid);
