@@ -145,7 +145,7 @@ namespace SuperMap.Data
 		}
 		internal unsafe int GetMaxID()
 		{
-			return Module1.dhym(this.m_pUGSymbolLib);
+			return Module1.SymbolLib_GetMaxID(this.m_pUGSymbolLib);
 		}
 		internal unsafe int GetVersion()
 		{
