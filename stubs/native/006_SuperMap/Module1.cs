@@ -380,7 +380,7 @@ internal unsafe partial class Module1
     internal static int dicp(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib).Count;
     internal static int dicq(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => global::UGC.SymbolLibrary.FindSymbol(m_pUGSymbolLib, id) == null ? 0 : 1;
     internal static int dicv(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => NativeStore.Get<int>((void*)global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib)[index], "ID");
-    internal static int dicw(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
+    internal static int SymbolLib_GetVersion(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
     internal static void dicx(global::UGC.UGSymbolLib* ptr) { }
     internal static void dioq(byte p0) { }
     internal static int dior() => default;

@@ -149,7 +149,7 @@ namespace SuperMap.Data
 		}
 		internal unsafe int GetVersion()
 		{
-			return (int)Module1.dicw(this.m_pUGSymbolLib);
+			return (int)Module1.SymbolLib_GetVersion(this.m_pUGSymbolLib);
 		}
 		internal unsafe int SymbolCount
 		{
