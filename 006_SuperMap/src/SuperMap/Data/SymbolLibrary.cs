@@ -155,7 +155,7 @@ namespace SuperMap.Data
 		{
 			get
 			{
-				return Module1.dicp(this.m_pUGSymbolLib);
+				return Module1.SymbolLib_GetSymbolCount(this.m_pUGSymbolLib);
 			}
 		}
 		internal unsafe void LoadDefault()
