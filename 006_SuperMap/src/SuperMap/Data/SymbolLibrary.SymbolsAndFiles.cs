@@ -35,7 +35,7 @@ namespace SuperMap.Data
 		[return: MarshalAs(UnmanagedType.U1)]
 		public unsafe bool Contains(int id)
 		{
-			return Module1.dicq(this.Handle, id) != 0;
+			return Module1.SymbolLib_Contains(this.Handle, id) != 0;
 		}
 
 		/// <summary>ID 对应的符号；库中没有时为 null。同一 ID 每次得到同一个对象。</summary>

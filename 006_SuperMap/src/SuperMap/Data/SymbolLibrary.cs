@@ -199,7 +199,7 @@ namespace SuperMap.Data
 				throw new ObjectDisposedException("desGroup", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 			}
 			bool result = false;
-			if (Module1.dicq(this.m_pUGSymbolLib, id) != 0)
+			if (Module1.SymbolLib_Contains(this.m_pUGSymbolLib, id) != 0)
 			{
 				SymbolGroup symbolGroup = this.FindGroup(id);
 				if (symbolGroup != null)
