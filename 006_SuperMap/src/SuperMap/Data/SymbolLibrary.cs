@@ -213,7 +213,7 @@ namespace SuperMap.Data
 		}
 		internal unsafe int GetID(int index)
 		{
-			return Module1.dicv(this.m_pUGSymbolLib, index);
+			return Module1.SymbolLib_GetIDAt(this.m_pUGSymbolLib, index);
 		}
 		protected SymbolLibrary()
 		{
