@@ -381,7 +381,7 @@ internal unsafe partial class Module1
     internal static int SymbolLib_Contains(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => global::UGC.SymbolLibrary.FindSymbol(m_pUGSymbolLib, id) == null ? 0 : 1;
     internal static int SymbolLib_GetIDAt(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => NativeStore.Get<int>((void*)global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib)[index], "ID");
     internal static int SymbolLib_GetVersion(global::UGC.UGSymbolLib* m_pUGSymbolLib) => default;
-    internal static void dicx(global::UGC.UGSymbolLib* ptr) { }
+    internal static void SymbolLib_LoadDefault(global::UGC.UGSymbolLib* ptr) { }
     internal static void dioq(byte p0) { }
     internal static int dior() => default;
     internal static void dios(byte p0) { }

@@ -165,7 +165,7 @@ namespace SuperMap.Data
 			{
 				// Native default load replaces the contents, so the managed caches are rebuilt
 				// right after it.
-				Module1.dicx(ptr);
+				Module1.SymbolLib_LoadDefault(ptr);
 				this.ResetLibrary();
 			}
 		}
