@@ -376,7 +376,7 @@ internal unsafe partial class Module1
         if (children == null) NativeStore.Set(group, "ChildGroups", children = new System.Collections.Generic.List<IntPtr>());
         return children;
     }
-    internal static global::UGC.UGSymbolGroup* dico(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Child<global::UGC.UGSymbolGroup>(m_pUGSymbolLib, "RootGroup");
+    internal static global::UGC.UGSymbolGroup* SymbolLib_GetRootGroup(global::UGC.UGSymbolLib* m_pUGSymbolLib) => NativeStore.Child<global::UGC.UGSymbolGroup>(m_pUGSymbolLib, "RootGroup");
     internal static int SymbolLib_GetSymbolCount(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib).Count;
     internal static int SymbolLib_Contains(global::UGC.UGSymbolLib* m_pUGSymbolLib, int id) => global::UGC.SymbolLibrary.FindSymbol(m_pUGSymbolLib, id) == null ? 0 : 1;
     internal static int SymbolLib_GetIDAt(global::UGC.UGSymbolLib* m_pUGSymbolLib, int index) => NativeStore.Get<int>((void*)global::UGC.SymbolLibrary.Symbols(m_pUGSymbolLib)[index], "ID");

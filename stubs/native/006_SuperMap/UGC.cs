@@ -183,10 +183,10 @@ namespace UGC
         internal static void CopyFrom(global::UGC.UGSymbolLib* ugcHandle, global::UGC.UGSymbolLib* ugcHandle1)
         {
             NativeStore.CopyValues(ugcHandle1, ugcHandle);
-            NativeStore.Set(ugcHandle, "RootGroup", CopyGroup((IntPtr)global::Module1.dico(ugcHandle1)));
+            NativeStore.Set(ugcHandle, "RootGroup", CopyGroup((IntPtr)global::Module1.SymbolLib_GetRootGroup(ugcHandle1)));
             NativeStore.Set(ugcHandle, "Symbols", Symbols(ugcHandle1).ConvertAll(symbol => (IntPtr)SymbolObj.Clone((global::UGC.UGSymbol*)symbol)));
         }
-        internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => GroupOf(global::Module1.dico(Handle), id);
+        internal static global::UGC.UGSymbolGroup* FindGroup(global::UGC.UGSymbolLib* Handle, int id) => GroupOf(global::Module1.SymbolLib_GetRootGroup(Handle), id);
         internal static global::UGC.UGSymbol* FindSymbol(global::UGC.UGSymbolLib* pLib, int id) => (global::UGC.UGSymbol*)Symbols(pLib).Find(symbol => NativeStore.Get<int>((void*)symbol, "ID") == id);
         internal static int FromFile(global::UGC.UGSymbolLib* Handle, string p1) => default;
         internal static string GetLibPath() => default;

@@ -22,7 +22,7 @@ namespace SuperMap.Data
 		{
 			get
 			{
-				UGC.UGSymbolGroup* pRoot = Module1.dico(this.Handle);
+				UGC.UGSymbolGroup* pRoot = Module1.SymbolLib_GetRootGroup(this.Handle);
 				if (this.m_rootGroup == null)
 				{
 					this.m_rootGroup = new SymbolGroup(pRoot, null, this);

@@ -99,8 +99,8 @@ namespace SuperMap.Data
 					this.m_groups.Clear();
 				}
 				this.m_rootGroup.ClearRootGroup();
-				this.m_rootGroup.ResetGroup(Module1.dico(this.m_pUGSymbolLib), null, this);
-				this.m_groups.Add((int)((void*)Module1.dico(this.m_pUGSymbolLib)), this.m_rootGroup);
+				this.m_rootGroup.ResetGroup(Module1.SymbolLib_GetRootGroup(this.m_pUGSymbolLib), null, this);
+				this.m_groups.Add((int)((void*)Module1.SymbolLib_GetRootGroup(this.m_pUGSymbolLib)), this.m_rootGroup);
 			}
 		}
 		internal unsafe void SetGroupDictionaryItem(UGC.UGSymbolGroup* pUGGroup, SymbolGroup group)
