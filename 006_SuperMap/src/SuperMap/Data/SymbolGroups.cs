@@ -33,7 +33,7 @@ namespace SuperMap.Data
 			for (int i = 0; i < nCount; i++)
 			{
 				// 创建子元素时，子节点指向的当前节点所属的父节点
-				m_childGroups.Add(new SymbolGroup(Module1.dicg(pSymbolGroups, i),parent,parent.Library));
+				m_childGroups.Add(new SymbolGroup(Module1.SymbolGroup_GetChildGroup(pSymbolGroups, i),parent,parent.Library));
 			}
 
 			this.m_parent = parent;
