@@ -362,7 +362,7 @@ internal unsafe partial class Module1
     internal static int Resources_GetIsModified(global::UGC.UGResources* m_pUGResources) => NativeStore.Get<int>(m_pUGResources, "IsModified");
     internal static int SymbolLib_GetMaxID(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.GetSymbolMaxID(m_pUGSymbolLib);
     internal static global::UGC.UGSymbolGroup* SymbolGroup_GetChildGroup(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => (global::UGC.UGSymbolGroup*)ChildGroups(pSymbolGroups)[i];
-    internal static int dich(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;
+    internal static int SymbolGroup_GetChildGroupCount(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;
     internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2)
     {
         System.Collections.Generic.List<IntPtr> children = ChildGroups(m_pSymbolGroups);

@@ -27,7 +27,7 @@ namespace SuperMap.Data
 		unsafe void CreateGroups(UGSymbolGroup* pSymbolGroups, SymbolGroup parent)
 		{
 			m_pSymbolGroups = pSymbolGroups;
-			int nCount =  Module1.dich(pSymbolGroups);
+			int nCount =  Module1.SymbolGroup_GetChildGroupCount(pSymbolGroups);
 
 			this.m_childGroups = new List<SymbolGroup>(nCount);
 			for (int i = 0; i < nCount; i++)
