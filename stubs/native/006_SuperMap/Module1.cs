@@ -363,7 +363,7 @@ internal unsafe partial class Module1
     internal static int SymbolLib_GetMaxID(global::UGC.UGSymbolLib* m_pUGSymbolLib) => global::UGC.SymbolLibrary.GetSymbolMaxID(m_pUGSymbolLib);
     internal static global::UGC.UGSymbolGroup* SymbolGroup_GetChildGroup(global::UGC.UGSymbolGroup* pSymbolGroups, int i) => (global::UGC.UGSymbolGroup*)ChildGroups(pSymbolGroups)[i];
     internal static int SymbolGroup_GetChildGroupCount(global::UGC.UGSymbolGroup* pSymbolGroups) => ChildGroups(pSymbolGroups).Count;
-    internal static void dicj(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2)
+    internal static void SymbolGroup_RemoveChildGroups(global::UGC.UGSymbolGroup* m_pSymbolGroups, int nIndex, int p2)
     {
         System.Collections.Generic.List<IntPtr> children = ChildGroups(m_pSymbolGroups);
         for (int i = nIndex; i < nIndex + p2; i++) NativeStore.Free((void*)children[i]);

@@ -234,7 +234,7 @@ namespace SuperMap.Data
 
 				// The native side is told to remove one group at the position found in the managed
 				// list, so both lists must share the same order here.
-				Module1.dicj(m_pSymbolGroups, nIndex, 1);
+				Module1.SymbolGroup_RemoveChildGroups(m_pSymbolGroups, nIndex, 1);
 				// 需要重置子符号子群的所有符号子群中的集合
 				smbGroup.ClearHandle();
 				// The whole list is rebuilt from the native groups, so every SymbolGroup taken
