@@ -315,7 +315,7 @@ namespace SuperMap.Data
             global::Module1.ChildGroups(m_pSymbolGroups).Add((IntPtr)group);
             return group;
         }
-        internal static int SymbolGroup_dice(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount)
+        internal static int SymbolGroup_removeSymbols(global::UGC.UGSymbolGroup* pSymbolGroup, int nIndex, int nCount)
         {
             System.Collections.Generic.List<int> ids = global::UGC.SymbolLibrary.IDs(pSymbolGroup);
             nCount = Math.Max(0, Math.Min(nCount, ids.Count - nIndex));

@@ -123,7 +123,7 @@ namespace SuperMap.Data
 			}
             // Returns the native count of symbols actually removed, which can be less than nCount
             // when the range runs past the end.
-            return UGDataBase.SymbolGroup_dice(pSymbolGroup, nIndex, nCount);
+            return UGDataBase.SymbolGroup_removeSymbols(pSymbolGroup, nIndex, nCount);
 		}
 
 		/// <summary>
