@@ -233,7 +233,7 @@ internal unsafe partial class Module1
     internal static int GeometriesQuery_InsertSource(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, int value) { NativeStore.List<int>(m_pQuery, "Sources").Add(value); return 1; }
     internal static int GeometriesQuery_IsMatch(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
     internal static int GeometriesQuery_IsMatch(global::UGC.UGGeometriesQuery* m_pQuery, double X, double Y, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode, int value) => default;
-    internal static int dfqo(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
+    internal static int GeometriesQuery_IsModeSupported(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* pGeometry, global::UGC.UGSpatialQuery.UGSpatialQueryMode ugMode) => default;
     internal static int GeometriesQuery_GetSourceCount(global::UGC.UGGeometriesQuery* pQuery) => NativeStore.List<int>(pQuery, "Sources").Count;
     internal static int dfqt(global::UGC.UGGeometriesQuery* m_pQuery, global::UGC.UGGeometry* ugcHandle) => default;
     internal static void GeometriesQuery_SetGridding(global::UGC.UGGeometriesQuery* pQuery, global::UGC.UGGeometriesQuery.GriddingLevel ugLevel) { NativeStore.Set(pQuery, "Gridding", ugLevel); }

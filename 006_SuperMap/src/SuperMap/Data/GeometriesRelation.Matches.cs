@@ -32,7 +32,7 @@ namespace SuperMap.Data
 				throw new ArgumentException("GeometriesQuery", ResourceStrings.GetString(ResourceStrings.SourceGeometyCountMustBeGreaterThan0));
 			}
 			UGC.UGSpatialQuery.UGSpatialQueryMode ugMode = Module1.ToUgSpatialQueryMode(mode);
-			if (Module1.dfqo(m_pQuery, pGeometry, ugMode) == 0)
+			if (Module1.GeometriesQuery_IsModeSupported(m_pQuery, pGeometry, ugMode) == 0)
 			{
 				throw new ArgumentException("geometry & mode", ResourceStrings.GetString(ResourceStrings.ArgumentGeometryTypeInvalid));
 			}

@@ -291,7 +291,7 @@ namespace SuperMap.Data
 				UGC.UGSpatialQuery.UGSpatialQueryMode ugMode = Module1.ToUgSpatialQueryMode(mode);
 				// A null geometry with the mode checks whether the mode is supported for point
 				// input.
-				if (Module1.dfqo(m_pQuery, (UGC.UGGeometry*)0, ugMode) == 0)
+				if (Module1.GeometriesQuery_IsModeSupported(m_pQuery, (UGC.UGGeometry*)0, ugMode) == 0)
 				{
 					throw new ArgumentException("geometry & mode", ResourceStrings.GetString(ResourceStrings.ArgumentGeometryTypeInvalid));
 				}
@@ -335,7 +335,7 @@ namespace SuperMap.Data
 			{
 				UGC.UGSpatialQuery.UGSpatialQueryMode ugMode = Module1.ToUgSpatialQueryMode(mode);
 				// Rejects geometry and mode combinations that the engine cannot evaluate.
-				if (Module1.dfqo(m_pQuery, geometry.ugcHandle, ugMode) == 0)
+				if (Module1.GeometriesQuery_IsModeSupported(m_pQuery, geometry.ugcHandle, ugMode) == 0)
 				{
 					throw new ArgumentException("geometry & mode", ResourceStrings.GetString(ResourceStrings.ArgumentGeometryTypeInvalid));
 				}
