@@ -42,25 +42,25 @@ namespace NativeLayouts
 internal unsafe partial class Module1
 {
     internal static NativeLayouts.OgdcFieldInfos* ConstructFieldInfos(NativeLayouts.OgdcFieldInfos* list) { NativeLayouts.OgdcFieldInfos.Items(list); return list; }
-    internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => FieldInfos_Clear((NativeLayouts.le*)list);
+    internal static void DestructFieldInfos(NativeLayouts.OgdcFieldInfos* list) => FieldInfos_Clear((NativeLayouts.OgdcFieldInfoArray*)list);
     internal static void CopyFieldInfos(NativeLayouts.OgdcFieldInfos* target, NativeLayouts.OgdcFieldInfos* source)
     {
-        FieldInfos_Clear((NativeLayouts.le*)target);
+        FieldInfos_Clear((NativeLayouts.OgdcFieldInfoArray*)target);
         foreach (IntPtr item in NativeLayouts.OgdcFieldInfos.Items(source)) NativeLayouts.OgdcFieldInfos.Items(target).Add(NativeLayouts.OgdcFieldInfos.Copy((NativeLayouts.OgdcFieldInfo*)item));
     }
-    internal static void FieldInfos_Add(NativeLayouts.le* list, NativeLayouts.OgdcFieldInfo* item) => NativeLayouts.OgdcFieldInfos.Items(list).Add(NativeLayouts.OgdcFieldInfos.Copy(item));
-    internal static void FieldInfos_Clear(NativeLayouts.le* list)
+    internal static void FieldInfos_Add(NativeLayouts.OgdcFieldInfoArray* list, NativeLayouts.OgdcFieldInfo* item) => NativeLayouts.OgdcFieldInfos.Items(list).Add(NativeLayouts.OgdcFieldInfos.Copy(item));
+    internal static void FieldInfos_Clear(NativeLayouts.OgdcFieldInfoArray* list)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         foreach (IntPtr item in items) SuperMap.Data.NativeStore.Free((void*)item);
         items.Clear();
     }
-    internal static void FieldInfos_Insert(NativeLayouts.le* list, ulong index, NativeLayouts.OgdcFieldInfo* item, long count)
+    internal static void FieldInfos_Insert(NativeLayouts.OgdcFieldInfoArray* list, ulong index, NativeLayouts.OgdcFieldInfo* item, long count)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) items.Insert((int)index, NativeLayouts.OgdcFieldInfos.Copy(item));
     }
-    internal static void FieldInfos_RemoveAt(NativeLayouts.le* list, ulong index, long count)
+    internal static void FieldInfos_RemoveAt(NativeLayouts.OgdcFieldInfoArray* list, ulong index, long count)
     {
         List<IntPtr> items = NativeLayouts.OgdcFieldInfos.Items(list);
         for (long i = 0; i < count; i++) { SuperMap.Data.NativeStore.Free((void*)items[(int)index]); items.RemoveAt((int)index); }

@@ -263,7 +263,7 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct le
+    internal unsafe partial struct OgdcFieldInfoArray
     {
         private long storage;
     }

@@ -98,7 +98,7 @@ namespace SuperMap.Data
             {
                 do
                 {
-                    Module1.FieldInfos_Add((NativeLayouts.le*) infosPtr, fieldInfos[index].ugcHandle);
+                    Module1.FieldInfos_Add((NativeLayouts.OgdcFieldInfoArray*) infosPtr, fieldInfos[index].ugcHandle);
                     index++;
                 }
                 while (index < length);
@@ -351,7 +351,7 @@ namespace SuperMap.Data
             }
             // The native list is cleared first, then the wrappers are detached, so none of them
             // keeps a stale entry.
-            Module1.FieldInfos_Clear((NativeLayouts.le*) ugcHandle);
+            Module1.FieldInfos_Clear((NativeLayouts.OgdcFieldInfoArray*) ugcHandle);
             foreach (FieldInfo info in this.m_fieldInfos)
             {
                 info.ClearHandle();
@@ -377,7 +377,7 @@ namespace SuperMap.Data
                 throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.FieldInfos_NameAlreadyExist));
             }
             int count = this.Count;
-            Module1.FieldInfos_Insert((NativeLayouts.le*) this.m_pUGFieldInfos, (ulong) index, newItem.ugcHandle, 1L);
+            Module1.FieldInfos_Insert((NativeLayouts.OgdcFieldInfoArray*) this.m_pUGFieldInfos, (ulong) index, newItem.ugcHandle, 1L);
             // Success is judged only by the native count growing by exactly one. The collection
             // stores a new wrapper, not newItem itself, so later changes to newItem do not reach
             // the list.
@@ -423,7 +423,7 @@ namespace SuperMap.Data
                 else
                 {
                     // Only a list with no owning dataset removes the native entry directly.
-                    Module1.FieldInfos_RemoveAt((NativeLayouts.le*) ugcHandle, (ulong) index, 1L);
+                    Module1.FieldInfos_RemoveAt((NativeLayouts.OgdcFieldInfoArray*) ugcHandle, (ulong) index, 1L);
                 }
             }
             flag = true;
