@@ -256,10 +256,10 @@ namespace NativeLayouts
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal unsafe partial struct lc
+    internal unsafe partial struct OgdcJoinItemArray
     {
         private long storage;
-        internal static global::NativeLayouts.lc* New() => (global::NativeLayouts.lc*)NativeStore.Alloc(sizeof(global::NativeLayouts.lc));
+        internal static global::NativeLayouts.OgdcJoinItemArray* New() => (global::NativeLayouts.OgdcJoinItemArray*)NativeStore.Alloc(sizeof(global::NativeLayouts.OgdcJoinItemArray));
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]

@@ -6,10 +6,10 @@ using SuperMap.Data;
 
 internal unsafe partial class Module1
 {
-    internal static int AddJoinItem(NativeLayouts.lc* items, NativeLayouts.OgdcJoinItem* item) => QueryItems.Add(items, item, sizeof(NativeLayouts.OgdcJoinItem));
-    internal static void ClearJoinItems(NativeLayouts.lc* items) => QueryItems.Clear(items);
-    internal static int GetJoinItemCount(NativeLayouts.lc* items) => QueryItems.Of(items).Count;
-    internal static NativeLayouts.OgdcJoinItem* GetJoinItemAt(NativeLayouts.lc* items, int index) => (NativeLayouts.OgdcJoinItem*)QueryItems.Of(items)[index];
+    internal static int AddJoinItem(NativeLayouts.OgdcJoinItemArray* items, NativeLayouts.OgdcJoinItem* item) => QueryItems.Add(items, item, sizeof(NativeLayouts.OgdcJoinItem));
+    internal static void ClearJoinItems(NativeLayouts.OgdcJoinItemArray* items) => QueryItems.Clear(items);
+    internal static int GetJoinItemCount(NativeLayouts.OgdcJoinItemArray* items) => QueryItems.Of(items).Count;
+    internal static NativeLayouts.OgdcJoinItem* GetJoinItemAt(NativeLayouts.OgdcJoinItemArray* items, int index) => (NativeLayouts.OgdcJoinItem*)QueryItems.Of(items)[index];
     internal static void CopyLinkItem(NativeLayouts.OgdcLinkItem* to, NativeLayouts.OgdcLinkItem* from) => NativeStore.CopyValues(from, to);
 }
 

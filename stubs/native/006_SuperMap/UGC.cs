@@ -2255,7 +2255,7 @@ namespace UGC
         internal static global::NativeLayouts.OgdcQueryDef.CursorType GetCursorType(global::UGC.UGQueryDef* Handle) => NativeStore.Get<global::NativeLayouts.OgdcQueryDef.CursorType>(Handle, "CursorType");
         internal static string GetGroupBy(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "GroupBy");
         internal static bool GetHasGeometry(global::UGC.UGQueryDef* Handle) => NativeStore.Get<bool>(Handle, "HasGeometry");
-        internal static global::NativeLayouts.lc* GetJoinItems(global::UGC.UGQueryDef* m_pQueryDef) => NativeStore.Child<global::NativeLayouts.lc>(m_pQueryDef, "JoinItems");
+        internal static global::NativeLayouts.OgdcJoinItemArray* GetJoinItems(global::UGC.UGQueryDef* m_pQueryDef) => NativeStore.Child<global::NativeLayouts.OgdcJoinItemArray>(m_pQueryDef, "JoinItems");
         internal static global::NativeLayouts.NativeLinkItems* GetLinkItems(global::UGC.UGQueryDef* m_pQueryDef) => NativeStore.Child<global::NativeLayouts.NativeLinkItems>(m_pQueryDef, "LinkItems");
         internal static string GetOrderBy(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "OrderBy");
         internal static string GetResultFields(global::UGC.UGQueryDef* Handle) => NativeStore.Get<string>(Handle, "ResultFields");

@@ -24,7 +24,7 @@ internal unsafe partial class Module1
         NativeStore.Set(layer, "Theme", (IntPtr)copy);
     }
 
-    internal static UGC.UGTheme3DRange* MakeDefaultTheme3DRange(UGC.UGDataset* dataset, string expression, UGC.UGTheme3D.UGClass3DType mode, double parameter, int colorGradientType, NativeLayouts.lc* joinItems)
+    internal static UGC.UGTheme3DRange* MakeDefaultTheme3DRange(UGC.UGDataset* dataset, string expression, UGC.UGTheme3D.UGClass3DType mode, double parameter, int colorGradientType, NativeLayouts.OgdcJoinItemArray* joinItems)
     {
         UGC.UGTheme3DRange* theme = NewTheme<UGC.UGTheme3DRange>(UGC.UGTheme3D.UGTheme3DType.Range3D);
         NativeStore.Set(theme, "Expression", expression);
@@ -91,7 +91,7 @@ namespace UGC
 {
     internal static unsafe partial class UGTheme3DUniqueMethod
     {
-        internal static UGTheme3DUnique* UGC_UGTheme3DUniqueMakeDefault(UGDataset* dataset, string expression, int colorGradientType, NativeLayouts.lc* joinItems)
+        internal static UGTheme3DUnique* UGC_UGTheme3DUniqueMakeDefault(UGDataset* dataset, string expression, int colorGradientType, NativeLayouts.OgdcJoinItemArray* joinItems)
         {
             UGTheme3DUnique* theme = NativeStore.Alloc<UGTheme3DUnique>();
             NativeStore.Set(theme, "Type", UGTheme3D.UGTheme3DType.Unique3D);

@@ -8,7 +8,7 @@ namespace SuperMap.Data
 
     public partial class JoinItems : IEnumerable, IDisposable
     {
-        private unsafe NativeLayouts.lc* m_pUGJoinItems;
+        private unsafe NativeLayouts.OgdcJoinItemArray* m_pUGJoinItems;
         private List<JoinItem> m_joinItems;
         private bool m_isDisposable;
 
@@ -16,14 +16,14 @@ namespace SuperMap.Data
         /// Callers outside this file get instances through CreateUGCManagedInstance, which passes
         /// false, so those wrappers never free the native list.
         /// </summary>
-        private unsafe JoinItems(NativeLayouts.lc* pUGJoinItems, [MarshalAs(UnmanagedType.U1)] bool isdisposable)
+        private unsafe JoinItems(NativeLayouts.OgdcJoinItemArray* pUGJoinItems, [MarshalAs(UnmanagedType.U1)] bool isdisposable)
         {
             this.m_isDisposable = isdisposable;
             this.m_pUGJoinItems = pUGJoinItems;
             this.InitializeManagedFields();
         }
 
-        internal unsafe NativeLayouts.lc* ugcHandle
+        internal unsafe NativeLayouts.OgdcJoinItemArray* ugcHandle
         {
             get
             {
@@ -31,7 +31,7 @@ namespace SuperMap.Data
             }
         }
 
-        internal static unsafe JoinItems CreateUGCManagedInstance(NativeLayouts.lc* pUGJoinItems)
+        internal static unsafe JoinItems CreateUGCManagedInstance(NativeLayouts.OgdcJoinItemArray* pUGJoinItems)
         {
             return new JoinItems(pUGJoinItems, false);
         }
@@ -78,11 +78,11 @@ namespace SuperMap.Data
             int num;
             if (this.m_isDisposable)
             {
-                NativeLayouts.lc* pUGJoinItems;
+                NativeLayouts.OgdcJoinItemArray* pUGJoinItems;
                 void* pJoinItems = this.m_pUGJoinItems;
                 if (pJoinItems != null)
                 {
-                    pUGJoinItems = (NativeLayouts.lc*) pJoinItems;
+                    pUGJoinItems = (NativeLayouts.OgdcJoinItemArray*) pJoinItems;
                     // blcz and ClearJoinItems run before bldc and delete, in the same order as Clear.
                     Module1.blcz((NativeLayouts2.ts*) pUGJoinItems);
                     Module1.ClearJoinItems(pUGJoinItems);
@@ -163,13 +163,13 @@ namespace SuperMap.Data
 
         public unsafe void Clear()
         {
-            NativeLayouts.lc* pUGJoinItems;
+            NativeLayouts.OgdcJoinItemArray* pUGJoinItems;
             void* pJoinItems = this.m_pUGJoinItems;
             if (pJoinItems == null)
             {
                 throw new ObjectDisposedException("JoinItems", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
-            pUGJoinItems = (NativeLayouts.lc*) pJoinItems;
+            pUGJoinItems = (NativeLayouts.OgdcJoinItemArray*) pJoinItems;
             Module1.blcz((NativeLayouts2.ts*) pUGJoinItems);
             Module1.ClearJoinItems(pUGJoinItems);
             // Wrappers handed out earlier are cleared and stop working. The list stays non-null,
