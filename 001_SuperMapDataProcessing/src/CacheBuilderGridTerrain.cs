@@ -184,7 +184,7 @@ namespace SuperMap.Data.Processing
                         throw new ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
 
-                    pUGGeoRegion = (UGGeoRegion*)UGCore.UGC_Geometry2UGGeometry((UGGeometry*)value.ugcHandle);
+                    pUGGeoRegion = (UGGeoRegion*)UGCore.UGC_Geometry2UGGeometry(value.ugcHandle);
                 }
 
                 UGCore.UGC_SetCacheBuilderClipRegion((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, pUGGeoRegion);
