@@ -31,7 +31,7 @@ namespace SuperMap.Data.Processing
                 m_pTINCacheBuilder2 = UGTINCacheBuilder2.Initialize();
             }
             m_dataset = value;
-            UGDataset* pDataset = value == null ? null : ( UGDataset* )value.ugcHandle;
+            UGDataset* pDataset = value == null ? null : value.ugcHandle;
             UGTINCacheBuilder.SetSourceDataset( m_pTINCacheBuilder, pDataset );
             UGTINCacheBuilder2.SetSourceDataset( m_pTINCacheBuilder2, pDataset );
         }

@@ -237,15 +237,15 @@ namespace SuperMap.Data.Processing
         /// </summary>
         unsafe public GeoRegion ClipRegion
         {
-            get { return m_clipRegion as GeoRegion; }
+            get { return m_clipRegion; }
             set
             {
                 // Null or an already disposed region is rejected; the managed region is kept so
                 // its native handle stays referenced.
-                if( ( value != null ) && ( ( value as Geometry ).ugcHandle != null ) )
+                if( ( value != null ) && ( value.ugcHandle != null ) )
                 {
                     this.m_clipRegion = value;
-                    UGGeoRegion* region = ( UGGeoRegion* )( value as Geometry ).ugcHandle;
+                    UGGeoRegion* region = ( UGGeoRegion* )value.ugcHandle;
                     UGTINCacheBuilder.SetClipRegion( m_pTINCacheBuilder, region );
                     UGTINCacheBuilder2.SetClipRegion( m_pTINCacheBuilder2, region );
                 }
