@@ -14,7 +14,7 @@ namespace SuperMap.Data.Processing
 			m_pUGCacheBuilder = (UGImageCacheBuilder*)OpenNetCacheBuilder.uCacheBuilder_New();
 			m_pUGGlobalImageBuilder = (UGGlobalImageCacheBuilder*)OpenNetCacheBuilder.uGlobalImageCacheBuilder_New();
 			// The colour table is the local builder's own, so ColorTable's Reset writes into it.
-			m_colors = Colors.CreateUGCManagedInstance(OpenNetCacheBuilder.uCacheBuilder_GetColorTable((void*)m_pUGCacheBuilder));
+			m_colors = Colors.CreateUGCManagedInstance(OpenNetCacheBuilder.uCacheBuilder_GetColorTable(m_pUGCacheBuilder));
 			m_listGridValues = new List<double>();
 			m_selfHandle = GCHandle.Alloc(this, GCHandleType.Weak);
 		}
@@ -24,8 +24,8 @@ namespace SuperMap.Data.Processing
 			Initialize();
 			m_dataset = dataset;
 			OutputFolder = outputFolder;
-			OpenNetCacheBuilder.uCacheBuilder_SetCacheName((void*)m_pUGCacheBuilder, cacheName);
-			OpenNetCacheBuilder.uCacheBuilder_SetCacheName((void*)m_pUGGlobalImageBuilder, cacheName);
+			OpenNetCacheBuilder.uCacheBuilder_SetCacheName(m_pUGCacheBuilder, cacheName);
+			OpenNetCacheBuilder.uCacheBuilder_SetCacheName(m_pUGGlobalImageBuilder, cacheName);
 		}
 
 		/// <summary>Folder the cache is written to; it must exist when Build runs.</summary>
@@ -37,7 +37,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("ImageCacheBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetOutputFolder((void*)m_pUGCacheBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetOutputFolder(m_pUGCacheBuilder);
 			}
 			set
 			{
@@ -45,8 +45,8 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("ImageCacheBuilder", RS.GetString(RS.HasDisposed));
 				}
-				OpenNetCacheBuilder.uCacheBuilder_SetOutputFolder((void*)m_pUGCacheBuilder, value);
-				OpenNetCacheBuilder.uCacheBuilder_SetOutputFolder((void*)m_pUGGlobalImageBuilder, value);
+				OpenNetCacheBuilder.uCacheBuilder_SetOutputFolder(m_pUGCacheBuilder, value);
+				OpenNetCacheBuilder.uCacheBuilder_SetOutputFolder(m_pUGGlobalImageBuilder, value);
 			}
 		}
 
@@ -61,14 +61,14 @@ namespace SuperMap.Data.Processing
 			CheckParam();
 			if (m_isLocalTile)
 			{
-				return OpenNetCacheBuilder.uCacheBuilder_Build((void*)m_pUGCacheBuilder) != 0;
+				return OpenNetCacheBuilder.uCacheBuilder_Build(m_pUGCacheBuilder) != 0;
 			}
-			return OpenNetCacheBuilder.uCacheBuilder_BuildImage((void*)m_pUGGlobalImageBuilder) != 0;
+			return OpenNetCacheBuilder.uCacheBuilder_BuildImage(m_pUGGlobalImageBuilder) != 0;
 		}
 
 		private unsafe void ComputeOutputScales()
 		{
-			OpenNetCacheBuilder.uCacheBuilder_ComputeOutputScales(m_isLocalTile ? (void*)m_pUGCacheBuilder : (void*)m_pUGGlobalImageBuilder);
+			OpenNetCacheBuilder.uCacheBuilder_ComputeOutputScales(m_isLocalTile ? m_pUGCacheBuilder : m_pUGGlobalImageBuilder);
 		}
 
 		private unsafe void Dispose_unmanaged()
@@ -79,14 +79,14 @@ namespace SuperMap.Data.Processing
 			}
 			if (m_pUGCacheBuilder != null)
 			{
-				OpenNetCacheBuilder.uCacheBuilder_Destroy((void*)m_pUGCacheBuilder);
-				OpenNetCacheBuilder.uDelete((void*)m_pUGCacheBuilder);
+				OpenNetCacheBuilder.uCacheBuilder_Destroy(m_pUGCacheBuilder);
+				OpenNetCacheBuilder.uDelete(m_pUGCacheBuilder);
 				m_pUGCacheBuilder = null;
 			}
 			if (m_pUGGlobalImageBuilder != null)
 			{
-				OpenNetCacheBuilder.uCacheBuilder_Destroy((void*)m_pUGGlobalImageBuilder);
-				OpenNetCacheBuilder.uDelete((void*)m_pUGGlobalImageBuilder);
+				OpenNetCacheBuilder.uCacheBuilder_Destroy(m_pUGGlobalImageBuilder);
+				OpenNetCacheBuilder.uDelete(m_pUGGlobalImageBuilder);
 				m_pUGGlobalImageBuilder = null;
 			}
 			if (m_selfHandle.IsAllocated)

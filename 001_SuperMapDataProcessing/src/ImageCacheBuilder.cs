@@ -136,12 +136,12 @@ namespace SuperMap.Data.Processing
 			{
                 if (m_dataset.Type == DatasetType.Mosaic)
                 {
-                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGridMosaic((void*)m_pUGGlobalImageBuilder, (void*)((DatasetMosaic)m_dataset).ugcHandle);
+                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGridMosaic(m_pUGGlobalImageBuilder, ((DatasetMosaic)m_dataset).ugcHandle);
                 }
                 else 
                 {
-                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGrid((void*)m_pUGCacheBuilder, (void*)m_dataset.ugcHandle);
-                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGridImage((void*)m_pUGGlobalImageBuilder, (void*)m_dataset.ugcHandle);
+                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGrid(m_pUGCacheBuilder, m_dataset.ugcHandle);
+                    OpenNetCacheBuilder.uCacheBuilder_SetGlobalGridImage(m_pUGGlobalImageBuilder, m_dataset.ugcHandle);
                 }
 			}
 			else
@@ -355,11 +355,11 @@ namespace SuperMap.Data.Processing
 					}
 					// Clones the geometry twice so each native builder holds a separate copy,
 					// independent of the caller's GeoRegion.
-					pGeoRegion = (UGGeoRegion*)UGObj.CloneObj((UGGeometry*)((Geometry)value).ugcHandle);
-                    pGeoRegionMosaic = (UGGeoRegion*)UGObj.CloneObj((UGGeometry*)((Geometry)value).ugcHandle);
+					pGeoRegion = (UGGeoRegion*)UGObj.CloneObj(value.ugcHandle);
+                    pGeoRegionMosaic = (UGGeoRegion*)UGObj.CloneObj(value.ugcHandle);
 				}
-				OpenNetCacheBuilder.uCacheBuilder_SetClipRegion((void*)m_pUGCacheBuilder, pGeoRegion);
-				OpenNetCacheBuilder.uCacheBuilder_SetImageClipRegion((void*)m_pUGGlobalImageBuilder, pGeoRegionMosaic);
+				OpenNetCacheBuilder.uCacheBuilder_SetClipRegion(m_pUGCacheBuilder, pGeoRegion);
+				OpenNetCacheBuilder.uCacheBuilder_SetImageClipRegion(m_pUGGlobalImageBuilder, pGeoRegionMosaic);
 			}
 		}
 
@@ -381,7 +381,7 @@ namespace SuperMap.Data.Processing
 				{
 					return 0;
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetImageBeginLevel((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetImageBeginLevel(m_pUGGlobalImageBuilder);
 			}
 			set 
 			{
@@ -397,7 +397,7 @@ namespace SuperMap.Data.Processing
 					}
 					// No check against DefaultBeginLevel or EndLevel happens here. CheckParam
 					// compares the two levels later.
-					OpenNetCacheBuilder.uCacheBuilder_SetImageBeginLevel((void*)m_pUGGlobalImageBuilder, value);
+					OpenNetCacheBuilder.uCacheBuilder_SetImageBeginLevel(m_pUGGlobalImageBuilder, value);
 				}
 			}
 		}
@@ -419,7 +419,7 @@ namespace SuperMap.Data.Processing
 				{
 					return 0;
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetImageEndLevel((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetImageEndLevel(m_pUGGlobalImageBuilder);
 			}
 			set 
 			{
@@ -433,7 +433,7 @@ namespace SuperMap.Data.Processing
 					{
 						throw new ArgumentException(RS.GetString(RS.MustEqualsOrGreaterThanZero), "value");
 					}
-					OpenNetCacheBuilder.uCacheBuilder_SetImageEndLevel((void*)m_pUGGlobalImageBuilder, value);
+					OpenNetCacheBuilder.uCacheBuilder_SetImageEndLevel(m_pUGGlobalImageBuilder, value);
 				}
 			}
 		}
@@ -454,7 +454,7 @@ namespace SuperMap.Data.Processing
 				{
 					return 0;
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetImageDefaultBeginLevel((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetImageDefaultBeginLevel(m_pUGGlobalImageBuilder);
 			}
 		}
 
@@ -473,7 +473,7 @@ namespace SuperMap.Data.Processing
 				{
 					return 0;
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetImageDefaultEndLevel((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetImageDefaultEndLevel(m_pUGGlobalImageBuilder);
 			}
 		}
 
@@ -492,7 +492,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("CacheBuilderGridImage", RS.GetString(RS.HasDisposed));
                 }
-                return OpenNetCacheBuilder.uCacheBuilder_GetImageBlockScale((void*)imageCacheBuilder);
+                return OpenNetCacheBuilder.uCacheBuilder_GetImageBlockScale(imageCacheBuilder);
             }
             set
             {
@@ -508,7 +508,7 @@ namespace SuperMap.Data.Processing
                     throw new ArgumentException(RS.GetString(RS.MustGreaterThanZero), "value");
                 }
 
-                OpenNetCacheBuilder.uCacheBuilder_SetImageBlockScale((void*)imageCacheBuilder, value);
+                OpenNetCacheBuilder.uCacheBuilder_SetImageBlockScale(imageCacheBuilder, value);
             }
         }
 
@@ -528,9 +528,9 @@ namespace SuperMap.Data.Processing
 				// writes both.
 				if (m_isLocalTile)
 				{
-					return OpenNetCacheBuilder.uCacheBuilder_GetSampleSize((void*)pUGCacheBuilder);
+					return OpenNetCacheBuilder.uCacheBuilder_GetSampleSize(pUGCacheBuilder);
 				}
-				return OpenNetCacheBuilder.uCacheBuilder_GetImageSampleSize((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uCacheBuilder_GetImageSampleSize(m_pUGGlobalImageBuilder);
 			}
 			set 
 			{
@@ -550,9 +550,9 @@ namespace SuperMap.Data.Processing
 				}
 				// The old value is taken from the local builder. Output scales are recomputed only
 				// on a real change, so setting the same value twice costs nothing.
-				int oldSample = OpenNetCacheBuilder.uCacheBuilder_GetSampleSize((void*)m_pUGCacheBuilder);
-				OpenNetCacheBuilder.uCacheBuilder_SetSampleSize((void*)m_pUGCacheBuilder, value);
-				OpenNetCacheBuilder.uCacheBuilder_SetImageSampleSize((void*)m_pUGGlobalImageBuilder, value);
+				int oldSample = OpenNetCacheBuilder.uCacheBuilder_GetSampleSize(m_pUGCacheBuilder);
+				OpenNetCacheBuilder.uCacheBuilder_SetSampleSize(m_pUGCacheBuilder, value);
+				OpenNetCacheBuilder.uCacheBuilder_SetImageSampleSize(m_pUGGlobalImageBuilder, value);
 				if (oldSample != value)
 				{
 					ComputeOutputScales();
@@ -574,9 +574,9 @@ namespace SuperMap.Data.Processing
 				}
 				if (m_isLocalTile)
 				{
-					return ProcessingConvertor.ToStorageType((StoreType)OpenNetCacheBuilder.uCacheBuilder_GetStoreType((void*)pUGCacheBuilder));
+					return ProcessingConvertor.ToStorageType(OpenNetCacheBuilder.uCacheBuilder_GetStoreType(pUGCacheBuilder));
 				}
-				return ProcessingConvertor.ToStorageType((StoreType)OpenNetCacheBuilder.uCacheBuilder_GetImageStoreType((void*)m_pUGGlobalImageBuilder));
+				return ProcessingConvertor.ToStorageType((StoreType)OpenNetCacheBuilder.uCacheBuilder_GetImageStoreType(m_pUGGlobalImageBuilder));
 			}
 			set 
 			{
@@ -586,8 +586,8 @@ namespace SuperMap.Data.Processing
 				}
 				// Both builders get the storage type so a later tiling-mode switch reads a
 				// consistent value. The global call takes the value cast to uint.
-				OpenNetCacheBuilder.uCacheBuilder_SetStoreType((void*)m_pUGCacheBuilder, ProcessingConvertor.ToStoreType(value));
-				OpenNetCacheBuilder.uCacheBuilder_SetImageStoreType((void*)m_pUGGlobalImageBuilder, (uint)ProcessingConvertor.ToStoreType(value));
+				OpenNetCacheBuilder.uCacheBuilder_SetStoreType(m_pUGCacheBuilder, ProcessingConvertor.ToStoreType(value));
+				OpenNetCacheBuilder.uCacheBuilder_SetImageStoreType(m_pUGGlobalImageBuilder, (uint)ProcessingConvertor.ToStoreType(value));
 			}
 		}
 
@@ -605,9 +605,9 @@ namespace SuperMap.Data.Processing
 				}
 				if (m_isLocalTile)
 				{
-                    return ProcessingConvertor.ToCacheImageType((UGFileType.EmType)OpenNetCacheBuilder.uCacheBuilder_GetImageType((void*)pUGCacheBuilder));
+                    return ProcessingConvertor.ToCacheImageType((UGFileType.EmType)OpenNetCacheBuilder.uCacheBuilder_GetImageType(pUGCacheBuilder));
 				}
-				return ProcessingConvertor.ToCacheImageType((UGFileType.EmType)OpenNetCacheBuilder.uCacheBuilder_GetImageImageType((void*)m_pUGGlobalImageBuilder));
+				return ProcessingConvertor.ToCacheImageType((UGFileType.EmType)OpenNetCacheBuilder.uCacheBuilder_GetImageImageType(m_pUGGlobalImageBuilder));
 			}
 			set
 			{
@@ -617,8 +617,8 @@ namespace SuperMap.Data.Processing
 				}
 				// The image type is converted once per builder call and written to both, keeping
 				// the getters' two branches in agreement.
-				OpenNetCacheBuilder.uCacheBuilder_SetImageType((void*)m_pUGCacheBuilder, (int)ProcessingConvertor.ToUGCacheImageType(value));
-				OpenNetCacheBuilder.uCacheBuilder_SetImageImageType((void*)m_pUGGlobalImageBuilder, (int)ProcessingConvertor.ToUGCacheImageType(value));
+				OpenNetCacheBuilder.uCacheBuilder_SetImageType(m_pUGCacheBuilder, (int)ProcessingConvertor.ToUGCacheImageType(value));
+				OpenNetCacheBuilder.uCacheBuilder_SetImageImageType(m_pUGGlobalImageBuilder, (int)ProcessingConvertor.ToUGCacheImageType(value));
 			}
 		}
 
@@ -711,7 +711,7 @@ namespace SuperMap.Data.Processing
                         {
                             throw new ObjectDisposedException("ImageCacheBuilder", RS.GetString(RS.HasDisposed));
                         }
-                        pOgdcValueTable = OpenNetCacheBuilder.uCacheBuilder_GetGridValueTable((void*)pUGCacheBuilder);
+                        pOgdcValueTable = OpenNetCacheBuilder.uCacheBuilder_GetGridValueTable(pUGCacheBuilder);
                         if (pOgdcValueTable != null)
                         {
                             // Only the first and last entries are used. Example: for [10, 20, 30],
@@ -721,7 +721,7 @@ namespace SuperMap.Data.Processing
                             OpenNetCacheBuilder.uColorTable_SetSpecialValue(pOgdcValueTable, value[0]);
                         }
                         // Either native table may be null; each is updated only if it exists.
-                        pGlobalValueTable = OpenNetCacheBuilder.uCacheBuilder_GetImageGridValueTable((void*)m_pUGGlobalImageBuilder);
+                        pGlobalValueTable = OpenNetCacheBuilder.uCacheBuilder_GetImageGridValueTable(m_pUGGlobalImageBuilder);
                         if (pGlobalValueTable != null)
                         {
                             OpenNetCacheBuilder.uColorTable_SetSpecialValueColor(pGlobalValueTable, value[value.Count - 1]);
@@ -752,9 +752,9 @@ namespace SuperMap.Data.Processing
 				}
 				if (m_isLocalTile)
 				{
-					return OpenNetCacheBuilder.uCacheBuilder_GetImageColorTableSpecialValue((void*)pUGCacheBuilder);
+					return OpenNetCacheBuilder.uCacheBuilder_GetImageColorTableSpecialValue(pUGCacheBuilder);
 				}
-				return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetImageColorTableSpecialValue((void*)m_pUGGlobalImageBuilder);
+				return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetImageColorTableSpecialValue(m_pUGGlobalImageBuilder);
 			}
 			set 
 			{
@@ -766,8 +766,8 @@ namespace SuperMap.Data.Processing
 				// Truncates toward zero before it reaches native code, so 3.9 is stored as 3 and
 				// -2.5 as -2. A later read returns the truncated value.
 				int nValue = (int)value;
-				OpenNetCacheBuilder.uCacheBuilder_SetImageColorTableSpecialValue((void*)pUGCacheBuilder, nValue);
-				OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetImageColorTableSpecialValue((void*)m_pUGGlobalImageBuilder, nValue);
+				OpenNetCacheBuilder.uCacheBuilder_SetImageColorTableSpecialValue(pUGCacheBuilder, nValue);
+				OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetImageColorTableSpecialValue(m_pUGGlobalImageBuilder, nValue);
 			}
 		}
 
@@ -786,9 +786,9 @@ namespace SuperMap.Data.Processing
 				if (m_isLocalTile)
 				{
 					// Native code returns a byte flag; any non-zero value means transparent.
-					return (OpenNetCacheBuilder.uCacheBuilder_GetTransparent((void*)pUGCacheBuilder) != 0);
+					return (OpenNetCacheBuilder.uCacheBuilder_GetTransparent(pUGCacheBuilder) != 0);
 				}
-				return (OpenNetCacheBuilder.uCacheBuilder_GetImageTransparent((void*)m_pUGGlobalImageBuilder) != 0);
+				return (OpenNetCacheBuilder.uCacheBuilder_GetImageTransparent(m_pUGGlobalImageBuilder) != 0);
 			}
 			set 
 			{
@@ -797,8 +797,8 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("ImageCacheBuilder", RS.GetString(RS.HasDisposed));
 				}
-				OpenNetCacheBuilder.uCacheBuilder_SetTransparent((void*)pUGCacheBuilder, (byte)(value ? 1 : 0));
-				OpenNetCacheBuilder.uCacheBuilder_SetImageTransparent((void*)m_pUGGlobalImageBuilder, (byte)(value ? 1 : 0));
+				OpenNetCacheBuilder.uCacheBuilder_SetTransparent(pUGCacheBuilder, (byte)(value ? 1 : 0));
+				OpenNetCacheBuilder.uCacheBuilder_SetImageTransparent(m_pUGGlobalImageBuilder, (byte)(value ? 1 : 0));
 			}
 		}
 
@@ -820,7 +820,7 @@ namespace SuperMap.Data.Processing
 				{
 					// A native return of 0 maps to Open and any non-zero value to Dotnet,
 					// mirroring the setter, which writes 1 for Dotnet.
-					if(OpenNetCacheBuilder.uCacheBuilder_IsImageOpenMercator((void*)pUGCacheBuilder) == 0)
+					if(OpenNetCacheBuilder.uCacheBuilder_IsImageOpenMercator(pUGCacheBuilder) == 0)
 					{
 						return PrjCoordSysType.Open;
 					}
@@ -851,11 +851,11 @@ namespace SuperMap.Data.Processing
 				{
 					if (value == PrjCoordSysType.Dotnet)
 					{						
-						OpenNetCacheBuilder.uCacheBuilder_SetImageOpenMercator((void*)m_pUGCacheBuilder, 1);
+						OpenNetCacheBuilder.uCacheBuilder_SetImageOpenMercator(m_pUGCacheBuilder, 1);
 					}
 					else
 					{
-						OpenNetCacheBuilder.uCacheBuilder_SetImageOpenMercator((void*)m_pUGCacheBuilder, 0);
+						OpenNetCacheBuilder.uCacheBuilder_SetImageOpenMercator(m_pUGCacheBuilder, 0);
 					}
 				}
 			}
@@ -926,11 +926,11 @@ namespace SuperMap.Data.Processing
 				Dataset dsBase = m_dataset;
                 if ( dsBase!= null && dsBase.Type == DatasetType.Mosaic)
                 {
-                    OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetProcessCountMosaic((void*)m_pUGGlobalImageBuilder, value);
+                    OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetProcessCountMosaic(m_pUGGlobalImageBuilder, value);
                 }
                 else 
                 {
-				    OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetProcessCount((void*)m_pUGGlobalImageBuilder, value);
+				    OpenNetCacheBuilder.uGlobalImageCacheBuilder_SetProcessCount(m_pUGGlobalImageBuilder, value);
                 }
 			}
 			get 
@@ -942,11 +942,11 @@ namespace SuperMap.Data.Processing
                 Dataset dsBase = m_dataset;
                 if (dsBase != null && dsBase.Type == DatasetType.Mosaic)
                 {
-                    return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetProcessCountMosaic((void*)m_pUGGlobalImageBuilder);
+                    return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetProcessCountMosaic(m_pUGGlobalImageBuilder);
                 }
                 else
                 {
-				    return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetProcessCount((void*)m_pUGGlobalImageBuilder);
+				    return OpenNetCacheBuilder.uGlobalImageCacheBuilder_GetProcessCount(m_pUGGlobalImageBuilder);
                 }
 
 			}
@@ -975,13 +975,13 @@ namespace SuperMap.Data.Processing
 				ProcessDataset();
 			}
             bool bRet = false;
-			if (OpenNetCacheBuilder.uCacheBuilder_ComputeImageLevel((void*)m_pUGGlobalImageBuilder) != 0)
+			if (OpenNetCacheBuilder.uCacheBuilder_ComputeImageLevel(m_pUGGlobalImageBuilder) != 0)
             {
                 bRet = true;
                 // Assigning through the properties means that in local mode these writes are
                 // dropped and the levels keep reading 0.
-                this.BeginLevel = OpenNetCacheBuilder.uCacheBuilder_GetImageBeginLevel((void*)m_pUGGlobalImageBuilder);
-                this.EndLevel = OpenNetCacheBuilder.uCacheBuilder_GetImageEndLevel((void*)m_pUGGlobalImageBuilder);
+                this.BeginLevel = OpenNetCacheBuilder.uCacheBuilder_GetImageBeginLevel(m_pUGGlobalImageBuilder);
+                this.EndLevel = OpenNetCacheBuilder.uCacheBuilder_GetImageEndLevel(m_pUGGlobalImageBuilder);
             }
             return bRet;
 		}
