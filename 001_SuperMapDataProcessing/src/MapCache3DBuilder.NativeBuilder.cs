@@ -13,10 +13,10 @@ namespace SuperMap.Data.Processing
 			m_map = map;
 			if (map != null)
 			{
-				OpenNetCacheBuilder.uMapCache3D_SetMap((void*)m_pUGMapCache, (UGMap*)map.ugcHandle);
+				OpenNetCacheBuilder.uMapCache3D_SetMap(m_pUGMapCache, (UGMap*)map.ugcHandle);
 			}
-			OpenNetCacheBuilder.uMapCache3D_SetOutputFolder((void*)m_pUGMapCache, outputFolder);
-			OpenNetCacheBuilder.uMapCache3D_SetName((void*)m_pUGMapCache, name);
+			OpenNetCacheBuilder.uMapCache3D_SetOutputFolder(m_pUGMapCache, outputFolder);
+			OpenNetCacheBuilder.uMapCache3D_SetName(m_pUGMapCache, name);
 		}
 
 		/// <summary>Builds the 3D cache of the map, from BeginLevel to EndLevel, into the output folder.</summary>
@@ -27,7 +27,7 @@ namespace SuperMap.Data.Processing
 			{
 				throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 			}
-			return OpenNetCacheBuilder.uMapCache3D_Build((void*)pUGCache) != 0;
+			return OpenNetCacheBuilder.uMapCache3D_Build(pUGCache) != 0;
 		}
 	}
 }

@@ -81,8 +81,8 @@ namespace SuperMap.Data.Processing
 			{
 				// Destroy runs before uDelete so the native object's internals are released before
 				// its memory.
-				OpenNetCacheBuilder.uMapCache3D_Destroy((void*)pCache3D);
-				OpenNetCacheBuilder.uDelete((void*)pCache3D);
+				OpenNetCacheBuilder.uMapCache3D_Destroy(pCache3D);
+				OpenNetCacheBuilder.uDelete(pCache3D);
 				m_pUGMapCache = null;
 			}
 			// GCHandle.Free on an unallocated handle throws InvalidOperationException, so the
@@ -149,7 +149,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return OpenNetCacheBuilder.uMapCache3D_GetImageCompress((void*)pCache3D);
+				return OpenNetCacheBuilder.uMapCache3D_GetImageCompress(pCache3D);
 			}
 			set 
 			{
@@ -161,7 +161,7 @@ namespace SuperMap.Data.Processing
 				// The accepted range is 0 to 100 inclusive; 101 or -1 throws ArgumentException.
 				if (value >=0 && value <= 100)
 				{
-					OpenNetCacheBuilder.uMapCache3D_SetImageComress((void*)pCache3D, value);
+					OpenNetCacheBuilder.uMapCache3D_SetImageComress(pCache3D, value);
 				}
 				else
 				{
@@ -182,7 +182,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return OpenNetCacheBuilder.uMapCache3D_GetTransparent((void*)pCache3D);
+				return OpenNetCacheBuilder.uMapCache3D_GetTransparent(pCache3D);
 			}
 			set 
 			{
@@ -191,7 +191,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				OpenNetCacheBuilder.uMapCache3D_SetTransparent((void*)pCache3D, value);
+				OpenNetCacheBuilder.uMapCache3D_SetTransparent(pCache3D, value);
 			}
 		}
 
@@ -207,7 +207,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return OpenNetCacheBuilder.uMapCache3D_GetFillMargin((void*)pCache3D);
+				return OpenNetCacheBuilder.uMapCache3D_GetFillMargin(pCache3D);
 			}
 			set 
 			{
@@ -216,7 +216,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				OpenNetCacheBuilder.uMapCache3D_SetFillMargin((void*)pCache3D, value);
+				OpenNetCacheBuilder.uMapCache3D_SetFillMargin(pCache3D, value);
 			}
 		}
 	
@@ -232,7 +232,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				} 
-				return ProcessingConvertor.ToCacheImageType(OpenNetCacheBuilder.uMapCache3D_GetImageType((void*)pCache3D));
+				return ProcessingConvertor.ToCacheImageType(OpenNetCacheBuilder.uMapCache3D_GetImageType(pCache3D));
 			}
 			set
 			{
@@ -240,7 +240,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				OpenNetCacheBuilder.uMapCache3D_SetImageType((void*)m_pUGMapCache, ProcessingConvertor.ToUGCacheImageType(value));
+				OpenNetCacheBuilder.uMapCache3D_SetImageType(m_pUGMapCache, ProcessingConvertor.ToUGCacheImageType(value));
 			}
 		}
 
@@ -258,7 +258,7 @@ namespace SuperMap.Data.Processing
 				}
 				// Native code returns a pointer to an int, which is dereferenced and cast
 				// directly. The setter, by contrast, converts through ToStoreType.
-				return (StorageType)(*(int*)OpenNetCacheBuilder.uMapCache3D_GetStorageType((void*)pCache3D));
+				return (StorageType)(*(int*)OpenNetCacheBuilder.uMapCache3D_GetStorageType(pCache3D));
 			}
 			set 
 			{
@@ -272,7 +272,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new InvalidEnumArgumentException("value", (int)value, typeof(StorageType));
 				}
-				OpenNetCacheBuilder.uMapCache3D_SetStorageType((void*)m_pUGMapCache, ProcessingConvertor.ToStoreType( value));
+				OpenNetCacheBuilder.uMapCache3D_SetStorageType(m_pUGMapCache, ProcessingConvertor.ToStoreType( value));
 			}
 		}
 
@@ -288,7 +288,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return (int)OpenNetCacheBuilder.uMapCache3D_GetCurLevelBegin((void*)pCache3D);
+				return (int)OpenNetCacheBuilder.uMapCache3D_GetCurLevelBegin(pCache3D);
 			}
 			set 
 			{
@@ -303,7 +303,7 @@ namespace SuperMap.Data.Processing
 				}
 				// A negative value is rejected above, so the cast to ulong never wraps. The getter
 				// casts back to int.
-				OpenNetCacheBuilder.uMapCache3D_SetCurLevelBegin((void*)pCache3D, (ulong)value);
+				OpenNetCacheBuilder.uMapCache3D_SetCurLevelBegin(pCache3D, (ulong)value);
 			}
 		}
 
@@ -319,7 +319,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
 				}
-				return (int)OpenNetCacheBuilder.uMapCache3D_GetCurLevelEnd((void*)pCache3D);
+				return (int)OpenNetCacheBuilder.uMapCache3D_GetCurLevelEnd(pCache3D);
 			}
 			set 
 			{
@@ -332,7 +332,7 @@ namespace SuperMap.Data.Processing
 				{
 					throw new ArgumentException(RS.GetString(RS.MustEqualsOrGreaterThanZero), "value");
 				}
-				OpenNetCacheBuilder.uMapCache3D_SetCurLevelEnd((void*)pCache3D, (ulong)value);
+				OpenNetCacheBuilder.uMapCache3D_SetCurLevelEnd(pCache3D, (ulong)value);
 			}
 		}
 
@@ -348,7 +348,7 @@ namespace SuperMap.Data.Processing
                 {
                     throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
                 }
-                return OpenNetCacheBuilder.uMapCache3D_GetInternetThreadsCount((void*)pCache3D);
+                return OpenNetCacheBuilder.uMapCache3D_GetInternetThreadsCount(pCache3D);
             }
             set
             {
@@ -359,7 +359,7 @@ namespace SuperMap.Data.Processing
                     throw new ObjectDisposedException("MapCache3DBuilder", RS.GetString(RS.HasDisposed));
                 }
                 // Passed as is, with no range check on zero or negative counts.
-                OpenNetCacheBuilder.uMapCache3D_SetInternetThreadsCount((void*)pCache3D, value);
+                OpenNetCacheBuilder.uMapCache3D_SetInternetThreadsCount(pCache3D, value);
             }
         }
 
@@ -383,7 +383,7 @@ namespace SuperMap.Data.Processing
 			}
 			// Returns the native result unchanged. Unlike ImageCacheBuilder, this does not copy
 			// the computed levels into properties.
-			return OpenNetCacheBuilder.uMapCache3D_ComputeCurLevel((void*)pUGCache);
+			return OpenNetCacheBuilder.uMapCache3D_ComputeCurLevel(pUGCache);
 		}
 
 		#endregion
