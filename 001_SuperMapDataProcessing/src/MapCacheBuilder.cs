@@ -80,10 +80,10 @@ namespace SuperMap.Data.Processing
                     {
                         throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CacheBuilder_InvalidDataset));
                     }
-                    pUGDataset = (UGC.UGDataset*)value.ugcHandle;
+                    pUGDataset = value.ugcHandle;
                     // The native side needs the owning workspace together with the dataset,
                     // reached through the dataset's datasource.
-                    pUGWorkspace = (UGC.UGWorkspace*)value.Datasource.Workspace.ugcHandle;
+                    pUGWorkspace = value.Datasource.Workspace.ugcHandle;
                     // The map is dropped on the managed side only; the native SetDataset call
                     // below is what switches the source.
                     m_map = null;
@@ -1013,7 +1013,7 @@ namespace SuperMap.Data.Processing
                 // A new TileVersion is created on every read and filled by the native call. Null
                 // is returned when the native call reports zero.
                 SuperMap.Data.TileStorage.TileVersion version = new SuperMap.Data.TileStorage.TileVersion();
-                if (SMC.UGChart.UGMapCache.GetTileVersion(m_pUGMapCache, (UGC.UGTileVersion*)version.ugcHandle) != 0)
+                if (SMC.UGChart.UGMapCache.GetTileVersion(m_pUGMapCache, version.ugcHandle) != 0)
                 {
                     return version;
                 }
@@ -1033,7 +1033,7 @@ namespace SuperMap.Data.Processing
                 {
                     // Only the native handle of the value is passed on. The managed TileVersion is
                     // not stored by this builder.
-                    SMC.UGChart.UGMapCache.SetTileVersion(m_pUGMapCache, (UGC.UGTileVersion*)value.ugcHandle);
+                    SMC.UGChart.UGMapCache.SetTileVersion(m_pUGMapCache, value.ugcHandle);
                 }
             }
         }
