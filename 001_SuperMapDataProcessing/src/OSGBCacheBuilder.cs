@@ -85,7 +85,7 @@ namespace SuperMap.Data.Processing
                     {
                         throw new System.ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
-                    Module1.SetRecordset(m_pOSGBBuilder, (UGC.UGRecordset*)value.ugcHandle);
+                    Module1.SetRecordset(m_pOSGBBuilder, value.ugcHandle);
                 }
                 else
                 {
@@ -887,7 +887,7 @@ namespace SuperMap.Data.Processing
             }
             // When texture processing is not 0, the builder first takes its minimum from the
             // global Root3D instance. That instance must therefore exist before building.
-            if ((int)Module1.GetTextureProcessing(pOSGBBuilder) != 0)
+            if (Module1.GetTextureProcessing(pOSGBBuilder) != 0)
                 Module1.SetMin(m_pOSGBBuilder, Module1.GetCompressTextureMin((UGC.UGRoot3D*)Root3D.SingleInstance.ugcHandle));
             ProcessDatasetSettings();
             // A nonzero native result means the cache was built.
