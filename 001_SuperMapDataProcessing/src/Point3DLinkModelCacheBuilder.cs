@@ -90,7 +90,7 @@ namespace SuperMap.Data.Processing
                 else if (value.ugcHandle == null)
                     throw new ObjectDisposedException("value", RS.GetString(RS.HasDisposed));
                 else
-                    Module1.SetRecordset(m_pPoint3DLinkModelCacheBuilder, (UGRecordset*)value.ugcHandle);
+                    Module1.SetRecordset(m_pPoint3DLinkModelCacheBuilder, value.ugcHandle);
                 m_recordset = value;
                 // Setting the recordset also records the dataset it belongs to; a null recordset
                 // clears it.
