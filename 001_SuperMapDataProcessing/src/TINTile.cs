@@ -71,7 +71,7 @@ namespace SuperMap.Data.Processing
             {
                 // Only the raw native handle is kept, so the grid object must stay undisposed for
                 // as long as this tile uses it.
-                this.m_pGrid = ( UGDatasetRaster* )( grid as Dataset ).ugcHandle;
+                this.m_pGrid = ( UGDatasetRaster* )grid.ugcHandle;
             }
         }
 
