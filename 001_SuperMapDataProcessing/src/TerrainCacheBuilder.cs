@@ -32,9 +32,9 @@ namespace SuperMap.Data.Processing
         /// </summary>
         private unsafe void SetDatasetToUGC()
         {
-            if (m_dataset != null && ((Dataset)m_dataset).ugcHandle != null)
+            if (m_dataset != null && m_dataset.ugcHandle != null)
             {
-                NativeMethods.SetDataset((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, (UGDatasetRaster*)((Dataset)m_dataset).ugcHandle);
+                NativeMethods.SetDataset((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, (UGDatasetRaster*)m_dataset.ugcHandle);
             }
             else
             {
@@ -129,14 +129,14 @@ namespace SuperMap.Data.Processing
                 UGGeoRegion* region = null;
                 if (value != null)
                 {
-                    if (((Geometry)value).ugcHandle == null)
+                    if (value.ugcHandle == null)
                     {
                         throw new ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                     // The native side receives a clone, so later changes to or disposal of the
                     // caller's region do not affect the builder; assigning null passes a null
                     // region to the engine.
-                    region = (UGGeoRegion*)NativeMethods.CloneGeometry((UGGeometry*)((Geometry)value).ugcHandle);
+                    region = (UGGeoRegion*)NativeMethods.CloneGeometry(value.ugcHandle);
                 }
                 NativeMethods.SetClipRegion((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, region);
             }
