@@ -123,7 +123,7 @@ namespace SuperMap.Data.Processing
                             throw new ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                         }
 
-                        CallUGC.Wrap_UGVectorCacheBuilder_SetRecordset(m_pVectorBuilder, (UGRecordset*)value.ugcHandle);
+                        CallUGC.Wrap_UGVectorCacheBuilder_SetRecordset(m_pVectorBuilder, value.ugcHandle);
                     }
 
                     // Recordset and Dataset are mutually exclusive: setting one clears the other,
@@ -162,12 +162,12 @@ namespace SuperMap.Data.Processing
                     {
                         // Same disposed-handle check as Recordset, on the Dataset base class that
                         // owns ugcHandle.
-                        if (((Dataset)value).ugcHandle == null)
+                        if (value.ugcHandle == null)
                         {
                             throw new ObjectDisposedException("value", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                         }
 
-                        CallUGC.Wrap_UGVectorCacheBuilder_SetDataset(m_pVectorBuilder, (UGDataset*)((Dataset)value).ugcHandle);
+                        CallUGC.Wrap_UGVectorCacheBuilder_SetDataset(m_pVectorBuilder, value.ugcHandle);
                     }
 
                     // Clearing m_recordset keeps DynamicPrjCoordSysType's validation and the Build
@@ -260,7 +260,7 @@ namespace SuperMap.Data.Processing
 
                 // value must not be null; its native style pointer is dereferenced without a
                 // check.
-                CallUGC.Wrap_UGOSGBVectorCacheBuilder_SetUserDefStyle3D(m_pOSGBVectorCacheBuilder, (UGStyle*)value.ugcHandle);
+                CallUGC.Wrap_UGOSGBVectorCacheBuilder_SetUserDefStyle3D(m_pOSGBVectorCacheBuilder, value.ugcHandle);
             }
         }
 
@@ -487,13 +487,13 @@ namespace SuperMap.Data.Processing
                     {
                         if (m_dataset != null)
                         {
-                            type = CallUGC.Wrap_UGSpatialRef_GetSpatialRefType((UGSpatialRef*)CallUGC.Wrap_UGDataset_GetSpatialRef((UGDataset*)((Dataset)m_dataset).ugcHandle));
+                            type = CallUGC.Wrap_UGSpatialRef_GetSpatialRefType((UGSpatialRef*)CallUGC.Wrap_UGDataset_GetSpatialRef(m_dataset.ugcHandle));
                         }
                         else
                         {
                             // Recordset uses its parent dataset's spatial reference, so
                             // m_recordset.Dataset must still be live.
-                            type = CallUGC.Wrap_UGSpatialRef_GetSpatialRefType((UGSpatialRef*)CallUGC.Wrap_UGDataset_GetSpatialRef((UGDataset*)((Dataset)m_recordset.Dataset).ugcHandle));
+                            type = CallUGC.Wrap_UGSpatialRef_GetSpatialRefType((UGSpatialRef*)CallUGC.Wrap_UGDataset_GetSpatialRef(m_recordset.Dataset.ugcHandle));
                         }
 
                         // Longitude/latitude splitting needs a geographic source, and width/height
@@ -603,7 +603,7 @@ namespace SuperMap.Data.Processing
                 // A null table is ignored, so the previous native colour table is left in place.
                 if (m_pVectorBuilder != null && value != null)
                 {
-                    CallUGC.Wrap_UGVectorCacheBuilder_SetColorTable(m_pVectorBuilder, (OgdcColorDictTable*)value.ugcHandle);
+                    CallUGC.Wrap_UGVectorCacheBuilder_SetColorTable(m_pVectorBuilder, value.ugcHandle);
                 }
             }
             get
@@ -623,7 +623,7 @@ namespace SuperMap.Data.Processing
                 // The native table is copied into a new managed dictionary, so edits to the
                 // returned object do not reach the builder until it is set back.
                 ColorDictionary dict = ColorDictionary.CreateObjectsManagedInstance();
-                CallUGC.Wrap_OgdcColorDictTable_Copy((OgdcColorDictTable*)dict.ugcHandle, pTable);
+                CallUGC.Wrap_OgdcColorDictTable_Copy(dict.ugcHandle, pTable);
                 return dict;
             }
         }
