@@ -149,7 +149,7 @@ namespace SuperMap.Data.Processing
                 {
                     // Runs only when construction threw, so memory is never deleted twice on the
                     // success path.
-                    Module1.delete((void*)pMemory);
+                    Module1.delete(pMemory);
                 }
             }
             // Assigned only after construction succeeded. A half-built object is never stored in
@@ -175,14 +175,14 @@ namespace SuperMap.Data.Processing
         /// </summary>
         private unsafe void UnInitialize()
         {
-            UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+            UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
             if (pTemp != null)
             {
                 // Destruct runs before delete, mirroring the constructor's construct-then-store
                 // order. The reverse order would free memory that the destructor still uses.
                 Module1.destruct_UGVectorExtrudeCacheBuilder(pTemp);
-                Module1.delete((void*)pTemp);
+                Module1.delete(pTemp);
             }
 
              // The field is cleared whether or not it held an object, so every member afterwards
@@ -293,7 +293,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -343,7 +343,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -379,7 +379,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -391,7 +391,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
                 if (pTemp == null)
                 {
                    throw new System.ObjectDisposedException("VectorExtrudeCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
@@ -415,7 +415,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -439,7 +439,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -465,7 +465,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -502,7 +502,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -514,7 +514,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
                 
                 if (pTemp == null)
                 {
@@ -540,7 +540,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -552,7 +552,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -576,7 +576,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -589,7 +589,7 @@ namespace SuperMap.Data.Processing
 
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -613,7 +613,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -625,7 +625,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -648,7 +648,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -661,7 +661,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -683,7 +683,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -696,7 +696,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -719,7 +719,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -757,7 +757,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -806,7 +806,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -837,7 +837,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -876,7 +876,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -906,7 +906,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -946,7 +946,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -958,7 +958,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -983,7 +983,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -996,7 +996,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -1017,7 +1017,7 @@ namespace SuperMap.Data.Processing
         {
             get
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -1027,7 +1027,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+                UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
                 if (pTemp == null)
                 {
@@ -1044,7 +1044,7 @@ namespace SuperMap.Data.Processing
         /// <summary>Builds the extruded cache of Dataset into OutputFolder.</summary>
         public unsafe bool Build()
         {
-            UGC.UGVectorExtrudeCacheBuilder* pTemp = (UGC.UGVectorExtrudeCacheBuilder*)m_pVectorExtrudeCacheBuilder;
+            UGC.UGVectorExtrudeCacheBuilder* pTemp = m_pVectorExtrudeCacheBuilder;
 
             if (pTemp == null)
             {
