@@ -218,7 +218,7 @@ namespace SuperMap.Data.Processing
             get
             {
 
-                UGC.UGModelCacheBuilder* pTemp = (UGC.UGModelCacheBuilder*)m_pUGModelCache;
+                UGC.UGModelCacheBuilder* pTemp = m_pUGModelCache;
 
                 if (pTemp == null)
                 {
@@ -228,7 +228,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGModelCacheBuilder* pTemp = (UGC.UGModelCacheBuilder*)m_pUGModelCache;
+                UGC.UGModelCacheBuilder* pTemp = m_pUGModelCache;
 
                 if (pTemp == null)
                 {
@@ -285,7 +285,7 @@ namespace SuperMap.Data.Processing
             get
             {
 
-                UGC.UGModelCacheBuilder* pTemp = (UGC.UGModelCacheBuilder*)m_pUGModelCache;
+                UGC.UGModelCacheBuilder* pTemp = m_pUGModelCache;
 
                 if (pTemp == null)
                 {
@@ -295,7 +295,7 @@ namespace SuperMap.Data.Processing
             }
             set
             {
-                UGC.UGModelCacheBuilder* pTemp = (UGC.UGModelCacheBuilder*)m_pUGModelCache;
+                UGC.UGModelCacheBuilder* pTemp = m_pUGModelCache;
 
                 if (pTemp == null)
                 {
@@ -379,7 +379,7 @@ namespace SuperMap.Data.Processing
             get
             {
 
-                UGC.UGModelCacheBuilder* pTemp = (UGC.UGModelCacheBuilder*)m_pUGModelCache;
+                UGC.UGModelCacheBuilder* pTemp = m_pUGModelCache;
 
                 if (pTemp == null)
                 {
