@@ -96,7 +96,7 @@ namespace SuperMap.Data.Processing
             {
                 if (!isConstructed)
                 {
-                    Module1.delete((void*)pMemory);
+                    Module1.delete(pMemory);
                 }
             }
             // Stored only after construction completed.
@@ -125,13 +125,13 @@ namespace SuperMap.Data.Processing
         /// </summary>
         private unsafe void UnInitialize()
         {
-            UGC.UGVoxelGridCacheBuilder* pTemp = (UGC.UGVoxelGridCacheBuilder*)m_pVoxelGridCacheBuilder;
+            UGC.UGVoxelGridCacheBuilder* pTemp = m_pVoxelGridCacheBuilder;
 
             if (pTemp != null)
             {
                 // Destruct runs before delete, mirroring construct-then-store.
                 Module1.destruct_UGVoxelGridCacheBuilder(pTemp);
-                Module1.delete((void*)pTemp);
+                Module1.delete(pTemp);
             }
 
             m_pVoxelGridCacheBuilder = null;
@@ -179,7 +179,7 @@ namespace SuperMap.Data.Processing
         {    
             get  
             {     
-                UGC.UGVoxelGridCacheBuilder* pTemp = (UGC.UGVoxelGridCacheBuilder*)m_pVoxelGridCacheBuilder; 
+                UGC.UGVoxelGridCacheBuilder* pTemp = m_pVoxelGridCacheBuilder; 
 
                if (pTemp == null)  
                 { 
@@ -259,7 +259,7 @@ namespace SuperMap.Data.Processing
         /// </returns>
         public unsafe bool build()
         {
-            UGC.UGVoxelGridCacheBuilder* pTemp = (UGC.UGVoxelGridCacheBuilder*)m_pVoxelGridCacheBuilder;
+            UGC.UGVoxelGridCacheBuilder* pTemp = m_pVoxelGridCacheBuilder;
 
             if (pTemp == null)
             {
