@@ -133,7 +133,7 @@ namespace SuperMap.Data.Processing
             }
             // The region is passed as its native geometry handle; any nonzero native result counts
             // as success and zero as failure.
-            return global::Module1.MapCacheFile_Clear(m_pMapCacheFile, (UGC.UGGeoRegion*)((Geometry)region).ugcHandle) != 0;
+            return global::Module1.MapCacheFile_Clear(m_pMapCacheFile, (UGC.UGGeoRegion*)region.ugcHandle) != 0;
         }
 
         /// <summary>
