@@ -74,7 +74,7 @@ namespace SuperMap.UI
             this.m_dataGridView.RowTemplate.Height = ImageSize;
             // Uses integer division: a client width of 466 gives 14 columns and leaves 18 pixels
             // unused.
-            this.ColumnCount = (int)(m_dataGridView.ClientSize.Width / ImageSize);
+            this.ColumnCount = m_dataGridView.ClientSize.Width / ImageSize;
             this.CreateDataGridViewColumn();
 
             m_selectedFontName = String.Empty;
@@ -152,7 +152,7 @@ namespace SuperMap.UI
 
         private SymbolMarker ConvertToSymbolMarker(Char character)
         {
-            GeoText text = new GeoText(new TextPart((UInt16)character,
+            GeoText text = new GeoText(new TextPart(character,
                 new Point2D(UIBase.SymbolMarker.SYMBOL_HALF_SIZE, UIBase.SymbolMarker.SYMBOL_HALF_SIZE)), true);
             text.TextStyle = this.GetDefaultTextStyle();
 
@@ -195,7 +195,7 @@ namespace SuperMap.UI
                 m_dataGridView.ClearSelection();
                 List<Int16> list = new List<short>(m_selectedCharacters);
                 int x = 0, y = 0;
-                int movePositionY = ((int)list[0] - this.m_startCharacter) / this.ColumnCount;
+                int movePositionY = (list[0] - this.m_startCharacter) / this.ColumnCount;
                 foreach(Int16 item in list)
                 {
                     if (item >= this.m_startCharacter && item <= m_endCharacter)
@@ -445,8 +445,8 @@ namespace SuperMap.UI
                 for (Int16 i = this.m_startCharacter; i <= m_endCharacter; i++)
                 {
                     bitmap = FillMarkerImage(font, i, ImageSize, false);
-                    columnPositionY = ((int)i - this.m_startCharacter) / this.ColumnCount;
-                    rowPositionX = ((int)i - this.m_startCharacter) % this.ColumnCount;
+                    columnPositionY = (i - this.m_startCharacter) / this.ColumnCount;
+                    rowPositionX = (i - this.m_startCharacter) % this.ColumnCount;
                     if (columnPositionY > this.m_dataGridView.Rows.Count - 1)
                     {
                         this.m_dataGridView.Rows.Add(1);
@@ -541,7 +541,7 @@ namespace SuperMap.UI
         private Font GetCurrentSelectedFont()
         {
            // Font size is ImageSize / 2, which is 16.
-           return(Font)ComboBoxFont.GetFont(new FontFamily(this.m_selectedFontName), CharacterPickerForm.ImageSize / 2);
+           return ComboBoxFont.GetFont(new FontFamily(this.m_selectedFontName), CharacterPickerForm.ImageSize / 2);
         }
 
         private void m_dataGridView_SelectionChanged(object sender, EventArgs e)
