@@ -255,7 +255,7 @@ namespace SuperMap.UI.ColorButtonEx
 			int height = 0;
 			if (this.m_columnHeadersVisible)
 			{
-				height = (int)ColorGridColumnHeader.DefaultHeight;
+				height = ColorGridColumnHeader.DefaultHeight;
 			}
 
 			height += this.m_rows.Count * ColorGridRow.DefaultHeight;
