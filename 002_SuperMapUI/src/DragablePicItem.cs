@@ -267,7 +267,7 @@ namespace SuperMap.UI
                 // gives 1.57, rounded to 2; 3 px gives 0. Exact halves round away from zero, so
                 // 10.5 gives 2 and -10.5 gives -2.
                 int pixelX = e.Y - this._startMovePoint.Y;
-                int level = (int)Math.Round((double)pixelX / (double)this.m_intervalPixel, 0, MidpointRounding.AwayFromZero);
+                int level = (int)Math.Round(pixelX / (double)this.m_intervalPixel, 0, MidpointRounding.AwayFromZero);
                 int movedLevel = this.m_nowLevel + level;
                 if (movedLevel < 0 - this.m_upLevel)
                 {
