@@ -101,7 +101,7 @@ namespace SuperMap.UI
         {
             if (this.m_dialog == null)
             {
-                this.m_dialog = this.m_fileDialogType == FileDialogType.SaveFileDlg ? (FileDialog)new SaveFileDialog() : new OpenFileDialog();
+                this.m_dialog = this.m_fileDialogType == FileDialogType.SaveFileDlg ? new SaveFileDialog() : new OpenFileDialog();
             }
             this.m_dialog.Filter = this.m_filter;
             this.m_dialog.FilterIndex = this.m_filterIndex;
