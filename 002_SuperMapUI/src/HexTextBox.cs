@@ -16,7 +16,7 @@ namespace SuperMap.UI
 		{
 			// Upper-casing lets a-f fall in the 65-70 ('A'-'F') range below, so those letters are
 			// entered as capitals.
-			int chKey = (int)Char.ToUpper(e.KeyChar);
+			int chKey = Char.ToUpper(e.KeyChar);
 
 			if (Char.IsDigit(e.KeyChar) || Char.IsControl(e.KeyChar))
 				e.Handled = false;
