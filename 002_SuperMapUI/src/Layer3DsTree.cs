@@ -1313,7 +1313,7 @@ namespace SuperMap.UI
                     List<Layer3DsTreeNodeBase> nodes = e.Data.GetData("Layer3DTreeNodeItems") as List<Layer3DsTreeNodeBase>;
                     // Only the first dragged node decides whether the drop is allowed and where
                     // the drop line goes.
-                    Layer3DsTreeNodeBase node = nodes[0] as Layer3DsTreeNodeBase;
+                    Layer3DsTreeNodeBase node = nodes[0];
                     e.Effect = DrawDropLine(node);
                 }
                 else if (e.Data.GetDataPresent(typeof(WorkspaceTreeDragData)))
