@@ -94,7 +94,7 @@ namespace SuperMap.UI
                     // every later use.
                     Graphics g = Graphics.FromImage(image);
                     g.DrawImage(
-                        (Image)Properties.ControlsResources.Image_Layer3DManager_VectorModelCache_Back,
+                        Properties.ControlsResources.Image_Layer3DManager_VectorModelCache_Back,
                         new System.Drawing.Rectangle(0, 0, ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH));
 
                     g.Dispose();
