@@ -70,7 +70,7 @@ namespace SuperMap.UI
         {
             // The cast selects the owner overload; a bare null would be ambiguous with the static
             // ShowDialog(MapLayout).
-            return this.ShowDialog((IWin32Window)null);
+            return this.ShowDialog(null);
         }
 
         /// <summary>
