@@ -436,7 +436,7 @@ namespace SuperMap.UI
                 m_mapControl.ParentForm.KeyDown += ParentForm_KeyDown;
                 m_mapControl.ParentForm.KeyUp += MapControl_KeyUp;
                 //鼠标点击事件
-                ((Control)m_mapControl).MouseDown += MapControl_MouseClick;
+                m_mapControl.MouseDown += MapControl_MouseClick;
                 //监听action的切换
                 m_mapControl.ActionChanged += m_mapControl_ActionChanged;
                 m_mapControl.PointInputed += mapControl_PointInputed;
@@ -452,7 +452,7 @@ namespace SuperMap.UI
                     m_mapControl.ParentForm.KeyDown -= ParentForm_KeyDown;
                     m_mapControl.ParentForm.KeyUp -= MapControl_KeyUp;
                     //鼠标点击事件
-                    ((Control)m_mapControl).MouseDown -= MapControl_MouseClick;
+                    m_mapControl.MouseDown -= MapControl_MouseClick;
                     //监听action的切换
                     m_mapControl.ActionChanged -= m_mapControl_ActionChanged;
                     m_mapControl.PointInputed -= mapControl_PointInputed;
@@ -800,8 +800,8 @@ namespace SuperMap.UI
                 GeoLine geoTrackedLine = GetLastTrackedLine();
                 Point2Ds innerTrackedPoints = geoTrackedLine[0];
                 Point2Ds trackedPoints = new Point2Ds();
-                trackedPoints.Add((Point2D)innerTrackedPoints[innerTrackedPoints.Count - 2]);
-                trackedPoints.Add((Point2D)innerTrackedPoints[innerTrackedPoints.Count - 1]);
+                trackedPoints.Add(innerTrackedPoints[innerTrackedPoints.Count - 2]);
+                trackedPoints.Add(innerTrackedPoints[innerTrackedPoints.Count - 1]);
                 GeoLine geoLineTracked = new GeoLine(trackedPoints);
                 // 计算辅助线
                 Point2D ptZero = m_mapControl.Map.PixelToMap(new Point(0, 0));
