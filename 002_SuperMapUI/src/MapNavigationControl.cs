@@ -681,7 +681,7 @@ namespace SuperMap.UI
                     // The preset levels are spread evenly over the track minus the bar height.
                     // Example: a 150 px track, a 9 px bar and 4 scales give 47 px steps at offsets
                     // 0, 47, 94 and 141 from the track top.
-                    double tempinterval = (double)(m_zoom.Height - m_zoom_bar.Height) / (double)(count - 1);
+                    double tempinterval = (m_zoom.Height - m_zoom_bar.Height) / (double)(count - 1);
                     for (int j = 0; j < count; j++)
                     {
                         Point p = m_zoom.Location;
