@@ -97,18 +97,18 @@ namespace SuperMap.UI
         {
             // The order of these Adds fixes image indices 0 to 11, which the list items use.
             // Reordering them would put the wrong icon on a mode.
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointOnEndpoint);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointWithHorizontalOrVertical);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointOnLine);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointOnMidpoint);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointOnPoint);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_PointOnExtension);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithPerpendicular);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithParallel);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithHorizontalOrVertical);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithIntersection);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithFixedLength);
-            this.m_imageListSnapType.Images.Add((Bitmap)ControlsResources.Image_SnapMode_LineWithFixedAngle);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointOnEndpoint);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointWithHorizontalOrVertical);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointOnLine);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointOnMidpoint);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointOnPoint);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_PointOnExtension);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithPerpendicular);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithParallel);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithHorizontalOrVertical);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithIntersection);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithFixedLength);
+            this.m_imageListSnapType.Images.Add(ControlsResources.Image_SnapMode_LineWithFixedAngle);
         }
 
         private void InitializeSnapTypeListView()
@@ -328,11 +328,11 @@ namespace SuperMap.UI
                 // Addition binds tighter than the shift, so this is (Bottom + Top) / 2, the
                 // vertical midpoint of the clip rectangle. For a clip rectangle from 0 to 100 the
                 // centre Y is 50, then 42 after the offset below.
-                pictureBoxBitmapCenter.Y = (int)((Drawing.Rectangle)rectangle).Bottom + ((Drawing.Rectangle)rectangle).Top >> 1;
+                pictureBoxBitmapCenter.Y = rectangle.Bottom + rectangle.Top >> 1;
                 pictureBoxBitmapCenter.Y -= 8;
                 // Same midpoint rule as for Y. For 0 to 100 the centre X is 50, then 45 after the
                 // offset below.
-                pictureBoxBitmapCenter.X = (int)((Drawing.Rectangle)rectangle).Left + ((Drawing.Rectangle)rectangle).Right >> 1;
+                pictureBoxBitmapCenter.X = rectangle.Left + rectangle.Right >> 1;
                 pictureBoxBitmapCenter.X -= 5;
                 
                 Drawing.Rectangle circleRectangle = new Drawing.Rectangle();
