@@ -960,7 +960,7 @@ namespace SuperMap.UI
             UseMarkerSizeRuler = !UseMarkerSizeRuler;
             // The label and image show the unit the button will switch to, not the current one.
             toolStripButtonRulerUnit.Text = UseMarkerSizeRuler ? StringResources.String_MarkerEditor_PercentRuler : StringResources.String_MarkerEditor_MarkerSizeRuler;
-            toolStripButtonRulerUnit.Image = (Image) (UseMarkerSizeRuler ? ControlsResources.Image_RulerPercent : ControlsResources.Image_RulerReal);
+            toolStripButtonRulerUnit.Image = UseMarkerSizeRuler ? ControlsResources.Image_RulerPercent : ControlsResources.Image_RulerReal;
             if (RulerUnitChanged != null)
             {
                 RulerUnitChanged(this, e);

@@ -40,7 +40,7 @@ namespace SuperMap.UI
                     Rectangle2D rect = marker.Bounds;
                     //在编辑器中的原点在地图的左下角,XY方向都需要转换
 
-                    double symbolViewBounds = (double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
+                    double symbolViewBounds = UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
                     // Marker bounds are in symbol units with Y growing downward; dividing by
                     // SYMBOL_INTER_SIZE / MAP_VIEWBOUNDS rescales them into the editor's view
                     // range, and subtracting from MAP_VIEWBOUNDS flips Y so the origin sits at the
@@ -94,7 +94,7 @@ namespace SuperMap.UI
                     // Same bounds mapping as SetSymbolMarker; the two must stay in step, or
                     // appended symbols would land in a different place from loaded ones.
                     Rectangle2D rect = marker.Bounds;
-                    double symbolViewBounds = (double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
+                    double symbolViewBounds = UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
                     rect = new Rectangle2D(rect.Left / symbolViewBounds, UIBase.SymbolMarker.MAP_VIEWBOUNDS - rect.Top / symbolViewBounds, rect.Right / symbolViewBounds, UIBase.SymbolMarker.MAP_VIEWBOUNDS - rect.Bottom / symbolViewBounds);
                     SymbolMarker outMarker = new SymbolMarker(marker);
                     Geometry geometry = outMarker.ToGeometry(rect);
