@@ -810,7 +810,7 @@ namespace SuperMap.UI
                         // The map is drawn in MAP_VIEWBOUNDS units but the symbol uses
                         // SYMBOL_INTER_SIZE units. For example, a SYMBOL_INTER_SIZE of 200 and a
                         // MAP_VIEWBOUNDS of 100 would give a factor of 2, doubling each bound.
-                        double basePercent = ((double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS);
+                        double basePercent = (UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS);
                         Rectangle2D geometryBounds = geometry.Bounds;
                         geometry.Resize(new Rectangle2D(geometryBounds.Left * basePercent, geometryBounds.Bottom * basePercent, geometryBounds.Right * basePercent, geometryBounds.Top * basePercent));
                         symbolMarker.FromGeometry(geometry, UIBase.SymbolMarker.MARKERBOUDS);
@@ -871,7 +871,7 @@ namespace SuperMap.UI
 	        // both lists have the same length.
 	        if (isSaveSymbol && geoCompoundTemp.PartCount > 0)
 	        {
-                double basePercent = ((double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS);
+                double basePercent = (UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS);
                 Rectangle2D geometryBounds = geoCompoundTemp.Bounds;
                 geoCompoundTemp.Resize(new Rectangle2D(geometryBounds.Left * basePercent, geometryBounds.Bottom * basePercent, geometryBounds.Right * basePercent, geometryBounds.Top * basePercent));
 
