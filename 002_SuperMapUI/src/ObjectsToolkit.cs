@@ -38,7 +38,7 @@ namespace SuperMap.UI
             // Maps a pixel size to the internal scale of 254 units per resolution unit. Example:
             // 100 pixels at 96 gives round(254*100/96), which is 265. A resolution of 0 divides by
             // zero in double arithmetic, giving infinity or NaN before the int cast.
-            return (int)System.Math.Round(ObjectsToolkit.MODULUS * (double)value / (double)resolution);
+            return (int)System.Math.Round(ObjectsToolkit.MODULUS * (double)value / resolution);
         }
 
         /// <summary>
@@ -1562,7 +1562,7 @@ namespace SuperMap.UI
         {
             // Alpha 0..255 maps to a percentage 0..100, with midpoints rounded away from zero.
             // Alpha 128 gives 50.196, which rounds to 50.
-            int opaqueRate = (int)Math.Round(((double)alpha / (double)255) * 100, MidpointRounding.AwayFromZero);
+            int opaqueRate = (int)Math.Round((alpha / (double)255) * 100, MidpointRounding.AwayFromZero);
             return opaqueRate;
         }
 
@@ -1576,7 +1576,7 @@ namespace SuperMap.UI
             // A percentage 0..100 maps to alpha 0..255. 50 gives 127.5, which rounds to 128. That
             // value and 128 round-trip to 50. Rates above 100 give an alpha over 255, which
             // Color.FromArgb rejects.
-            Int32 alpha = (Int32)Math.Round(((double)opaqueRate / (double)100) * 255, MidpointRounding.AwayFromZero);
+            Int32 alpha = (Int32)Math.Round((opaqueRate / (double)100) * 255, MidpointRounding.AwayFromZero);
             return alpha;
         }
         #endregion
