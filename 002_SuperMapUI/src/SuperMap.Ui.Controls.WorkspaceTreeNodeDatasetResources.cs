@@ -338,7 +338,7 @@ namespace SuperMap.UI
                 // and becomes the tree's only selection.
                 WorkspaceTreeNodeBase node = WorkspaceTreeNodeDataset.BulidNode(datasetGroup[datasetGroup.IndexOf(e.DatasetName)], this);
                 this.AddChildNode(node);
-                (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { node };
+                this.WorkspaceTree.SelectedNodes = new TreeNode[] { node };
             }
             catch (System.Exception ex)
             {
@@ -356,7 +356,7 @@ namespace SuperMap.UI
                 // with no children.
                 WorkspaceTreeNodeBase node = BuildNode(datasetGroup, this);
                 this.AddChildNode(node);
-                (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { node };
+                this.WorkspaceTree.SelectedNodes = new TreeNode[] { node };
             }
             catch (System.Exception ex)
             {
@@ -375,10 +375,10 @@ namespace SuperMap.UI
                 SuperMap.Data.DatasetGroup datasetGroup = sender as SuperMap.Data.DatasetGroup;
                 // The renamed node is searched for across the whole tree by group. If the result
                 // is not a group node, node is null and the exception goes to TraceMessage.
-                WorkspaceTreeNodeDatasetGroup node = (this.WorkspaceTree as WorkspaceTree).FindNodeDatasetGroup(datasetGroup) as WorkspaceTreeNodeDatasetGroup;
+                WorkspaceTreeNodeDatasetGroup node = this.WorkspaceTree.FindNodeDatasetGroup(datasetGroup) as WorkspaceTreeNodeDatasetGroup;
                 node.Text = e.NewName;
                 node.Name = node.Text;
-                (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { node };
+                this.WorkspaceTree.SelectedNodes = new TreeNode[] { node };
             }
             catch (System.Exception ex)
             {
@@ -408,7 +408,7 @@ namespace SuperMap.UI
                 }
                 // After the removal, the selection moves to this group node.
                 this.Nodes.Remove(node);
-                (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { this };
+                this.WorkspaceTree.SelectedNodes = new TreeNode[] { this };
             }
             catch (System.Exception ex)
             {
@@ -436,7 +436,7 @@ namespace SuperMap.UI
                     }
                 }
                 this.Nodes.Remove(node);
-                (this.WorkspaceTree as WorkspaceTree).SelectedNodes = new TreeNode[] { this };
+                this.WorkspaceTree.SelectedNodes = new TreeNode[] { this };
             }
             catch (System.Exception ex)
             {
