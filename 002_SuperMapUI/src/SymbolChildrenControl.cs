@@ -860,7 +860,7 @@ namespace SuperMap.UI
                                                                 otherMarkerSymbol.SetID(availableId, false);
                                                             }
                                                             thisDecoration.MarkerID = availableId;
-                                                            (Resources.LineLibrary.InlineMarkerLib as SuperMap.Data.SymbolLibrary).Add(otherMarkerSymbol);
+                                                            Resources.LineLibrary.InlineMarkerLib.Add(otherMarkerSymbol);
                                                         }
                                                     }
                                                     
