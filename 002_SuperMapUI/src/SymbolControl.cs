@@ -760,7 +760,7 @@ namespace SuperMap.UI
                             Symbol inSymbol = ObjectsToolkit.GetSymbolInStyle(m_symbolGeoStyle, SymbolType.Marker);
                             if (inSymbol == null)
                             {
-                                inSymbol = ((SymbolLibrary)m_resources.MarkerLibrary).FindSymbol(m_symbolGeoStyle.MarkerSymbolID);
+                                inSymbol = m_resources.MarkerLibrary.FindSymbol(m_symbolGeoStyle.MarkerSymbolID);
                             }
                             result = inSymbol != null
                                 && inSymbol.Type == SymbolType.Marker
@@ -773,7 +773,7 @@ namespace SuperMap.UI
                             Symbol inSymbol = ObjectsToolkit.GetSymbolInStyle(m_symbolGeoStyle, SymbolType.Line);
                             if (inSymbol == null)
                             {
-                                inSymbol = ((SymbolLibrary)m_resources.LineLibrary).FindSymbol(m_symbolGeoStyle.LineSymbolID);
+                                inSymbol = m_resources.LineLibrary.FindSymbol(m_symbolGeoStyle.LineSymbolID);
                             }
                             result = inSymbol != null
                                 && inSymbol.Type == SymbolType.Line;
@@ -785,7 +785,7 @@ namespace SuperMap.UI
                             Symbol inSymbol = ObjectsToolkit.GetSymbolInStyle(m_symbolGeoStyle, SymbolType.Fill);
                             if (inSymbol == null)
                             {
-                                inSymbol = ((SymbolLibrary)m_resources.FillLibrary).FindSymbol(m_symbolGeoStyle.FillSymbolID);
+                                inSymbol = m_resources.FillLibrary.FindSymbol(m_symbolGeoStyle.FillSymbolID);
                             }
                             result = inSymbol != null
                                 && inSymbol.Type == SymbolType.Fill;
@@ -979,7 +979,7 @@ namespace SuperMap.UI
                             {
                                 // Every stroke is assumed to be a SymbolMarkerStroke. Any other
                                 // type would give null here.
-                                symbolMarkerStroke = symbolMarker[i] as SymbolMarkerStroke;
+                                symbolMarkerStroke = symbolMarker[i];
                                 if (symbolMarkerStroke.Type == StrokeType.Vector)
                                 {
                                     // A vector stroke supplies the colour only if its line colour
