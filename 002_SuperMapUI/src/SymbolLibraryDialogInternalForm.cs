@@ -188,18 +188,18 @@ namespace SuperMap.UI
                 || this.SymbolType == SymbolType.Symbol3DText
                 || this.SymbolType == SymbolType.PipeNode)
             {
-                symbol = ((SymbolLibrary)this.Resources.MarkerLibrary).FindSymbol(selectedID);
+                symbol = this.Resources.MarkerLibrary.FindSymbol(selectedID);
             }
             else if (this.SymbolType == SymbolType.Line
                     || this.SymbolType == SymbolType.SolidLine
                     || this.SymbolType == SymbolType.Line3DExtend)
             {
-                symbol = ((SymbolLibrary)this.Resources.LineLibrary).FindSymbol(selectedID);
+                symbol = this.Resources.LineLibrary.FindSymbol(selectedID);
             }
             else if (this.SymbolType == SymbolType.Fill
                     || this.SymbolType == SymbolType.FillSizable)
             {
-                symbol = ((SymbolLibrary)this.Resources.FillLibrary).FindSymbol(selectedID);
+                symbol = this.Resources.FillLibrary.FindSymbol(selectedID);
             }
 
             return symbol;
