@@ -356,7 +356,7 @@ namespace SuperMap.UI
 			Rectangle2D bounds = symbolMarker.Bounds;
 			// Rescales stored symbol bounds into the 0..Map_Bounds canvas and flips Y. A stored
 			// top of t maps to Map_Bounds - t / inter.
-			double inter = (double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)Map_Bounds;
+			double inter = UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)Map_Bounds;
 			bounds = new Rectangle2D(bounds.Left / inter, Map_Bounds - bounds.Top / inter,
 				bounds.Right / inter, Map_Bounds - bounds.Bottom / inter);
 
@@ -845,7 +845,7 @@ namespace SuperMap.UI
                     SuperMap.Data.SymbolMarker tempMarker = new SuperMap.Data.SymbolMarker();
                     // Converts canvas coordinates back to symbol units before rebuilding a stroke
                     // from the modified geometry.
-                    double scale = (double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
+                    double scale = UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
                     SuperMap.Data.Rectangle2D bounds = geometry.Bounds;
                     geometry.Resize(new SuperMap.Data.Rectangle2D(bounds.Left * scale,
                         bounds.Bottom * scale, bounds.Right * scale, bounds.Top * scale));
