@@ -245,7 +245,7 @@ namespace SuperMap.UI
                 {
                     // If the code is not found, or the symbol is not a marker, the editor gets
                     // null and shows nothing.
-                    SymbolMarker marker = ((Resources.LineLibrary.InlineMarkerLib as SymbolLibrary).FindSymbol(code)) as SymbolMarker;
+                    SymbolMarker marker = (Resources.LineLibrary.InlineMarkerLib.FindSymbol(code)) as SymbolMarker;
                     m_symbolLine3DMarkerEdit.SymbolMarker = marker;
                     m_MarkerStrokeSetting.Strokes = m_symbolLine3DMarkerEdit.SelectedMarkerStrokes;                    
                 }
@@ -284,7 +284,7 @@ namespace SuperMap.UI
                     SymbolMarker marker = new SymbolMarker();
                     // Scales the preset shape from map-view units down to the marker's internal
                     // size before it is converted.
-                    double scale = (double)UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
+                    double scale = UIBase.SymbolMarker.SYMBOL_INTER_SIZE / (double)UIBase.SymbolMarker.MAP_VIEWBOUNDS;
 
                     Rectangle2D bounds = geometry.Bounds;
                     geometry.Resize(new Rectangle2D(bounds.Left * scale, bounds.Bottom * scale, bounds.Right * scale, bounds.Top * scale));
@@ -303,7 +303,7 @@ namespace SuperMap.UI
                                 usedID++;
                             }
                         }
-                        Symbol symbol = marker as Symbol;
+                        Symbol symbol = marker;
                         // The ID is set only on the list copy. The preset shape is never added to
                         // the library here.
                         symbol.SetID(usedID, false);
@@ -433,7 +433,7 @@ namespace SuperMap.UI
                 GetDefaultSymbols();
                 // Presets come before library symbols, so list index 0 is always a preset whenever
                 // Resources is set.
-                GetSymbols((Resources.LineLibrary.InlineMarkerLib as SymbolLibrary).RootGroup);
+                GetSymbols(Resources.LineLibrary.InlineMarkerLib.RootGroup);
                 m_symbolMarker3DListView.SymbolList = m_symbols;
             }
 
@@ -481,7 +481,7 @@ namespace SuperMap.UI
             {
                 // Once the edited marker is stored in the library, its library ID becomes the
                 // line's Code.
-                int id = (m_symbolLine3DMarkerEdit.SymbolMarker as Symbol).ID;
+                int id = m_symbolLine3DMarkerEdit.SymbolMarker.ID;
                 m_symbolLineBase.Code = id;
 
                 OnPropertyChanged();
@@ -492,7 +492,7 @@ namespace SuperMap.UI
         {
             if (m_symbolLine3DMarkerEdit.SymbolMarker != null)
             {
-                m_symbolLineBase.Code = (m_symbolLine3DMarkerEdit.SymbolMarker as Symbol).ID;
+                m_symbolLineBase.Code = m_symbolLine3DMarkerEdit.SymbolMarker.ID;
                 m_MarkerStrokeSetting.Strokes = m_symbolLine3DMarkerEdit.SelectedMarkerStrokes;
                 OnPropertyChanged();
             }
