@@ -397,8 +397,8 @@ namespace SuperMap.UI
                     }
                     if (this.m_symbolLine != null)
                     {
-                        this.textBoxID.Text = ((Symbol)this.m_symbolLine).ID.ToString();
-                        this.textBoxName.Text = ((Symbol)this.m_symbolLine).Name;
+                        this.textBoxID.Text = this.m_symbolLine.ID.ToString();
+                        this.textBoxName.Text = this.m_symbolLine.Name;
                     }
 
                     RefreshPreview();
@@ -436,10 +436,10 @@ namespace SuperMap.UI
                         // The overwrite prompt appears only when the number actually changes, and
                         // only when IsNeedMessage is true and the line library already holds that
                         // number.
-                        if (id != ((Symbol)this.m_symbolLine).ID)
+                        if (id != this.m_symbolLine.ID)
                         {
                             if (this._isNeedMessage &&
-                                ((SymbolLibrary)Resources.LineLibrary).Contains(id))
+                                Resources.LineLibrary.Contains(id))
                             {
                                 string warningMessage = string.Format(Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver1 + System.Environment.NewLine + Properties.StringResources.String_SymbolMarkerEditorInternalForm_MessageBoxMessage_IDOver2, id);
 
@@ -465,18 +465,18 @@ namespace SuperMap.UI
                                         {
                                             // Cancel restores the symbol's current number in the
                                             // box and keeps the dialog open.
-                                            this.textBoxID.Text = ((Symbol)this.m_symbolLine).ID.ToString();
+                                            this.textBoxID.Text = this.m_symbolLine.ID.ToString();
                                             return;
                                         }
                                     default:
                                         break;
                                 }
                             }
-                            ((Symbol)this.m_symbolLine).SetID(id, true);
+                            this.m_symbolLine.SetID(id, true);
                         }
                     }
                 }
-                ((Symbol)this.m_symbolLine).Name = this.textBoxName.Text;
+                this.m_symbolLine.Name = this.textBoxName.Text;
                 this.DialogResult = DialogResult.OK;
             }
             else
