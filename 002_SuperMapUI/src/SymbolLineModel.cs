@@ -104,7 +104,7 @@ namespace SuperMap.UI
 
             if (baseType != SuperMap.Data.SymbolLineBaseType.SimpleLine && baseType != SuperMap.Data.SymbolLineBaseType.None)
             {
-                graphics.DrawString(name, font, System.Drawing.Brushes.Black, bounds.X + 5, (float)bounds.Bottom - stringSize.Height);
+                graphics.DrawString(name, font, System.Drawing.Brushes.Black, bounds.X + 5, bounds.Bottom - stringSize.Height);
                 using (Bitmap preview = DrawLineBase(baseType, new Rectangle(bounds.X, bounds.Y, bounds.Width, bounds.Height / 2)))
                 {
                     graphics.DrawImage(preview, bounds.Left, bounds.Top);
@@ -112,7 +112,7 @@ namespace SuperMap.UI
             }
             else
             {
-                graphics.DrawString(name, font, System.Drawing.Brushes.Black, (float)bounds.X + 5, (float)bounds.Top + (bounds.Height - stringSize.Height) / 2);
+                graphics.DrawString(name, font, System.Drawing.Brushes.Black, (float)bounds.X + 5, bounds.Top + (bounds.Height - stringSize.Height) / 2);
             }
             font.Dispose();
         }
