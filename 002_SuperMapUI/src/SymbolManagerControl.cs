@@ -812,7 +812,7 @@ namespace SuperMap.UI
                 {
                     // Items are read through m_listViewSymbol.m_listViewItems by their selected
                     // indices, rather than through the ListView's Items collection.
-                    m_listSymbolCopied.Add((System.Windows.Forms.ListViewItem)m_listViewSymbol.m_listViewItems[m_listViewSymbol.SelectedIndices[i]]);
+                    m_listSymbolCopied.Add(m_listViewSymbol.m_listViewItems[m_listViewSymbol.SelectedIndices[i]]);
                 }
             }
         }
