@@ -267,7 +267,7 @@ namespace SuperMap.UI
             this.m_buttonCancel.Text = StringResources.String_Button_Cancel;
             // Numbers up to SystemSymbolMarkerMaxID are not accepted, so the lowest allowed number
             // is one above it. The inline-library setter can later replace both bounds.
-            this.textBoxID.MinInt32Value = (int)SymbolLibrary.SystemSymbolMarkerMaxID + 1;
+            this.textBoxID.MinInt32Value = SymbolLibrary.SystemSymbolMarkerMaxID + 1;
         }
 
         private void symbolChildrenControl_ChildrenAdded(object sender, ChildrenEventArgs e)
