@@ -59,7 +59,7 @@ namespace SuperMap.UI
                     // Draws centered in the bitmap, e.g. a 32 by 32 preview puts the anchor at
                     // (16, 16). Any drawing failure is reported and the background-only bitmap is
                     // still returned.
-                    symbolMarker.Draw(bitmap, new Point2D((int)bitmap.Width / 2, (int)bitmap.Height / 2), geoStyle);
+                    symbolMarker.Draw(bitmap, new Point2D(bitmap.Width / 2, bitmap.Height / 2), geoStyle);
                 }
             }
             catch (Exception ex)
