@@ -291,8 +291,8 @@ namespace SuperMap.UI
                 // cursor size; a 32 by 32 cursor puts it 32 pixels right and 32 down.
                 int w, h;
                 Size szCursor = this.Cursor.Size;
-                w = (int)szCursor.Width;
-                h = (int)this.Cursor.Size.Height;
+                w = szCursor.Width;
+                h = this.Cursor.Size.Height;
                 m_toolTipDisable.Show(StringResources.String_Label_ColorSettingTipNoOpaqueRate, m_OpaqueRateControl, w, h);
             }
         }
@@ -317,8 +317,8 @@ namespace SuperMap.UI
             {
                 int w, h;
                 Size szCursor = this.Cursor.Size;
-                w = (int)szCursor.Width;
-                h = (int)this.Cursor.Size.Height;
+                w = szCursor.Width;
+                h = this.Cursor.Size.Height;
                 m_toolTipDisable.Show(StringResources.String_Label_ColorSettingTip, m_buttonMarkerColor, w, h);
             }
         }
