@@ -529,7 +529,7 @@ namespace SuperMap.UI
             // Everything is composed offscreen and copied in one DrawImage to avoid flicker. Draw
             // order matters: the thumb goes last so it sits over the axis.
             Bitmap memoryImage = new Bitmap(this.ClientRectangle.Width, this.ClientRectangle.Height, e.Graphics);
-            Graphics g = Graphics.FromImage((Image)memoryImage);
+            Graphics g = Graphics.FromImage(memoryImage);
             UIEnvriment.Render.DrawButton(g, e.ClipRectangle, ButtonState.Normal);
             this.DrawSubtractionSign(g);
             this.DrawPlusSign(g);
