@@ -79,7 +79,7 @@ namespace SuperMap.UI
             InitializeOriginPath();
             // The preview is 300 pixels wide, so this is 3: one spinner step equals three preview
             // pixels.
-            VIEWRATIO = (int)(pictureBoxView.Width / HUNDRED);
+            VIEWRATIO = pictureBoxView.Width / HUNDRED;
             m_toolTip = new System.Windows.Forms.ToolTip();
             m_toolTip.SetToolTip(this.buttonOrigin, SuperMap.UI.Properties.StringResources.String_MarkerEditor_SetOrigin);
             _isNeedMessage = true;
@@ -139,7 +139,7 @@ namespace SuperMap.UI
                 if (m_symbolMarker.Count > 0 && m_symbolMarker[0].Type == StrokeType.UniformText)
                 {//为文本时要画得和实际文本一样大
                     GeoPicture geoPicture = this.m_symbolMarker.ToGeometry(this.m_symbolMarker.Bounds) as GeoPicture;
-                    m_bitmapReal = geoPicture.GetImage() as Bitmap;
+                    m_bitmapReal = geoPicture.GetImage();
                     m_bitmap = new Bitmap(this.pictureBoxView.Width, this.pictureBoxView.Height);
                     //图片进行放大的倍数
                     int xRatio = m_bitmap.Width / m_bitmapReal.Width;
@@ -309,7 +309,7 @@ namespace SuperMap.UI
         /// </summary>
         private void DrawOrigin(int x, int y)
         {
-            Bitmap bmp = new Bitmap(m_bitmap as Image);
+            Bitmap bmp = new Bitmap(m_bitmap);
             using (Graphics g = Graphics.FromImage(bmp))
             {
                 // This shifts the 16x16 mark by half its size, so its centre lies on (x, y).
