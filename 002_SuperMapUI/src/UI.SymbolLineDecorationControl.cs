@@ -483,7 +483,7 @@ namespace SuperMap.UI
         {
             // The hover text for an index comes from the name table. If the index has no entry,
             // the message is left as it is.
-            DecorationType markerType = (DecorationType)(int)args.Index;
+            DecorationType markerType = (DecorationType)args.Index;
             if (m_dicDecorationTypeName.ContainsKey(markerType))
             {
                 args.Message = m_dicDecorationTypeName[markerType];
