@@ -345,7 +345,7 @@ namespace SuperMap.UI
                 {
                     // This returns null when nothing is selected or when reading the selection
                     // fails. The sort handlers then do nothing.
-                    treeNode = m_workspaceTree.SelectedNode as TreeNode;
+                    treeNode = m_workspaceTree.SelectedNode;
                 }
                 catch (Exception ex)
                 {
