@@ -4521,8 +4521,8 @@ namespace SuperMap.UI
 
                 if (nodeBase is WorkspaceTreeNodeWorkspace || nodeBase is WorkspaceTreeNodeDatasource || (nodeBase is WorkspaceTreeNodeDataset && !(nodeBase.GetData() as Dataset).Datasource.IsReadOnly
                     || ((nodeBase is WorkspaceTreeNodeDatasetGroup) && !(nodeBase as WorkspaceTreeNodeDatasetGroup).DatasetGroup.Datasource.IsReadOnly)
-                    || ((nodeBase is WorkspaceTreeNodeDatasetImageCollectionItem) && !((nodeBase as WorkspaceTreeNodeDatasetImageCollectionItem).GetParentCollection() as Dataset).Datasource.IsReadOnly)
-                    || ((nodeBase is WorkspaceTreeNodeDatasetGridCollectionItem) && !((nodeBase as WorkspaceTreeNodeDatasetGridCollectionItem).GetParentCollection() as Dataset).Datasource.IsReadOnly)
+                    || ((nodeBase is WorkspaceTreeNodeDatasetImageCollectionItem) && !(nodeBase as WorkspaceTreeNodeDatasetImageCollectionItem).GetParentCollection().Datasource.IsReadOnly)
+                    || ((nodeBase is WorkspaceTreeNodeDatasetGridCollectionItem) && !(nodeBase as WorkspaceTreeNodeDatasetGridCollectionItem).GetParentCollection().Datasource.IsReadOnly)
                     || nodeBase is WorkspaceTreeNodeMapName || nodeBase is WorkspaceTreeNodeSceneName || nodeBase is WorkspaceTreeNodeLayoutName))
                 {
                     LabelEdit = true;
