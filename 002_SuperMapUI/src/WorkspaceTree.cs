@@ -4756,8 +4756,8 @@ namespace SuperMap.UI
                                         // In Index mode the result is the difference of the two
                                         // collection indexes. For example, datasources at indexes
                                         // 3 and 1 give 3 - 1 = 2, so x sorts after y.
-                                        begin = (x as WorkspaceTreeNodeBase).Workspace.Datasources.IndexOf(x.Text);
-                                        end = (y as WorkspaceTreeNodeBase).Workspace.Datasources.IndexOf(y.Text);
+                                        begin = x.Workspace.Datasources.IndexOf(x.Text);
+                                        end = y.Workspace.Datasources.IndexOf(y.Text);
                                         break;
                                     case WorkspaceTreeNodeDataType.DatasetUnknown:
                                     case WorkspaceTreeNodeDataType.DatasetTabular:
@@ -4771,16 +4771,16 @@ namespace SuperMap.UI
                                         end = (y as WorkspaceTreeNodeDataset).Dataset.Datasource.Datasets.IndexOf(y.Text);
                                         break;
                                     case WorkspaceTreeNodeDataType.MapName:
-                                        begin = (x as WorkspaceTreeNodeBase).Workspace.Maps.IndexOf(x.Text);
-                                        end = (y as WorkspaceTreeNodeBase).Workspace.Maps.IndexOf(y.Text);
+                                        begin = x.Workspace.Maps.IndexOf(x.Text);
+                                        end = y.Workspace.Maps.IndexOf(y.Text);
                                         break;
                                     case WorkspaceTreeNodeDataType.LayoutName:
-                                        begin = (x as WorkspaceTreeNodeBase).Workspace.Layouts.IndexOf(x.Text);
-                                        end = (y as WorkspaceTreeNodeBase).Workspace.Layouts.IndexOf(y.Text);
+                                        begin = x.Workspace.Layouts.IndexOf(x.Text);
+                                        end = y.Workspace.Layouts.IndexOf(y.Text);
                                         break;
                                     case WorkspaceTreeNodeDataType.SceneName:
-                                        begin = (x as WorkspaceTreeNodeBase).Workspace.Scenes.IndexOf(x.Text);
-                                        end = (y as WorkspaceTreeNodeBase).Workspace.Scenes.IndexOf(y.Text);
+                                        begin = x.Workspace.Scenes.IndexOf(x.Text);
+                                        end = y.Workspace.Scenes.IndexOf(y.Text);
                                         break;
                                     default:
                                         break;
