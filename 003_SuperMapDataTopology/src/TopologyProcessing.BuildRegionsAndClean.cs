@@ -23,7 +23,7 @@ namespace SuperMap.Data.Topology
             {
                 return null;
             }
-            if (!Process((UGC.UGDatasetVector*)((Dataset)sourceDataset).ugcHandle, (UGC.UGDatasetVector*)((Dataset)result).ugcHandle, options))
+            if (!Process((UGC.UGDatasetVector*)sourceDataset.ugcHandle, (UGC.UGDatasetVector*)result.ugcHandle, options))
             {
                 outputDatasource.Datasets.Delete(outputDatasetName);
                 return null;
@@ -43,7 +43,7 @@ namespace SuperMap.Data.Topology
                 throw new ArgumentNullException("options", RS.GetString(RS.ArgumentIsNull));
             }
             CheckOptions(options);
-            return Process((UGC.UGDatasetVector*)((Dataset)sourceDataset).ugcHandle, null, options);
+            return Process((UGC.UGDatasetVector*)sourceDataset.ugcHandle, null, options);
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace SuperMap.Data.Topology
                 options.ArePseudoNodesCleaned, options.AreOvershootsCleaned, options.OvershootsTolerance,
                 options.AreRedundantVerticesCleaned, options.AreUndershootsExtended, options.UndershootsTolerance,
                 options.AreDuplicatedLinesCleaned, options.AreLinesIntersected, options.AreAdjacentEndpointsMerged,
-                filter == null ? null : (UGC.UGRecordset*)filter.ugcHandle, options.ArcFilterString, options.VertexTolerance,
+                filter == null ? null : filter.ugcHandle, options.ArcFilterString, options.VertexTolerance,
                 (int)options.FilterMode) != 0;
         }
     }

@@ -57,7 +57,7 @@ namespace SuperMap.Data.Topology
             {
                 throw new ArgumentNullException(parameterName, RS.GetString(RS.ArgumentIsNull));
             }
-            if (((Dataset)datasetVector).ugcHandle == null)
+            if (datasetVector.ugcHandle == null)
             {
                 throw new ObjectDisposedException(parameterName, RS.GetString(RS.HasDisposed));
             }
@@ -133,7 +133,7 @@ namespace SuperMap.Data.Topology
 
         public static DatasetVector BuildRegions(DatasetVector sourceDataset, Datasource outputDatasource, string outputDatasetName)
         {
-            return BuildRegions(sourceDataset, outputDatasource, outputDatasetName, (TopologyProcessingOptions)null);
+            return BuildRegions(sourceDataset, outputDatasource, outputDatasetName, null);
         }
 
         internal static bool ProgressRegion(DatasetVector sourceDataset, double areaTorance, double angleTorance)
