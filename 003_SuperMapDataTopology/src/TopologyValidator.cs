@@ -47,8 +47,8 @@ namespace SuperMap.Data.Topology
             {
                 return null;
             }
-            UGC.UGDatasetVector* pValidating = validatingDataset == null ? null : (UGC.UGDatasetVector*)((Dataset)validatingDataset).ugcHandle;
-            if (UGC.UGTopoValidator.Validate((UGC.UGDatasetVector*)((Dataset)sourceDataset).ugcHandle, pValidating, ugRule, tolerance, (UGC.UGDatasetVector*)((Dataset)result).ugcHandle) == 0)
+            UGC.UGDatasetVector* pValidating = validatingDataset == null ? null : (UGC.UGDatasetVector*)validatingDataset.ugcHandle;
+            if (UGC.UGTopoValidator.Validate((UGC.UGDatasetVector*)sourceDataset.ugcHandle, pValidating, ugRule, tolerance, (UGC.UGDatasetVector*)result.ugcHandle) == 0)
             {
                 outputDatasource.Datasets.Delete(outputDatasetName);
                 return null;
@@ -82,7 +82,7 @@ namespace SuperMap.Data.Topology
             for (int i = 0; i < datasets.Length; i++)
             {
                 CheckDataset(datasets[i], "datasets");
-                handles[i] = (UGC.UGDatasetVector*)((Dataset)datasets[i]).ugcHandle;
+                handles[i] = (UGC.UGDatasetVector*)datasets[i].ugcHandle;
             }
             fixed (UGC.UGDatasetVector** pDatasets = handles)
             fixed (int* pPrecisionOrders = precisionOrders)
@@ -98,7 +98,7 @@ namespace SuperMap.Data.Topology
             {
                 throw new ArgumentNullException(parameterName, RS.GetString(RS.ArgumentIsNull));
             }
-            if (((Dataset)dataset).ugcHandle == null)
+            if (dataset.ugcHandle == null)
             {
                 throw new ObjectDisposedException(parameterName, RS.GetString(RS.HasDisposed));
             }
