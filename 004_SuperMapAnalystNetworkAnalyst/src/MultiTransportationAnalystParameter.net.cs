@@ -36,7 +36,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
         unsafe bool HasFlag(GeoComponents.UGNetworkAnalystEnv.UGResultInfoType flag)
         {
             // True only when every bit in flag is set, not just any of them.
-            return (((int)(m_pUGAnalyseParams->nResultFlag & (int)flag)) == (int)flag);
+            return ((m_pUGAnalyseParams->nResultFlag & (int)flag) == (int)flag);
         }
 
         /// <summary>
@@ -73,7 +73,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
             {
                 GeoComponents.tagUGAnalyseParams* ptr = handle;
                 GeoComponents.UGNetworkAnalyst.ugcAnalyParamDestroy(ptr);
-                GeoComponents.UGC.ImpDeleteArrayUInt8((void*)ptr);
+                GeoComponents.UGC.ImpDeleteArrayUInt8(ptr);
                 m_pUGAnalyseParams = null;
             }
             m_points = null;
