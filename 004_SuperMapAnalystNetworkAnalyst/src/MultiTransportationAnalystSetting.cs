@@ -471,7 +471,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     m_needSet = true;
                     m_needToCreateTRN = true;
                 }
-                else if (m_turnDataset == null || (m_turnDataset.Name != value.Name || (object)m_turnDataset.Datasource != (object)value.Datasource))
+                else if (m_turnDataset == null || (m_turnDataset.Name != value.Name || m_turnDataset.Datasource != value.Datasource))
                 {
                     m_turnDataset = value;
                     m_needSet = true;
@@ -639,7 +639,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                             {
                                 // Compared by reference, not by name, so a reopened copy of the
                                 // same dataset counts as a change.
-                                if ((object)value[i] != (object)m_networkDatasets[i])
+                                if (value[i] != m_networkDatasets[i])
                                 {
                                     bSame = false;
                                     break;
@@ -1135,7 +1135,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                         {
                             for (int i = 0; i < nLength; i++)
                             {
-                                if ((object)value[i] != (object)m_relations[i])
+                                if (value[i] != m_relations[i])
                                 {
                                     bSame = false;
                                     break;
