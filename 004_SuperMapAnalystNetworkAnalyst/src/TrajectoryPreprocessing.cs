@@ -29,7 +29,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			{
 				if (!flag)
 				{
-					GeoComponents.allocate.delete((void*)ptr);
+					GeoComponents.allocate.delete(ptr);
 				}
 			}
 			this.m_pUGTrajectory = pTrajectory;
@@ -45,7 +45,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			{
 				GeoComponents.UGTrajectoryPreprocessing* ptr2 = ptr;
 				GeoComponents.UGTrajectoryPreprocessing.UGTrajectoryPreprocessing_delete(ptr2);
-				GeoComponents.allocate.delete((void*)ptr2);
+				GeoComponents.allocate.delete(ptr2);
 			}
 			this.m_pUGTrajectory = null;
 		}
