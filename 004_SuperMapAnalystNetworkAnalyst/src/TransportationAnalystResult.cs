@@ -37,7 +37,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
 			if (pResultInfo != null)
 			{
 				GeoComponents.tagUGResultInfo.tagUGResultInfo_delete(pResultInfo);
-				GeoComponents.allocate.delete((void*)pResultInfo);
+				GeoComponents.allocate.delete(pResultInfo);
 				this.m_pResultInfo = null;
 			}
 			List<PathGuide> list = this.m_pathGuides;
