@@ -568,7 +568,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                             m_barrierNodes = new List<int>();
                         }
                         m_barrierNodes.Clear();
-                        m_barrierNodes.AddRange((int[])value);
+                        m_barrierNodes.AddRange(value);
                     }
                 }   
                 m_needSet = true;
@@ -640,7 +640,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                             m_barrierEdges = new List<int>();
                         }
                         m_barrierEdges.Clear();
-                        m_barrierEdges.AddRange((int[])value);
+                        m_barrierEdges.AddRange(value);
                     }
                 }
                 m_needSet = true;
@@ -818,7 +818,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                             m_turnWeightFields = new List<string>();
                         }
                         m_turnWeightFields.Clear();
-                        m_turnWeightFields.AddRange((string[])value);
+                        m_turnWeightFields.AddRange(value);
                     }
                 }
                 m_needSet = true;
