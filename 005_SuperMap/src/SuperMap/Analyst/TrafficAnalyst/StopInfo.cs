@@ -17,7 +17,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             // Allocates the native object before handing it to AllocMem_UGPTStationInfo. If that
             // call throws, the finally block deletes pStopInfo so it is not leaked. If allocation
             // returns null, m_pStopInfo stays null.
-            TransitGraph._UGPTStationInfo* pStopInfo = (TransitGraph._UGPTStationInfo*)SuperMap.Data.CoreNative.UNDATemplateClassesNative.UGC_UGObj_New<TransitGraph._UGPTStationInfo>(200);
+            TransitGraph._UGPTStationInfo* pStopInfo = SuperMap.Data.CoreNative.UNDATemplateClassesNative.UGC_UGObj_New<TransitGraph._UGPTStationInfo>(200);
             bool constructed = false;
             try
             {
