@@ -68,7 +68,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             if (ptr != null)
             {
                 NativeMethods.DestructSearchParams(ptr);
-                NativeMethods.delete((void*)ptr);
+                NativeMethods.delete(ptr);
                 this.m_pUGPTSearchParams = null;
             }
         }
@@ -104,7 +104,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             {
                 // Frees the raw buffer only if construction threw before the flag was set.
                 if (!mem)
-                    NativeMethods.delete((void*)buffer);
+                    NativeMethods.delete(buffer);
             }
             this.m_pUGPTSearchParams = ptr;
             // Copies the native state first; the managed fields copied next must stay consistent
@@ -149,7 +149,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             finally
             {
                 if (!flag)
-                    NativeMethods.delete((void*)buffer);
+                    NativeMethods.delete(buffer);
             }
             this.m_pUGPTSearchParams = ptr;
             // Defaults: 5 solutions, walking ratio 10, both stop IDs -1, search by ID, fewest
