@@ -303,7 +303,7 @@ internal partial class Module1
                 return TextAlignment.MiddleRight;
 
             default:
-                throw new System.ComponentModel.InvalidEnumArgumentException("ugTextAlignment", (int)ugTextAlignment, typeof(TextAlignment));
+                throw new System.ComponentModel.InvalidEnumArgumentException("ugTextAlignment", ugTextAlignment, typeof(TextAlignment));
         }
     }
 
@@ -369,7 +369,7 @@ internal partial class Module1
                 return StringAlignment.Distributed;
 
             default:
-                throw new System.ComponentModel.InvalidEnumArgumentException("ugStringAlignment", (int)ugStringAlignment, typeof(StringAlignment));
+                throw new System.ComponentModel.InvalidEnumArgumentException("ugStringAlignment", ugStringAlignment, typeof(StringAlignment));
         }
     }
 

@@ -593,7 +593,7 @@ internal partial class Module1
             case 3:
                 return EngineFamilyType.Web;
             default:
-                throw new InvalidEnumArgumentException("type", (int)type, typeof(EngineFamilyType));
+                throw new InvalidEnumArgumentException("type", type, typeof(EngineFamilyType));
         }
     }
 
