@@ -358,7 +358,7 @@ namespace SuperMap.Data {
 				{
 					throw new ObjectDisposedException("geoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
+				UGC.UGGeometry* tempPointer = temp;
 				// The copy constructor owns a fresh native clone, so disposing either cone never
 				// affects the other.
 				this.m_pGeometry = UGC.UGGeometryClient.Clone(tempPointer);
@@ -411,7 +411,7 @@ namespace SuperMap.Data {
 				{
 					throw new ObjectDisposedException("GeoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
+				UGC.UGGeometry* tempPointer = temp;
 				return UGC.UGGeoConeClient.GetBottomRadius((UGC.UGGeoCone *)tempPointer);
 			}
 			set
@@ -421,7 +421,7 @@ namespace SuperMap.Data {
 				{
 					throw new ObjectDisposedException("GeoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
+				UGC.UGGeometry* tempPointer = temp;
 				// The radius must be strictly positive; zero or negative values are rejected
 				// before the native setter is reached.
 				if(value<=0)
@@ -445,7 +445,7 @@ namespace SuperMap.Data {
 				{
 					throw new ObjectDisposedException("GeoCone", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
+				UGC.UGGeometry* tempPointer = temp;
 				return UGC.UGGeoConeClient.GetHeight((UGC.UGGeoCone *)tempPointer);
 				
 			}
@@ -462,7 +462,7 @@ namespace SuperMap.Data {
 					System.ArgumentException argumentException=new System.ArgumentException(ResourceStrings.GetString(ResourceStrings.MustGreaterThanZero),"value");
 					throw argumentException;
 				}
-				UGC.UGGeometry* tempPointer = (UGC.UGGeometry *)temp;
+				UGC.UGGeometry* tempPointer = temp;
 				UGC.UGGeoConeClient.SetHeight((UGC.UGGeoCone *)tempPointer, value);
 			}
 		}
