@@ -514,7 +514,7 @@ namespace SuperMap.Data {
 
 		private unsafe void CheckUserDefined()
 		{
-			if (UGC.UGGeoCoordSysClient.GetCoordSysType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys) != UGC.tagGeoCoordSysType.usrGeoCoordSys)
+			if (UGC.UGGeoCoordSysClient.GetCoordSysType(m_pUGGeoCoordSys) != UGC.tagGeoCoordSysType.usrGeoCoordSys)
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.UnsupportedOperation));
 			}
@@ -522,7 +522,7 @@ namespace SuperMap.Data {
 
 		private unsafe void CheckSpatialRefTypeIsNotNoneEarth()
 		{
-			if (UGC.UGGeoCoordSysClient.GetGeoSpatialRefType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys) == UGC.tagPJSpatialRefType.emSpatialRefNone)
+			if (UGC.UGGeoCoordSysClient.GetGeoSpatialRefType(m_pUGGeoCoordSys) == UGC.tagPJSpatialRefType.emSpatialRefNone)
 			{
 				throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.UnsupportedOperation));
 			}
@@ -638,7 +638,7 @@ namespace SuperMap.Data {
 			get
 			{
 				this.CheckIsNotDisposed();
-				return (GeoCoordSysType)UGC.UGGeoCoordSysClient.GetCoordSysType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
+				return (GeoCoordSysType)UGC.UGGeoCoordSysClient.GetCoordSysType(m_pUGGeoCoordSys);
 			}
 			set
 			{
@@ -648,12 +648,12 @@ namespace SuperMap.Data {
 				if (value != GeoCoordSysType.UserDefined)
 				{
 					this.CheckIsNotDisposed();
-					if (UGC.UGGeoCoordSysClient.GetGeoSpatialRefType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys) == UGC.tagPJSpatialRefType.emSpatialRefNone)
+					if (UGC.UGGeoCoordSysClient.GetGeoSpatialRefType(m_pUGGeoCoordSys) == UGC.tagPJSpatialRefType.emSpatialRefNone)
 					{
 						throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.UnsupportedOperation));
 					}
 				}
-				UGC.UGGeoCoordSysClient.SetCoordSysType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys, (UGC.tagGeoCoordSysType)value);
+				UGC.UGGeoCoordSysClient.SetCoordSysType(m_pUGGeoCoordSys, (UGC.tagGeoCoordSysType)value);
 			}
 		}
 
@@ -665,7 +665,7 @@ namespace SuperMap.Data {
 			get
 			{
 				this.CheckIsNotDisposed();
-				return (GeoSpatialRefType)UGC.UGGeoCoordSysClient.GetGeoSpatialRefType((UGC.UGGeoCoordSys*)m_pUGGeoCoordSys);
+				return (GeoSpatialRefType)UGC.UGGeoCoordSysClient.GetGeoSpatialRefType(m_pUGGeoCoordSys);
 			}
 		}
 
