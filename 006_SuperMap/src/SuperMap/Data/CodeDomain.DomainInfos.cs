@@ -38,7 +38,7 @@ namespace SuperMap.Data
 			List<System.IntPtr> ranges = new List<System.IntPtr>();
 			for (int i = 0; i < UGC.UGDomainBase.GetCount(pDomain); i++)
 			{
-				ranges.Add((System.IntPtr)UGC.UGDomainBase.GetRangeInfoAt(pDomain, i));
+				ranges.Add(UGC.UGDomainBase.GetRangeInfoAt(pDomain, i));
 			}
 			return ranges;
 		}
