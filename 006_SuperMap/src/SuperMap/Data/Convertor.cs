@@ -13,25 +13,25 @@ namespace SuperMap.Data
 			string value = string.Empty;
 			// The pointer is only read during the copy below. The returned managed string does not
 			// depend on the native buffer afterwards.
-			IntPtr intPtr = new IntPtr((void*)Module1.getUnicodeStringPtr(str));
+			IntPtr intPtr = new IntPtr(Module1.getUnicodeStringPtr(str));
 			// The length is a count of UTF-16 characters, not bytes, so a native string of 5
 			// characters yields exactly 5 chars. Copying stops at that length rather than at a
 			// terminator, so any embedded null characters are kept.
-			value = System.Runtime.InteropServices.Marshal.PtrToStringUni(intPtr, (int)Module1.getUnicodeStringLength(str));
+			value = System.Runtime.InteropServices.Marshal.PtrToStringUni(intPtr, Module1.getUnicodeStringLength(str));
 			return value;
 		}
 
 		public static Color ToColor(uint color)
 		{
-			Color ret = Color.FromArgb((int)Module1.getAValueRGBA(color), (int)Module1.getRValueRGBA(color),
-				(int)Module1.getGValueRGBA(color), (int)Module1.getBValueRGBA(color));
+			Color ret = Color.FromArgb(Module1.getAValueRGBA(color), Module1.getRValueRGBA(color),
+                Module1.getGValueRGBA(color), Module1.getBValueRGBA(color));
 			return ret;
 		}
 
 		public static Color ToColorRGBA(uint color)
 		{
-			Color ret = Color.FromArgb((int)Module1.getAValueRGBA(color), (int)Module1.getRValueRGBA(color),
-				(int)Module1.getGValueRGBA(color), (int)Module1.getBValueRGBA(color));
+			Color ret = Color.FromArgb(Module1.getAValueRGBA(color), Module1.getRValueRGBA(color),
+                Module1.getGValueRGBA(color), Module1.getBValueRGBA(color));
 			return ret;
 		}
 
@@ -42,8 +42,8 @@ namespace SuperMap.Data
 		/// </summary>
 		public static unsafe DateTime ToDateTime(OgdcTime* time)
 		{
-			DateTime retValue = new DateTime((int)Module1.getTimeYear(time), (int)Module1.getTimeMonth(time), (int)Module1.getTimeDay(time), (int)Module1.getTimeHour(time),
-				(int)Module1.getTimeMinute(time), (int)Module1.getTimeSecond(time));
+			DateTime retValue = new DateTime(Module1.getTimeYear(time), Module1.getTimeMonth(time), Module1.getTimeDay(time), Module1.getTimeHour(time),
+                Module1.getTimeMinute(time), Module1.getTimeSecond(time));
 
 			return retValue;
 		}
