@@ -7,7 +7,7 @@ namespace SuperMap.Data
     public unsafe partial class SymbolMarker
     {
         /// <summary>构造一个新的点符号对象。</summary>
-        public SymbolMarker() : this((UGNamespace.UGMarkerSymbol*)UGNamespace.UGMarkerSymbol.New(), null, false)
+        public SymbolMarker() : this(UGNamespace.UGMarkerSymbol.New(), null, false)
         {
         }
 

@@ -441,7 +441,7 @@ namespace SuperMap.Data
             {
                 if (graphics != null)
                 {
-                    ((IDisposable)graphics).Dispose();
+                    graphics.Dispose();
                 }
             }
 
@@ -473,7 +473,7 @@ namespace SuperMap.Data
             {
                 if (graphics != null)
                 {
-                    ((IDisposable)graphics).Dispose();
+                    graphics.Dispose();
                 }
             }
 
@@ -512,7 +512,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcRect* pRect;
                 double result;
-                NativeLayouts.OgdcRect* pRect2 = (NativeLayouts.OgdcRect*)NativeHeap.New(16);
+                NativeLayouts.OgdcRect* pRect2 = NativeHeap.New(16);
                 bool isConstructed = false;
                 try
                 {
@@ -571,7 +571,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcRect* pRect;
                 double result;
-                NativeLayouts.OgdcRect* pRect2 = (NativeLayouts.OgdcRect*)NativeHeap.New(16);
+                NativeLayouts.OgdcRect* pRect2 = NativeHeap.New(16);
                 bool isConstructed = false;
                 try
                 {
@@ -630,7 +630,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcRect* pRect;
                 double result;
-                NativeLayouts.OgdcRect* pRect2 = (NativeLayouts.OgdcRect*)NativeHeap.New(16);
+                NativeLayouts.OgdcRect* pRect2 = NativeHeap.New(16);
                 bool isConstructed = false;
                 try
                 {
@@ -687,7 +687,7 @@ namespace SuperMap.Data
             {
                 NativeLayouts.OgdcRect* pRect;
                 double result;
-                NativeLayouts.OgdcRect* pRect2 = (NativeLayouts.OgdcRect*)NativeHeap.New(16);
+                NativeLayouts.OgdcRect* pRect2 = NativeHeap.New(16);
                 bool isConstructed = false;
                 try
                 {
