@@ -45,7 +45,7 @@ namespace SuperMap.Data
                  {
                     mutexToFree = mutex;
                     Module1.DestroyMutex(mutexToFree);
-                    Module1.delete(((void *)mutexToFree));
+                    Module1.delete(mutexToFree);
                     m_pMutex = null;
                 }
             // The delegate manager is freed here but only in this class, and always before the
@@ -66,7 +66,7 @@ namespace SuperMap.Data
                     }
                 // The dataset pointer is cast to a raster dataset to read the width. A disposed
                 // wrapper throws before the native call.
-                return ((int)Module1.DatasetRaster_GetWidth(((UGC.UGDatasetRaster *)dataset)));
+                return Module1.DatasetRaster_GetWidth(((UGC.UGDatasetRaster *)dataset));
             }
              
         }
@@ -82,7 +82,7 @@ namespace SuperMap.Data
                         throw new ObjectDisposedException("DatasetVolume", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                     }
                 // The height is read through the raster cast in the same way as the width.
-                return ((int)Module1.DatasetRaster_GetHeight(((UGC.UGDatasetRaster *)dataset)));
+                return Module1.DatasetRaster_GetHeight(((UGC.UGDatasetRaster *)dataset));
             }
              
         }
