@@ -216,7 +216,7 @@ namespace SuperMap.Data
                  {
                     mutexToFree = mutex;
                     Module1.DestroyMutex(mutexToFree);
-                    Module1.delete(((void *)mutexToFree));
+                    Module1.delete(mutexToFree);
                     m_pMutex = null;
                 }
             base.ClearHandle();
@@ -485,7 +485,7 @@ namespace SuperMap.Data
                     }
                 // The native count is read while the dataset is guaranteed open. If this call
                 // throws, a dataset opened just above is not closed again.
-                count = ((int)Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
+                count = Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset));
                 if (!wasOpen)
                      {
                         Close();
