@@ -581,7 +581,7 @@ namespace SuperMap.Data
                 {
                     if (!constructed)
                          {
-                            Module1.delete(((void *)mutexMemory));
+                            Module1.delete(mutexMemory);
                         }
                 }
             m_pMutex = mutex;
@@ -607,7 +607,7 @@ namespace SuperMap.Data
                  {
                     mutexToFree = mutex;
                     Module1.DestroyMutex(mutexToFree);
-                    Module1.delete(((void *)mutexToFree));
+                    Module1.delete(mutexToFree);
                     m_pMutex = null;
                 }
             base.ClearHandle();
@@ -870,7 +870,7 @@ namespace SuperMap.Data
                     }
                 // The count is read between the conditional Open and Close, so it always comes
                 // from an open dataset.
-                count = ((int)Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset)));
+                count = Module1.DatasetRasterCollection_GetCount(((UGC.UGDatasetRasterCollection *)m_pUGDataset));
                 if (!wasOpen)
                      {
                         Close();
