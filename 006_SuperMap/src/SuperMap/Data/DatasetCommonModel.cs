@@ -327,7 +327,7 @@ namespace SuperMap.Data
         /// </summary>
         public virtual System.Collections.IEnumerator GetEnumerator()
         {
-            return (System.Collections.IEnumerator)m_childGroups.GetEnumerator();
+            return m_childGroups.GetEnumerator();
         }
 
         #endregion
