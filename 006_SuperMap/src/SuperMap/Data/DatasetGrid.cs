@@ -59,7 +59,7 @@ namespace SuperMap.Data
                 // The mutex is destroyed before its memory is deleted. The pointer is then set to
                 // null so that a repeated ClearHandle does not release it twice.
                 NativeMethods.DestroyMutex(pMutex);
-                NativeMethods.@delete((void*)pMutex);
+                NativeMethods.@delete(pMutex);
                 this.m_pMutex = null;
             }
             base.ClearHandle();
@@ -81,7 +81,7 @@ namespace SuperMap.Data
                     throw new System.ObjectDisposedException("DatasetGrid", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 // The native width is cast to int.
-                return (int)NativeMethods.GetWidth((UGC.UGDatasetRaster*)pUGDataset);
+                return NativeMethods.GetWidth((UGC.UGDatasetRaster*)pUGDataset);
             }
         }
 
@@ -98,7 +98,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("DatasetGrid", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                return (int)NativeMethods.GetHeight((UGC.UGDatasetRaster*)pUGDataset);
+                return NativeMethods.GetHeight((UGC.UGDatasetRaster*)pUGDataset);
             }
         }
 
