@@ -441,7 +441,7 @@ namespace SuperMap.Data
 				}
 				// The native count includes datasets in every nested child group, not just direct
 				// items.
-				return (Int32)NativeMethods.UGDatasetGroup_getCount_sd(pDatasetGroup); 
+				return NativeMethods.UGDatasetGroup_getCount_sd(pDatasetGroup); 
 			}
 		}
 	}
