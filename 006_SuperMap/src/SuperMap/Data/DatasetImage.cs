@@ -78,7 +78,7 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("DatasetImage", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
 
-                return (Int32)((UGDatasetRaster*)pUGDataset)->GetWidth();
+                return ((UGDatasetRaster*)pUGDataset)->GetWidth();
 			}
 		}
 
@@ -95,7 +95,7 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("DatasetImage", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
 
-                return (Int32)((UGDatasetRaster*)pUGDataset)->GetHeight();
+                return ((UGDatasetRaster*)pUGDataset)->GetHeight();
 			}
 		}
 
@@ -112,7 +112,7 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("DatasetImage", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
 
-                return (BlockSizeOption)BlockSizeOptionConvertor.ToBlockSizeOption(((UGDatasetRaster*)pUGDataset)->GetBlockSizeOption());
+                return BlockSizeOptionConvertor.ToBlockSizeOption(((UGDatasetRaster*)pUGDataset)->GetBlockSizeOption());
 			}
 		}
 		#endregion
