@@ -29,7 +29,7 @@ namespace SuperMap.Data
 
             // Raw 96-byte block for the native mutex; if Native.New returns null, m_pMutex stays
             // null and ClearHandle skips the destruct and delete.
-            UGMutex* pMemory = (UGMutex*)Native.New(96);
+            UGMutex* pMemory = Native.New(96);
             UGMutex* pMutex;
             bool constructed = false;
             // If UGMutex_Construct throws, constructed stays false and the finally block releases
