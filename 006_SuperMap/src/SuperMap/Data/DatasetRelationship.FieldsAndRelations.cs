@@ -16,25 +16,25 @@ namespace SuperMap.Data {
 			get {
 				UGNamespace.UGDatasetRelClass* pUGDataset = RelHandle;
 				if(m_fieldInfos == null) {
-					m_fieldInfos = new FieldInfos((NativeLayouts.OgdcFieldInfos*)UGDataStruct.UGGetRelFieldInfos(pUGDataset), this);
+					m_fieldInfos = new FieldInfos(UGDataStruct.UGGetRelFieldInfos(pUGDataset), this);
 				}
 				return m_fieldInfos;
 			}
 		}
 
 		internal unsafe bool CreateField(FieldInfo fieldInfo) {
-			return (byte)0 != UGDataStruct.UGCreateRelField(RelHandle, fieldInfo.ugcHandle);
+			return 0 != UGDataStruct.UGCreateRelField(RelHandle, fieldInfo.ugcHandle);
 		}
 
 		internal unsafe bool Remove(int index) {
 			if(index < 0 || index >= this.FieldInfos.Count) {
 				return false;
 			}
-			return (byte)0 != UGDataStruct.UGDeleteRelField(RelHandle, this.FieldInfos[index].Name);
+			return 0 != UGDataStruct.UGDeleteRelField(RelHandle, this.FieldInfos[index].Name);
 		}
 
 		internal unsafe bool SetFieldInfo(string name, FieldInfo fieldInfo) {
-			return (byte)0 != UGDataStruct.UGSetRelFieldInfo(RelHandle, name, fieldInfo.ugcHandle);
+			return 0 != UGDataStruct.UGSetRelFieldInfo(RelHandle, name, fieldInfo.ugcHandle);
 		}
 
 		internal unsafe void ReleaseRecordset(Recordset recordset) {
@@ -43,7 +43,7 @@ namespace SuperMap.Data {
 
 		// isOrgDataset tells whether the IDs are of the origin dataset or of the destination one.
 		public unsafe bool RemoveRelationship(int[] geoIDs, bool isOrgDataset) {
-			return (byte)0 != UGDataStruct.UGDelRelationships(RelHandle, geoIDs, geoIDs.Length, (byte)(isOrgDataset ? 1 : 0));
+			return 0 != UGDataStruct.UGDelRelationships(RelHandle, geoIDs, geoIDs.Length, (byte)(isOrgDataset ? 1 : 0));
 		}
 
 		public unsafe RelatedObjects GetRelatedObjects(int[] geoIDs, bool isOrgDataset) {

@@ -77,7 +77,7 @@ namespace SuperMap.Data {
 			UGNamespace.RelationshipClassInfo* relInfo;
 			// A 720-byte native block is filled with default values before the engine writes the
 			// relationship info into it.
-			relInfo=(UGNamespace.RelationshipClassInfo*)UGDataStruct.UGNew(720);
+			relInfo=UGDataStruct.UGNew(720);
 			bool isNew = false;
 			try
 			{
@@ -108,7 +108,7 @@ namespace SuperMap.Data {
 				throw new ObjectDisposedException("DatasetRelationship",ResourceStrings.GetString(ResourceStrings.HasDisposed));	
 			}
 			// The engine returns a byte, and any nonzero value counts as success.
-			return (byte)0 != UGDataStruct.UGBuildRelationshipBySpatialRule((UGNamespace.UGDatasetRelClass*)m_pUGDataset);
+			return 0 != UGDataStruct.UGBuildRelationshipBySpatialRule((UGNamespace.UGDatasetRelClass*)m_pUGDataset);
 		}
 
 		public unsafe bool RemoveRelationship(int geoIDOrg,int geoIDDes) {
@@ -129,7 +129,7 @@ namespace SuperMap.Data {
 				geoIDs[0] = geoIDOrg;
 				return RemoveRelationship(geoIDs,true);
 			}
-			return (byte)0 != UGDataStruct.UGDelRelationship(pUGDataset,geoIDOrg,geoIDDes);
+			return 0 != UGDataStruct.UGDelRelationship(pUGDataset,geoIDOrg,geoIDDes);
 		}
 
 		public unsafe bool RemoveAllRelationship() {
@@ -173,15 +173,15 @@ namespace SuperMap.Data {
 			if(orgGeoID < 0) {
 				geoID = destGeoID;
 				isOrgDataset = 0;
-				return ((byte)0 != UGDataStruct.UGSetRelationshipException(pUGDataset,geoID,isOrgDataset));
+				return (0 != UGDataStruct.UGSetRelationshipException(pUGDataset,geoID,isOrgDataset));
 			}
 			else if(destGeoID < 0) {
 				geoID = orgGeoID;
 				isOrgDataset = 1;
-				return ((byte)0 != UGDataStruct.UGSetRelationshipException(pUGDataset,geoID,isOrgDataset));
+				return (0 != UGDataStruct.UGSetRelationshipException(pUGDataset,geoID,isOrgDataset));
 			}
 			else {
-				return ((byte)0 != UGDataStruct.UGSetRelationshipExceptionEx(pUGDataset,orgGeoID,destGeoID));
+				return (0 != UGDataStruct.UGSetRelationshipExceptionEx(pUGDataset,orgGeoID,destGeoID));
 			}
 		}
 
