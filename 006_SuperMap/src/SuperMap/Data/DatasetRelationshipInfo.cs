@@ -57,7 +57,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewInfo);
+                    Module1.delete(pNewInfo);
                 }
             }
             this.m_pUGDatasetRelationshipInfo = pInfo;
@@ -84,7 +84,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewInfo);
+                    Module1.delete(pNewInfo);
                 }
             }
             this.m_pUGDatasetRelationshipInfo = pInfo;
@@ -102,7 +102,7 @@ namespace SuperMap.Data
             if (pInfo != null)
             {
                 Module1.DestructRelationshipClassInfo(pInfo);
-                Module1.delete((void*)pInfo);
+                Module1.delete(pInfo);
             }
             this.m_pUGDatasetRelationshipInfo = null;
         }
@@ -119,7 +119,7 @@ namespace SuperMap.Data
                 if (pInfo != null)
                 {
                     Module1.DestructRelationshipClassInfo(pInfo);
-                    Module1.delete((void*)pInfo);
+                    Module1.delete(pInfo);
                 }
                 this.m_pUGDatasetRelationshipInfo = null;
             }
