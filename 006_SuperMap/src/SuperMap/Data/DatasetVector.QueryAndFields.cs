@@ -32,7 +32,7 @@ namespace SuperMap.Data
                 UGC.UGDatasetVector* pDataset = VectorHandle;
                 if (m_fieldInfos == null)
                 {
-                    m_fieldInfos = new FieldInfos((NativeLayouts.OgdcFieldInfos*)UGC.UGDatasetVector.GetFieldInfos(pDataset), this);
+                    m_fieldInfos = new FieldInfos(UGC.UGDatasetVector.GetFieldInfos(pDataset), this);
                 }
                 return m_fieldInfos;
             }

@@ -716,7 +716,7 @@ namespace SuperMap.Data
         public Recordset Query(Rectangle2D bounds, CursorType cursorType)
         {
             // A null attribute filter means only the bounds restrict the query.
-            return Query(bounds, (string)null, cursorType);
+            return Query(bounds, null, cursorType);
         }
 
 
@@ -729,7 +729,7 @@ namespace SuperMap.Data
         /// <returns>符合查询条件的记录集合</returns>
         public Recordset Query(Geometry geometry, double bufferDistance, CursorType cursorType)
         {
-            return Query(geometry, bufferDistance, (string)null, cursorType);
+            return Query(geometry, bufferDistance, null, cursorType);
         }
 
         /// <summary>
