@@ -33,7 +33,7 @@ namespace SuperMap.Data
                     UGC.UGDatasetVectorInfo* pDatasetVectorInfo = m_pUGDatasetVectorInfo;
                     // The native store type is converted to the managed enum here, so new native
                     // values need a matching case in GeoStoreTypeConvertor.
-                    return GeoStoreTypeConvertor.ToGeoStoreType(UGC.UGDatasetVectorInfo.GetGeoStoreType((UGC.UGDatasetVectorInfo*)pDatasetVectorInfo));
+                    return GeoStoreTypeConvertor.ToGeoStoreType(UGC.UGDatasetVectorInfo.GetGeoStoreType(pDatasetVectorInfo));
                 }
             }
             set
@@ -106,7 +106,7 @@ namespace SuperMap.Data
 
                 // Allocated only after both checks pass; Initialize then writes name and type into
                 // this new native object.
-                m_pUGDatasetVectorInfo = (UGC.UGDatasetVectorInfo*)UGC.UGDatasetVectorInfo.New();
+                m_pUGDatasetVectorInfo = UGC.UGDatasetVectorInfo.New();
                 Initialize(name, type);
             }
         }
@@ -130,7 +130,7 @@ namespace SuperMap.Data
 
                 // A new native object is created rather than sharing the source pointer, so each
                 // instance releases only its own handle.
-                m_pUGDatasetVectorInfo = (UGC.UGDatasetVectorInfo*)UGC.UGDatasetVectorInfo.New();
+                m_pUGDatasetVectorInfo = UGC.UGDatasetVectorInfo.New();
 
                 // Copies only these five settings one by one through the property setters; other
                 // native fields keep the defaults from New().
@@ -149,7 +149,7 @@ namespace SuperMap.Data
         {
             unsafe
             {
-                m_pUGDatasetVectorInfo = (UGC.UGDatasetVectorInfo*)UGC.UGDatasetVectorInfo.New();
+                m_pUGDatasetVectorInfo = UGC.UGDatasetVectorInfo.New();
                 // Default settings are a point dataset named "UntitledDatasetVector"; the name
                 // check in the other constructor is not applied here.
                 Initialize("UntitledDatasetVector", DatasetType.Point);
