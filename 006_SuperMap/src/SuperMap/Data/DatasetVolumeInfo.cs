@@ -34,7 +34,7 @@ namespace SuperMap.Data
                     UGC.UGDatasetRasterInfo* pRasterInfo = m_pUGDtRasterInfo;
                     // The slice count is the native band count, so it depends on how many bands
                     // the native object holds.
-                    return UGC.UGDatasetRasterInfo.GetBandCount((UGC.UGDatasetRasterInfo*)pRasterInfo);
+                    return UGC.UGDatasetRasterInfo.GetBandCount(pRasterInfo);
                 }
             }
         }
