@@ -55,7 +55,7 @@ namespace SuperMap.Data
             }
             catch
             {
-                NativeMethods.@delete((void*)pMutex);
+                NativeMethods.@delete(pMutex);
                 throw;
             }
 		}
@@ -114,7 +114,7 @@ namespace SuperMap.Data
             if (pMutex != null)
             {
                 NativeMethods.DestroyMutex(pMutex);
-                NativeMethods.@delete((void*)pMutex);
+                NativeMethods.@delete(pMutex);
                 this.m_pMutex = null;
             }
             this.m_datasource = null;
