@@ -127,7 +127,7 @@ namespace SuperMap.Data
             if (pMutex != null)
             {
                 SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.DestroyMutex(pMutex);
-                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.delete((void*)pMutex);
+                SuperMap.Data.Unmanage.NotExistDLLTest.NotExist.delete(pMutex);
                 m_pMutex = (UGC.UGMutex*)0;
             }
 
