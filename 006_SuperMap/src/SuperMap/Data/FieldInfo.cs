@@ -192,7 +192,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewFieldInfo);
+                    Module1.delete(pNewFieldInfo);
                 }
             }
             fieldInfo.ResetugcHandle();
@@ -201,7 +201,7 @@ namespace SuperMap.Data
             Module1.CopyFieldInfo(ugFieldInfoPointer, fieldInfo.m_pFieldInfo);
             // The copy belongs to no collection or dataset, so its properties stay settable and it
             // can be disposed.
-            this.Initialize(true, ugFieldInfoPointer, (FieldInfos)null, (Dataset)null);
+            this.Initialize(true, ugFieldInfoPointer, null, null);
         }
 
         /// <summary>
@@ -290,13 +290,13 @@ namespace SuperMap.Data
                     // The native destructor runs before the raw delete, matching the
                     // new-then-construct pattern used in the copy constructor.
                     Module1.DestructFieldInfo(pFieldInfo);
-                    Module1.delete((void*)pFieldInfo);
+                    Module1.delete(pFieldInfo);
                 }
             }
             this.m_pFieldInfo = null;
-            this.m_datasetVector = (DatasetVector)null;
-            this.m_datasetRel = (DatasetRelationship)null;
-            this.m_fieldInfos = (FieldInfos)null;
+            this.m_datasetVector = null;
+            this.m_datasetRel = null;
+            this.m_fieldInfos = null;
         }
 
         #region 属性
