@@ -54,9 +54,9 @@ namespace SuperMap.Data
             // m_datasetVector, which may be null.
             if (m_datasetRel == null)
             {
-                return new FieldInfo(pUGFieldInfo, (FieldInfos) this, m_datasetVector);
+                return new FieldInfo(pUGFieldInfo, this, m_datasetVector);
             }
-            return new FieldInfo(pUGFieldInfo, (FieldInfos) this, m_datasetRel);
+            return new FieldInfo(pUGFieldInfo, this, m_datasetRel);
         }
 
         public unsafe FieldInfos(FieldInfo[] fieldInfos)
