@@ -74,7 +74,7 @@ namespace SuperMap.Data
             Graphics graphics = e.Graphics;
             Brush brush = Brushes.Black;
             Rectangle bounds = this.pictureBox1.Bounds;
-            PointF versionLocation = new PointF((float)(bounds.Left + 10), (float)(bounds.Bottom - 15));
+            PointF versionLocation = new PointF(bounds.Left + 10, bounds.Bottom - 15);
             float normalSize = 9f;
             normalFont = new Font(this.Font.FontFamily, normalSize);
             graphics.DrawString(this.m_version, normalFont, brush, versionLocation);
@@ -87,7 +87,7 @@ namespace SuperMap.Data
             {
                 textSize = TextRenderer.MeasureText(this.m_name, normalFont);
                 offset = -10 - textSize.Width;
-                textLocation = new PointF((float)(bounds.Right + offset), (float)(bounds.Bottom - 15));
+                textLocation = new PointF(bounds.Right + offset, bounds.Bottom - 15);
                 graphics.DrawString(this.m_name, normalFont, brush, textLocation);
             }
             if (!string.IsNullOrEmpty(this.m_additionMessage))
@@ -96,7 +96,7 @@ namespace SuperMap.Data
                 boldFont = new Font(this.Font.FontFamily, boldSize, FontStyle.Bold);
                 textSize = TextRenderer.MeasureText(this.m_additionMessage, boldFont);
                 offset = -10 - textSize.Width;
-                textLocation = new PointF((float)(bounds.Right + offset), (float)(bounds.Top + 10));
+                textLocation = new PointF(bounds.Right + offset, bounds.Top + 10);
                 graphics.DrawString(this.m_additionMessage, boldFont, Brushes.Red, textLocation);
                 // Fonts are created on each paint and disposed before the handler returns.
                 if (boldFont != null)
