@@ -52,7 +52,7 @@ namespace SuperMap.Data
 			{
 				if (cloneable)
 				{
-					this.m_pGeometry = UGC.UGGeometry.UGGeoBillboardTool.Clone((UGC.UGGeoBillboard*)pGeoBillboard);
+					this.m_pGeometry = UGC.UGGeometry.UGGeoBillboardTool.Clone(pGeoBillboard);
 					flag = true;
 				}
 				else
