@@ -21,7 +21,7 @@ namespace SuperMap.Data
             bool flag = false;
             try
             {
-                UGC.UGGeometry* m_pGeometry = (UGC.UGGeometry*) geoBox.m_pGeometry;
+                UGC.UGGeometry* m_pGeometry = geoBox.m_pGeometry;
                 if (m_pGeometry == null)
                 {
                     throw new ObjectDisposedException("geoBox", ResourceStrings.GetString(ResourceStrings.HasDisposed));
