@@ -432,7 +432,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    throw new ArgumentOutOfRangeException("index", (object)index
+                    throw new ArgumentOutOfRangeException("index", index
                         , ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
             }
@@ -447,12 +447,12 @@ namespace SuperMap.Data
                 List<Point2D> part = this.GetPartFromUGC(num);
                 if (index < 0)
                 {
-                    throw new ArgumentOutOfRangeException("index", (object)index
+                    throw new ArgumentOutOfRangeException("index", index
                         , ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
                 if (count < 0)
                 {
-                    throw new ArgumentOutOfRangeException("count", (object)count
+                    throw new ArgumentOutOfRangeException("count", count
                         , ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
                 // The range must lie within the part. For a part of 5 points, index 3 with count 2
@@ -488,7 +488,7 @@ namespace SuperMap.Data
                     this.SetPartToUGC(part, this.m_indexInGeoLine);
                     return true;
                 }
-                throw new ArgumentOutOfRangeException("index", (object)index
+                throw new ArgumentOutOfRangeException("index", index
                        , ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
 
             }
@@ -507,7 +507,7 @@ namespace SuperMap.Data
                     this.SetPartToUGC(part, this.m_indexInGeoLine);
                     return points.Length;
                 }
-                throw new ArgumentOutOfRangeException("index", (object)index
+                throw new ArgumentOutOfRangeException("index", index
                     , ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
             }
 
