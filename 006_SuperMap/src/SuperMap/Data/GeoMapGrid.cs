@@ -754,7 +754,7 @@ namespace SuperMap.Data
 				if ( pGeometry == null )
 					throw new ObjectDisposedException( "GeoMapGrid", ResourceStrings.GetString( ResourceStrings.HasDisposed ) );
 
-				return (int)UGC.UGGeoMapMargin.GetMaxDisplayDecimalLength( (UGC.UGGeoMapMargin*)pGeometry );
+				return UGC.UGGeoMapMargin.GetMaxDisplayDecimalLength( (UGC.UGGeoMapMargin*)pGeometry );
 			}
 
 			set
@@ -785,7 +785,7 @@ namespace SuperMap.Data
 				if ( pGeometry == null )
 					throw new ObjectDisposedException( "GeoMapGrid", ResourceStrings.GetString( ResourceStrings.HasDisposed ) );
 
-				return (int)UGC.UGGeoMapMargin.GetCornerTextOffsetX( (UGC.UGGeoMapMargin*)pGeometry );
+				return UGC.UGGeoMapMargin.GetCornerTextOffsetX( (UGC.UGGeoMapMargin*)pGeometry );
 			}
 
 			set
@@ -816,7 +816,7 @@ namespace SuperMap.Data
 				if ( pGeometry == null )
 					throw new ObjectDisposedException( "GeoMapGrid", ResourceStrings.GetString( ResourceStrings.HasDisposed ) );
 
-				return (int)UGC.UGGeoMapMargin.GetCornerTextOffsetY( (UGC.UGGeoMapMargin*)pGeometry );
+				return UGC.UGGeoMapMargin.GetCornerTextOffsetY( (UGC.UGGeoMapMargin*)pGeometry );
 			}
 
 			set
