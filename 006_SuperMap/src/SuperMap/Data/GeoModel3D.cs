@@ -81,7 +81,7 @@ namespace SuperMap.Data
 
                 // A fresh native node is allocated for each assignment; the value's node is cloned
                 // into it, so later changes to value do not reach this geometry.
-                UGC.UGModelNode* pNewModeNode = (UGC.UGModelNode*)UGC.UGCObject.UGCNew(UGC.UGConstants.UGC_TYPE_MODELNODE);
+                UGC.UGModelNode* pNewModeNode = UGC.UGCObject.UGCNew(UGC.UGConstants.UGC_TYPE_MODELNODE);
                 UGC.UGModelNode* pModeNode;
                 bool succeeded = false;
                 try
