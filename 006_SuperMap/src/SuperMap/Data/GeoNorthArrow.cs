@@ -33,7 +33,7 @@ namespace SuperMap.Data
                     throw new ArgumentException(ResourceStrings.GetString(ResourceStrings.StringIsEmpty), "imageFile");
                 }
                 // Rotation starts at 0 when a map ID is given.
-                this.Initialize(geoMapID, imageFile, NorthArrowStyleType.ImageFile, bounds, (double)0);
+                this.Initialize(geoMapID, imageFile, NorthArrowStyleType.ImageFile, bounds, 0);
                 IsNormalReturn = true;
             }
             finally
@@ -58,7 +58,7 @@ namespace SuperMap.Data
             try
             {
                 // A style-based arrow has no image, so String.Empty is passed as the path.
-                this.Initialize(geoMapID, String.Empty, styleType, bounds, (double)0);
+                this.Initialize(geoMapID, String.Empty, styleType, bounds, 0);
 
                 IsNormalReturn = true;
             }
@@ -143,7 +143,7 @@ namespace SuperMap.Data
                 Size2D size = new Size2D(1, 1);
                 Rectangle2D bounds = new Rectangle2D(location, size);
                 // EightDirection style with no image and no rotation.
-                this.Initialize(-1, String.Empty, NorthArrowStyleType.EightDirection, bounds, (double)0);
+                this.Initialize(-1, String.Empty, NorthArrowStyleType.EightDirection, bounds, 0);
                 // ImageFile is set to empty explicitly after Initialize.
                 this.ImageFile = String.Empty;
                 IsNormalReturn = true;
