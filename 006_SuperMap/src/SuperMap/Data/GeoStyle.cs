@@ -394,7 +394,7 @@ namespace SuperMap.Data
 				}
 				// Native value is widened to int. The setter truncates to short, so only values in
 				// short range survive a round trip.
-				return (int)Module1.Style_GetFillGradientOffsetRatioX(pUGStyle);
+				return Module1.Style_GetFillGradientOffsetRatioX(pUGStyle);
 			}
 			set
 			{
@@ -421,7 +421,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return (int)Module1.Style_GetFillGradientOffsetRatioY(pUGStyle);
+				return Module1.Style_GetFillGradientOffsetRatioY(pUGStyle);
 			}
 			set
 			{
@@ -474,7 +474,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				return (int)Module1.Style_GetFillOpaqueRate(pUGStyle);
+				return Module1.Style_GetFillOpaqueRate(pUGStyle);
 			}
 			set
 			{
@@ -815,7 +815,7 @@ namespace SuperMap.Data
 			stringBuilder.Append(this.FillGradientAngle.ToString(System.Globalization.CultureInfo.CurrentCulture));
 
 			stringBuilder.Append(",FillGradientMode=");
-			stringBuilder.Append(((FillGradientMode)this.FillGradientMode).ToString());
+			stringBuilder.Append(this.FillGradientMode.ToString());
 
 			stringBuilder.Append(",FillGradientOffsetRatioX=");
 			stringBuilder.Append(this.FillGradientOffsetRatioX.ToString(System.Globalization.CultureInfo.CurrentCulture));
