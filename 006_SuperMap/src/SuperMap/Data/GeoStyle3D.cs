@@ -1220,7 +1220,7 @@ namespace SuperMap.Data
                     throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
                 // Cast from the native count type to int.
-                return (int)UGContainer.GetTubeSides(pStyle);
+                return UGContainer.GetTubeSides(pStyle);
             }
         }
 
