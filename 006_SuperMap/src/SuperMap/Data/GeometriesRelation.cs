@@ -41,7 +41,7 @@ namespace SuperMap.Data
 				if (!succeeded)
 				{
 					// Frees the raw memory only when in-place construction threw.
-					Module1.delete((void*)(pMemory));
+					Module1.delete(pMemory);
 				}
 			}
 		}
@@ -54,7 +54,7 @@ namespace SuperMap.Data
 				// The native destructor runs before the memory is freed; the handle is then nulled
 				// so a second Dispose does nothing.
 				Module1.DestructGeometriesQuery(pQuery);
-				Module1.delete((void*)(pQuery));
+				Module1.delete(pQuery);
 			}
 			m_pQuery = (UGC.UGGeometriesQuery*)0;
 		}
