@@ -145,7 +145,7 @@ namespace SuperMap.Data
         {
             get
             {
-                return (void*)m_pGeometry;
+                return m_pGeometry;
             }
             set
             {
