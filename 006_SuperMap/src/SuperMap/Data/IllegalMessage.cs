@@ -44,7 +44,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)ugIllMsgPointer2);
+                    Module1.delete(ugIllMsgPointer2);
                 }
             }
             this.m_pRelMsg = ugIllMsgPointer3;
@@ -61,7 +61,7 @@ namespace SuperMap.Data
             if (ugIllMsgPointer != null)
             {
                 Module1.DestructIllegalMsg(ugIllMsgPointer);
-                Module1.delete((void*)ugIllMsgPointer);
+                Module1.delete(ugIllMsgPointer);
                 this.m_pRelMsg = null;
             }
 
