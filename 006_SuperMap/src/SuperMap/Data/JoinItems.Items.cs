@@ -5,7 +5,7 @@ namespace SuperMap.Data
     public partial class JoinItems
     {
         /// <summary>A list of its own holding copies of the items.</summary>
-        public unsafe JoinItems(JoinItems joinItems) : this((NativeLayouts.OgdcJoinItemArray*)NativeLayouts.OgdcJoinItemArray.New(), true)
+        public unsafe JoinItems(JoinItems joinItems) : this(NativeLayouts.OgdcJoinItemArray.New(), true)
         {
             this.Reset(joinItems);
         }

@@ -150,7 +150,7 @@ namespace SuperMap.Data
             }
             // The native result is returned as is. -1 means nothing was added, and the managed
             // list is left alone so both counts stay equal.
-            int num = (int) Module1.AddJoinItem(this.m_pUGJoinItems, joinItem.ugcHandle);
+            int num = Module1.AddJoinItem(this.m_pUGJoinItems, joinItem.ugcHandle);
             if (num != -1)
             {
                 // The new wrapper starts with a null handle. RefreshItemsugcHandle runs only after
