@@ -6,7 +6,7 @@ namespace SuperMap.Data
 	public partial class LinkItems
 	{
 		/// <summary>A list of its own holding copies of the items.</summary>
-		public unsafe LinkItems(LinkItems linkItems) : this((NativeLayouts.NativeLinkItems*)NativeLayouts.NativeLinkItems.New(), true)
+		public unsafe LinkItems(LinkItems linkItems) : this(NativeLayouts.NativeLinkItems.New(), true)
 		{
 			this.Reset(linkItems);
 		}
