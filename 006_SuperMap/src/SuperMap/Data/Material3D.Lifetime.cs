@@ -21,7 +21,7 @@ private unsafe void ClearTextureHandle() {
 if (m_arrUGTexture != null) {
 for (int i = 0; i < m_arrUGTexture.Length; i++) {
 if (m_arrUGTexture[i] != null) {
-NativeMethods.OperatorDelete((void*)m_arrUGTexture[i]);
+NativeMethods.OperatorDelete(m_arrUGTexture[i]);
 }
 }
 m_arrUGTexture = null;

@@ -41,14 +41,14 @@ UGC.UGModelMaterial* material = m_pMaterial;
 if (material != null && m_bOwnsMaterial)
 {
 NativeMethods.DestructModelMaterial(material);
-NativeMethods.OperatorDelete((void*)material);
+NativeMethods.OperatorDelete(material);
 }
 m_pMaterial = null;
 UGC.UGModelMaterial* lineMaterial = m_pLineMaterial;
 if (lineMaterial != null)
 {
 NativeMethods.DestructModelMaterial(lineMaterial);
-NativeMethods.OperatorDelete((void*)lineMaterial);
+NativeMethods.OperatorDelete(lineMaterial);
 }
 m_pLineMaterial = null;
 ClearTextureHandle();
