@@ -142,7 +142,7 @@ namespace SuperMap.Data
         {
             // A null object is routed through SetFieldValue, the same path as SetObject, so null
             // handling is decided there.
-            return this.SetFieldValue(name, (object)null);
+            return this.SetFieldValue(name, null);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace SuperMap.Data
         /// </summary>
         public override bool SetFieldValueNull(int index)
         {
-            return this.SetFieldValue(index, (object)null);
+            return this.SetFieldValue(index, null);
         }
 
         /// <summary>
