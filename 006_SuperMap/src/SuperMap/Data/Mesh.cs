@@ -42,7 +42,7 @@ namespace SuperMap.Data
         {
             // Allocates 240 bytes for the native material; same construct-or-free pattern as
             // GeoStyle3D's NewUGStyle.
-            UGC.UGMaterial* pMemory = (UGC.UGMaterial*)UGContainer.@new(240ul);
+            UGC.UGMaterial* pMemory = UGContainer.@new(240ul);
             bool isConstructed = false;
             UGC.UGMaterial* pMaterial = null;
             try
