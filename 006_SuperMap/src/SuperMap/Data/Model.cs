@@ -33,7 +33,7 @@ modelNode = buffer != null ? NativeMethods.ConstructModelNode(buffer) : null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)buffer);
+NativeMethods.OperatorDelete(buffer);
 throw;
 }
 m_pModelNode = modelNode;
@@ -54,7 +54,7 @@ modelNode = buffer != null ? NativeMethods.ConstructModelNode(buffer) : null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)buffer);
+NativeMethods.OperatorDelete(buffer);
 throw;
 }
 m_pModelNode = modelNode;
@@ -94,7 +94,7 @@ modelNode = buffer != null ? NativeMethods.ConstructModelNode(buffer) : null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)buffer);
+NativeMethods.OperatorDelete(buffer);
 throw;
 }
 m_pModelNode = modelNode;
@@ -110,7 +110,7 @@ if (m_isDisposable) {
 UGC.UGModelNode* modelNode = m_pModelNode;
 if (modelNode != null) {
 NativeMethods.DestructModelNode(modelNode);
-NativeMethods.OperatorDelete((void*)modelNode);
+NativeMethods.OperatorDelete(modelNode);
 }
 }
 m_pModelNode = null;
