@@ -18,7 +18,7 @@ namespace SuperMap.Data
                 UGNamespace.UGOffsetAction* action = UGNamespace.UGOffsetAction.New();
                 if (action != null)
                 {
-                    this.m_pGeoAction = (UGNamespace.UGGeoAction*)UGNamespace.UGOffsetAction.Create(action, dx, dy, dz);
+                    this.m_pGeoAction = UGNamespace.UGOffsetAction.Create(action, dx, dy, dz);
                 }
                 else
                 {
@@ -40,7 +40,7 @@ namespace SuperMap.Data
                 UGNamespace.UGOffsetAction* action = UGNamespace.UGOffsetAction.New();
                 if (action != null)
                 {
-                    this.m_pGeoAction = (UGNamespace.UGGeoAction*)UGNamespace.UGOffsetAction.Create(action, dx, dy);
+                    this.m_pGeoAction = UGNamespace.UGOffsetAction.Create(action, dx, dy);
                 }
                 else
                 {
@@ -61,7 +61,7 @@ namespace SuperMap.Data
                 UGNamespace.UGOffsetAction* action = UGNamespace.UGOffsetAction.New();
                 if (action != null)
                 {
-                    this.m_pGeoAction = (UGNamespace.UGGeoAction*)UGNamespace.UGOffsetAction.Create(action);
+                    this.m_pGeoAction = UGNamespace.UGOffsetAction.Create(action);
                 }
                 else
                 {
