@@ -325,7 +325,7 @@ namespace SuperMap.Data
             public PointMsEnumerator(PointMs pointMs)
             {
                 this.m_current = -1;
-                this.m_pointMs = (PointMs)pointMs;
+                this.m_pointMs = pointMs;
             }
 
             public virtual bool MoveNext()
