@@ -156,7 +156,7 @@ namespace SuperMap.Data
                 if (!isInitialize)
                 {
                     UGC.UGQueryDef* pUGQueryDef3 = pUGQueryDef;
-                    Module1.delete((void*)pUGQueryDef3);
+                    Module1.delete(pUGQueryDef3);
                 }
             }
             //初始化 QueryParameter
@@ -196,7 +196,7 @@ namespace SuperMap.Data
                 if (!isInitialize)
                 {
                     UGC.UGQueryDef* pUGQueryDef2 = pUGQueryDef;
-                    Module1.delete((void*)pUGQueryDef2);
+                    Module1.delete(pUGQueryDef2);
                 }
             }
 
@@ -230,7 +230,7 @@ namespace SuperMap.Data
                 if (!isInitialize)
                 {
                     UGC.UGQueryDef* pUGQueryDef2 = pUGQueryDef1;
-                    Module1.delete((void*)pUGQueryDef2);
+                    Module1.delete(pUGQueryDef2);
                 }
             }
             this.Initialize(true);
@@ -329,7 +329,7 @@ namespace SuperMap.Data
                 if (pUGQueryDef != null)
                 {
                     Module1.DestructQueryDef(pUGQueryDef);
-                    Module1.delete((void*)pUGQueryDef);
+                    Module1.delete(pUGQueryDef);
                 }
             }
             #endregion
@@ -338,7 +338,7 @@ namespace SuperMap.Data
             if (m_linkItems != null)
             {
                 m_linkItems.ClearHandle();
-                m_linkItems = (LinkItems)null;
+                m_linkItems = null;
             }
             if (m_joinItems != null)
             {
@@ -415,7 +415,7 @@ namespace SuperMap.Data
                 if (this.m_pQueryDef == null)
                     throw new ObjectDisposedException("QueryParameter", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 // Rejects integers cast to the enum that match no defined member.
-                if (!Enum.IsDefined(typeof(SpatialQueryMode), (object)value))
+                if (!Enum.IsDefined(typeof(SpatialQueryMode), value))
                     throw new InvalidEnumArgumentException("value", (int)value, typeof(SpatialQueryMode));
                 this.m_spatialQueryMode = value;
             }
