@@ -150,7 +150,7 @@ namespace SuperMap.Data
         /// <summary>获取记录集的字段信息集合。</summary>
         public unsafe FieldInfos GetFieldInfos()
         {
-            return new FieldInfos((NativeLayouts.OgdcFieldInfos*)UGC.UGRecordset.GetFieldInfos(Handle));
+            return new FieldInfos(UGC.UGRecordset.GetFieldInfos(Handle));
         }
 
         /// <summary>获取当前记录指定字段的值，空值返回 null。</summary>
