@@ -67,7 +67,7 @@ namespace SuperMap.Data
 				}
 				else
 				{
-					return RelatedObjectActionTypeConvertor.ToRelatedObjectActionType((int)UGC.UGGeoAction.GetActionTypeByMAP(pGeoAction));
+					return RelatedObjectActionTypeConvertor.ToRelatedObjectActionType(UGC.UGGeoAction.GetActionTypeByMAP(pGeoAction));
 				}
 			}
 		}
