@@ -40,7 +40,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewObjects);
+                    Module1.delete(pNewObjects);
                 }
             }
             this.m_pRelObjects = pObjects;
@@ -57,7 +57,7 @@ namespace SuperMap.Data
             if (pObjects != null)
             {
                 Module1.DestructRelObjects(pObjects);
-                Module1.delete((void*)pObjects);
+                Module1.delete(pObjects);
                 this.m_pRelObjects = null;
             }
 
