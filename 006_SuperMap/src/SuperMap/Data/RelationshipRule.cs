@@ -34,7 +34,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewRule);
+                    Module1.delete(pNewRule);
                 }
             }
             this.m_pRelRule = pRule;
@@ -61,7 +61,7 @@ namespace SuperMap.Data
             {
                 if (!isInitialize)
                 {
-                    Module1.delete((void*)pNewRule);
+                    Module1.delete(pNewRule);
                 }
             }
             this.m_pRelRule = pRule;
@@ -81,7 +81,7 @@ namespace SuperMap.Data
             UGC.UGRelRule* pRule = this.m_pRelRule;
             if (pRule != null)
             {
-                Module1.delete((void*)pRule);
+                Module1.delete(pRule);
                 this.m_pRelRule = null;
             }
         }
