@@ -40,7 +40,7 @@ namespace SuperMap.Data
 		{
 			// The handle is released before the old scene is restored on the shared root, the
 			// reverse of the order it was set up in.
-			UGContainer.Root3DReleaseHandle((UGC.UGRoot3D*)Root3D.SingleInstance.ugcHandle, (long)m_Handle);
+			UGContainer.Root3DReleaseHandle((UGC.UGRoot3D*)Root3D.SingleInstance.ugcHandle, m_Handle);
 			UGContainer.Root3DSetScene((UGC.UGRoot3D*)Root3D.SingleInstance.ugcHandle, m_poldUGScene3D);
 			UserControl userControl = m_userControl;
 			if (userControl != null)
