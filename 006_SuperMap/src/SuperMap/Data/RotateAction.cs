@@ -11,7 +11,7 @@ namespace SuperMap.Data
             bool success = false;
             try
             {
-                UGNamespace.UGRotateAction* pAction = (UGNamespace.UGRotateAction*)UGMemoryProxy.InternalNew(40UL);
+                UGNamespace.UGRotateAction* pAction = UGMemoryProxy.InternalNew(40UL);
                 bool needBreak = false;
                 UGNamespace.UGRotateAction* pConstructed;
                 try
@@ -32,7 +32,7 @@ namespace SuperMap.Data
                 {
                     if (!needBreak)
                     {
-                        UGMemoryProxy.InternalDelete((void*)pAction);
+                        UGMemoryProxy.InternalDelete(pAction);
                     }
                 }
                 // If allocation returned null, the action is left with a null native pointer and
