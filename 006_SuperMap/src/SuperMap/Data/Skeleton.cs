@@ -33,7 +33,7 @@ skeleton = skeletonBuffer != null ? NativeMethods.CopyConstructModelSkeleton(ske
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)skeletonBuffer);
+NativeMethods.OperatorDelete(skeletonBuffer);
 throw;
 }
 m_pSkeleton = skeleton;
@@ -50,7 +50,7 @@ m_pLineIndexPack = null;
 if (skeletonSrc.m_pVertexPackExact != null || skeletonSrc.m_pVertexPack != null) {
 if (skeletonSrc.m_pVertexPackExact != null) {
 // Each vertex package, exact or not, takes 424 bytes.
-UGC.UGVertexPackageExact* exactBuffer = (UGC.UGVertexPackageExact*)NativeMethods.OperatorNew(424ul);
+UGC.UGVertexPackageExact* exactBuffer = NativeMethods.OperatorNew(424ul);
 UGC.UGVertexPackageExact* exactPack;
 try
 {
@@ -58,7 +58,7 @@ exactPack = exactBuffer != null ? NativeMethods.CopyConstructVertexPackageExact(
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)exactBuffer);
+NativeMethods.OperatorDelete(exactBuffer);
 throw;
 }
 m_pVertexPackExact = exactPack;
@@ -72,7 +72,7 @@ pack = packBuffer != null ? NativeMethods.CopyConstructVertexPackage(packBuffer,
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)packBuffer);
+NativeMethods.OperatorDelete(packBuffer);
 throw;
 }
 m_pVertexPack = pack;
@@ -80,7 +80,7 @@ m_pVertexPack = pack;
 } else {
 // Both the returned slot and the package stored in it must be non-null before copying.
 if (NativeMethods.GetVertexPackageExact(m_pSkeleton) != null && *NativeMethods.GetVertexPackageExact(m_pSkeleton) != null) {
-UGC.UGVertexPackageExact* exactBuffer = (UGC.UGVertexPackageExact*)NativeMethods.OperatorNew(424ul);
+UGC.UGVertexPackageExact* exactBuffer = NativeMethods.OperatorNew(424ul);
 UGC.UGVertexPackageExact* exactPack;
 try
 {
@@ -96,7 +96,7 @@ exactPack = null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)exactBuffer);
+NativeMethods.OperatorDelete(exactBuffer);
 throw;
 }
 m_pVertexPackExact = exactPack;
@@ -118,7 +118,7 @@ pack = null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)packBuffer);
+NativeMethods.OperatorDelete(packBuffer);
 throw;
 }
 m_pVertexPack = pack;
@@ -140,20 +140,20 @@ if (m_isSkeDisposable) {
 UGC.UGModelSkeleton* skeleton = m_pSkeleton;
 if (skeleton != null) {
 NativeMethods.DestructModelSkeleton(skeleton);
-NativeMethods.OperatorDelete((void*)skeleton);
+NativeMethods.OperatorDelete(skeleton);
 }
 }
 m_pSkeleton = null;
 UGC.UGVertexPackageExact* exactPack = m_pVertexPackExact;
 if (exactPack != null) {
 NativeMethods.DestructVertexPackageExact(exactPack);
-NativeMethods.OperatorDelete((void*)exactPack);
+NativeMethods.OperatorDelete(exactPack);
 m_pVertexPackExact = null;
 }
 UGC.UGVertexPackage* pack = m_pVertexPack;
 if (pack != null) {
 NativeMethods.DestructVertexPackage(pack);
-NativeMethods.OperatorDelete((void*)pack);
+NativeMethods.OperatorDelete(pack);
 m_pVertexPack = null;
 }
 Material3D material = m_Material;
@@ -170,17 +170,17 @@ internal unsafe void InitVertexPack(byte bExact) {
 UGC.UGVertexPackageExact* oldExactPack = m_pVertexPackExact;
 if (oldExactPack != null) {
 NativeMethods.DestructVertexPackageExact(oldExactPack);
-NativeMethods.OperatorDelete((void*)oldExactPack);
+NativeMethods.OperatorDelete(oldExactPack);
 m_pVertexPackExact = null;
 }
 UGC.UGVertexPackage* oldPack = m_pVertexPack;
 if (oldPack != null) {
 NativeMethods.DestructVertexPackage(oldPack);
-NativeMethods.OperatorDelete((void*)oldPack);
+NativeMethods.OperatorDelete(oldPack);
 m_pVertexPack = null;
 }
 if (bExact != 0) {
-UGC.UGVertexPackageExact* exactBuffer = (UGC.UGVertexPackageExact*)NativeMethods.OperatorNew(424ul);
+UGC.UGVertexPackageExact* exactBuffer = NativeMethods.OperatorNew(424ul);
 UGC.UGVertexPackageExact* exactPack;
 try
 {
@@ -196,7 +196,7 @@ exactPack = null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)exactBuffer);
+NativeMethods.OperatorDelete(exactBuffer);
 throw;
 }
 m_pVertexPackExact = exactPack;
@@ -217,7 +217,7 @@ pack = null;
 }
 catch
 {
-NativeMethods.OperatorDelete((void*)packBuffer);
+NativeMethods.OperatorDelete(packBuffer);
 throw;
 }
 m_pVertexPack = pack;
