@@ -505,7 +505,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.ParticleSystem_SetParticleLifeTime(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetParticleLifeTime(pParticleSystem, value);
             }
         }
 
@@ -534,7 +534,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.ParticleSystem_SetParticleCountPerSecond(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetParticleCountPerSecond(pParticleSystem, value);
             }
         }
 
@@ -606,7 +606,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("ParticleSystem", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                Module1.ParticleSystem_SetMaxParticleCount(pParticleSystem, (int)value);
+                Module1.ParticleSystem_SetMaxParticleCount(pParticleSystem, value);
             }
         }
 
