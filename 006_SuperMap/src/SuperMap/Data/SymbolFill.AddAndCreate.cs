@@ -100,7 +100,7 @@ namespace SuperMap.Data
     internal partial class SymbolFill3D
     {
         /// <summary>构造一个新的三维填充符号。</summary>
-        public unsafe SymbolFill3D() : this((UGSymbol*)UGFillSymbol.New3D(), null, false)
+        public unsafe SymbolFill3D() : this(UGFillSymbol.New3D(), null, false)
         {
         }
 
