@@ -102,7 +102,7 @@ namespace SuperMap.Data
                 {
                     throw new System.ObjectDisposedException("SymbolFillBase", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                UGDataBase.SymbolFillBase_setResolution(m_pUGFillSymbolBase, (int)UGDataBase.ToFsResolution(value));
+                UGDataBase.SymbolFillBase_setResolution(m_pUGFillSymbolBase, UGDataBase.ToFsResolution(value));
             }
         }
 
@@ -246,7 +246,7 @@ namespace SuperMap.Data
 
                 // A 64-byte native block is allocated for the marker fill and set up from the
                 // caller's marker. If that setup throws, the finally block frees the block.
-                newUGMarkerSymFill = (UGC.UGMarkerSymFill*)UGDataBase.@new(64);
+                newUGMarkerSymFill = UGDataBase.@new(64);
                 bool isSuccess = false;
                 try
                 {
