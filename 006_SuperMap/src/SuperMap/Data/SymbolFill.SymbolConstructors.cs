@@ -41,7 +41,7 @@ namespace SuperMap.Data
     public partial class SymbolFill
     {
         /// <summary>构造一个新的填充符号对象。</summary>
-        public unsafe SymbolFill() : this((UGFillSymbol*)UGFillSymbol.New(), null, false)
+        public unsafe SymbolFill() : this(UGFillSymbol.New(), null, false)
         {
         }
 
