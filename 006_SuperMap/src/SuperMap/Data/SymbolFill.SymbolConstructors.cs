@@ -159,7 +159,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>构造一个新的三维点符号对象。</summary>
-        public unsafe SymbolMarker3D() : this((UGSymbol*)UGMarkerSymbol.New3D(), null, false)
+        public unsafe SymbolMarker3D() : this(UGMarkerSymbol.New3D(), null, false)
         {
         }
 
@@ -169,7 +169,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>用缩略图和三维模型构造三维点符号。</summary>
-        public unsafe SymbolMarker3D(Bitmap thumbnail, GeoModel geoModel) : this((UGSymbol*)UGMarkerSymbol.New3D(), null, false)
+        public unsafe SymbolMarker3D(Bitmap thumbnail, GeoModel geoModel) : this(UGMarkerSymbol.New3D(), null, false)
         {
             SetThumbnail(thumbnail);
             SetGeoModel(geoModel);
