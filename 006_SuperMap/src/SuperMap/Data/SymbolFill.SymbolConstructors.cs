@@ -213,7 +213,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>构造一个新的管点符号对象。</summary>
-        public SymbolPipeNode() : this((UGSymbol*)UGMarkerSymbol.NewPipeNode(), null, false)
+        public SymbolPipeNode() : this(UGMarkerSymbol.NewPipeNode(), null, false)
         {
         }
 

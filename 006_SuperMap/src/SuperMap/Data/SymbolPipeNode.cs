@@ -198,7 +198,7 @@ namespace SuperMap.Data
             {
                 if (graphics != null)
                 {
-                    ((IDisposable)graphics).Dispose();
+                    graphics.Dispose();
                 }
             }
             return true;
@@ -246,7 +246,7 @@ namespace SuperMap.Data
             {
                 if (graphics != null)
                 {
-                    ((IDisposable)graphics).Dispose();
+                    graphics.Dispose();
                 }
             }
             return true;
