@@ -232,7 +232,7 @@ namespace SuperMap.Data
         }
 
         /// <summary>构造一个新的飞行轨迹线符号对象。</summary>
-        public unsafe SymbolRibbonTrail() : this((UGSymbol*)UGLineSymbol.NewRibbonTrail(), null, false)
+        public unsafe SymbolRibbonTrail() : this(UGLineSymbol.NewRibbonTrail(), null, false)
         {
         }
 
