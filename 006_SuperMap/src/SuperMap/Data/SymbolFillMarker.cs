@@ -18,7 +18,7 @@ namespace SuperMap.Data
         {
             // The 64 bytes are allocated raw and constructed in place. If allocation returns null,
             // the handle stays null and every member then throws ObjectDisposedException.
-            UGMarkerSymFill* memory = (UGMarkerSymFill*) NativeMethods.@new(64UL);
+            UGMarkerSymFill* memory = NativeMethods.@new(64UL);
             UGMarkerSymFill* symFill = null;
             if (memory != null)
             {
@@ -47,7 +47,7 @@ namespace SuperMap.Data
         {
             if (cloneable)
             {
-                UGMarkerSymFill* memory = (UGMarkerSymFill*) NativeMethods.@new(64UL);
+                UGMarkerSymFill* memory = NativeMethods.@new(64UL);
                 UGMarkerSymFill* symFill = null;
                 if (memory != null)
                 {
