@@ -179,7 +179,7 @@ namespace SuperMap.Data
 				// libraries never compare equal, even with the same content.
 				if ((this.Name == symbolGroup.Name) && 
 					(this.Count == symbolGroup.Count) && 
-					((object)this.Library == (object)symbolGroup.Library))
+					(this.Library == symbolGroup.Library))
 				{
 					// The XOR is true when exactly one side has a parent. A root group and a child
 					// group therefore never match.
