@@ -9,7 +9,7 @@ namespace SuperMap.Data
     public partial class SymbolLine
     {
         /// <summary>构造一个新的线型符号对象。</summary>
-        public unsafe SymbolLine() : this((UGLineSymbol*)UGLineSymbol.New(), null, false)
+        public unsafe SymbolLine() : this(UGLineSymbol.New(), null, false)
         {
         }
 
@@ -50,7 +50,7 @@ namespace SuperMap.Data
             int count = UGLineSymbol.GetBaseCount(LineHandle);
             for (int i = 0; i < count; i++)
             {
-                m_baseLines.Add(new SymbolLineBase((UGLineSymbolBase*)UGLineSymbol.GetBase(LineHandle, i), false));
+                m_baseLines.Add(new SymbolLineBase(UGLineSymbol.GetBase(LineHandle, i), false));
             }
         }
 
