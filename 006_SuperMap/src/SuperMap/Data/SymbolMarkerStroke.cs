@@ -71,7 +71,7 @@ namespace SuperMap.Data
             {
                 if (!initialized)
                 {
-                    Module1.delete((void*)pNew);
+                    Module1.delete(pNew);
                 }
             }
             // The field is assigned only after initialization has succeeded, so a failed
@@ -122,7 +122,7 @@ namespace SuperMap.Data
 			{
 				if (!initialized)
 				{
-					Module1.delete((void*)pNew);
+					Module1.delete(pNew);
 				}
 			}
 			m_pUGMarkerSymStroke = pNew;
@@ -158,7 +158,7 @@ namespace SuperMap.Data
 				{
 					if (!initialized)
 					{
-						Module1.delete((void*)pNew);
+						Module1.delete(pNew);
 					}
 				}
 				m_pUGMarkerSymStroke = pNew;
@@ -198,7 +198,7 @@ namespace SuperMap.Data
 					if (ugcMaterial != null)
 					{
 						Module1.ugcMaterialUninitialize(ugcMaterial);
-						Module1.delete((void*)ugcMaterial);
+						Module1.delete(ugcMaterial);
 					}
 					m_material.ClearHandle();
 				}
@@ -221,7 +221,7 @@ namespace SuperMap.Data
 					if (ugcMaterial != null)
 					{
 						Module1.ugcMaterialUninitialize(ugcMaterial);
-						Module1.delete((void*)ugcMaterial);
+						Module1.delete(ugcMaterial);
 					}
 					m_material.ClearHandle();
 				}
@@ -424,7 +424,7 @@ namespace SuperMap.Data
 					throw new ObjectDisposedException("SymbolMarkerStroke", SuperMap.Data.ResourceStrings.GetString(SuperMap.Data.ResourceStrings.HasDisposed));
 				}
 
-				return Module1.ToFillGradientMode((byte)Module1.ugcMarkerSymStrokeGetGradientMode(m_pUGMarkerSymStroke));
+				return Module1.ToFillGradientMode(Module1.ugcMarkerSymStrokeGetGradientMode(m_pUGMarkerSymStroke));
 			}
 			set
 			{
@@ -476,7 +476,7 @@ namespace SuperMap.Data
 				if (pUGMarkerSymStroke != (void*)0)
 				{
 					Module1.ugcMarkerSymStrokeUninitialize(pUGMarkerSymStroke);
-					Module1.delete((void*)pUGMarkerSymStroke);
+					Module1.delete(pUGMarkerSymStroke);
 				}
 			}
 
@@ -490,7 +490,7 @@ namespace SuperMap.Data
 					if (ugcMaterial != null)
 					{
 						Module1.ugcMaterialUninitialize(ugcMaterial);
-						Module1.delete((void*)ugcMaterial);
+						Module1.delete(ugcMaterial);
 					}
 					m_material.ClearHandle();
 				}
