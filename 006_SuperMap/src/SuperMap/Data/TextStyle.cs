@@ -755,7 +755,7 @@ namespace SuperMap.Data
                 UGNamespace.PInvokeBindMethod.UGTextStyle_setOpaqueRate(pUGTextStyle, value);
                 else
                 {
-                  throw new System.ArgumentOutOfRangeException("value", (object)value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                  throw new System.ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
             }
         }
@@ -793,7 +793,7 @@ namespace SuperMap.Data
               }
               else
               {
-                throw new System.ArgumentOutOfRangeException("value", (object)value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                throw new System.ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
               }
             }
         }
@@ -827,7 +827,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    throw new System.ArgumentOutOfRangeException("value", (object)value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                    throw new System.ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
             }
         }
@@ -861,7 +861,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    throw new ArgumentOutOfRangeException("value", (object)value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                    throw new ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
             }
         }
@@ -893,7 +893,7 @@ namespace SuperMap.Data
                 }
                 else
                 {
-                    throw new System.ArgumentOutOfRangeException("value", (object)value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
+                    throw new System.ArgumentOutOfRangeException("value", value, ResourceStrings.GetString(ResourceStrings.ArgumentOutOfRange));
                 }
             }
         }
