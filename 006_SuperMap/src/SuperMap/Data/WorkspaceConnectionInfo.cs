@@ -103,8 +103,8 @@ namespace SuperMap.Data
             builder.Append("{Name=\"" + this.Name);
             // Casting to the enums prints member names; values with no defined member print as
             // numbers.
-            builder.Append("\",Type=" + ((WorkspaceType)this.Type).ToString());
-            builder.Append(",Version=" + ((WorkspaceVersion)this.Version).ToString());
+            builder.Append("\",Type=" + this.Type.ToString());
+            builder.Append(",Version=" + this.Version.ToString());
             builder.Append(",Server=\"" + this.Server);
             builder.Append("\",Database=\"" + this.Database);
             builder.Append("\",Driver=\"" + this.Driver);
