@@ -7,7 +7,7 @@ public class Material3DPBR : Material3D {
 /// </summary>
 /// <param name="materialSrc">指定的材质。</param>
 public Material3DPBR(Material3DPBR materialSrc)
-: base((Material3D)materialSrc) {
+: base(materialSrc) {
 } //end of Material3DPBR
 }
 } //end of SuperMap.Data
