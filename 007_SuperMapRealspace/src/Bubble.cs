@@ -107,7 +107,7 @@ namespace SuperMap.Realspace
                     throw new ObjectDisposedException("Bubble", RS.GetString(RS.HasDisposed));
                 }
                 // The native width is unsigned and is cast to int here.
-                return (int)(pBl->GetFrameWidth());
+                return pBl->GetFrameWidth();
             }
             set
             {
