@@ -120,7 +120,7 @@ namespace SuperMap.Realspace
         {
             // The native object is built in two steps. First a 304-byte block is allocated, then
             // ConstructFlyManager constructs into it.
-            UGC.UGFlyManager* pMemory = (UGC.UGFlyManager*)UGC.IServerM.UGCServerM.@new(304UL);
+            UGC.UGFlyManager* pMemory = UGC.IServerM.UGCServerM.@new(304UL);
             UGC.UGFlyManager* pUGFlyManager = null;
             bool isConstructed = false;
             try
@@ -160,7 +160,7 @@ namespace SuperMap.Realspace
         /// </summary>
         private unsafe FlyManager(bool isDisposable, Scene scene)
         {
-            m_pUGFlyManager = (UGC.UGFlyManager*)UGCOMAPI.GetFlyManager(scene.ugcHandle);
+            m_pUGFlyManager = UGCOMAPI.GetFlyManager(scene.ugcHandle);
             m_isDisposable = isDisposable;
             m_scene = scene;
             m_routes = Routes.CreateUGCManagedInstance(UGC.IServerM.UGCServerM.GetRoutes(m_pUGFlyManager), this);
