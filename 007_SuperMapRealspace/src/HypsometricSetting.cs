@@ -271,7 +271,7 @@ namespace SuperMap.Realspace
                 // Stores a clone, so later changes to or disposal of the caller's geometry don't
                 // affect this object. The clone is cast to a 3D region without any type check, so
                 // a geometry of another kind is not rejected here.
-                UGC.UGGeometry* pRegion = ((UGC.UGGeometry*)value.ugcHandle)->Clone();
+                UGC.UGGeometry* pRegion = value.ugcHandle->Clone();
                 m_pUGModifyRegionInfo->SetModifyRegion((UGC.UGGeoRegion3D*)pRegion);
             }
         }
