@@ -26,7 +26,7 @@ namespace SuperMap.Realspace
 		{
 			// If construction throws, the raw block is freed in finally. If allocation returns
 			// null, the handle stays null.
-			UGC.UGLabelTextStyle3D* pMemory = (UGC.UGLabelTextStyle3D*)UGC.UGMemory.New(576UL);
+			UGC.UGLabelTextStyle3D* pMemory = UGC.UGMemory.New(576UL);
 			bool constructed = false;
 			UGC.UGLabelTextStyle3D* pStyle;
 			try
@@ -60,7 +60,7 @@ namespace SuperMap.Realspace
 			}
 			else
 			{
-				UGC.UGLabelTextStyle3D* pMemory = (UGC.UGLabelTextStyle3D*)UGC.UGMemory.New(576UL);
+				UGC.UGLabelTextStyle3D* pMemory = UGC.UGMemory.New(576UL);
 				bool constructed = false;
 				UGC.UGLabelTextStyle3D* pStyle;
 				try
@@ -108,7 +108,7 @@ namespace SuperMap.Realspace
 			if (m_LabelTextStyle3D != style)
 			{
 				ClearHandle();
-				UGC.UGLabelTextStyle3D* pMemory = (UGC.UGLabelTextStyle3D*)UGC.UGMemory.New(576UL);
+				UGC.UGLabelTextStyle3D* pMemory = UGC.UGMemory.New(576UL);
 				bool constructed = false;
 				UGC.UGLabelTextStyle3D* pStyle;
 				try
