@@ -205,7 +205,7 @@ namespace SuperMap.Realspace
                 bool removed;
                 if(deleteLayer)
                 {
-                    removed=UGC.UGLayer3DGroup.Remove((UGC.UGLayer3DGroup *)this.m_pUGLayer3D,(UGC.UGLayer3D *)layer.m_pUGLayer3D)!=0;
+                    removed=UGC.UGLayer3DGroup.Remove((UGC.UGLayer3DGroup *)this.m_pUGLayer3D,layer.m_pUGLayer3D)!=0;
                     if(removed)
                     {
                         layer.ClearHandle();
@@ -213,7 +213,7 @@ namespace SuperMap.Realspace
                 }
                 else
                 {
-                    removed=UGC.UGLayer3DGroup.RemoveButNotDelete((UGC.UGLayer3DGroup *)this.m_pUGLayer3D,(UGC.UGLayer3D *)layer.m_pUGLayer3D)!=0;
+                    removed=UGC.UGLayer3DGroup.RemoveButNotDelete((UGC.UGLayer3DGroup *)this.m_pUGLayer3D,layer.m_pUGLayer3D)!=0;
                 }
                 // The wrapper list and the parent link change only if the native removal
                 // succeeded, so the two sides stay in step.
