@@ -52,7 +52,7 @@ namespace SuperMap.Realspace
                   // The reference is stored before the native call. A null value is stored and
                   // then throws NullReferenceException on ugcHandle.
                   m_dataset = value;
-                ((UGLayer3DDatasetField*)m_pUGLayer3D)->SetDataset(( UGDataset*)value.ugcHandle,1);
+                ((UGLayer3DDatasetField*)m_pUGLayer3D)->SetDataset(value.ugcHandle,1);
             }
         }
 
