@@ -29,7 +29,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 return SpaceConvertor.ToLayer3DVectorFileDataType(Module1.GetLayer3DVectorFileDataType((UGLayer3DVector*)(void*)pUGLayer3D));
             }
@@ -57,14 +57,14 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
                 return m_geoStyle3D;
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                 {
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 }
@@ -92,7 +92,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 // A new wrapper is built on every read, so Top, Bottom, Bounds and FileNames set
                 // on one instance are not seen through the next Volume call.
@@ -110,7 +110,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 return Module1.GetIsQuickRender((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
             }
@@ -124,14 +124,14 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 return Module1.GetLODDistance((UGLayer3DVector*)(void*)pUGLayer3D);
             }
             set
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
                 Module1.SetLODDistance((UGLayer3DVector*)(void*)pUGLayer3D, value);
@@ -146,7 +146,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 Dictionary<int, double> lods = new Dictionary<int, double>();
                 // Key 0 is the first LOD distance; key 1 is added only when the layer supports
@@ -161,7 +161,7 @@ namespace SuperMap.Realspace
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
                 if (value == null)
@@ -230,7 +230,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 return Module1.GetIsLOD((UGLayer3DVector*)(void*)pUGLayer3D) != 0;
             }
@@ -244,7 +244,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 // The layer stores radians and this property exposes degrees, for example 0.5 rad
                 // × 57.2958 ≈ 28.65°.
@@ -253,7 +253,7 @@ namespace SuperMap.Realspace
             set
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 // Only 0 to 90 degrees is accepted; 45° is stored as 45 × 0.0174533 ≈ 0.7854 rad.
                 if (value < 0.0 || value > 90.0)
@@ -266,7 +266,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
                 if (this.m_layer3DSetting == null)
@@ -280,7 +280,7 @@ namespace SuperMap.Realspace
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
 
                 // Reading AdditionalSetting here creates m_layer3DSetting if needed, so the Reset
@@ -309,7 +309,7 @@ namespace SuperMap.Realspace
             get
             {
                 UGLayer3D* pUGLayer3D = m_pUGLayer3D;
-                if ((void*)pUGLayer3D == null)
+                if (pUGLayer3D == null)
                     throw new ObjectDisposedException("Layer3DVectorFile", RS.GetString(RS.HasDisposed));
                 return Module1.GetTileWidth((UGLayer3DVector*)(void*)pUGLayer3D);
             }
