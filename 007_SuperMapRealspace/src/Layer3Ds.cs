@@ -263,7 +263,7 @@ namespace SuperMap.Realspace
 			// A flat scene rejects longitude/latitude data, and a globe scene rejects non-earth
 			// coordinates. Every other pairing passes.
 			UGC.SceneType sceneType = m_scene.ugcHandle->GetScene()->GetSceneType();
-			UGC.tagPJSpatialRefType tagPJSpatialRefType = ((UGC.UGDataset*)dataset.ugcHandle)->GetSpatialRef()->GetPrjCoordSysType();
+			UGC.tagPJSpatialRefType tagPJSpatialRefType = dataset.ugcHandle->GetSpatialRef()->GetPrjCoordSysType();
 			if ((sceneType == UGC.SceneType.SceneTypeFlat && tagPJSpatialRefType == UGC.tagPJSpatialRefType.PJ_COORDSYS_TYPE_EARTH_LONGITUDE_LATITUDE) || (sceneType == UGC.SceneType.SceneTypeGeoGlobe && tagPJSpatialRefType == UGC.tagPJSpatialRefType.PJ_COORDSYS_TYPE_NON_EARTH))
 			{
 				throw new ArgumentException(Data.RS.GetString(Data.RS.Layer3D_NotSupportedPrjCoordSysType), "dataset.PrjCoordSysType");
@@ -383,7 +383,7 @@ namespace SuperMap.Realspace
 				{
 					throw new ArgumentOutOfRangeException("index", index, Data.RS.GetString(Data.RS.ArgumentOutOfRange));
 				}
-				return m_layer3Ds[index] as Layer3D;
+				return m_layer3Ds[index];
 			}
 		}
 
@@ -405,7 +405,7 @@ namespace SuperMap.Realspace
 				{
 					return null;
 				}
-				return m_layer3Ds[num] as Layer3D;
+				return m_layer3Ds[num];
 			}
 		}
 
