@@ -100,7 +100,7 @@ internal partial class Module1
 		SceneControl sc = ToSceneControl(pWnd);
 		if (sc != null)
 		{
-			VREventArgs e = new VREventArgs((int)nButtonID);
+			VREventArgs e = new VREventArgs(nButtonID);
 			sc.OnVRControllerHandle(e);
 		}
 	}
