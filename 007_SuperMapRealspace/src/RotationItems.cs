@@ -236,7 +236,7 @@ namespace SuperMap.Realspace
 
         public virtual IEnumerator GetEnumerator()
         {
-            return (IEnumerator)m_RotationItems.GetEnumerator();
+            return m_RotationItems.GetEnumerator();
         }
 
         #endregion
