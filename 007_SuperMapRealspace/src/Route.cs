@@ -72,7 +72,7 @@ namespace SuperMap.Realspace
                     // Destroy the native object before releasing its memory; delete alone would
                     // skip the native cleanup.
                     Module1.DestructFlyRoute(handle);
-                    Module1.delete((void*)handle);
+                    Module1.delete(handle);
                 }
                 this.m_pUGFlyRoute = null;
             }
@@ -103,7 +103,7 @@ namespace SuperMap.Realspace
 
             // Raw allocation of the native object's storage, followed by an in-place construct.
             // The size must match what the native constructor expects.
-            buffer = (UGFlyRoute*)Module1.@new((ulong)128L);
+            buffer = (UGFlyRoute*)Module1.@new(128L);
             bool constructed = false;
             // If the in-place copy throws, constructed stays false and the finally block frees the
             // raw buffer so it does not leak. When allocation returns null, no construct is
@@ -126,7 +126,7 @@ namespace SuperMap.Realspace
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)buffer);
+                    Module1.delete(buffer);
                 }
             }
             this.m_pUGFlyRoute = copied;
@@ -146,7 +146,7 @@ namespace SuperMap.Realspace
         {
             UGFlyRoute* created, buffer;
 
-            buffer = (UGFlyRoute*)Module1.@new((ulong)128L);
+            buffer = (UGFlyRoute*)Module1.@new(128L);
             bool constructed = false;
             try
             {
@@ -165,7 +165,7 @@ namespace SuperMap.Realspace
             {
                 if (!constructed)
                 {
-                    Module1.delete((void*)buffer);
+                    Module1.delete(buffer);
                 }
             }
             this.m_pUGFlyRoute = created;
@@ -221,7 +221,7 @@ namespace SuperMap.Realspace
         {
             RouteStops stops;
             GeoStyle3D style = this.m_DefaultStyle;
-            if ((object)style != null)
+            if (style != null)
             {
                 style.ClearHandle();
                 this.m_DefaultStyle = null;
@@ -294,7 +294,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
-                if ((object)value == null)
+                if (value == null)
                 {
                     throw new ArgumentNullException("value", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull));
                 }
@@ -304,12 +304,12 @@ namespace SuperMap.Realspace
                 }
                 // The cached style wrapper is created lazily on first set and reused afterwards;
                 // ClearHandle drops it.
-                if ((object)this.m_DefaultStyle == null)
+                if (this.m_DefaultStyle == null)
                 {
                     this.m_DefaultStyle = new GeoStyle3D();
                 }
                 this.m_DefaultStyle.Reset(value);
-                Module1.SetDefaultStyle(this.m_pUGFlyRoute, (UGStyle*)this.m_DefaultStyle.ugcHandle);
+                Module1.SetDefaultStyle(this.m_pUGFlyRoute, this.m_DefaultStyle.ugcHandle);
                 FlyManager manager = this.m_flyManager;
                 if (manager != null)
                 {
@@ -633,17 +633,17 @@ namespace SuperMap.Realspace
             {
                 throw new ObjectDisposedException("Route", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
             }
-            if ((object)geoLine3D == null)
+            if (geoLine3D == null)
             {
                 throw new ArgumentNullException("geoLine3D", SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentIsNull));
             }
-            if (((Geometry)geoLine3D).ugcHandle == null)
+            if (geoLine3D.ugcHandle == null)
             {
                 throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed), "geoLine3D");
             }
             FlyManager manager;
             byte result;
-            byte converted = Module1.FromGeoLine3D(this.m_pUGFlyRoute, (UGGeoLine3D*)((Geometry)geoLine3D).ugcHandle);
+            byte converted = Module1.FromGeoLine3D(this.m_pUGFlyRoute, (UGGeoLine3D*)geoLine3D.ugcHandle);
             // The native stop list was rebuilt, so the stops wrapper must refresh its handle
             // before it is used. This runs and the stop count event fires even when the conversion
             // fails, because native code may already have changed the list.
