@@ -292,7 +292,7 @@ namespace SuperMap.Realspace
                     // receives the value's own handle.
                     this.m_Style.Reset(value);
 
-                    SMPInvoker.UGFlyRouteStop_SetStyle(this.m_pUGFlyRouteStop, (UGStyle*)value.ugcHandle);
+                    SMPInvoker.UGFlyRouteStop_SetStyle(this.m_pUGFlyRouteStop, value.ugcHandle);
                 }
                 else if (this.m_Style != null)
                 {
