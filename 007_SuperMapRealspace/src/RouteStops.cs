@@ -158,7 +158,7 @@ namespace SuperMap.Realspace
         private unsafe void InitializeManagedFields()
         {
             this.m_RouteStops = new List<RouteStop>();
-            int count = (int)SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
+            int count = SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
             for (int i = 0; i < count; i++)
             {
                 RouteStop item = RouteStop.CreateUGCManagedInstance(SMPInvoker.UGFlyRouteStops_GetItem(this.m_pUGFlyRouteStops, i));
@@ -247,7 +247,7 @@ namespace SuperMap.Realspace
                 this.m_RouteStops[i] = null;
             }
             this.m_RouteStops.Clear();
-            int itemcount = (int)SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
+            int itemcount = SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
             int currentcount = this.m_RouteStops.Count;
             if (currentcount != itemcount)
             {
@@ -284,7 +284,7 @@ namespace SuperMap.Realspace
         /// </summary>
         private unsafe void RefreshItemsugcHandle()
         {
-            int count = (int)SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
+            int count = SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
             for (int i = 0; i < count; i++)
             {
                 UGFlyRouteStop* pUGFlyRouteStop = SMPInvoker.UGFlyRouteStops_GetItem(this.m_pUGFlyRouteStops, i);
@@ -429,7 +429,7 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("RouteStops", RS.GetString(RS.HasDisposed));
                 }
-                return (int)SMPInvoker.UGFlyRouteStops_GetStartIndex(p);
+                return SMPInvoker.UGFlyRouteStops_GetStartIndex(p);
             }
             set
             {
