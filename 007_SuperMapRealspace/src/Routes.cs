@@ -269,7 +269,7 @@ namespace SuperMap.Realspace
                         SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
 
-                return (int)UGC.IServerM.UGCServerM.GetCurrentRouteIndex(pUGFlyRoutes);
+                return UGC.IServerM.UGCServerM.GetCurrentRouteIndex(pUGFlyRoutes);
             }
             set
             {
@@ -464,7 +464,7 @@ namespace SuperMap.Realspace
         internal unsafe Routes()
         {
             // Same two-step native construction as FlyManager, with an 80-byte block.
-            UGC.UGFlyRoutes* pMemory = (UGC.UGFlyRoutes*)UGC.IServerM.UGCServerM.@new(0x50L);
+            UGC.UGFlyRoutes* pMemory = UGC.IServerM.UGCServerM.@new(0x50L);
             UGC.UGFlyRoutes* pUGFlyRoutes = null;
             bool isConstructed = false;
             try
