@@ -355,7 +355,7 @@ namespace SuperMap.Realspace
                 }
 
                 // The native pointer of value is passed directly to the scene.
-                UGCOMAPI.SetPrjCoordSys(m_pUGScene, (UGC.UGPrjCoordSys*)value.ugcHandle);
+                UGCOMAPI.SetPrjCoordSys(m_pUGScene, value.ugcHandle);
             }
         }
 
@@ -404,7 +404,7 @@ namespace SuperMap.Realspace
             {
                 // The native value is an int and is cast to uint, so a negative native value reads
                 // as a large unsigned number.
-                return (uint)UGCOMAPI.GetImageLayerMultiLevel(m_pUGScene);
+                return UGCOMAPI.GetImageLayerMultiLevel(m_pUGScene);
             }
             set
             {
@@ -1156,7 +1156,7 @@ namespace SuperMap.Realspace
             // ArgumentNullException.
             if (m_dicSliders.ContainsKey(name))
             {
-                return (Slider)m_dicSliders[name];
+                return m_dicSliders[name];
             }
             else
             {
@@ -1185,7 +1185,7 @@ namespace SuperMap.Realspace
 
             if (m_dicSplitters.ContainsKey(name))
             {
-                return (Splitter)m_dicSplitters[name];
+                return m_dicSplitters[name];
             }
             else
             {
