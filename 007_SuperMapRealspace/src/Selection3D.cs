@@ -196,7 +196,7 @@ namespace SuperMap.Realspace
 			result = ug_Selection3D_AddUID(pSelection, (uint)id);
 			// The scene is refreshed only when the native add reports an index of 0 or more. A
 			// result of -1 means the add failed and nothing was redrawn.
-			if (result >= 0 && (object)m_layer != null)
+			if (result >= 0 && m_layer != null)
 			{
 				// The selection is drawn from the layer settings, so the scene must re-read them
 				// after a change or the highlight goes stale.
@@ -227,7 +227,7 @@ namespace SuperMap.Realspace
 				flag = ug_Selection3D_RemoveRange(m_pSelection, index, 1) != 0;
 				// The refresh runs whenever the ID was found, even when the removal itself reports
 				// failure.
-				if ((object)m_layer != null)
+				if (m_layer != null)
 				{
 					ug_Scene3D_RefreshLayerSetting(m_layer.m_layers.m_scene.ugcHandle, ug_Layer3D_GetLayerSetting(m_layer.m_layers.GetUGLayer3Ds()));
 				}
@@ -259,7 +259,7 @@ namespace SuperMap.Realspace
 			{
 				result = ug_Selection3D_RemoveRange(m_pSelection, index, count);
 				// The refresh happens only when the native call returns a positive value.
-				if (result > 0 && (object)m_layer != null)
+				if (result > 0 && m_layer != null)
 				{
 					ug_Scene3D_RefreshLayerSetting(m_layer.m_layers.m_scene.ugcHandle, ug_Layer3D_GetLayerSetting(m_layer.m_layers.GetUGLayer3Ds()));
 				}
