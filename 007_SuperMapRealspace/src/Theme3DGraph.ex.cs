@@ -92,7 +92,7 @@ namespace SuperMap.Realspace
             Module1.SetStyleNative(
                 pThemeGraph,
                 index,
-                (UGC.UGStyle*)item.UniformStyle.ugcHandle);
+                item.UniformStyle.ugcHandle);
         }
 
         #endregion 内部方法
@@ -314,7 +314,7 @@ namespace SuperMap.Realspace
                         RS.GetString(RS.HasDisposed));
                 }
                 return SpaceConvertor.ToTheme3DGraphType(
-                    (UGC.UG3DGraph.UGGraphType)Module1.GetGraph3DTypeNative(pThemeGraph));
+                    Module1.GetGraph3DTypeNative(pThemeGraph));
             }
             set
             {
@@ -378,7 +378,7 @@ namespace SuperMap.Realspace
                         RS.GetString(RS.HasDisposed));
                 }
                 return Module1.ConvertToTheme3DGraphTextFormat(
-                    (UGC.UGTheme3DGraph.UGGraph3DTextFormat)Module1.GetGraph3DTextFormatNative(pThemeGraph));
+                    Module1.GetGraph3DTextFormatNative(pThemeGraph));
             }
             set
             {
@@ -409,7 +409,7 @@ namespace SuperMap.Realspace
                         RS.GetString(RS.HasDisposed));
                 }
                 return Module1.ConvertToGraduatedMode3D(
-                    (UGC.UGTheme3DGraph.UGTheme3DGraduatedMode)Module1.GetGraduatedMode3DNative(pThemeGraph));
+                    Module1.GetGraduatedMode3DNative(pThemeGraph));
             }
             set
             {
@@ -456,7 +456,7 @@ namespace SuperMap.Realspace
                 // The native call is made before the reference is stored, so if it throws, the
                 // getter keeps the old style.
                 Module1.SetGraph3DTextStyleNative(
-                    (UGC.UGTheme3DGraph*)m_pUGTheme3D, (UGC.UGTextStyle*)value.ugcHandle);
+                    (UGC.UGTheme3DGraph*)m_pUGTheme3D, value.ugcHandle);
                 // Keeps the caller's object itself, so later changes to it are seen through this
                 // property.
                 m_graphTextStyle = value;
@@ -689,7 +689,7 @@ namespace SuperMap.Realspace
                     RS.GetString(RS.HasDisposed));
             }
             // The native key buffer is converted to a managed int array.
-            return Convertor.ToInt32Array((void*)Module1.GetMemoryKeysNative(pThemeGraph));
+            return Convertor.ToInt32Array(Module1.GetMemoryKeysNative(pThemeGraph));
         }
         #endregion
 
