@@ -100,7 +100,7 @@ namespace SuperMap.Realspace {
         }
 
         internal unsafe void SetStyle (int index, GeoStyle3D style) {
-            Module1.SetStyle(GetUGTheme3DRange(), index + 1, (UGC.UGStyle*)style.ugcHandle);
+            Module1.SetStyle(GetUGTheme3DRange(), index + 1, style.ugcHandle);
         }
 
         internal unsafe UGC.UGStyle* GetStyle (int index) {
