@@ -266,7 +266,7 @@ namespace SuperMap.Realspace
 		   ColorGradientType colorGradientType)
 		{
 			// Passes a null JoinItems, so no join settings are used.
-			return MakeDefault(dataset, uniqueExpression, colorGradientType, (JoinItems)null);
+			return MakeDefault(dataset, uniqueExpression, colorGradientType, null);
 		}
 
 
@@ -281,7 +281,7 @@ namespace SuperMap.Realspace
 			string uniqueExpression)
 		{
 			// Falls back to the YellowRed colour gradient.
-			return MakeDefault(dataset, uniqueExpression, ColorGradientType.YellowRed, (JoinItems)null);
+			return MakeDefault(dataset, uniqueExpression, ColorGradientType.YellowRed, null);
 		}
 
 		#endregion public 静态方法
