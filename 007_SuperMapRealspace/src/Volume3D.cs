@@ -19,7 +19,7 @@ namespace SuperMap.Realspace
 
         internal unsafe Volume3D(UGLayer3D* pLayer3D)
         {
-            if ((void*)pLayer3D == null)
+            if (pLayer3D == null)
                 throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
             // The list is created empty, so setting Top, Bottom or Bounds does not call Reset
             // until a file name has been added.
@@ -34,13 +34,13 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 return m_top;
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 m_top = value;
                 // Reset runs only when file names exist; changing a value before adding files just
@@ -59,13 +59,13 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 return m_bottom;
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 m_bottom = value;
                 if (m_fileNames.Count != 0)
@@ -82,13 +82,13 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 return m_bounds;
             }
             set
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 m_bounds = value;
                 if (m_fileNames.Count != 0)
@@ -105,7 +105,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                if ((void*)m_pUGLayer3D == null)
+                if (m_pUGLayer3D == null)
                     throw new ObjectDisposedException("Volume3D", RS.GetString(RS.HasDisposed));
                 // Returns the live list, so callers add names here directly; there is no separate
                 // add method.
