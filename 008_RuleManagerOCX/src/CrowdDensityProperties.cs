@@ -272,7 +272,7 @@ namespace RuleManagerOCX
             // NumericUpDown throws ArgumentOutOfRangeException when the assigned value lies
             // outside its range, so the stored head count is clamped to the spinner's range
             // (maximum 1000, 0x3e8) before it is assigned.
-            this.numNowCrowdNum.Value = System.Math.Min(this.numNowCrowdNum.Maximum, System.Math.Max(this.numNowCrowdNum.Minimum, (decimal)H_Rule.nSetHumanNumber));
+            this.numNowCrowdNum.Value = System.Math.Min(this.numNowCrowdNum.Maximum, System.Math.Max(this.numNowCrowdNum.Minimum, H_Rule.nSetHumanNumber));
             switch (H_Rule.nSetDensityLevel)
             {
                 case 0:
