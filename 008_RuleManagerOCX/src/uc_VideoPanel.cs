@@ -291,8 +291,8 @@ namespace RuleManagerOCX
             {
                 if (iR.Height != 0 && iR.Width != 0)
                 {
-                    bHeight = (float)bp.Height / (float)iR.Height;
-                    bWidth = (float)bp.Width / (float)iR.Width;
+                    bHeight = bp.Height / (float)iR.Height;
+                    bWidth = bp.Width / (float)iR.Width;
                     // The frame size is stored for centring size boxes that arrive without a
                     // position.
                     videoPoint.X = bp.Width;
@@ -3045,10 +3045,10 @@ namespace RuleManagerOCX
             {
                 Point p1 = new Point();
                 Point p2 = new Point();
-                p1.X = (int)BrilatorRule.pDirectROIA[0].x;
-                p1.Y = (int)BrilatorRule.pDirectROIA[0].y;
-                p2.X = (int)BrilatorRule.pDirectROIA[2].x;
-                p2.Y = (int)BrilatorRule.pDirectROIA[2].y;
+                p1.X = BrilatorRule.pDirectROIA[0].x;
+                p1.Y = BrilatorRule.pDirectROIA[0].y;
+                p2.X = BrilatorRule.pDirectROIA[2].x;
+                p2.Y = BrilatorRule.pDirectROIA[2].y;
                 addArray.Add(new SharpType("DrawRectangle", RuleShapeType.ROIARectangle, p1, p2, color, Color.Empty, Brushes.Red, parraylist, 2));
             }
             else if (BrilatorRule.nDirectROIA > 2)
@@ -3057,8 +3057,8 @@ namespace RuleManagerOCX
                 for (int i = 0; i < BrilatorRule.nDirectROIA; i++)
                 {
                     Point p = new Point();
-                    p.X = (int)BrilatorRule.pDirectROIA[i].x;
-                    p.Y = (int)BrilatorRule.pDirectROIA[i].y;
+                    p.X = BrilatorRule.pDirectROIA[i].x;
+                    p.Y = BrilatorRule.pDirectROIA[i].y;
                     pointArray.Add(p);
                 }
                 addArray.Add(new SharpType("DrawPolygon", RuleShapeType.ROIAPolygon, p1, p1, color, Color.Empty, Brushes.Red, pointArray, pointArray.Count));
@@ -3067,10 +3067,10 @@ namespace RuleManagerOCX
             {
                 Point p1 = new Point();
                 Point p2 = new Point();
-                p1.X = (int)BrilatorRule.pDirectROIB[0].x;
-                p1.Y = (int)BrilatorRule.pDirectROIB[0].y;
-                p2.X = (int)BrilatorRule.pDirectROIB[2].x;
-                p2.Y = (int)BrilatorRule.pDirectROIB[2].y;
+                p1.X = BrilatorRule.pDirectROIB[0].x;
+                p1.Y = BrilatorRule.pDirectROIB[0].y;
+                p2.X = BrilatorRule.pDirectROIB[2].x;
+                p2.Y = BrilatorRule.pDirectROIB[2].y;
                 addArray.Add(new SharpType("DrawRectangle", RuleShapeType.ROIBRectangle, p1, p2, color, Color.Empty, Brushes.Red, parraylist, 2));
             }
             else if (BrilatorRule.nDirectROIB > 2)
@@ -3079,8 +3079,8 @@ namespace RuleManagerOCX
                 for (int i = 0; i < BrilatorRule.nDirectROIB; i++)
                 {
                     Point p = new Point();
-                    p.X = (int)BrilatorRule.pDirectROIB[i].x;
-                    p.Y = (int)BrilatorRule.pDirectROIB[i].y;
+                    p.X = BrilatorRule.pDirectROIB[i].x;
+                    p.Y = BrilatorRule.pDirectROIB[i].y;
                     pointArray.Add(p);
                 }
                 addArray.Add(new SharpType("DrawPolygon", RuleShapeType.ROIBPolygon, p1, p1, color, Color.Empty, Brushes.Red, pointArray, pointArray.Count));
@@ -3096,14 +3096,14 @@ namespace RuleManagerOCX
                 Point pMin2 = new Point();
                 if (BrilatorRule.EventType == BRILATOR_EVENT_TYPE.PEOPLE_COUNT || BrilatorRule.EventType == BRILATOR_EVENT_TYPE.CROWD_DENSITY)
                 {
-                    p1.X = (int)BrilatorRule.PedMaxRect[0].x;
-                    p1.Y = (int)BrilatorRule.PedMaxRect[0].y;
-                    pMin1.X = (int)BrilatorRule.PedMinRect[0].x;
-                    pMin1.Y = (int)BrilatorRule.PedMinRect[0].y;
-                    p2.X = (int)BrilatorRule.PedMaxRect[2].x;
-                    p2.Y = (int)BrilatorRule.PedMaxRect[2].y;
-                    pMin2.X = (int)BrilatorRule.PedMinRect[2].x;
-                    pMin2.Y = (int)BrilatorRule.PedMinRect[2].y;
+                    p1.X = BrilatorRule.PedMaxRect[0].x;
+                    p1.Y = BrilatorRule.PedMaxRect[0].y;
+                    pMin1.X = BrilatorRule.PedMinRect[0].x;
+                    pMin1.Y = BrilatorRule.PedMinRect[0].y;
+                    p2.X = BrilatorRule.PedMaxRect[2].x;
+                    p2.Y = BrilatorRule.PedMaxRect[2].y;
+                    pMin2.X = BrilatorRule.PedMinRect[2].x;
+                    pMin2.Y = BrilatorRule.PedMinRect[2].y;
                 }
                 else
                 {
@@ -3123,10 +3123,10 @@ namespace RuleManagerOCX
             {
                 Point p1 = new Point();
                 Point p2 = new Point();
-                p1.X = (int)BrilatorRule.pPolygonInfo[0].x;
-                p1.Y = (int)BrilatorRule.pPolygonInfo[0].y;
-                p2.X = (int)BrilatorRule.pPolygonInfo[2].x;
-                p2.Y = (int)BrilatorRule.pPolygonInfo[2].y;
+                p1.X = BrilatorRule.pPolygonInfo[0].x;
+                p1.Y = BrilatorRule.pPolygonInfo[0].y;
+                p2.X = BrilatorRule.pPolygonInfo[2].x;
+                p2.Y = BrilatorRule.pPolygonInfo[2].y;
                 addArray.Add(new SharpType("DrawRectangle", RuleShapeType.ROIRectangle, p1, p2, color, Color.Empty, Brushes.Red, parraylist, 2));
             }
             else if (BrilatorRule.nPolyPointNum > 2)
@@ -3135,8 +3135,8 @@ namespace RuleManagerOCX
                 for (int i = 0; i < BrilatorRule.nPolyPointNum; i++)
                 {
                     Point p = new Point();
-                    p.X = (int)BrilatorRule.pPolygonInfo[i].x;
-                    p.Y = (int)BrilatorRule.pPolygonInfo[i].y;
+                    p.X = BrilatorRule.pPolygonInfo[i].x;
+                    p.Y = BrilatorRule.pPolygonInfo[i].y;
                     pointArray.Add(p);
                 }
                 addArray.Add(new SharpType("DrawPolygon", RuleShapeType.ROIPolygon, p1, p1, color, Color.Empty, Brushes.Red, pointArray, pointArray.Count));
@@ -3149,8 +3149,8 @@ namespace RuleManagerOCX
                 for (int i = 0; i < BrilatorRule.nTripwireNum; i++)
                 {
                     Point p = new Point();
-                    p.X = (int)BrilatorRule.pTripwireInfo[i].x;
-                    p.Y = (int)BrilatorRule.pTripwireInfo[i].y;
+                    p.X = BrilatorRule.pTripwireInfo[i].x;
+                    p.Y = BrilatorRule.pTripwireInfo[i].y;
                     pointArray.Add(p);
                 }
                 if (BrilatorRule.TripLineType == BRILATOR_TRIPWIRE.BOTHWISE)
@@ -3176,8 +3176,8 @@ namespace RuleManagerOCX
                 for (int i = 0; i < BrilatorRule.nEarlyWarningPointNum; i++)
                 {
                     Point p = new Point();
-                    p.X = (int)BrilatorRule.pEarlyWarningInfo[i].x;
-                    p.Y = (int)BrilatorRule.pEarlyWarningInfo[i].y;
+                    p.X = BrilatorRule.pEarlyWarningInfo[i].x;
+                    p.Y = BrilatorRule.pEarlyWarningInfo[i].y;
                     pointArray.Add(p);
                 }
                 addArray.Add(new SharpType("DrawPolygon", RuleShapeType.ForecastROIPolygon, p1, p1, color, Color.Empty, Brushes.Red, pointArray, pointArray.Count));
