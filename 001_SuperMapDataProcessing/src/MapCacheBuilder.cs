@@ -914,8 +914,7 @@ namespace SuperMap.Data.Processing
             {
                 // The native Build returns a byte. Zero means failure and any other value means
                 // success.
-                bool result = (SMC.UGChart.UGMapCache.Build(m_pUGMapCache, (byte)(buildTile ? 1 : 0)) == 0) ? false : true;
-                return result;
+                return (SMC.UGChart.UGMapCache.Build(m_pUGMapCache, (byte)(buildTile ? 1 : 0)) == 0) ? false : true;
             }
 
 
