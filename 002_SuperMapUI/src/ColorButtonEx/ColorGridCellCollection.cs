@@ -120,8 +120,7 @@ namespace SuperMap.UI.ColorButtonEx
 		/// <returns>Returns a zero-based index value.  A -1 value indicates no items are in the collection.</returns>
 		public int IndexOf(ColorGridCell cell)
 		{
-			int index = this.List.IndexOf(cell);
-			return index;
+			return this.List.IndexOf(cell);
 		}
 
 		/// <summary>
