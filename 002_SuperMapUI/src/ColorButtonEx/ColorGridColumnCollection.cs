@@ -108,8 +108,7 @@ namespace SuperMap.UI.ColorButtonEx
 		/// <returns>返回某对象指定成员索引的列</returns>
 		public int IndexOf(ColorGridColumn column)
 		{
-			int index = List.IndexOf(column);
-			return index;
+			return List.IndexOf(column);
 		}
 
 		/// <summary>
