@@ -104,8 +104,7 @@ namespace SuperMap.UI.ColorButtonEx
 		/// <returns>返回List中第一个指定的索引对象</returns>
 		public int IndexOf(ColorGridRow row)
 		{
-			int index = List.IndexOf(row);
-			return index;
+			return List.IndexOf(row);
 		}
 
 		/// <summary>
