@@ -473,20 +473,17 @@ namespace SuperMap.UI
         //所以，直接返回Bitmap，而非由TreeNode的父类来返回Bitmap
         internal virtual Image GetVisibleBitmap()
         {
-            var bitmap = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return bitmap;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetSelectableBitmap()
         {
-            var bitmap = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return bitmap;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetEditableBitmap()
         {
-            var bitmap = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return bitmap;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
 
