@@ -220,8 +220,7 @@ namespace SuperMap.UI
         {
             int iconsWidth = CalcIconsWidth();
             SizeF textSize = dc.MeasureString(this.Text, this.GetTextFont());
-            Rectangle rect = new Rectangle(0, 0, (int)textSize.Width + iconsWidth, bounds.Height);
-            return rect;
+            return new Rectangle(0, 0, (int)textSize.Width + iconsWidth, bounds.Height);
         }
 
         /// <summary>
@@ -352,26 +351,22 @@ namespace SuperMap.UI
         {
             // Default state icons are empty transparent squares; subclasses override to show real
             // state.
-            Bitmap picture = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return picture;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetSelectableBitmap()
         {
-            Bitmap picture = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return picture;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetEditableBitmap()
         {
-            Bitmap picture = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return picture;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetSnapableBitmap()
         {
-            Bitmap picture = new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
-            return picture;
+            return new Bitmap(ImageBuilder.IMAGEWIDTH, ImageBuilder.IMAGEWIDTH);
         }
 
         internal virtual Image GetTypeBitmap()
