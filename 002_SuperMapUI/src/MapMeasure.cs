@@ -991,8 +991,7 @@ namespace SuperMap.UI
 
             Point2D point2DLast = new Point2D(m_x, m_y);
 
-            GeoLine line = new GeoLine(new Point2Ds(new[]{point2DLast, point2DCursor}));
-            return line;
+            return new GeoLine(new Point2Ds(new[]{point2DLast, point2DCursor}));
         }
 
         /// <summary>
