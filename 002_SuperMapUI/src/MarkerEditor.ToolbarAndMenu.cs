@@ -261,8 +261,7 @@ namespace SuperMap.UI
         /// <returns>几何对象的索引</returns>
         public int GetIndexByID(int id)
         {
-            int index = m_markerEditField.MarkerEditorModel.GetIndexFromID(id);
-            return index;
+            return m_markerEditField.MarkerEditorModel.GetIndexFromID(id);
         }
 
         #region 事件
