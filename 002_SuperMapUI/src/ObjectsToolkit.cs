@@ -1562,8 +1562,7 @@ namespace SuperMap.UI
         {
             // Alpha 0..255 maps to a percentage 0..100, with midpoints rounded away from zero.
             // Alpha 128 gives 50.196, which rounds to 50.
-            int opaqueRate = (int)Math.Round((alpha / (double)255) * 100, MidpointRounding.AwayFromZero);
-            return opaqueRate;
+            return (int)Math.Round((alpha / (double)255) * 100, MidpointRounding.AwayFromZero);
         }
 
         /// <summary>
@@ -1576,8 +1575,7 @@ namespace SuperMap.UI
             // A percentage 0..100 maps to alpha 0..255. 50 gives 127.5, which rounds to 128. That
             // value and 128 round-trip to 50. Rates above 100 give an alpha over 255, which
             // Color.FromArgb rejects.
-            Int32 alpha = (Int32)Math.Round((opaqueRate / (double)100) * 255, MidpointRounding.AwayFromZero);
-            return alpha;
+            return (Int32)Math.Round((opaqueRate / (double)100) * 255, MidpointRounding.AwayFromZero);
         }
         #endregion
 
