@@ -365,8 +365,7 @@ namespace SuperMap.UI
                 m_y = m_mapControl.Map.CustomBounds.Height - m_y;
             }            
             Point2D point2D = new Point2D(m_x, m_y);
-            Point point = m_mapControl.Map.MapToPixel(point2D);
-            return point;
+            return m_mapControl.Map.MapToPixel(point2D);
         }
 
         private void mapControl_PointInputed(object sender, PointInputEventArgs e)
