@@ -670,8 +670,7 @@ namespace SuperMap.UI
         private SymbolMarkerType GetSymbolMarkerType()
         {
             SymbolMarker markerSymbol = SymbolLibrary.FindSymbol(this.SymboID) as SymbolMarker;
-            SymbolMarkerType symbolMarkerType = markerSymbol == null ? SymbolMarkerType.Null : ObjectsToolkit.GetSymbolMarkerType(markerSymbol);
-            return symbolMarkerType;
+            return markerSymbol == null ? SymbolMarkerType.Null : ObjectsToolkit.GetSymbolMarkerType(markerSymbol);
         }
 
         /// <summary>
