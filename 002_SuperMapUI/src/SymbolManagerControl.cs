@@ -863,8 +863,7 @@ namespace SuperMap.UI
         /// </summary>
         private bool MoveSymbol(SymbolGroup desGroup, int symbolID, bool bCopy)
         {
-            bool bSuccess = false;
-            return bSuccess;
+            return false;
         }
 
         /// <summary>
