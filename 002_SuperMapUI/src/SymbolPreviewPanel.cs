@@ -607,8 +607,7 @@ namespace SuperMap.UI
         private Geometry GetSymbolMarkerPosition()
         {
             Point2D point = new Point2D(0, 0);
-            GeoPoint geoPoint = new GeoPoint(point);
-            return geoPoint;
+            return new GeoPoint(point);
         }
 
 		/// <summary>
