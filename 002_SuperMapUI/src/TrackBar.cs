@@ -473,8 +473,7 @@ namespace SuperMap.UI
             Rectangle axisBounds = GetAxisBounds();
             // The axis is shrunk by half a thumb on each side (+5 left, -11 width), so the thumb
             // at MinValue or MaxValue stays on the axis.
-            Rectangle valueBounds = new Rectangle(axisBounds.Left + this.m_thumbWidth / 2, axisBounds.Top, axisBounds.Width - m_thumbWidth, axisBounds.Height);
-            return valueBounds;
+            return new Rectangle(axisBounds.Left + this.m_thumbWidth / 2, axisBounds.Top, axisBounds.Width - m_thumbWidth, axisBounds.Height);
         }
 
         private Rectangle GetThumbBounds()
@@ -489,8 +488,7 @@ namespace SuperMap.UI
             int rX = (int)(valueBounds.Left + areaW * ratio);
             // The thumb top sits 7 px above the axis middle and is 15 px high, so it straddles the
             // axis line.
-            Rectangle thumbBounds = new Rectangle(rX - m_thumbWidth / 2, valueBounds.Top + valueBounds.Height / 2 - thumbH, m_thumbWidth, m_thumbHeight);
-            return thumbBounds;
+            return new Rectangle(rX - m_thumbWidth / 2, valueBounds.Top + valueBounds.Height / 2 - thumbH, m_thumbWidth, m_thumbHeight);
         }
 
         private void DrawThumb(Graphics graphics)
@@ -508,8 +506,7 @@ namespace SuperMap.UI
             // The axis lies between the buttons with a 1 px gap on each side. Example: width 150,
             // minus 2..18, plus 132..148 gives Left 19 and width 112.
             int valueAreaW = this.ClientRectangle.Width - subtractionSignBounds.Width - plusSignBounds.Width - subtractionSignBounds.Left - (this.ClientRectangle.Right - plusSignBounds.Right) - 2;
-            Rectangle valueAreaBounds = new Rectangle(this.ClientRectangle.Left + subtractionSignBounds.Left + subtractionSignBounds.Width + 1, this.ClientRectangle.Top, valueAreaW, this.ClientRectangle.Height);
-            return valueAreaBounds;
+            return new Rectangle(this.ClientRectangle.Left + subtractionSignBounds.Left + subtractionSignBounds.Width + 1, this.ClientRectangle.Top, valueAreaW, this.ClientRectangle.Height);
         }
 
         private void DrawAxis(Graphics graphics)
