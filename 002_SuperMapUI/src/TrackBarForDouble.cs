@@ -526,8 +526,7 @@ namespace SuperMap.UI
         private Rectangle GetValueAreaBounds()
         {
             Rectangle axisBounds = GetAxisBounds();
-            Rectangle valueAreaBounds = new Rectangle(axisBounds.Left + m_thumbWidth / 2, axisBounds.Top, axisBounds.Width - m_thumbWidth, axisBounds.Height);
-            return valueAreaBounds;
+            return new Rectangle(axisBounds.Left + m_thumbWidth / 2, axisBounds.Top, axisBounds.Width - m_thumbWidth, axisBounds.Height);
         }
 
         private Rectangle GetThumbBounds()
