@@ -1050,8 +1050,7 @@ namespace SuperMap.UI
         /// <returns></returns>
         internal WorkspaceTreeNodeWorkspace FindNodeWorkspace(Workspace workspace)
         {
-            WorkspaceTreeNodeWorkspace node = FindNode(Nodes, WorkspaceTreeNodeDataType.Workspace, JudgeNodeWorkspace, workspace, workspace) as WorkspaceTreeNodeWorkspace;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Workspace, JudgeNodeWorkspace, workspace, workspace) as WorkspaceTreeNodeWorkspace;
         }
 
         /// <summary>
@@ -1071,8 +1070,7 @@ namespace SuperMap.UI
         /// <returns>工作空间对应的数据集列表父节点。</returns>
         internal WorkspaceTreeNodeDatasources FindNodeDatasources(Workspace workspace)
         {
-            WorkspaceTreeNodeDatasources node = FindNode(Nodes, WorkspaceTreeNodeDataType.Datasources, JudgeNodeDatasources, workspace, workspace.Datasources) as WorkspaceTreeNodeDatasources;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Datasources, JudgeNodeDatasources, workspace, workspace.Datasources) as WorkspaceTreeNodeDatasources;
         }
 
         /// <summary>
@@ -1092,8 +1090,7 @@ namespace SuperMap.UI
         /// <returns></returns>
         internal WorkspaceTreeNodeDatasource FindNodeDatasource(Datasource datasource)
         {
-            WorkspaceTreeNodeDatasource node = FindNode(Nodes, WorkspaceTreeNodeDataType.Datasource, JudgeNodeDatasource, datasource.Workspace, datasource) as WorkspaceTreeNodeDatasource;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Datasource, JudgeNodeDatasource, datasource.Workspace, datasource) as WorkspaceTreeNodeDatasource;
         }
 
         /// <summary>
@@ -1130,8 +1127,7 @@ namespace SuperMap.UI
         /// <returns>工作空间对应的地图列表父节点。</returns>
         internal WorkspaceTreeNodeMaps FindNodeMaps(Workspace workspace)
         {
-            WorkspaceTreeNodeMaps node = FindNode(Nodes, WorkspaceTreeNodeDataType.Maps, JudgeNodeMaps, workspace, workspace.Maps) as WorkspaceTreeNodeMaps;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Maps, JudgeNodeMaps, workspace, workspace.Maps) as WorkspaceTreeNodeMaps;
         }
 
         /// <summary>
@@ -1154,8 +1150,7 @@ namespace SuperMap.UI
         /// <returns></returns>
         internal WorkspaceTreeNodeMapName FindNodeMap(Workspace workspace, string mapName)
         {
-            WorkspaceTreeNodeMapName node = FindNode(Nodes, WorkspaceTreeNodeDataType.MapName, JudgeNodeMap, workspace, mapName) as WorkspaceTreeNodeMapName;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.MapName, JudgeNodeMap, workspace, mapName) as WorkspaceTreeNodeMapName;
         }
 
         /// <summary>
@@ -1175,8 +1170,7 @@ namespace SuperMap.UI
         /// <returns>工作空间对应的地图列表父节点。</returns>
         internal WorkspaceTreeNodeLayouts FindNodeLayouts(Workspace workspace)
         {
-            WorkspaceTreeNodeLayouts node = FindNode(Nodes, WorkspaceTreeNodeDataType.Layouts, JudgeNodeLayouts, workspace, workspace.Layouts) as WorkspaceTreeNodeLayouts;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Layouts, JudgeNodeLayouts, workspace, workspace.Layouts) as WorkspaceTreeNodeLayouts;
         }
 
         /// <summary>
@@ -1197,8 +1191,7 @@ namespace SuperMap.UI
         /// <returns></returns>
         internal WorkspaceTreeNodeLayoutName FindNodeLayout(Workspace workspace, string layoutName)
         {
-            WorkspaceTreeNodeLayoutName node = FindNode(Nodes, WorkspaceTreeNodeDataType.LayoutName, JudgeNodeLayout, workspace, layoutName) as WorkspaceTreeNodeLayoutName;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.LayoutName, JudgeNodeLayout, workspace, layoutName) as WorkspaceTreeNodeLayoutName;
         }
 
         /// <summary>
@@ -1222,8 +1215,7 @@ namespace SuperMap.UI
         /// <returns>工作空间对应的场景列表父节点。</returns>
         internal WorkspaceTreeNodeScenes FindNodeScenes(Workspace workspace)
         {
-            WorkspaceTreeNodeScenes node = FindNode(Nodes, WorkspaceTreeNodeDataType.Scenes, JudgeNodeScenes, workspace, workspace.Scenes) as WorkspaceTreeNodeScenes;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Scenes, JudgeNodeScenes, workspace, workspace.Scenes) as WorkspaceTreeNodeScenes;
         }
 
         /// <summary>
@@ -1242,8 +1234,7 @@ namespace SuperMap.UI
 
         internal WorkspaceTreeNodeResources FindNodeResources(Workspace workspace)
         {
-            WorkspaceTreeNodeResources node = FindNode(Nodes, WorkspaceTreeNodeDataType.Resources, JudgeNodeResources, workspace, workspace.Resources) as WorkspaceTreeNodeResources;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.Resources, JudgeNodeResources, workspace, workspace.Resources) as WorkspaceTreeNodeResources;
         }
 
         /// <summary>
@@ -1268,8 +1259,7 @@ namespace SuperMap.UI
         /// <returns></returns>
         internal WorkspaceTreeNodeSceneName FindNodeScene(Workspace workspace, string sceneName)
         {
-            WorkspaceTreeNodeSceneName node = FindNode(Nodes, WorkspaceTreeNodeDataType.SceneName, JudgeNodeScene, workspace, sceneName) as WorkspaceTreeNodeSceneName;
-            return node;
+            return FindNode(Nodes, WorkspaceTreeNodeDataType.SceneName, JudgeNodeScene, workspace, sceneName) as WorkspaceTreeNodeSceneName;
         }
 
         /// <summary>
