@@ -78,8 +78,7 @@ return center;
 /// <param name="right">右侧的边界矩形</param>
 /// <returns>如果两个边界矩形相等则为 true，否则为 false。</returns>
 public static bool operator ==(BoundingBox left, BoundingBox right) {
-bool isEqual = left.Equals(right);
-return isEqual;
+return left.Equals(right);
 } //end of operator ==
 /// <summary>
 /// 两个 BoundingBox 结构是否不相等。
@@ -88,8 +87,7 @@ return isEqual;
 /// <param name="right">右侧的边界矩形</param>
 /// <returns>如果两个边界矩形不相等则为 true，否则为 false。</returns>
 public static bool operator !=(BoundingBox left, BoundingBox right) {
-bool isNotEqual = !left.Equals(right);
-return isNotEqual;
+return !left.Equals(right);
 } //end of operator !=
 /// <summary>
 /// 指定的 BoundingBox 结构是否与此实例相等。
