@@ -652,8 +652,7 @@ namespace SuperMap.Data
                 {
                     throw new ObjectDisposedException("DatasetVector", ResourceStrings.GetString(ResourceStrings.HasDisposed));
                 }
-                bool result = Module1.DatasetVector_GetHasLOD((UGC.UGDatasetVector*)pUGDataset) != 0 ? true : false;
-                return result;
+                return Module1.DatasetVector_GetHasLOD((UGC.UGDatasetVector*)pUGDataset) != 0 ? true : false;
             }
         }
 
