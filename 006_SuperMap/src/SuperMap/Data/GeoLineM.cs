@@ -74,8 +74,7 @@ namespace SuperMap.Data
             bool isSetPartToUGCSuccess = OGDCNamespace.ugcGeoLineMSetPart((UGNamespace.UGGeoLineM*)m_pGeometry, index, pUGPoint3Ds, pointCount);
             if (isSetPartToUGCSuccess)
             {
-                bool isRemoveSucceed = OGDCNamespace.ugcGeoLineMRemovePart((UGNamespace.UGGeoLineM*)m_pGeometry, index + 1);
-                return isRemoveSucceed;
+                return OGDCNamespace.ugcGeoLineMRemovePart((UGNamespace.UGGeoLineM*)m_pGeometry, index + 1);
             }
             return false;
         }
@@ -498,8 +497,7 @@ namespace SuperMap.Data
             this.CheckIsNotDisposed();
 			// Only the wrappers cached in this line are searched. A PointMs from elsewhere gives
 			// -1 unless its Equals matches one of them.
-			int tmpIndex = this.m_subPointMs.IndexOf(part);
-			return tmpIndex;
+			return this.m_subPointMs.IndexOf(part);
 		}
 
 		/// <summary>
