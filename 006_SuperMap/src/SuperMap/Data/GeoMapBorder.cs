@@ -1157,8 +1157,7 @@ namespace SuperMap.Data
                 }
 
                 // Any nonzero native value counts as true; only 0 reads as false.
-                bool m_isDrawCornerLine = (Module1.GetDrawCornerLine((UGC.UGGeoMapDecorateBorder*)pTempGeometry) == 0 ? false : true);
-                return m_isDrawCornerLine;
+                return (Module1.GetDrawCornerLine((UGC.UGGeoMapDecorateBorder*)pTempGeometry) == 0 ? false : true);
             }
             [param: MarshalAs(UnmanagedType.U1)]
             set
