@@ -65,8 +65,7 @@ namespace SuperMap.Data
 
                 // A new Model wrapper is built on every read, so two reads do not return the same
                 // instance.
-                Model model = new Model((UGC.UGGeoModelPro*)pUGCGeometry);
-                return model;
+                return new Model((UGC.UGGeoModelPro*)pUGCGeometry);
             }
             set
             {
