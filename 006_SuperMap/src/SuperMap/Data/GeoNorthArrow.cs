@@ -427,8 +427,7 @@ namespace SuperMap.Data
                 throw new ObjectDisposedException("GeoNorthArrow", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
             // The copy constructor produces the new arrow.
-            GeoNorthArrow clonedGeoNorthArrow = new GeoNorthArrow(this);
-            return clonedGeoNorthArrow;
+            return new GeoNorthArrow(this);
         }
         #endregion from 方法
 
