@@ -165,8 +165,7 @@ namespace SuperMap.Data
             }
 
             // The copy constructor clones the native overlay.
-            GeoPicture3D clonedGeoPicture3D = new GeoPicture3D(this);
-            return clonedGeoPicture3D;
+            return new GeoPicture3D(this);
         }
         #endregion
     }
