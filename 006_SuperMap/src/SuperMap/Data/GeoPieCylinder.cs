@@ -231,8 +231,7 @@ namespace SuperMap.Data
                 throw new System.ObjectDisposedException("GeoPieCylinder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
             // The copy constructor clones the native object and carries over the cached angles.
-            GeoPieCylinder clonedGeoPieCylinder = new GeoPieCylinder(this);
-            return clonedGeoPieCylinder;
+            return new GeoPieCylinder(this);
         }
         /// <summary>
         /// 将一个符合指定规范的 XML 字符串反序列化为对象。
