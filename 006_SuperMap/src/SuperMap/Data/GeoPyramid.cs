@@ -160,8 +160,7 @@ namespace SuperMap.Data
             }
             // The copy constructor clones the native object; there is no managed state to carry
             // over.
-            GeoPyramid clonedGeoPyramid = new GeoPyramid(this);
-            return clonedGeoPyramid;
+            return new GeoPyramid(this);
         }
         #endregion
     }
