@@ -114,8 +114,7 @@ namespace SuperMap.Data
                 throw new System.ObjectDisposedException("GeoSphere", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
             // Delegates to the copy constructor, which clones the native sphere.
-            GeoSphere clonedGeoSphere = new GeoSphere(this);
-            return clonedGeoSphere;
+            return new GeoSphere(this);
         }
         #endregion
     }
