@@ -311,8 +311,7 @@ namespace SuperMap.Data
 				{
 					throw new ObjectDisposedException("GeoStyle", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 				}
-				bool result = (Module1.Style_GetFillBackOpaque(pUGStyle) != 0 ? true : false);
-				return result;
+				return (Module1.Style_GetFillBackOpaque(pUGStyle) != 0 ? true : false);
 			}
 			[param: MarshalAs(UnmanagedType.U1)]
 			set
