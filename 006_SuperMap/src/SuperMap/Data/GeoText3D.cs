@@ -198,8 +198,7 @@ namespace SuperMap.Data
         public override Geometry Clone()
         {
             this.CheckIsNotDisposed();
-            GeoText3D clonedGeoText = new GeoText3D(this);
-            return clonedGeoText;
+            return new GeoText3D(this);
         }
         /// <summary>
         /// 删除指定索引处的子对象。
