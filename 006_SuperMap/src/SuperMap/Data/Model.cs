@@ -170,8 +170,7 @@ UGC.UGModelNode* modelNode = m_pModelNode;
 if (modelNode == null) {
 throw new ObjectDisposedException("Model", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 }
-bool isClosed = NativeMethods.IsClosed(modelNode) != 0;
-return isClosed;
+return NativeMethods.IsClosed(modelNode) != 0;
 } //end of unsafe bool IsClosed
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
 protected virtual void Dispose(bool disposing) {
