@@ -137,8 +137,7 @@ namespace SuperMap.Data
         /// </summary>
         internal static unsafe PrjCoordSys CreateUGCManagedInstance(UGC.UGPrjCoordSys* pUGPrjCoordSys)
         {
-            PrjCoordSys coordSys = new PrjCoordSys(pUGPrjCoordSys, false);
-            return coordSys;
+            return new PrjCoordSys(pUGPrjCoordSys, false);
         }
 
 
@@ -162,8 +161,7 @@ namespace SuperMap.Data
         /// <returns>构建的新 PrjCoordSys 坐标系统对象。</returns>
         static public PrjCoordSys FromEPSG(int epsgCode)
         {
-            PrjCoordSys prj = new PrjCoordSys(epsgCode);
-            return prj;
+            return new PrjCoordSys(epsgCode);
         }
 
 
