@@ -194,8 +194,7 @@ namespace SuperMap.Data
                 double top = m_top;
                 double bottom = m_bottom;
                 // Example: left 2, right 6, bottom 1 and top 5 give center (4, 3).
-                Point2D result = new Point2D(((right - left) * 0.5 + left), (top - ((top - bottom) * 0.5)));
-                return result;
+                return new Point2D(((right - left) * 0.5 + left), (top - ((top - bottom) * 0.5)));
             }
         }
 
