@@ -245,8 +245,7 @@ UGC.UGModelSkeleton* skeleton = m_pSkeleton;
 if (skeleton == null) {
 throw new ObjectDisposedException("Skeleton", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 }
-bool isClosed = NativeMethods.IsClosed(skeleton) != 0;
-return isClosed;
+return NativeMethods.IsClosed(skeleton) != 0;
 } //end of unsafe bool IsClosed
 /// <summary>
 /// 判断两个骨架对象是否相同
@@ -265,8 +264,7 @@ throw new ObjectDisposedException("Skeleton", ResourceStrings.GetString(Resource
 }
 UGC.UGModelSkeleton* comparedSkeleton = skeletonCompared.m_pSkeleton;
 // The compared skeleton's pointer is passed without a null check.
-bool isSame = NativeMethods.IsSameSkeleton(skeleton, comparedSkeleton) != 0;
-return isSame;
+return NativeMethods.IsSameSkeleton(skeleton, comparedSkeleton) != 0;
 } //end of unsafe bool IsSameWith
 /// <summary>
 /// 骨架的材质对象
@@ -295,8 +293,7 @@ if (m_pSkeleton == null) {
 throw new ObjectDisposedException("Skeleton", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 }
 // Index set 0 holds the vertex indexes, the same data VertexIndexes returns.
-int[] indexes = GetIndexValue(0);
-return indexes;
+return GetIndexValue(0);
 } //end of get
 } //end of Indexes
 /// <summary>
@@ -308,8 +305,7 @@ get {
 if (m_pSkeleton == null) {
 throw new ObjectDisposedException("Skeleton", ResourceStrings.GetString(ResourceStrings.HasDisposed));
 }
-int[] indexes = GetIndexValue(0);
-return indexes;
+return GetIndexValue(0);
 } //end of get
 } //end of VertexIndexes
 /// <summary>
@@ -326,8 +322,7 @@ throw new ObjectDisposedException("Skeleton", ResourceStrings.GetString(Resource
 if (NativeMethods.GetTextureIndexCount(skeleton) == 0) {
 return null;
 }
-int[] indexes = GetIndexValue(1);
-return indexes;
+return GetIndexValue(1);
 } //end of get
 } //end of TextureIndexes
 [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
