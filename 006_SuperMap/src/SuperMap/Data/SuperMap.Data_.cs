@@ -693,8 +693,7 @@ namespace SuperMap.Data {
         }
 
         internal static string GetSystemTempPath() {
-            string tempFile = Path.GetTempPath();
-            return tempFile;
+            return Path.GetTempPath();
         }
 
         internal static IntPtr GetCursorHandleFromFile(string fileName) {
