@@ -284,8 +284,7 @@ namespace SuperMap.Data
             get
             {
                 CheckIsNotDisposed();
-                int sign=UGSubText.GetSign(Handler);
-                return sign;
+                return UGSubText.GetSign(Handler);
             }
         }
 
