@@ -13,8 +13,7 @@ namespace SuperMap.Data
 		/// </summary>
 		internal unsafe static VersionManager CreateUGCManagedInstance(UGC.UGVersionManager* pUGVersionManager, Datasource datasource)
 		{
-			VersionManager result = new VersionManager(pUGVersionManager, datasource);
-			return result;
+			return new VersionManager(pUGVersionManager, datasource);
 		}
 
 		/// <summary>
