@@ -126,8 +126,7 @@ public override int GetHashCode() {
 double x = m_x;
 double y = m_y;
 // The XOR of the coordinate hashes is symmetric, so (1,2) and (2,1) get the same hash.
-int hashCode = y.GetHashCode() ^ x.GetHashCode();
-return hashCode;
+return y.GetHashCode() ^ x.GetHashCode();
 } //end of override int GetHashCode
 /// <summary>
 /// 按照指定的偏移量移动点。
@@ -145,8 +144,7 @@ m_y = m_y + dy;
 /// <param name="right">右操作数。</param>
 /// <returns>如果两个点相等则为 true，否则为 false。</returns>
 public static bool operator ==(Point2D left, Point2D right) {
-bool isEqual = left.Equals(right);
-return isEqual;
+return left.Equals(right);
 } //end of operator ==
 /// <summary>
 /// 判断两个 Point2D 是否不相等。
@@ -155,8 +153,7 @@ return isEqual;
 /// <param name="right">右操作数。</param>
 /// <returns>如果两个点不相等则为 true，否则为 false。</returns>
 public static bool operator !=(Point2D left, Point2D right) {
-bool isNotEqual = !left.Equals(right);
-return isNotEqual;
+return !left.Equals(right);
 } //end of operator !=
 // 点的四舍五入
 /// <summary>
@@ -177,8 +174,7 @@ return result;
 /// <returns>形如 {X=0,Y=0} 的坐标对。</returns>
 public override string ToString() {
 // Formats with the current culture, so the decimal separator depends on the machine's settings.
-string text = "{X=" + m_x.ToString(CultureInfo.CurrentCulture) + ",Y=" + m_y.ToString(CultureInfo.CurrentCulture) + "}";
-return text;
+return "{X=" + m_x.ToString(CultureInfo.CurrentCulture) + ",Y=" + m_y.ToString(CultureInfo.CurrentCulture) + "}";
 } //end of override string ToString
 } //end of struct Point2D
 } //end of SuperMap.Data
