@@ -235,8 +235,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                int nRet = UGC.IServerM.UGCServerM.GetCurrentStopIndex(m_pUGFlyManager);
-                return nRet;
+                return UGC.IServerM.UGCServerM.GetCurrentStopIndex(m_pUGFlyManager);
             }
             set
             {
