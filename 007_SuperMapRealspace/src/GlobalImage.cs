@@ -144,8 +144,7 @@ namespace SuperMap.Realspace
             }
             CheckIndex(index);
             // The native call signals success with 1, and any other value counts as failure.
-            bool isSucceed = m_pUGGlobalImage->RemoveExcavationRegion(index) == 1 ? true : false;
-            return isSucceed;
+            return m_pUGGlobalImage->RemoveExcavationRegion(index) == 1 ? true : false;
         }
 
         /// <summary>
