@@ -380,8 +380,7 @@ namespace SuperMap.Realspace
             }
             // An out-of-range index is not checked here and is left to native code, which reports
             // failure through a return value other than 1.
-            bool isSucceed = m_pGlobalTINTerrain->GetModifyRegionsFunc()->Remove(index) == 1 ? true : false;
-            return isSucceed;
+            return m_pGlobalTINTerrain->GetModifyRegionsFunc()->Remove(index) == 1 ? true : false;
         }
 
         /// <summary>
