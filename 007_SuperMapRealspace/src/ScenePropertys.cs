@@ -292,8 +292,7 @@ namespace SuperMap.Realspace
         {
             get
             {
-                Rectangle2D rect = new Rectangle2D(0.0, 0.0, 0.0, 0.0);
-                return rect;
+                return new Rectangle2D(0.0, 0.0, 0.0, 0.0);
             }
             set
             {
@@ -785,8 +784,7 @@ namespace SuperMap.Realspace
         {
             // Degrees are converted to metres by multiplying by π/180 and by 6378137.0. For
             // example, X = 1 becomes about 111319.49. Z passes through unchanged.
-            Point3D point3D = new Point3D(point.X * (Math.PI / 180.0) * 6378137.0, point.Y * (Math.PI / 180.0) * 6378137.0, point.Z);
-            return point3D;
+            return new Point3D(point.X * (Math.PI / 180.0) * 6378137.0, point.Y * (Math.PI / 180.0) * 6378137.0, point.Z);
         }
         
         /// <summary>
@@ -798,8 +796,7 @@ namespace SuperMap.Realspace
         {
             // This is the exact inverse of SphericalToPseudoCartesian. For example, X = 111319.49
             // becomes about 1 degree, and Z is unchanged.
-            Point3D point3D = new Point3D(point.X / 6378137.0 * (180.0 / Math.PI), point.Y / 6378137.0 * (180.0 / Math.PI), point.Z);
-            return point3D;
+            return new Point3D(point.X / 6378137.0 * (180.0 / Math.PI), point.Y / 6378137.0 * (180.0 / Math.PI), point.Z);
         }
 
         /// <summary>
