@@ -146,8 +146,7 @@ namespace SuperMap.Realspace {
                 } else {
                     // X and Y are read by two separate native calls, so the pair is not read
                     // atomically.
-                    Point point = new Point(Module1.GetLocationX(m_pUGSlider), Module1.GetLocationY(pSlider));
-                    return point;
+                    return new Point(Module1.GetLocationX(m_pUGSlider), Module1.GetLocationY(pSlider));
                 }
             }
             set {
