@@ -28,8 +28,7 @@ namespace SuperMap.Realspace
 
         internal static unsafe Splitter CreateUGCManagedInstance(UGC.UGSplitter* m_pUGSplitter)
         {
-            Splitter splitter = new Splitter(m_pUGSplitter);
-            return splitter;
+            return new Splitter(m_pUGSplitter);
         }
 
         internal unsafe UGC.UGSplitter* ugcHandle
