@@ -97,10 +97,10 @@ namespace SuperMap.UI
             g_buildLayerNodeImageDelegateDictionary.Add(DatasetType.ImageCollection, BuildDatasetImageCollectionLayerNodeImage);
             g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)8, BuildLineLayerNodeImage);//route
             g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)9, BuildRegionLayerNodeImage);//region
-            g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)203, BuildModelLayerNodeImage);//模型数据集
-            g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)205, BuildNetwork3DLayerNodeImage);//三维网络数据集
-            g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)201, BuildVectorCollectionNodeImage);//矢量对象集
-            g_buildLayerNodeImageDelegateDictionary.Add((DatasetType)206, BuildMosaicNodeImage);//镶嵌
+            g_buildLayerNodeImageDelegateDictionary.Add(DatasetType.Model, BuildModelLayerNodeImage);//模型数据集
+            g_buildLayerNodeImageDelegateDictionary.Add(DatasetType.Network3D, BuildNetwork3DLayerNodeImage);//三维网络数据集
+            g_buildLayerNodeImageDelegateDictionary.Add(DatasetType.VectorCollection, BuildVectorCollectionNodeImage);//矢量对象集
+            g_buildLayerNodeImageDelegateDictionary.Add(DatasetType.Mosaic, BuildMosaicNodeImage);//镶嵌
             g_workspaceImageList = new WorkspaceImageList();
         }
 
@@ -170,13 +170,13 @@ namespace SuperMap.UI
                         // Datasets that have a parent other than type 206 get a network node icon
                         // when the parent is a network or type 205. Any other parent leaves the
                         // blank bitmap.
-                        if (dataset.ParentDataset != null && dataset.ParentDataset.Type != (DatasetType)206)
+                        if (dataset.ParentDataset != null && dataset.ParentDataset.Type != DatasetType.Mosaic)
                         {
                             if (dataset.ParentDataset.Type == DatasetType.Network)
                             {
                                 bitmap = SuperMap.UI.Properties.ControlsResources.Image_Layer_NetPoint;
                             }
-                            else if (dataset.ParentDataset.Type == (DatasetType)205)
+                            else if (dataset.ParentDataset.Type == DatasetType.Network3D)
                             {
                                 bitmap = SuperMap.UI.Properties.ControlsResources.Image_Layer_NetPoint3D;
                             }
