@@ -154,8 +154,8 @@ namespace SuperMap.Realspace {
         }
 
         public static Theme3DRange MakeDefault (DatasetVector dataset, string rangeExpression, RangeMode3D rangeMode, double rangeParameter) {
-            // Casts 13 straight to the enum as the default gradient.
-            return Theme3DRange.MakeDefault(dataset, rangeExpression, rangeMode, rangeParameter, (ColorGradientType)13, null);
+            // YellowRed is the default gradient.
+            return Theme3DRange.MakeDefault(dataset, rangeExpression, rangeMode, rangeParameter, ColorGradientType.YellowRed, null);
         }
 
         /// <summary>
