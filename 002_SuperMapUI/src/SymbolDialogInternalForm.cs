@@ -693,7 +693,7 @@ namespace SuperMap.UI
 
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0xA3)
+            if (m.Msg == (int)Enums.WMessages.WM_NCLBUTTONDBLCLK)
             {
                 if (this.WindowState == FormWindowState.Normal)
                 {
