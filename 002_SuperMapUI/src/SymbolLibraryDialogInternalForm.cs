@@ -645,7 +645,7 @@ namespace SuperMap.UI
             // 163 is the non-client double-click message; it is consumed here to toggle maximize,
             // since the designer turns MaximizeBox off. Other states, such as minimized, are
             // ignored.
-            if (m.Msg == 163)          //处理双击标题条消息
+            if (m.Msg == (int)Enums.WMessages.WM_NCLBUTTONDBLCLK)          //处理双击标题条消息
             {
                 if (this.WindowState == FormWindowState.Normal)
                 {
