@@ -860,7 +860,7 @@ namespace SuperMap.UI
         /// </summary>
         protected override void WndProc(ref Message m)
         {
-            if (m.Msg == 0x00A3)
+            if (m.Msg == (int)Enums.WMessages.WM_NCLBUTTONDBLCLK)
             {
                 if (WindowState == FormWindowState.Normal)
                 {
