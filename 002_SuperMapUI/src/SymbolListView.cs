@@ -238,7 +238,7 @@ namespace SuperMap.UI
         {
             // Key values 160 and 161 are the left and right Shift keys. The flag records only
             // whether the latest hook key was Shift.
-            this._isShiftKeyDown = e.KeyValue == 160 || e.KeyValue == 161;
+            this._isShiftKeyDown = e.KeyValue == (int)Keys.LShiftKey || e.KeyValue == (int)Keys.RShiftKey;
             e.Handled = this._isShiftKeyDown && this.Focused;
         }
 
