@@ -33,9 +33,9 @@ namespace SuperMap.UI
             // Space and key code 186 (the semicolon key) are not typed when the caret is at the
             // end or next to an existing semicolon; the caret moves right instead.
             if (e.KeyData == Keys.Space||
-                (e.KeyValue == 186&& this.SelectionStart==Text.Length)||
-                (e.KeyValue == 186 && this.SelectionStart != Text.Length && Text[this.SelectionStart] == ';')||
-                (e.KeyValue == 186 && this.SelectionStart != Text.Length && this.SelectionStart>0 && Text[this.SelectionStart-1] == ';')
+                (e.KeyValue == (int)Keys.OemSemicolon&& this.SelectionStart==Text.Length)||
+                (e.KeyValue == (int)Keys.OemSemicolon && this.SelectionStart != Text.Length && Text[this.SelectionStart] == ';')||
+                (e.KeyValue == (int)Keys.OemSemicolon && this.SelectionStart != Text.Length && this.SelectionStart>0 && Text[this.SelectionStart-1] == ';')
                 )
             {
                 this.SelectionStart += 1;
