@@ -22,13 +22,13 @@ namespace SuperMap.UI
             m_LineColor = geoStyle.LineColor;
             m_FillColor = geoStyle.FillForeColor;
             m_LineWidth = 1;
-            m_penType = 0;
-            m_brushType = 0;
+            m_penType = PenType.Solid;
+            m_brushType = BrushType.Solid;
             // Transparency starts as fixed at 0, while the line and fill colors start as not
             // fixed.
             m_isTransPercentFixed = true;
             m_transPercent = 0;
-            m_gradientType = 0;
+            m_gradientType = FillGradientMode.None;
             m_gradientBackColor = geoStyle.FillBackColor;
             m_gradientOffsetX = geoStyle.FillGradientOffsetRatioX;
             m_gradientOffsetY = geoStyle.FillGradientOffsetRatioY;
