@@ -164,7 +164,7 @@ namespace SuperMap.UI
                         // A network dataset, or a dataset whose type value is 205, that has a
                         // Point3D, Line3D or Region3D child gets a fixed icon set with no snap
                         // icon. This replaces the tree's setting rather than narrowing it.
-                        if (dataset.Type == DatasetType.Network || (int)dataset.Type == 205)
+                        if (dataset.Type == DatasetType.Network || dataset.Type == DatasetType.Network3D)
                         {
                             if (dataset.ChildDataset != null)
                             {
@@ -178,7 +178,7 @@ namespace SuperMap.UI
                         // region dataset whose parent is one of those dataset types.
                         if ((dataset.Type == DatasetType.Point3D || dataset.Type == DatasetType.Line3D || dataset.Type == DatasetType.Region3D)
                             && dataset.ParentDataset != null
-                            && (dataset.ParentDataset.Type == DatasetType.Network || (int)dataset.ParentDataset.Type == 205))
+                            && (dataset.ParentDataset.Type == DatasetType.Network || dataset.ParentDataset.Type == DatasetType.Network3D))
                         {
                             iconType = TreeIconTypes.Visible | TreeIconTypes.Selectable | TreeIconTypes.Editable | TreeIconTypes.TypeIcon;
                         }
