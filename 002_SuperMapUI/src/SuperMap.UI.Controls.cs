@@ -926,7 +926,7 @@ namespace SuperMap.UI
                         {
                             image = SuperMap.UI.Properties.ControlsResources.Image_Layer_NetPoint;
                         }
-                        else if ((int)dv.ParentDataset.Type == 205)
+                        else if (dv.ParentDataset.Type == DatasetType.Network3D)
                         {
                             image = SuperMap.UI.Properties.ControlsResources.Image_Layer_NetPoint3D;
                         }
@@ -1015,7 +1015,7 @@ namespace SuperMap.UI
                     }
 
                     // The selectable icon is removed for every dataset type not in this list.
-                    if ((int)ds.Type != 149 && ds.Type != DatasetType.Region3D && ds.Type != DatasetType.Region && (int)ds.Type != 203 && ds.Type != DatasetType.Point3D && ds.Type != DatasetType.Line3D && (int)ds.Type != 89)
+                    if ((int)ds.Type != 149 && ds.Type != DatasetType.Region3D && ds.Type != DatasetType.Region && ds.Type != DatasetType.Model && ds.Type != DatasetType.Point3D && ds.Type != DatasetType.Line3D && (int)ds.Type != 89)
                     {
                         iconTypes = iconTypes & ~TreeIconTypes.Selectable;
                     }
