@@ -141,9 +141,9 @@ namespace SuperMap.UI
                 }
                 else
                 {
-                    // 131072 is the Alt modifier bit and 65536 is the Shift bit in Keys. A click
-                    // on empty space clears the selection only when neither key is held.
-                    if ((131072 & (int)ModifierKeys) != 131072 && (65536 & (int)ModifierKeys) != 65536)
+                    // A click on empty space clears the selection only when neither Control nor
+                    // Shift is held.
+                    if ((ModifierKeys & Keys.Control) != Keys.Control && (ModifierKeys & Keys.Shift) != Keys.Shift)
                     {
                         ClearSelectedNodes();
                         ChangeSelection((TreeNode)null);
@@ -179,7 +179,7 @@ namespace SuperMap.UI
             // AfterSelect is raised manually only during a modifier-key gesture or a programmatic
             // multi-select. A plain selection change raises it through the base TreeView anyway,
             // so this would duplicate it.
-            if ((131072 & (int)ModifierKeys) == 131072 || (65536 & (int)ModifierKeys) == 65536
+            if ((ModifierKeys & Keys.Control) == Keys.Control || (ModifierKeys & Keys.Shift) == Keys.Shift
                 || multiSelectingBySelectedNodes)
             {
                 TreeNode node = null;
@@ -195,8 +195,8 @@ namespace SuperMap.UI
 
         private void MouseDownSelectNode(TreeNode node, MouseEventArgs e)
         {
-            if ((131072 & (int)ModifierKeys) != 131072
-            && (65536 & (int)ModifierKeys) != 65536
+            if ((ModifierKeys & Keys.Control) != Keys.Control
+            && (ModifierKeys & Keys.Shift) != Keys.Shift
             && !m_selectedNodes.Contains(node))
             {
                 DoSingleSelect(node);
@@ -355,8 +355,8 @@ namespace SuperMap.UI
                 else
                 {
                     if (e.Clicks != 2
-                        && (131072 & (int)ModifierKeys) != 131072
-                        && (65536 & (int)ModifierKeys) != 65536)
+                        && (ModifierKeys & Keys.Control) != Keys.Control
+                        && (ModifierKeys & Keys.Shift) != Keys.Shift)
                     {
                         // A click on the only selected node does nothing more. Any other plain
                         // single click collapses the selection to the clicked node.
@@ -437,7 +437,7 @@ namespace SuperMap.UI
                     OnAfterSelect(new TreeViewEventArgs(e.Node));
                 }
             }
-            else if ((131072 & (int)ModifierKeys) == 131072 || (65536 & (int)ModifierKeys) == 65536
+            else if ((ModifierKeys & Keys.Control) == Keys.Control || (ModifierKeys & Keys.Shift) == Keys.Shift
                 || multiSelectingBySelectedNodes)
             {
                 if (m_selectedNodes.Count == 0)
