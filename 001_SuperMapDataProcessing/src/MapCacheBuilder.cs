@@ -899,7 +899,7 @@ namespace SuperMap.Data.Processing
 
             // A dataset-only build needs a version whose numeric value is at least 50. Lower
             // versions throw here instead of building.
-            if (Dataset != null && Map == null && (int)Version < 50)
+            if (Dataset != null && Map == null && Version < MapCacheVersion.Version_50)
             {
                 throw new InvalidOperationException(ResourceStrings.GetString(ResourceStrings.CacheBuilder_DatasetIsOnlyForV70));
             }
