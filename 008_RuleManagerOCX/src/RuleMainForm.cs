@@ -1702,7 +1702,7 @@ namespace RuleManagerOCX
                 {
                     this.lblROI.Text = BrilatorStrings.ToolBarTitles.ROI;
                 }
-                if (this.brilator_Rule.EventType == 0)
+                if (this.brilator_Rule.EventType == BRILATOR_EVENT_TYPE.NO_EVENT)
                 {
                     this.lblROI.Visible = false;
                     this.lblROI2.Visible = false;
@@ -1969,7 +1969,7 @@ namespace RuleManagerOCX
                 // 12289 for 0. Any other lNew leaves -1, but SetRule never passes one.
                 if (lNew == 1)
                 {
-                    if (this.brilator_Rule.EventType == 0)
+                    if (this.brilator_Rule.EventType == BRILATOR_EVENT_TYPE.NO_EVENT)
                     {
                         nPtrStruct = 12291;
                     }
@@ -1980,7 +1980,7 @@ namespace RuleManagerOCX
                 }
                 else if (lNew == 0)
                 {
-                    if (this.brilator_Rule.EventType == 0)
+                    if (this.brilator_Rule.EventType == BRILATOR_EVENT_TYPE.NO_EVENT)
                     {
                         nPtrStruct = 12289;
                     }
@@ -2327,7 +2327,7 @@ namespace RuleManagerOCX
             // 16386. A loaded rule of event type 0 gives 16387.
             if (pInRule != 0 && this.brilator_Rule != null)
             {
-                if (this.brilator_Rule.EventType != 0)
+                if (this.brilator_Rule.EventType != BRILATOR_EVENT_TYPE.NO_EVENT)
                 {
                     try
                     {
