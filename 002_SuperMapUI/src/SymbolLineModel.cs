@@ -254,28 +254,28 @@ namespace SuperMap.UI
         private Multiple CheckSpesialType(SuperMap.Data.SymbolLineBaseType type)
         {
             Multiple result = Multiple.One;
-            switch ((int)type)
+            switch (type)
             {
-                case 1:
-                case 4:
-                case 5:
-                case 6:
-                case 11:
-                case 12:
-                case 13:
-                case 14:
-                case 15:
-                case 16:
-                case 17:
-                case 18:
-                case 21:
-                case 24:
-                case 27:
-                case 43:
+                case SuperMap.Data.SymbolLineBaseType.AlignmentCenter:
+                case SuperMap.Data.SymbolLineBaseType.CrossUpDown:
+                case SuperMap.Data.SymbolLineBaseType.CrossShortLongUp:
+                case SuperMap.Data.SymbolLineBaseType.CrossShortLongDown:
+                case SuperMap.Data.SymbolLineBaseType.CrossBiasUpDown:
+                case SuperMap.Data.SymbolLineBaseType.ArrowLeft:
+                case SuperMap.Data.SymbolLineBaseType.ArrowRight:
+                case SuperMap.Data.SymbolLineBaseType.Wave:
+                case SuperMap.Data.SymbolLineBaseType.GreatWall:
+                case SuperMap.Data.SymbolLineBaseType.Box:
+                case SuperMap.Data.SymbolLineBaseType.CrossHorizonVertical:
+                case SuperMap.Data.SymbolLineBaseType.CrossXWHole:
+                case SuperMap.Data.SymbolLineBaseType.CrossXUpDown:
+                case SuperMap.Data.SymbolLineBaseType.CrossArcUpDown:
+                case SuperMap.Data.SymbolLineBaseType.CircleUpDown:
+                case SuperMap.Data.SymbolLineBaseType.ParellelLineCenter:
                     result = Multiple.Two;
                     break;
-                case 7:
-                case 8:
+                case SuperMap.Data.SymbolLineBaseType.CrossShortLongUpDown:
+                case SuperMap.Data.SymbolLineBaseType.CrossShortLongDownUp:
                     result = Multiple.Three;
                     break;
             }
