@@ -181,21 +181,21 @@ namespace SuperMap.Data.Topology
         /// </summary>
         private static bool CheckTopologyRule(TopologyRule rule)
         {
-            switch ((int)rule)
+            switch (rule)
             {
-                case 7:
-                case 8:
-                case 9:
-                case 10:
-                case 12:
-                case 13:
-                case 14:
-                case 19:
-                case 20:
-                case 29:
-                case 34:
-                case 35:
-                case 36:
+                case TopologyRule.RegionContainPoint:
+                case TopologyRule.LineNoIntersection:
+                case TopologyRule.LineNoOverlap:
+                case TopologyRule.LineNoDangles:
+                case TopologyRule.LineNoOverlapWith:
+                case TopologyRule.LineNoIntersectOrInteriorTouch:
+                case TopologyRule.LineNoSelfOverlap:
+                case TopologyRule.PointCoveredByLine:
+                case TopologyRule.PointCoveredByRegionBoundary:
+                case TopologyRule.LineNoIntersectionWith:
+                case TopologyRule.LineNoSharpAngle:
+                case TopologyRule.LineNoSmallDangles:
+                case TopologyRule.LineNoExtendedDangles:
                     return true;
                 default:
                     return false;
