@@ -118,15 +118,12 @@ namespace SuperMap.Realspace
             if(index>=0 && index < this.m_listLayer3D.Count)
             {
                 Layer3D layer3D=this.m_listLayer3D[index];
-                this.Remove(layer3D);
-                return !this.m_listLayer3D.Contains(layer3D);
+                return this.Remove(layer3D);
             }
             else
             {
                 throw new ArgumentOutOfRangeException("index",index,SuperMap.Data.RS.GetString(SuperMap.Data.RS.ArgumentOutOfRange));
             }
-            return false;
-            
         }
         /// <summary>
         /// Moves every child into this group's parent, or into the top-level collection, at this
