@@ -162,15 +162,15 @@ namespace Tests
         }
 
         [Fact]
-        public void SettingRefusesAngularUnitsAndKeepsItsFirstLineSetting()
+        public void SettingRefusesAngularUnitsAndReadsItsLastLineSetting()
         {
             TransferAnalystSetting setting = new TransferAnalystSetting();
             Assert.Equal("Unit", Assert.Throws<ArgumentException>(() => setting.Unit = Unit.Radian).ParamName);
             Assert.Equal(Unit.Meter, setting.Unit);
-            LineSetting first = new LineSetting();
-            setting.LineSetting = first;
             setting.LineSetting = new LineSetting();
-            Assert.Same(first, setting.LineSetting);
+            LineSetting second = new LineSetting();
+            setting.LineSetting = second;
+            Assert.Same(second, setting.LineSetting);
         }
 
         [Fact]

@@ -89,8 +89,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
 
 
         /// <summary>
-        /// Reads only the first line setting; the setter appends, so assigning again adds a setting
-        /// and does not replace the first.
+        /// Reads the only line setting; assigning again replaces it.
         /// </summary>
         public LineSetting LineSetting
         {
@@ -106,6 +105,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             set
             {
                 m_lineSettings.Add(value);
+                m_lineSettings.RemoveRange(0, m_lineSettings.Count - 1);
             }
         }
         public StopSetting StopSetting
@@ -121,6 +121,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             set
             {
                 m_stopSettings.Add(value);
+                m_stopSettings.RemoveRange(0, m_stopSettings.Count - 1);
             }
         }
         public RelationSetting RelationSetting
@@ -136,6 +137,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
             set
             {
                 m_relationSettings.Add(value);
+                m_relationSettings.RemoveRange(0, m_relationSettings.Count - 1);
             }
         }
         public double SnapTolerance
