@@ -123,6 +123,24 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEmptySetOfPointsClearsThePointsSetBefore()
+        {
+            using (GroupAnalystParameter group = new GroupAnalystParameter { Points = new Point2Ds(new Point2D(1, 2)), BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            using (TransportationAnalystParameter path = new TransportationAnalystParameter { BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            using (VRPAnalystParameter vrp = new VRPAnalystParameter { BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            {
+                group.Points = new Point2Ds();
+                group.BarrierPoints = new Point2Ds();
+                path.BarrierPoints = new Point2Ds();
+                vrp.BarrierPoints = new Point2Ds();
+                Assert.Equal(0, group.Points.Count);
+                Assert.Equal(0, group.BarrierPoints.Count);
+                Assert.Equal(0, path.BarrierPoints.Count);
+                Assert.Equal(0, vrp.BarrierPoints.Count);
+            }
+        }
+
+        [Fact]
         public unsafe void FacilityLoadChecksTheSettingOnANetworkAndStopsAtTheEngine()
         {
             // The traces, source, sink and centrality start from a FacilityAnalyst, whose constructor checks the licence.

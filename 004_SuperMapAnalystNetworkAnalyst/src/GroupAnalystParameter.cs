@@ -193,7 +193,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     throw new System.ObjectDisposedException("GroupAnalystParameter", RS.GetString(RS.HasDisposed));
                 }
 
-                // Null clears the collection, while an empty value keeps any existing points.
+                // Null clears the collection, while an empty value empties it.
                 if (value == null)
                 {
                     m_barrierPoints = null;
@@ -204,6 +204,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     {
                         m_barrierPoints = new Point2Ds();
                     }
+                    m_barrierPoints.Clear();
                 }
                 else
                 {
@@ -239,7 +240,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     throw new System.ObjectDisposedException("GroupAnalystParameter", RS.GetString(RS.HasDisposed));
                 }
 
-                // Null clears the collection, while an empty value keeps what is already stored.
+                // Null clears the collection, while an empty value empties it.
                 if (value == null)
                 {
                     m_points = null;
@@ -250,6 +251,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     {
                         m_points = new Point2Ds();
                     }
+                    m_points.Clear();
                 }
                 else
                 {

@@ -315,8 +315,8 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 }
                 // Null clears the barrier points. A non-empty value is copied element by element,
                 // so later changes to the caller's collection do not affect this object. An empty
-                // value keeps the current points, and only creates an empty collection if there
-                // were none.
+                // value empties the current points, and creates an empty collection if there were
+                // none.
                 if (value == null)
                 {
                     this.m_barrierPoints = null;
@@ -334,12 +334,12 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 }
                 else
                 {
-                    // Assigning an empty collection does not remove points that were set earlier.
-                    // Only null clears them.
+                    // Assigning an empty collection removes points that were set earlier.
                     if (this.m_barrierPoints == null)
                     {
                         this.m_barrierPoints = new Data.Point2Ds();
                     }
+                    this.m_barrierPoints.Clear();
                 }
             }
         }

@@ -214,7 +214,7 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     throw new ObjectDisposedException("VRPAnalystParameter", SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed));
                 }
                 // Null clears. A non-empty value replaces the contents with a copy. An empty value
-                // keeps any existing points.
+                // empties any existing points.
                 if (value == null)
                 {
                     this.m_barrierPoints = null;
@@ -233,12 +233,13 @@ namespace SuperMap.Analyst.NetworkAnalyst
                 }
                 else
                 {
-                    // An empty collection only creates a container if none exists. It never
-                    // removes existing points.
+                    // An empty collection creates a container if none exists, and removes
+                    // existing points.
                     if (this.m_barrierPoints == null)
                     {
                         this.m_barrierPoints = new Data.Point2Ds();
                     }
+                    this.m_barrierPoints.Clear();
                 }
             }
         }
