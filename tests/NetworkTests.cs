@@ -141,6 +141,26 @@ namespace Tests
         }
 
         [Fact]
+        public void PointsReadAddedToAndAssignedBackAreKept()
+        {
+            using (GroupAnalystParameter group = new GroupAnalystParameter { Points = new Point2Ds(new Point2D(1, 2)), BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            using (TransportationAnalystParameter path = new TransportationAnalystParameter { BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            using (VRPAnalystParameter vrp = new VRPAnalystParameter { BarrierPoints = new Point2Ds(new Point2D(3, 4)) })
+            {
+                Point2Ds points = group.Points;
+                points.Add(new Point2D(5, 6));
+                group.Points = points;
+                group.BarrierPoints = group.BarrierPoints;
+                path.BarrierPoints = path.BarrierPoints;
+                vrp.BarrierPoints = vrp.BarrierPoints;
+                Assert.Equal(new[] { new Point2D(1, 2), new Point2D(5, 6) }, group.Points.ToArray());
+                Assert.Equal(1, group.BarrierPoints.Count);
+                Assert.Equal(1, path.BarrierPoints.Count);
+                Assert.Equal(1, vrp.BarrierPoints.Count);
+            }
+        }
+
+        [Fact]
         public unsafe void FacilityLoadChecksTheSettingOnANetworkAndStopsAtTheEngine()
         {
             // The traces, source, sink and centrality start from a FacilityAnalyst, whose constructor checks the licence.

@@ -212,10 +212,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     {
                         m_barrierPoints = new Point2Ds();
                     }
+                    // Copies from an array taken before Clear, so later changes to the caller's
+                    // collection have no effect here, and assigning back this collection keeps it.
+                    Point2D[] points = value.ToArray();
                     m_barrierPoints.Clear();
-                    // Copies from an array, so later changes to the caller's collection have no
-                    // effect here.
-                    m_barrierPoints.AddRange(value.ToArray());
+                    m_barrierPoints.AddRange(points);
                 }
             }
         }
@@ -259,10 +260,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
                     {
                         m_points = new Point2Ds();
                     }
+                    // The points are copied by value before Clear, so the collection the caller
+                    // passed stays independent of this one, even when it is this one.
+                    Point2D[] points = value.ToArray();
                     m_points.Clear();
-                    // The points are copied by value, so the collection the caller passed stays
-                    // independent of this one.
-                    m_points.AddRange(value.ToArray());
+                    m_points.AddRange(points);
                 }
             }
         }

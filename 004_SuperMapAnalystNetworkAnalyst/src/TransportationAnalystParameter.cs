@@ -328,9 +328,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
                         this.m_barrierPoints = new Data.Point2Ds();
                     }
 
-                    // Clear before AddRange replaces the old points instead of adding to them.
+                    // Clear before AddRange replaces the old points instead of adding to them; the
+                    // copy is taken first, as value may be this collection.
+                    Data.Point2D[] points = value.ToArray();
                     this.m_barrierPoints.Clear();
-                    this.m_barrierPoints.AddRange(value.ToArray());
+                    this.m_barrierPoints.AddRange(points);
                 }
                 else
                 {

@@ -226,10 +226,11 @@ namespace SuperMap.Analyst.NetworkAnalyst
                         this.m_barrierPoints = new Data.Point2Ds();
                     }
 
-                    // Clear runs first, so the new points replace the old set rather than being
-                    // added to it.
+                    // Clear runs before AddRange, so the new points replace the old set rather
+                    // than being added to it; the copy is taken first, as value may be this set.
+                    Data.Point2D[] points = value.ToArray();
                     this.m_barrierPoints.Clear();
-                    this.m_barrierPoints.AddRange(value.ToArray());
+                    this.m_barrierPoints.AddRange(points);
                 }
                 else
                 {
