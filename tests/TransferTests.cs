@@ -174,6 +174,21 @@ namespace Tests
         }
 
         [Fact]
+        public void EachSettingsCollectionAddsAtTheIndexItReturns()
+        {
+            StopSettings stops = new StopSettings();
+            stops.Add(new StopSetting());
+            StopSetting stop = new StopSetting();
+            Assert.Same(stop, stops[stops.Add(stop)]);
+            LineSettings lines = new LineSettings();
+            LineSetting line = new LineSetting();
+            Assert.Same(line, lines[lines.Add(line)]);
+            RelationSettings relations = new RelationSettings();
+            RelationSetting relation = new RelationSetting();
+            Assert.Same(relation, relations[relations.Add(relation)]);
+        }
+
+        [Fact]
         public void AGuideCountsItsRidingLegsAsTransfersAndSumsItsLegs()
         {
             GeoData.OgdcRecordCam* legs = NativeStore.Alloc<GeoData.OgdcRecordCam>();

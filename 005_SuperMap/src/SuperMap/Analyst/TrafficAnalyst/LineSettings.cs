@@ -68,7 +68,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 throw new ArgumentNullException("lineSetting", RS.GetString(RS.ArgumentIsNull));
             }
             m_settings.Add(lineSetting);
-            return m_settings.Count;
+            return m_settings.Count - 1;
         }
 
         public int AddRange(LineSetting[] lineSettings)

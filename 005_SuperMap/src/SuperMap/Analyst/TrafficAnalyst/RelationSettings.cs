@@ -70,7 +70,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 throw new ArgumentNullException("relationSetting", RS.GetString(RS.ArgumentIsNull));
             }
             m_settings.Add(transferRelationSetting);
-            return this.m_settings.Count;
+            return this.m_settings.Count - 1;
         }
 
         public int AddRange(RelationSetting[] transferRelationSetting)

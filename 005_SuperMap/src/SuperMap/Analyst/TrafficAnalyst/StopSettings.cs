@@ -61,8 +61,7 @@ namespace SuperMap.Analyst.TrafficAnalyst
                 throw new ArgumentNullException("stopSetting", RS.GetString(RS.ArgumentIsNull));
             }
             m_settings.Add(stopSetting);
-            // Returns the new count, not the index of the added item; for the first Add this is 1.
-            return m_settings.Count;
+            return m_settings.Count - 1;
         }
         public int AddRange(StopSetting[] stopSettings)
         {
