@@ -257,6 +257,10 @@ namespace Tests
             GeoText text = new GeoText(new TextPart("ab", new Point2D(1, 1)));
             text.Offset(2, 3);
             Assert.Equal(new Point2D(3, 4), text[0].AnchorPoint);
+            text[0].Offset(1, 1);
+            Assert.Equal(new Point2D(4, 5), text[0].AnchorPoint);
+            text[0].X = 7;
+            Assert.Equal(new Point2D(7, 5), text[0].AnchorPoint);
         }
 
         [Fact]

@@ -37,6 +37,12 @@ namespace UGC
             void* sub = (void*)Parts(text, "SubTexts")[index];
             return new OgdcPoint2D { x = NativeStore.Get<double>(sub, "X"), y = NativeStore.Get<double>(sub, "Y") };
         }
+        internal static void SetPos(UGGeoText* text, int index, double x, double y)
+        {
+            void* sub = (void*)Parts(text, "SubTexts")[index];
+            NativeStore.Set(sub, "X", x);
+            NativeStore.Set(sub, "Y", y);
+        }
     }
 }
 

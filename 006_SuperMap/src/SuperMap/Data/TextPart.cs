@@ -201,7 +201,7 @@ namespace SuperMap.Data
                 CheckIsNotDisposed();
                 Point2D pt2D;
                 // For a child part the cached point is refreshed from the GeoText on each read;
-                // the setter writes only the cached field.
+                // the setter writes it to the GeoText as well.
                 if (m_geoText != null)
                 {
                     int index = m_geoText.IndexOf(this);
@@ -212,6 +212,10 @@ namespace SuperMap.Data
             }
             set{
                 CheckIsNotDisposed();
+                if (m_geoText != null)
+                {
+                    UGGeoText.SetPos((UGGeoText*)this.m_geoText.ugcHandle, m_geoText.IndexOf(this), value.X, value.Y);
+                }
                 m_anchorPoint = value;
             }
         }
@@ -297,10 +301,12 @@ namespace SuperMap.Data
         {
             CheckIsNotDisposed();
             
-            // Example: anchor (1,2) with Offset(3,-1) gives (4,1). Only the cached managed point
-            // moves.
+            // The shift starts from the current anchor and is written back through AnchorPoint.
+            // Example: anchor (1,2) with Offset(3,-1) gives (4,1).
+            m_anchorPoint = this.AnchorPoint;
             m_anchorPoint.X = m_anchorPoint.X + dx;
             m_anchorPoint.Y = m_anchorPoint.Y + dy;
+            AnchorPoint = m_anchorPoint;
         }
 
         /// <summary>
