@@ -362,6 +362,17 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void AFillSetInA3DFillOfALibraryMarksTheFillLibraryModified()
+        {
+            SymbolFillLibrary library = new Resources().FillLibrary;
+            SymbolFill3D fill = new SymbolFill3D();
+            fill.Add(new SymbolFill3DBaseMaterial(MaterialEffectType.Water));
+            SymbolFill3D kept = (SymbolFill3D)library.FindSymbol(library.Add(fill));
+            kept[0] = new SymbolFill3DBaseMaterial(MaterialEffectType.Water);
+            Assert.Equal(UGC.UGLibraryManager.WhichLibrary.FILL_LIB, NativeStore.Get<UGC.UGLibraryManager.WhichLibrary>(library.ugcHandle, "ModifiedFlag"));
+        }
+
+        [Fact]
         public void CoordinateSystemsAreDefinedByHandWhileTheEpsgTablesAreTheEngines()
         {
             PrjCoordSys prj = PrjCoordSys.FromEPSG(4326);

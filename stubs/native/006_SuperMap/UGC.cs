@@ -1678,6 +1678,7 @@ namespace UGC
         internal enum WhichLibrary
         {
             FONT_LIB,
+            FILL_LIB,
         }
 
     }

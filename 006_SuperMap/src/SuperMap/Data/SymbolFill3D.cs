@@ -284,7 +284,7 @@ namespace SuperMap.Data
                 if (symbolLibrary != null) {
                     // Marks the library as modified so the change is saved with it; no flag is set
                     // when the symbol has no library.
-                    UGC.UGLibraryManager.SetModifiedFlag(symbolLibrary.ugcHandle,UGC.UGLibraryManager.WhichLibrary.FONT_LIB);
+                    UGC.UGLibraryManager.SetModifiedFlag(symbolLibrary.ugcHandle,UGC.UGLibraryManager.WhichLibrary.FILL_LIB);
                 }
             }
         }
