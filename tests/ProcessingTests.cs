@@ -266,6 +266,24 @@ namespace Tests
         }
 
         [Fact]
+        public void SubscribingHandsTheEngineTheBuilder()
+        {
+            using (VectorExtrudeCacheBuilder builder = new VectorExtrudeCacheBuilder())
+                HandsOnItsHandle(builder, "m_pVectorExtrudeCacheBuilder", handler => builder.Stepped += handler);
+        }
+
+        /// <summary>Subscribes to a builder whose native object the test holds, and checks that the
+        /// native object was handed the builder's own handle.</summary>
+        private static unsafe void HandsOnItsHandle(object builder, string nativeField, Action<SteppedEventHandler> subscribe)
+        {
+            void* native = NativeStore.Alloc(8);
+            BehindTheLicence.SetPointer(builder, nativeField, (IntPtr)native);
+            subscribe((sender, e) => { });
+            System.Runtime.InteropServices.GCHandle self = (System.Runtime.InteropServices.GCHandle)BehindTheLicence.Get(builder, "m_selfHandle");
+            Assert.Equal(System.Runtime.InteropServices.GCHandle.ToIntPtr(self), NativeStore.Get<IntPtr>(native, "StepListener"));
+        }
+
+        [Fact]
         public void VectorCacheBuildsNeedASource()
         {
             using (VectorCacheBuilder builder = new VectorCacheBuilder())

@@ -206,10 +206,13 @@ namespace SuperMap.Data.Processing
         /// </summary>
         public unsafe event SteppedEventHandler Stepped
         {
-            // Subscribing only updates the managed delegate; no native registration happens here.
+            // Subscribing also hands this wrapper's handle to the native builder, which hands it
+            // back to reach OnStepFinished.
             add
             {
                 m_stepped = (SteppedEventHandler)System.Delegate.Combine(m_stepped, value);
+                System.IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
+                Module1.c_cpt_VectorExtrudeCacheBuilder_AddStepListener(m_pVectorExtrudeCacheBuilder, (void*)handle);
             }
 
             remove

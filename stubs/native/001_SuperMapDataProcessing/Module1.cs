@@ -122,6 +122,7 @@ internal unsafe partial class Module1
     internal static void destruct_UGVectorExtrudeCacheBuilder(UGVectorExtrudeCacheBuilder* p) { }
     internal static byte c_cpt_VectorExtrudeCacheBuilder_build(UGVectorExtrudeCacheBuilder* p) => 0;
     internal static void c_subscrp_VectorExtrudeCacheBuilder_Stepped(void* callback, void* cookie) { }
+    internal static void c_cpt_VectorExtrudeCacheBuilder_AddStepListener(UGVectorExtrudeCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
     internal static void c_cpt_VectorExtrudeCacheBuilder_Put_Dataset(UGVectorExtrudeCacheBuilder* p, void* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
     internal static void c_cpt_VectorExtrudeCacheBuilder_Put_AttributeDataset(UGVectorExtrudeCacheBuilder* p, void* dataset) => NativeStore.Set(p, "AttributeDataset", (System.IntPtr)dataset);
     internal static void c_cpt_VectorExtrudeCacheBuilder_Set_DatasetRaster(UGVectorExtrudeCacheBuilder* p, UGDatasetRaster* dataset) => NativeStore.Set(p, "DatasetRaster", (System.IntPtr)dataset);
