@@ -270,6 +270,8 @@ namespace Tests
         {
             using (VectorExtrudeCacheBuilder builder = new VectorExtrudeCacheBuilder())
                 HandsOnItsHandle(builder, "m_pVectorExtrudeCacheBuilder", handler => builder.Stepped += handler);
+            using (VoxelGridCacheBuilder builder = new VoxelGridCacheBuilder())
+                HandsOnItsHandle(builder, "m_pVoxelGridCacheBuilder", handler => builder.Stepped += handler);
         }
 
         /// <summary>Subscribes to a builder whose native object the test holds, and checks that the

@@ -153,8 +153,11 @@ namespace SuperMap.Data.Processing
         {
             add
             {
-                // Subscribing only updates the managed delegate.
+                // Subscribing also hands this wrapper's handle to the native builder, which hands
+                // it back to reach OnStepFinished.
                 m_stepped = (SteppedEventHandler)System.Delegate.Combine(m_stepped, value);
+                System.IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
+                Module1.c_cpt_VoxelGridCacheBuilder_AddStepListener(m_pVoxelGridCacheBuilder, (void*)handle);
             }
             remove
             {

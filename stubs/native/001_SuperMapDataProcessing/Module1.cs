@@ -170,6 +170,7 @@ internal unsafe partial class Module1
     internal static UGVoxelGridCacheBuilder* construct_UGVoxelGridCacheBuilder(UGVoxelGridCacheBuilder* p) => p;
     internal static void destruct_UGVoxelGridCacheBuilder(UGVoxelGridCacheBuilder* p) { }
     internal static byte c_cpt_VoxelGridCacheBuilder_build(UGVoxelGridCacheBuilder* p) => 0;
+    internal static void c_cpt_VoxelGridCacheBuilder_AddStepListener(UGVoxelGridCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
     internal static void c_cpt_VoxelGridCacheBuilder_ClearDatasets(UGVoxelGridCacheBuilder* p) => NativeStore.Set(p, "DatasetCount", 0);
     internal static void c_cpt_VoxelGridCacheBuilder_AddDataset(UGVoxelGridCacheBuilder* p, UGDatasetRaster* dataset) =>
         NativeStore.Set(p, "DatasetCount", NativeStore.Get<int>(p, "DatasetCount") + 1);
