@@ -272,6 +272,10 @@ namespace Tests
                 HandsOnItsHandle(builder, "m_pVectorExtrudeCacheBuilder", handler => builder.Stepped += handler);
             using (VoxelGridCacheBuilder builder = new VoxelGridCacheBuilder())
                 HandsOnItsHandle(builder, "m_pVoxelGridCacheBuilder", handler => builder.Stepped += handler);
+#pragma warning disable 612, 618
+            using (VectorModelCacheBuilder builder = new VectorModelCacheBuilder())
+                HandsOnItsHandle(builder, "m_pUGModelCache", handler => builder.Stepped += handler);
+#pragma warning restore 612, 618
         }
 
         /// <summary>Subscribes to a builder whose native object the test holds, and checks that the

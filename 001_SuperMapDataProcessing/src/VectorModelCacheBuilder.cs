@@ -475,9 +475,11 @@ namespace SuperMap.Data.Processing
         {
             add
             {
-                // Subscribing only updates the managed delegate.
+                // Subscribing also hands this wrapper's handle to the native builder, which hands
+                // it back to reach OnStepped.
                 m_stepped = (SteppedEventHandler)System.Delegate.Combine(m_stepped, value);
-               
+                IntPtr handle = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
+                Module1.c_cpt_VectorModelCacheBuilder_AddStepListener(m_pUGModelCache, (void*)handle);
             }
             remove
             {

@@ -159,6 +159,7 @@ internal unsafe partial class Module1
     // model cache from point records (VectorModelCacheBuilder)
     internal static UGModelCacheBuilder* construct_UGModelCacheBuilder(UGModelCacheBuilder* p) => p;
     internal static byte c_cpt_VectorModelCacheBuilder_Build(UGModelCacheBuilder* p, void* dataset, string modelPathField, string latitudeField, string longitudeField, string outputFolder, int textureMaxLevel) => 0;
+    internal static void c_cpt_VectorModelCacheBuilder_AddStepListener(UGModelCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
     internal static int c_cpt_VectorModelCacheBuilder_Get_Level(UGModelCacheBuilder* p) => NativeStore.Get<int>(p, "Level");
     internal static void c_cpt_VectorModelCacheBuilder_Set_Level(UGModelCacheBuilder* p, int value) => NativeStore.Set(p, "Level", value);
     internal static int c_cpt_VectorModelCacheBuilder_Get_UpdateSize(UGModelCacheBuilder* p) => NativeStore.Get<int>(p, "UpdateSize");
