@@ -328,6 +328,19 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void AThemeLayerOfASceneWhoseDataIsMissingStillListsItsItems()
+        {
+            SuperMap.Realspace.Scene scene = new SuperMap.Realspace.Scene(UiMapTests.City().Workspace);
+            SuperMap.Realspace.Layer3D lost = SceneTests.Load(scene, "Lost", UGC.UGLayer3DType.tlUGC3DLayerTypePoint, "Roads@Elsewhere");
+            UGC.UGTheme3DUnique* theme = NativeStore.Alloc<UGC.UGTheme3DUnique>();
+            NativeStore.Set(theme, "Type", UGC.UGTheme3D.UGTheme3DType.Unique3D);
+            NativeStore.Set(theme, "Count", 1);
+            NativeStore.Set(theme, "Caption0", "main");
+            NativeStore.Set(lost.ugcHandle, "Theme", (System.IntPtr)theme);
+            Assert.Equal(new[] { "main" }, Texts(Layer3DsTreeNodeLayer3D.BuildLayer3DTreeNode(lost)));
+        }
+
+        [Fact]
         public void GridMarkerFormTakesASymbolWhoseBasePointIsNoWholeHundredth()
         {
             SymbolMarker marker = new SymbolMarker();

@@ -105,6 +105,9 @@ namespace SuperMap.UI
             // Clears first so calling it again rebuilds instead of appending a second set of
             // items.
             Nodes.Clear();
+            // A layer without a dataset gives its items the unknown type, whose swatch falls back
+            // to the generic image.
+            DatasetType datasetType = Layer3DDataset.Dataset != null ? Layer3DDataset.Dataset.Type : DatasetType.Unknown;
             switch ((layer3D_ as SuperMap.Realspace.Layer3DDataset).Theme.Type)
             {
                 case Theme3DType.UNIQUE:
@@ -115,7 +118,7 @@ namespace SuperMap.UI
                     {
                         // Each item receives the dataset type so its swatch can be drawn with the
                         // geometry of that dataset.
-                        Nodes.Add(new Layer3DsTreeNodeTheme3DUniqueItem(themeUnique[i], Layer3DDataset.Dataset.Type));
+                        Nodes.Add(new Layer3DsTreeNodeTheme3DUniqueItem(themeUnique[i], datasetType));
                     }
                     break;
                 case Theme3DType.RANGE:
@@ -124,7 +127,7 @@ namespace SuperMap.UI
 
                     for (int i = 0; i < rangeCount; i++)
                     {
-                        Nodes.Add(new Layer3DsTreeNodeTheme3DRangeItem(themeRange[i], Layer3DDataset.Dataset.Type));
+                        Nodes.Add(new Layer3DsTreeNodeTheme3DRangeItem(themeRange[i], datasetType));
                     }
                     break;
                 case Theme3DType.GRAPH:
@@ -133,7 +136,7 @@ namespace SuperMap.UI
 
                     for (int i = 0; i < graphCount; i++)
                     {
-                        Nodes.Add(new Layer3DsTreeNodeTheme3DGraphItem(themeGraph[i], Layer3DDataset.Dataset.Type));
+                        Nodes.Add(new Layer3DsTreeNodeTheme3DGraphItem(themeGraph[i], datasetType));
                     }
                     break;
                 // Any other theme type gets no children.
