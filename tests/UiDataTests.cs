@@ -78,6 +78,20 @@ namespace Tests
         }
 
         [Fact]
+        public void HidingTheScenesNodeTakesItOutOfTheTreeAndLeavesTheMapsNode()
+        {
+            using (Form form = new Form())
+            {
+                WorkspaceTree tree = ShowTree(form, UiMapTests.City());
+                WorkspaceTreeNodeScenes scenes = (WorkspaceTreeNodeScenes)tree.ScenesNode;
+                string[] others = Texts(tree.Nodes[0]).Where(text => text != scenes.Text).ToArray();
+                scenes.Visible = false;
+                Assert.Equal(others, Texts(tree.Nodes[0]));
+                Assert.False(scenes.Visible);
+            }
+        }
+
+        [Fact]
         public void WorkspaceToolBarSortsTheDatasetsOfTheSelectedDatasourceByNameOrderAndKind()
         {
             Datasource city = UiMapTests.City();

@@ -127,10 +127,9 @@ namespace SuperMap.UI
         /// </summary>
         public bool Visible
         {
-            // This reads and writes the tree's maps-node visibility, not a separate flag for
-            // scenes.
-            get { return WorkspaceTree.MapsNodeVisible; }
-            set { WorkspaceTree.MapsNodeVisible = value; }
+            // Visibility is stored on the tree, not on this node.
+            get { return WorkspaceTree.ScenesNodeVisible; }
+            set { WorkspaceTree.ScenesNodeVisible = value; }
         }
 
         internal static WorkspaceTreeNodeScenes BulidNode(Workspace workspace, WorkspaceTreeNodeBase parentNode)
