@@ -169,6 +169,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ATextPanelMadeWhileTheFormIsShownReportsItsEdits()
+        {
+            using (MarkerPropertySettingForm form = new MarkerPropertySettingForm())
+            {
+                int changes = 0;
+                form.PropertyChanged += (sender, e) => changes++;
+                form.Show();
+                form.FormStyle = SymbolMarkerPropertyFormStyle.Text;
+                UiMapTests.Find<SymbolTextControl>(form, c => true).Color = Color.Red;
+                Assert.Equal(1, changes);
+            }
+        }
+
+        [Fact]
         public void MarkerSizeLockTakesTheProportionOfEachStyleLoaded()
         {
             GeoStyle style = new GeoStyle();
