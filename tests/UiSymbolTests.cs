@@ -169,6 +169,20 @@ namespace Tests
         }
 
         [Fact]
+        public void LineStrokesAssignedAfterATextSelectionTakeTheirEdits()
+        {
+            SymbolMarkerStroke stroke = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            stroke.LineWidth = 10;
+            MarkerPropertySettingForm form = new MarkerPropertySettingForm();
+            // the text control as a selection holding a text stroke makes it (no stroke here reports that kind)
+            BehindTheLicence.Call(BehindTheLicence.Get(form, "m_propertySettingControl"), "InitializeSymbolTextControl");
+            form.SymbolMarkerStrokes = new[] { stroke };
+            Answer(() => form.ShowDialog(), dialog => UiMapTests.Find<CheckBox>(dialog, c => c.Name == "m_checkBoxFixedLineColor").Checked = true);
+            form.Dispose();
+            Assert.True(stroke.IsLineColorFixed);
+        }
+
+        [Fact]
         public void ATextPanelMadeWhileTheFormIsShownReportsItsEdits()
         {
             using (MarkerPropertySettingForm form = new MarkerPropertySettingForm())

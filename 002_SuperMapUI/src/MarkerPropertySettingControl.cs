@@ -243,10 +243,18 @@ namespace SuperMap.UI
                                 {
                                     InitializeSymbolTextControl();
                                 }
+                                m_symbolTextControl.Visible = true;
                                 SetTextControlValue();
                             }
                             else
                             {
+                                // A text control left by an earlier text selection is hidden, so
+                                // SetProperties takes the line and fill path; the Text form style
+                                // keeps it.
+                                if (m_symbolTextControl != null && m_formStyle != SymbolMarkerPropertyFormStyle.Text)
+                                {
+                                    m_symbolTextControl.Visible = false;
+                                }
                                 SetOtherControlsVisible();
                                 SetOtherControlsValue();
                             }
