@@ -1,6 +1,10 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Runtime.InteropServices;
+using DynamicMethod = System.Reflection.Emit.DynamicMethod;
+using ILGenerator = System.Reflection.Emit.ILGenerator;
+using OpCodes = System.Reflection.Emit.OpCodes;
 using System.Windows.Forms;
 using SuperMap.UI;
 using Xunit;
@@ -241,6 +245,24 @@ namespace Tests
                 Assert.Equal(1, selected);
                 Assert.Equal(new[] { "4,4", "8,4" }, Patterns(editor));
             }
+        }
+
+        [Fact]
+        public void AFileDialogHookGetsTheWholeNotifyPointer()
+        {
+            long seen = 0;
+            OfnHookProc hook = (hWnd, msg, wParam, lParam) => { seen = (long)lParam; return System.IntPtr.Zero; };
+            // The dialog calls the hook through its native pointer, lParam holding the notify struct's address.
+            System.Type[] native = { typeof(System.IntPtr), typeof(uint), typeof(System.UIntPtr), typeof(System.IntPtr) };
+            DynamicMethod call = new DynamicMethod("call", typeof(System.IntPtr), new[] { typeof(System.IntPtr), native[0], native[1], native[2], native[3] }, typeof(UiTests).Module);
+            ILGenerator il = call.GetILGenerator();
+            for (short i = 1; i <= 4; i++) il.Emit(OpCodes.Ldarg, i);
+            il.Emit(OpCodes.Ldarg_0);
+            il.EmitCalli(OpCodes.Calli, CallingConvention.Winapi, typeof(System.IntPtr), native);
+            il.Emit(OpCodes.Ret);
+            call.Invoke(null, new object[] { Marshal.GetFunctionPointerForDelegate(hook), System.IntPtr.Zero, 0x4Eu, System.UIntPtr.Zero, new System.IntPtr(0x7F1234567890) });
+            Assert.Equal(0x7F1234567890, seen);
+            System.GC.KeepAlive(hook);
         }
 
         private static string[] Patterns(Control editor)

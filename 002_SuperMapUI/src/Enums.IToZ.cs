@@ -405,5 +405,5 @@ namespace SuperMap.UI
     /// If this delegate is handed to native code, a managed reference must outlive its use, or the
     /// collector may free it while it can still be called.
     /// </summary>
-    internal delegate IntPtr OfnHookProc(IntPtr hWnd, ushort msg, int wParam, int lParam);
+    internal delegate IntPtr OfnHookProc(IntPtr hWnd, ushort msg, int wParam, IntPtr lParam);
 }
