@@ -174,6 +174,37 @@ namespace Tests
                 Assert.NotEqual(0, double.Parse(length.Text, System.Globalization.CultureInfo.CurrentCulture));
             }
         }
+
+        [Theory]
+        [InlineData(SuperMap.UI.Action.CreatePolyline)]
+        [InlineData(SuperMap.UI.Action.CreatePolygon)]
+        public void AngleMeasureDrawsTheArcOfTheAngleAtTheLastVertex(SuperMap.UI.Action action)
+        {
+            using (Form form = new Form())
+            using (MapControl mapControl = new MapControl())
+            {
+                mapControl.Size = new System.Drawing.Size(200, 200);
+                form.Controls.Add(mapControl);
+                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+                MapMeasure measure = new MapMeasure(mapControl);
+                measure.MarkerSize = 100;
+                mapControl.Action = action;
+                measure.BeginMeasure(MeasureType.Angle);
+                foreach (int x in new[] { 20, 100 })
+                {
+                    mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, 20, 0));
+                    mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, x, 20, 0));
+                }
+                mapControl.DoMouseMove(new MouseEventArgs(MouseButtons.None, 0, 100, 100, 0));
+                TrackingLayer trackingLayer = mapControl.Map.TrackingLayer;
+                GeoCompound arrow = (GeoCompound)trackingLayer.Get(trackingLayer.IndexOf("GeoArcAssistant"));
+                // the north line, the azimuth arc and the arc of the right angle at the second vertex
+                Assert.Equal(3, arrow.PartCount);
+                Assert.Equal(mapControl.Map.PixelToMap(new System.Drawing.Point(100, 20)), ((GeoArc)arrow[2]).Center);
+                Assert.Equal(90, ((GeoArc)arrow[2]).SweepAngle, 6);
+            }
+        }
+
         [Fact]
         public void DragsPanTheMapAndZoomBoxesFitTheBoxInTheViewOrTheViewInTheBox()
         {

@@ -661,7 +661,7 @@ namespace SuperMap.UI
         /// </summary>
         private GeoCompound BuildAngleLine(TrackingEventArgs e)
         {
-            GeoLine geoTrackedLine = GetLastTrackedLine();
+            GeoLine geoTrackedLine = GetLastTrackedLine(e);
             Point2Ds trackedPoints = geoTrackedLine[0];
             Point2D point = new Point2D();
             // The second-to-last point is the fixed vertex the current segment starts from; the
@@ -797,7 +797,7 @@ namespace SuperMap.UI
             try
             {
                 // 获取地图最新prompt的坐标
-                GeoLine geoTrackedLine = GetLastTrackedLine();
+                GeoLine geoTrackedLine = GetLastTrackedLine(e);
                 Point2Ds innerTrackedPoints = geoTrackedLine[0];
                 Point2Ds trackedPoints = new Point2Ds();
                 trackedPoints.Add(innerTrackedPoints[innerTrackedPoints.Count - 2]);
@@ -984,8 +984,22 @@ namespace SuperMap.UI
         /// 读取最近跟踪到的辅助线
         /// </summary>
         /// <returns></returns>
-        private GeoLine GetLastTrackedLine()
+        private GeoLine GetLastTrackedLine(TrackingEventArgs e)
         {
+            // A tracked line or region holds every vertex put in so far and the moving point last,
+            // the region's ring then closing back to its first point; for any other geometry, or
+            // none yet, the segment from the last vertex to the cursor is made.
+            if (e.Geometry is GeoLine)
+            {
+                return (GeoLine)e.Geometry;
+            }
+            if (e.Geometry is GeoRegion)
+            {
+                Point2Ds ring = ((GeoRegion)e.Geometry)[0].Clone();
+                ring.Remove(ring.Count - 1);
+                return new GeoLine(ring);
+            }
+
             Point2D point2DCursor = m_mapControl.Map.PixelToMap(
                 m_mapControl.PointToClient(System.Windows.Forms.Cursor.Position));
 
