@@ -144,6 +144,17 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void AUniqueThemeItemTakesAStyleIntoItsTheme()
+        {
+            UGC.UGTheme3DUnique* pTheme = NativeStore.Alloc<UGC.UGTheme3DUnique>();
+            NativeStore.Set(pTheme, "Count", 1);
+            Theme3DUnique theme = new Theme3DUnique(pTheme, true);
+            GeoStyle3D style = new GeoStyle3D();
+            theme[0].Style = style;
+            Assert.Equal((IntPtr)style.ugcHandle, NativeStore.Get<IntPtr>(pTheme, "Style0"));
+        }
+
+        [Fact]
         public void TerrainLayersTreatNothingToDoAsDone()
         {
             Scene scene = new Scene();

@@ -307,15 +307,18 @@ namespace SuperMap.Realspace
                 {
                     throw new ObjectDisposedException("value", RS.GetString(RS.HasDisposed));
                 }
-                // The theme is updated first; the local style is then reset from the value, so the
-                // item still keeps its own instance rather than storing the argument.
+                // A theme-bound item has no style of its own and writes the theme; an item on its
+                // own resets its style from the value, so it keeps its own instance rather than
+                // storing the argument.
                 if (this.m_themeUnique3D != null)
                 {
                     int num = this.GetIndexInThemeUnique();
                     this.m_themeUnique3D.SetStyle(num, value);
                 }
-
-                this.m_style.Reset(value);
+                else
+                {
+                    this.m_style.Reset(value);
+                }
             }
         }
 
