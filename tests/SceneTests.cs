@@ -204,6 +204,16 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void DisposingAStopReleasesItsNativeStop()
+        {
+            RouteStop stop = new RouteStop();
+            stop.Name = "gate";
+            UGC.UGFlyRouteStop* pStop = stop.ugcHandle;
+            stop.Dispose();
+            Assert.Null(NativeStore.Get<string>(pStop, "Name"));
+        }
+
+        [Fact]
         public void RemovingByIndexTellsTheLayerLeftTheGroup()
         {
             Scene scene = new Scene();

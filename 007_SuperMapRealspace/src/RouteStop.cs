@@ -134,10 +134,12 @@ namespace SuperMap.Realspace
 
         private unsafe void _Free()
         {
+            // ClearHandle nulls m_pUGFlyRouteStop, so the pointer is read into a local before it
+            // is cleared.
+            UGFlyRouteStop* p = this.m_pUGFlyRouteStop;
             this.ClearHandle();
             if (this.m_isDisposable)
             {
-                UGFlyRouteStop* p = this.m_pUGFlyRouteStop;
                 if (p != null)
                 {
                     UGFlyRouteStop* pUGCObj = p;
