@@ -214,6 +214,20 @@ namespace Tests
         }
 
         [Fact]
+        public void ClearingStopsTellsTheFlyManagerTheNewCount()
+        {
+            Scene scene = new Scene();
+            Route route = new Route();
+            route.Stops.Add(new RouteStop());
+            scene.FlyManager.Routes.Add(route);
+            RouteStops stops = scene.FlyManager.Routes[0].Stops;
+            int seen = -1;
+            scene.FlyManager.PropertiesChanged += (sender, e) => seen = stops.Count;
+            stops.Clear();
+            Assert.Equal(0, seen);
+        }
+
+        [Fact]
         public void RemovingByIndexTellsTheLayerLeftTheGroup()
         {
             Scene scene = new Scene();

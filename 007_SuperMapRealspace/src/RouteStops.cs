@@ -624,14 +624,14 @@ namespace SuperMap.Realspace
             {
                 item.ClearHandle();
             }
+            // The list is emptied before the event is sent, so handlers that run during the event
+            // see the new Count, as after Add and Remove.
+            this.m_RouteStops.Clear();
             FlyManager flyManager = this.m_flyManager;
             if (flyManager != null)
             {
                 this.m_flyManager.SendPropertiesChanged(FlyEventType.StopCountChanged);
             }
-            // The list is emptied after the event is sent, so handlers that run during the event
-            // still see the old Count.
-            this.m_RouteStops.Clear();
         }
         #endregion 公共方法
 
