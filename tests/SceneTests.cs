@@ -228,6 +228,18 @@ namespace Tests
         }
 
         [Fact]
+        public void AStopHeldStaysUsableWhenTheRouteIsNotBuiltFromALine()
+        {
+            Route route = new Route();
+            RouteStop gate = new RouteStop();
+            gate.Name = "gate";
+            route.Stops.Add(gate);
+            RouteStop held = route.Stops[0];
+            Assert.False(route.FromGeoLine3D(new GeoLine3D()));
+            Assert.Equal("gate", held.Name);
+        }
+
+        [Fact]
         public void RemovingByIndexTellsTheLayerLeftTheGroup()
         {
             Scene scene = new Scene();

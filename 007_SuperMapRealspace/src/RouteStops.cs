@@ -237,16 +237,10 @@ namespace SuperMap.Realspace
         /// </summary>
         internal unsafe void ResetHandle()
         {
-            // Every existing wrapper is detached and the list is emptied. After this, currentcount
-            // is always 0, so only the growing branch runs, and the whole list is rebuilt from the
-            // native items. For example, a native count of 3 produces new wrappers for items 0, 1
-            // and 2.
-            for (int i = 0; i < this.m_RouteStops.Count; i++)
-            {
-                this.m_RouteStops[i].ClearHandle();
-                this.m_RouteStops[i] = null;
-            }
-            this.m_RouteStops.Clear();
+            // Existing wrappers are kept, so stops handed out earlier stay usable. The list grows
+            // by new wrappers for extra native items or drops and detaches the wrappers past the
+            // native count. For example, 2 wrappers and a native count of 3 keep both and add one
+            // for item 2.
             int itemcount = SMPInvoker.UGFlyRouteStops_GetCount(this.m_pUGFlyRouteStops);
             int currentcount = this.m_RouteStops.Count;
             if (currentcount != itemcount)
