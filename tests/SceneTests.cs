@@ -240,6 +240,16 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void RotationItemsAreIndexedWithinTheItemsRead()
+        {
+            RouteStop stop = new RouteStop();
+            NativeStore.Set(stop.ugcHandle, "RotationItemCount", 1);
+            RotationItems items = stop.RotationItems;
+            NativeStore.Set(stop.ugcHandle, "RotationItemCount", 2);
+            Assert.Equal(1, Assert.Throws<ArgumentOutOfRangeException>(() => items[1]).ActualValue);
+        }
+
+        [Fact]
         public void RemovingByIndexTellsTheLayerLeftTheGroup()
         {
             Scene scene = new Scene();

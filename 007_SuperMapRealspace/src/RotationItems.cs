@@ -130,8 +130,8 @@ namespace SuperMap.Realspace
 
      
         /// <summary>
-        /// The route stop pointer must be set before Count, the indexer or Remove is used, since
-        /// each of them reads Count.
+        /// The route stop pointer must be set before Count or Remove is used, since both of them
+        /// read Count.
         /// </summary>
         internal unsafe void SetUGCHandle(UGFlyRouteStop* m_pStop)
         {
@@ -172,8 +172,8 @@ namespace SuperMap.Realspace
         {
             get
             {
-                // Bounds come from the native count, not from the managed list.
-                if (index < 0 || index >= Count)
+                // Bounds come from the managed list that is indexed, not from the native count.
+                if (index < 0 || index >= m_RotationItems.Count)
                 {
                     throw new ArgumentOutOfRangeException("index", index, RS.GetString(RS.ArgumentOutOfRange));
                 }
