@@ -201,6 +201,9 @@ namespace Tests
             route.Stops.Add(stop);
             Route copy = new Route(route);
             Assert.Equal(0, copy.Stops.IndexOf("gate"));
+            Route other = new Route();
+            other.Stops = route.Stops;
+            Assert.Equal("gate", other.Stops[0].Name);
         }
 
         [Fact]

@@ -272,8 +272,10 @@ namespace SuperMap.Realspace
                     throw new ArgumentException(SuperMap.Data.RS.GetString(SuperMap.Data.RS.HasDisposed), "value");
                 }
                 // Copies the given stops into this route's existing native stop list instead of
-                // swapping wrappers, so references obtained earlier from Stops stay valid.
+                // swapping wrappers, so references obtained earlier from Stops stay valid; the
+                // stop wrappers are then brought in step with the copied stops.
                 Module1.CopyFlyRouteStops(this.m_RouteStops.ugcHandle, value.ugcHandle);
+                this.m_RouteStops.ResetHandle();
                 FlyManager manager = this.m_flyManager;
                 if (manager != null)
                 {
