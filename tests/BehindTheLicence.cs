@@ -56,6 +56,19 @@ namespace Tests
             ((Action<object, IntPtr>)setter.CreateDelegate(typeof(Action<object, IntPtr>)))(target, value);
         }
 
+        /// <summary>Reads a pointer field (Mono's FieldInfo.GetValue reads one as null) through a small dynamic method.</summary>
+        internal static IntPtr GetPointer(object target, string field)
+        {
+            FieldInfo info = Field(target.GetType(), field);
+            var getter = new DynamicMethod("get_" + field, typeof(IntPtr), new[] { typeof(object) }, info.DeclaringType, true);
+            ILGenerator il = getter.GetILGenerator();
+            il.Emit(OpCodes.Ldarg_0);
+            il.Emit(OpCodes.Castclass, info.DeclaringType);
+            il.Emit(OpCodes.Ldfld, info);
+            il.Emit(OpCodes.Ret);
+            return ((Func<object, IntPtr>)getter.CreateDelegate(typeof(Func<object, IntPtr>)))(target);
+        }
+
         private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 
         private static FieldInfo Field(Type type, string name)

@@ -266,7 +266,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SubscribingHandsTheEngineTheBuilder()
+        public unsafe void SubscribingHandsTheEngineTheBuilder()
         {
             using (VectorExtrudeCacheBuilder builder = new VectorExtrudeCacheBuilder())
                 HandsOnItsHandle(builder, "m_pVectorExtrudeCacheBuilder", handler => builder.Stepped += handler);
@@ -276,6 +276,24 @@ namespace Tests
             using (VectorModelCacheBuilder builder = new VectorModelCacheBuilder())
                 HandsOnItsHandle(builder, "m_pUGModelCache", handler => builder.Stepped += handler);
 #pragma warning restore 612, 618
+            foreach ((IDisposable builder, string nativeField) in new (IDisposable, string)[]
+            {
+                (new OSGBCacheBuilder(), "m_pOSGBBuilder"), (new PointCloudCacheBuilder(), "m_pPointCloudBuilder"),
+                (new ImageCacheBuilder(), "m_pUGCacheBuilder"), (new ImageCacheBuilder(), "m_pUGGlobalImageBuilder"),
+                (new MapCache3DBuilder(), "m_pUGMapCache"), (new TerrainCacheBuilder(), "m_pUGGlobalCacheBuilder"),
+                (new CacheBuilderGridTerrain(), "m_pUGGlobalCacheBuilder"), (new VectorCacheBuilder(), "m_pVectorBuilder"),
+            })
+                using (builder)
+                    HandsOnItsHandle(builder, nativeField, handler => builder.GetType().GetEvent("Stepped").AddEventHandler(builder, handler));
+            using (CacheBuilderTIN builder = new CacheBuilderTIN())
+            {
+                // subscribed before a source makes its native builders, then after
+                builder.Stepped += (sender, e) => { };
+                builder.Dataset = null;
+                IntPtr self = System.Runtime.InteropServices.GCHandle.ToIntPtr((System.Runtime.InteropServices.GCHandle)BehindTheLicence.Get(builder, "m_selfHandle"));
+                Assert.Equal(self, NativeStore.Get<IntPtr>((void*)BehindTheLicence.GetPointer(builder, "m_pTINCacheBuilder2"), "StepListener"));
+                HandsOnItsHandle(builder, "m_pTINCacheBuilder2", handler => builder.Stepped += handler);
+            }
         }
 
         /// <summary>Subscribes to a builder whose native object the test holds, and checks that the

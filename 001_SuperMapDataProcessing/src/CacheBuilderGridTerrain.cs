@@ -19,8 +19,9 @@ namespace SuperMap.Data.Processing
         private bool m_isNeededToReplace = false;//是否需要重新设置数据集
         private string m_password;
         /// <summary>
-        /// Handle to this instance; its IntPtr form is the context value passed to the native
-        /// callback registration when the last Stepped handler is removed.
+        /// Handle to this instance; its IntPtr form is handed to the native builder when a Stepped
+        /// handler is added, and is the context value passed to the native callback registration
+        /// when the last Stepped handler is removed.
         /// </summary>
         private GCHandle m_selfHandle;
         private SteppedEventHandler m_stepped;
@@ -495,6 +496,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                IntPtr selfPtr = GCHandle.ToIntPtr(m_selfHandle);
+                UGCore.UGC_AddCacheBuilderStepListener((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, (void*)selfPtr);
             }
             remove
             {

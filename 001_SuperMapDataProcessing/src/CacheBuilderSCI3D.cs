@@ -98,6 +98,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                IntPtr selfPtr = GCHandle.ToIntPtr(m_selfHandle);
+                UGCore.UGC_AddCacheBuilderStepListener((UGGlobalCacheBuilder*)m_pUGCacheBuilder, (void*)selfPtr);
             }
             remove
             {

@@ -296,6 +296,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 this.m_stepped = (SteppedEventHandler)Delegate.Combine(this.m_stepped, value);
+                IntPtr selfPtr = GCHandle.ToIntPtr(m_selfHandle);
+                UGCore.UGC_AddCacheBuilderStepListener(m_pUGModelCache, (void*)selfPtr);
             }
             remove
             {

@@ -237,6 +237,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                IntPtr selfPtr = GCHandle.ToIntPtr(m_selfHandle);
+                UGCore.UGC_AddCacheBuilderStepListener((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, (void*)selfPtr);
             }
             remove
             {

@@ -17,7 +17,8 @@ namespace SuperMap.Data.Processing
 
         /// <summary>
         /// Hands the source (a grid or a point dataset) to both native builders, which are made
-        /// here the first time a source is set.
+        /// here the first time a source is set, and handed this object's handle if Stepped has
+        /// handlers by then.
         /// </summary>
         private unsafe void SetSourceDataset( Dataset value )
         {
@@ -29,6 +30,10 @@ namespace SuperMap.Data.Processing
             {
                 m_pTINCacheBuilder = UGTINCacheBuilder.Initialize();
                 m_pTINCacheBuilder2 = UGTINCacheBuilder2.Initialize();
+                if( m_stepped != null )
+                {
+                    AddStepListener( ( void* )System.Runtime.InteropServices.GCHandle.ToIntPtr( m_selfHandle ) );
+                }
             }
             m_dataset = value;
             UGDataset* pDataset = value == null ? null : value.ugcHandle;
@@ -61,6 +66,12 @@ namespace SuperMap.Data.Processing
         {
             UGTINCacheBuilder.SetStopCallBackParam( m_pTINCacheBuilder, callback, cookie );
             UGTINCacheBuilder2.SetStopCallBackParam( m_pTINCacheBuilder2, callback, cookie );
+        }
+
+        private unsafe void AddStepListener( void* listener )
+        {
+            UGTINCacheBuilder.AddStepListener( m_pTINCacheBuilder, listener );
+            UGTINCacheBuilder2.AddStepListener( m_pTINCacheBuilder2, listener );
         }
 
         /// <summary>Builds the TIN cache of the source as S3M tiles into OutputFolder.</summary>

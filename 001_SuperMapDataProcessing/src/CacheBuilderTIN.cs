@@ -27,8 +27,13 @@ namespace SuperMap.Data.Processing
             add
             {
                 // Handlers are combined by hand because the event uses custom accessors over the
-                // m_stepped field.
+                // m_stepped field. The native builders take this object's handle; before a source
+                // is set there are none, and SetSourceDataset hands it on when it makes them.
                 m_stepped = ( SteppedEventHandler )Delegate.Combine( m_stepped, value );
+                if( m_pTINCacheBuilder != null )
+                {
+                    AddStepListener( ( void* )GCHandle.ToIntPtr( m_selfHandle ) );
+                }
              }
 
             remove

@@ -176,7 +176,11 @@ namespace SuperMap.Data.Processing
 		{
 			add
 			{
+				// Both native builders take the handle: TilingMode decides which one builds.
 				m_stepped += value;
+				IntPtr intPtr = GCHandle.ToIntPtr(m_selfHandle);
+				OpenNetCacheBuilder.uCacheBuilder_AddStepListener(m_pUGCacheBuilder, (void*)intPtr);
+				OpenNetCacheBuilder.uCacheBuilder_AddStepListener(m_pUGGlobalImageBuilder, (void*)intPtr);
 			}
 			// Once the last handler is removed, the native callback is cleared so native code
 			// stops calling into this object, while the same self-handle is still passed as

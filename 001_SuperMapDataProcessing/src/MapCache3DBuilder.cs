@@ -106,7 +106,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped += value;
-
+                IntPtr intPtr = GCHandle.ToIntPtr(m_selfHandle);
+                OpenNetCacheBuilder.uMapCache3D_AddStepListener(m_pUGMapCache, (void*)intPtr);
             }
             remove
             {

@@ -36,6 +36,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                System.IntPtr pSelf = System.Runtime.InteropServices.GCHandle.ToIntPtr(m_selfHandle);
+                Module1.AddStepListener(m_pOSGBBuilder, (void*)pSelf);
             }
             remove
             {

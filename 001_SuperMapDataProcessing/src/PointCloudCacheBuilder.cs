@@ -56,6 +56,8 @@ namespace SuperMap.Data.Processing
             {
                 // Combine with a null current value simply yields the added handler.
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                IntPtr ptr = GCHandle.ToIntPtr(m_selfHandle);
+                UGProcessBridge.AddStepListener(m_pPointCloudBuilder, ptr.ToPointer());
             }
             remove
             {

@@ -47,6 +47,7 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                NativeMethods.AddStepListener((UGGlobalCacheBuilder*)m_pUGGlobalCacheBuilder, (void*)GCHandle.ToIntPtr(m_selfHandle));
             }
             remove
             {
@@ -55,7 +56,7 @@ namespace SuperMap.Data.Processing
                 {
                     // Once the last handler is gone the native progress callback is cleared, so
                     // the engine stops calling back with this object's handle; adding a handler
-                    // does not register the callback here.
+                    // hands that handle to the native builder.
                     NativeMethods.SetProgressCallback(0L, (void*)GCHandle.ToIntPtr(m_selfHandle));
                 }
             }

@@ -70,6 +70,8 @@ namespace SuperMap.Data.Processing
             add
             {
                 m_stepped = (SteppedEventHandler)Delegate.Combine(m_stepped, value);
+                IntPtr selfPtr = GCHandle.ToIntPtr(m_selfHandle);
+                CallUGC.Wrap_UGVectorCacheBuilder_AddStepListener(m_pVectorBuilder, (void*)selfPtr);
             }
             remove
             {
@@ -78,7 +80,8 @@ namespace SuperMap.Data.Processing
                 SteppedEventHandler handler = (SteppedEventHandler)Delegate.Remove(m_stepped, value);
                 m_stepped = handler;
                 // With no handlers left, the native callback is cleared so native code stops
-                // calling back into this object; adding a handler does not register it again here.
+                // calling back into this object; adding a handler hands the handle to the native
+                // builder again.
                 if (handler == null)
                 {
                     // m_selfHandle must already be allocated, since ToIntPtr on an unallocated

@@ -23,6 +23,7 @@ namespace UGC
         }
         internal static void Wrap_UGOSGBVectorCacheBuilder_Delete(UGOSGBVectorCacheBuilder* p) => NativeStore.Free(p);
         internal static void Wrap_SetSteppedCallBack(void* callback, void* cookie) { }
+        internal static void Wrap_UGVectorCacheBuilder_AddStepListener(UGVectorCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
 
         internal static byte Wrap_UGVectorCacheBuilder_BuildToFile(UGVectorCacheBuilder* p) => 0;
         internal static byte Wrap_UGVectorCacheBuilder_BuildWithoutConfigFile(UGVectorCacheBuilder* p) => 0;

@@ -16,6 +16,7 @@ internal unsafe partial class Module1
     internal static void destruct_UGOSGBCacheBuilder(UGOSGBCacheBuilder* p) { }
     internal static byte BuildCache(UGOSGBCacheBuilder* p) => 0;
     internal static void SetStepEvent(UGOSGBCacheBuilder* p, long callback, void* cookie) { }
+    internal static void AddStepListener(UGOSGBCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
     internal static void SetRecordset(UGOSGBCacheBuilder* p, UGRecordset* recordset) => NativeStore.Set(p, "Recordset", (System.IntPtr)recordset);
     internal static UGVectorCacheParamater* GetParamter(UGOSGBCacheBuilder* p) => &p->param;
     internal static int GetSplitType(UGVectorCacheParamater* param) => (int)NativeStore.Get<UGVectorCacheParamater.TileSplitType>(param, "SplitType");

@@ -12,6 +12,7 @@ namespace SuperMap.Data.Processing
         internal static void DestroyBuilder(UGGridTerrainCacheBuilder* p) => NativeStore.Free(p);
         internal static byte Build(UGGlobalCacheBuilder* p) => 0;
         internal static void SetProgressCallback(long callback, void* cookie) { }
+        internal static void AddStepListener(UGGlobalCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static UGGeometry* CloneGeometry(UGGeometry* geometry) => UGObj.CloneObj(geometry);
         internal static void SetDataset(UGGlobalCacheBuilder* p, UGDatasetRaster* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void SetClipRegion(UGGlobalCacheBuilder* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);

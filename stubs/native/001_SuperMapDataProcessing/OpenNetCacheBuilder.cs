@@ -23,6 +23,7 @@ namespace UGC
         internal static int uCacheBuilder_GetImageDefaultBeginLevel(void* p) => NativeStore.Get<int>(p, "DefaultBeginLevel");
         internal static int uCacheBuilder_GetImageDefaultEndLevel(void* p) => NativeStore.Get<int>(p, "DefaultEndLevel");
         internal static void uCacheBuilder_SetCallBackFun(void* callback, void* cookie) { }
+        internal static void uCacheBuilder_AddStepListener(void* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static void uCacheBuilder_SetCacheName(void* p, string value) => NativeStore.Set(p, "CacheName", value);
         internal static void uCacheBuilder_SetClipRegion(void* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);
         internal static void uCacheBuilder_SetImageClipRegion(void* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);
@@ -36,6 +37,7 @@ namespace UGC
         internal static void uColorTable_SetSpecialValueColor(OgdcColorTable* table, double value) => NativeStore.Set(table, "SpecialValueColor", value);
 
         internal static byte uMapCache3D_Build(void* p) => 0;
+        internal static void uMapCache3D_AddStepListener(void* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static bool uMapCache3D_ComputeCurLevel(void* p) => false;
         internal static void uMapCache3D_SetMap(void* p, UGMap* map) => NativeStore.Set(p, "Map", (System.IntPtr)map);
         internal static void uMapCache3D_SetOutputFolder(void* p, string value) => NativeStore.Set(p, "OutputFolder", value);

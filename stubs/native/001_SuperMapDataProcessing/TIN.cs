@@ -19,6 +19,7 @@ namespace UGC
         internal static UGTINMesh* GetCacheParam(UGTINCacheBuilder* p) => &p->param;
         internal static void SetSourceDataset(UGTINCacheBuilder* p, UGDataset* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void SetStopCallBackParam(UGTINCacheBuilder* p, void* callback, void* cookie) { }
+        internal static void AddStepListener(UGTINCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static void SetClipRegion(UGTINCacheBuilder* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);
         internal static double GetDealtOfEndLevel(UGTINCacheBuilder* p) => NativeStore.Get<double>(p, "DealtOfEndLevel");
         internal static void SetDealtOfEndLevel(UGTINCacheBuilder* p, double value) => NativeStore.Set(p, "DealtOfEndLevel", value);
@@ -41,6 +42,7 @@ namespace UGC
         internal static byte BuildS3M(UGTINCacheBuilder2* p, string outputFolder) => 0;
         internal static void SetSourceDataset(UGTINCacheBuilder2* p, UGDataset* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void SetStopCallBackParam(UGTINCacheBuilder2* p, void* callback, void* cookie) { }
+        internal static void AddStepListener(UGTINCacheBuilder2* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static void SetClipRegion(UGTINCacheBuilder2* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);
         internal static void SetThreadCount(UGTINCacheBuilder2* p, uint value) => NativeStore.Set(p, "ThreadCount", value);
         internal static void SetTilingScheme(UGTINCacheBuilder2* p, TilingScheme value) => NativeStore.Set(p, "TilingScheme", value);

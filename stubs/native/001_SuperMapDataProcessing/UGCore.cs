@@ -16,6 +16,8 @@ namespace UGC
         internal static UGGeometry* UGC_Geometry2UGGeometry(UGGeometry* geometry) => geometry;
         internal static void UGC_ReSetCacheBuilderPoint(UGGlobalCacheBuilder* p) { }
         internal static void UGC_SetGridCacheBuilderUGCallBackCpp(void* callback, void* cookie) { }
+        internal static void UGC_AddCacheBuilderStepListener(UGGlobalCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
+        internal static void UGC_AddCacheBuilderStepListener(UGModelCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
         internal static void UGC_SetCacheBuilderDataset(UGGlobalCacheBuilder* p, UGDatasetRaster* dataset) => NativeStore.Set(p, "Dataset", (System.IntPtr)dataset);
         internal static void UGC_SetCacheBuilderClipRegion(UGGlobalCacheBuilder* p, UGGeoRegion* region) => NativeStore.Set(p, "ClipRegion", (System.IntPtr)region);
         internal static void UGC_SetCacheBuilderGridModel(UGGlobalCacheBuilder* p, GridCacheBuilderModel model) => NativeStore.Set(p, "GridModel", model);
