@@ -502,15 +502,12 @@ namespace SuperMap.UI
                 m_symbolTextControl.Visible = true;
                 // The panel takes the text control's size so it fits that layout.
                 this.Size = m_symbolTextControl.Size;
-                // Made after the panel's handle, the control missed RegeditEvent, so it is wired
-                // here; HandleDestroyed and HandleCreated then take it like the rest.
+                // Made after the panel's handle, the control missed RegeditEvent, so the events
+                // are wired again as a new handle would, the text control now among them.
                 if (this.IsHandleCreated)
                 {
-                    m_symbolTextControl.ColorChanged += symbolTextControl_ColorChanged;
-                    m_symbolTextControl.FontFamilyChanged += symbolTextControl_FontFamilyChanged;
-                    m_symbolTextControl.SymbolTextChanged += symbolTextControl_SymbolTextChanged;
-                    m_symbolTextControl.IsColorFixedChanged += symbolTextControl_IsColorFixedChanged;
-                    m_symbolTextControl.TextSizeChanged += symbolTextControl_TextSizeChanged;
+                    UnRegeditEvent();
+                    RegeditEvent();
                 }
             }
             catch (Exception ex)
