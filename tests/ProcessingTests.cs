@@ -242,6 +242,16 @@ namespace Tests
         }
 
         [Fact]
+        public unsafe void PointCloudNormalsReachTheBuilder()
+        {
+            using (PointCloudCacheBuilder builder = new PointCloudCacheBuilder())
+            {
+                builder.SetGenerateNormal(true);
+                Assert.Equal((byte)1, NativeStore.Get<byte>((void*)BehindTheLicence.GetPointer(builder, "m_pPointCloudBuilder"), "GenerateNormal"));
+            }
+        }
+
+        [Fact]
         public void ObliqueModelFilesNeedTheEngine()
         {
             Assert.False(ObliquePhotogrammetry3DModelTool.CreateParentCacheFiles(Path.Combine(Folder, "a.json"), Folder, true, false));

@@ -274,7 +274,7 @@ namespace SuperMap.Data.Processing
                 throw new ObjectDisposedException("PointCloudCacheBuilder", ResourceStrings.GetString(ResourceStrings.HasDisposed));
             }
             // The flag is marshalled as a byte: 1 for true, 0 for false.
-            UGProcessBridge.ListenPointCloudCacheBuilder(pointCloudBuilder, (byte)(bGenerate? 1: 0));
+            UGProcessBridge.SetGenerateNormal(pointCloudBuilder, (byte)(bGenerate? 1: 0));
         }
 
 

@@ -15,7 +15,7 @@ namespace UGC
         internal static byte Build(UGPointCloudCacheBuilder* p, UGPointCloudSpatialIndex* index, string outputFolder) => 0;
         internal static void ListenOSGBCacheBuilder(void* callback, void* cookie) { }
         internal static void AddStepListener(UGPointCloudCacheBuilder* p, void* listener) => NativeStore.Set(p, "StepListener", (System.IntPtr)listener);
-        internal static void ListenPointCloudCacheBuilder(UGPointCloudCacheBuilder* p, byte generateNormal) => NativeStore.Set(p, "GenerateNormal", generateNormal);
+        internal static void SetGenerateNormal(UGPointCloudCacheBuilder* p, byte generateNormal) => NativeStore.Set(p, "GenerateNormal", generateNormal);
 
         internal static UGPyramidSplitType GetTilePyramidSplitType(UGOSGBCacheBuilder* p) => NativeStore.Get<UGPyramidSplitType>(p, "PyramidSplitType");
         internal static void SetTilePyramidSplitType(UGOSGBCacheBuilder* p, UGPyramidSplitType value) => NativeStore.Set(p, "PyramidSplitType", value);
