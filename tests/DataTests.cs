@@ -127,6 +127,15 @@ namespace Tests
         }
 
         [Fact]
+        public void EachOpenCLResultKeepsItsOwnMeaning()
+        {
+            foreach (UGC.OpenCLCapability value in Enum.GetValues(typeof(UGC.OpenCLCapability)))
+            {
+                Assert.Equal(value.ToString(), Convertor.ToOpenCLCapability(value).ToString());
+            }
+        }
+
+        [Fact]
         public unsafe void MapGridsKeepASpacingForEachKindButNoneForAReferenceGrid()
         {
             GeoMapGrid grid = new GeoMapGrid((UGC.UGGeoMapMargin*)NativeStore.Alloc(64), false);

@@ -67,6 +67,7 @@ namespace UGC
 
     internal enum OpenCLCapability
     {
+        Capable,
         NoPlatform,
         NoDevice,
         DriverInsufficient,

@@ -1277,10 +1277,14 @@ namespace SuperMap.Data
 		{
 			switch (value)
 			{
+				case UGC.OpenCLCapability.Capable:
+					return OpenCLCapability.Capable;
 				case UGC.OpenCLCapability.NoPlatform:
-				case UGC.OpenCLCapability.NoDevice:
-				case UGC.OpenCLCapability.DriverInsufficient:
 					return OpenCLCapability.NoPlatform;
+				case UGC.OpenCLCapability.NoDevice:
+					return OpenCLCapability.NoDevice;
+				case UGC.OpenCLCapability.DriverInsufficient:
+					return OpenCLCapability.DriverInsufficient;
 			}
 
 			throw new InvalidEnumArgumentException("OpenCLCapability", (int)value, typeof(OpenCLCapability));

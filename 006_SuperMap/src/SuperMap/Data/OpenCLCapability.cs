@@ -5,6 +5,9 @@ namespace SuperMap.Data
 	/// </summary>
 	public enum OpenCLCapability
 	{
+		Capable,
 		NoPlatform,
+		NoDevice,
+		DriverInsufficient,
 	}
 }
