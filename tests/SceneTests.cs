@@ -193,6 +193,28 @@ namespace Tests
         }
 
         [Fact]
+        public void ARouteSetThroughAnIndexerIsTheOneFlown()
+        {
+            FlyManager manager = new Scene().FlyManager;
+            manager.Routes.Add(new Route());
+            manager.Routes.CurrentRouteIndex = 0;
+            List<string> arrived = new List<string>();
+            manager.StopArrived += (sender, e) => arrived.Add(e.Route.Name + " " + e.RouteStop.Name);
+            foreach (string name in new[] { "north", "south" })
+            {
+                Route route = new Route();
+                route.Name = name;
+                RouteStop stop = new RouteStop();
+                stop.Name = "gate";
+                route.Stops.Add(stop);
+                if (name == "north") manager.Routes[0] = route;
+                else manager.Routes["north"] = route;
+                manager.SendArrivedNewStop(0);
+            }
+            Assert.Equal(new[] { "north gate", "south gate" }, arrived);
+        }
+
+        [Fact]
         public void ACopiedRouteHasTheStopsOfItsSource()
         {
             Route route = new Route();

@@ -367,11 +367,12 @@ namespace SuperMap.Realspace
                         "value");
                 }
 
-                // Setting by a name that is not found does nothing. Only the managed list is
-                // replaced; the native array is not changed.
+                // Setting by a name that is not found does nothing. The native array takes the
+                // given route, as Add does, and the managed list its wrapper.
                 int nIndex = IndexOf(name);
                 if (-1 != nIndex)
                 {
+                    UGC.IServerM.UGCServerM.SetRoute(m_pUGFlyRoutes, nIndex, value.ugcHandle);
                     this.m_Routes[nIndex] = value;
                 }
             }
@@ -422,8 +423,9 @@ namespace SuperMap.Realspace
 
                 if ((index >= 0) && (index < Count))
                 {
-                    // Only the managed entry is replaced. The native route at this index stays as
-                    // it was.
+                    // The native array takes the given route, as Add does, and the managed list
+                    // its wrapper.
+                    UGC.IServerM.UGCServerM.SetRoute(m_pUGFlyRoutes, index, value.ugcHandle);
                     this.m_Routes[index] = value;
                 }
                 else

@@ -96,6 +96,7 @@ namespace UGC.IServerM
             return RouteList(routes).Count - 1;
         }
         internal static void RemoveRoute(UGFlyRoutes* routes, int index) => RouteList(routes).RemoveAt(index);
+        internal static void SetRoute(UGFlyRoutes* routes, int index, UGFlyRoute* route) => RouteList(routes)[index] = (IntPtr)route;
         internal static void ClearRoutes(UGFlyRoutes* routes) => RouteList(routes).Clear();
         internal static int GetRouteCount(UGFlyRoutes* routes) => RouteList(routes).Count;
         internal static UGFlyRoute* GetRoute(UGFlyRoutes* routes, int index) => (UGFlyRoute*)RouteList(routes)[index];
