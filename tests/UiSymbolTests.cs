@@ -529,5 +529,13 @@ namespace Tests
                 Assert.Equal(new[] { 1, 3 }, view.SelectedSymbolInfos.Select(info => info.ID));
             }
         }
+
+        [Fact]
+        public void ASolidBrushTakesTheSolidFillAndANullBrushNoFill()
+        {
+            // fill symbol 0 fills solid and 1 fills nothing, as the layer icons and fill previews read them
+            Assert.Equal(0, ObjectsToolkit.GetFillSymbolID(BrushType.Solid));
+            Assert.Equal(1, ObjectsToolkit.GetFillSymbolID(BrushType.Null));
+        }
     }
 }

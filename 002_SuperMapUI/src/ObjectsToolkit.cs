@@ -1327,7 +1327,7 @@ namespace SuperMap.UI
             switch (brushStyle)
             {
                 case BrushType.Solid:
-                    id = 1;
+                    id = 0;
                     break;
                 case BrushType.Backslash:
                     id = 7;
@@ -1349,7 +1349,7 @@ namespace SuperMap.UI
                     break;
                 case BrushType.Null:
                 default:
-                    id = 0;
+                    id = 1;
                     break;
             }
             return id;
