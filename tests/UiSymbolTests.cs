@@ -531,6 +531,31 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEditToOneSelectionIsNotCarriedToTheNextOne()
+        {
+            SymbolMarkerStroke first = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            first.LineWidth = 10;
+            SymbolMarkerStroke thin = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            SymbolMarkerStroke thick = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            thin.LineWidth = 10;
+            thick.LineWidth = 30;
+            using (Form form = new Form())
+            {
+                MarkerPropertySettingControl control = new MarkerPropertySettingControl();
+                form.Controls.Add(control);
+                form.Show();
+                control.SymbolMarkerStrokes = new[] { first };
+                UiMapTests.Find<DoubleUpDownControl>(control, c => c.Name == "m_numericUpDownLineWidth").Value = 1.2;
+                // the next selection's widths differ; an edit of another property leaves them so
+                control.SymbolMarkerStrokes = new[] { thin, thick };
+                UiMapTests.Find<CheckBox>(control, c => c.Name == "m_checkBoxFixedLineColor").Checked = true;
+                Assert.Equal(12, first.LineWidth);
+                Assert.Equal(new[] { 10, 30 }, new[] { thin.LineWidth, thick.LineWidth });
+                Assert.True(thick.IsLineColorFixed);
+            }
+        }
+
+        [Fact]
         public void ASolidBrushTakesTheSolidFillAndANullBrushNoFill()
         {
             // fill symbol 0 fills solid and 1 fills nothing, as the layer icons and fill previews read them

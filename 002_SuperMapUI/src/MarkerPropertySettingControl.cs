@@ -209,6 +209,11 @@ namespace SuperMap.UI
                     m_symbolMarkerStrokes.Clear();
                     m_initionalMarkerStrokes.Clear();
                     m_symbolMarkerStrokeTypes.Clear();
+                    // Edits of the earlier selection are not carried over to this one.
+                    foreach (Control control in this.Controls)
+                    {
+                        control.Tag = null;
+                    }
 
                     // On null or an empty selection the lists are cleared and the layout is left
                     // as it was.
