@@ -556,6 +556,24 @@ namespace Tests
         }
 
         [Fact]
+        public void TransparencyCanBeFixedAgainOnceASolidStrokeFollowsAHatchedOne()
+        {
+            SymbolMarkerStroke hatched = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            SymbolMarkerStroke solid = new SymbolMarkerStroke(new GeoPoint(0, 0));
+            hatched.LineWidth = solid.LineWidth = 10;
+            hatched.BrushStyle = BrushType.Vertical;
+            solid.BrushStyle = BrushType.Solid;
+            using (MarkerPropertySettingControl control = new MarkerPropertySettingControl())
+            {
+                CheckBox fix = UiMapTests.Find<CheckBox>(control, c => c.Name == "m_checkBoxFixTransPercent");
+                control.SymbolMarkerStrokes = new[] { hatched };
+                Assert.False(fix.Enabled);
+                control.SymbolMarkerStrokes = new[] { solid };
+                Assert.True(fix.Enabled);
+            }
+        }
+
+        [Fact]
         public void ASolidBrushTakesTheSolidFillAndANullBrushNoFill()
         {
             // fill symbol 0 fills solid and 1 fills nothing, as the layer icons and fill previews read them

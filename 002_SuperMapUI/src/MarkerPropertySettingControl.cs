@@ -757,9 +757,9 @@ namespace SuperMap.UI
                 m_upDownControlXOffset.Value = offsetX;
                 m_upDownControlYOffset.Value = offsetY;
                 // Transparency applies only to a solid brush.
+                m_checkBoxFixTransPercent.Enabled = strokeBrushType == BrushType.Solid;
                 if (strokeBrushType != BrushType.Solid)
                 {
-                    m_checkBoxFixTransPercent.Enabled = false;
                     m_integerUpDownControlFixTransPercent.Enabled = false;
                 }
                 //如果所有的对象的属性都相同的话，不改变控件本身的属性；否则
