@@ -159,13 +159,7 @@ namespace Tests
             using (Form form = new Form())
             using (MapControl mapControl = new MapControl())
             {
-                mapControl.Size = new System.Drawing.Size(200, 200);
-                form.Controls.Add(mapControl);
-                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
-                MapMeasure measure = new MapMeasure(mapControl);
-                measure.MarkerSize = 100;
-                mapControl.Action = SuperMap.UI.Action.CreatePolyline;
-                measure.BeginMeasure(MeasureType.Distance);
+                BeginMeasure(form, mapControl, SuperMap.UI.Action.CreatePolyline, MeasureType.Distance);
                 mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 mapControl.DoMouseUp(new MouseEventArgs(MouseButtons.Left, 1, 20, 20, 0));
                 mapControl.DoMouseMove(new MouseEventArgs(MouseButtons.None, 0, 120, 20, 0));
@@ -173,6 +167,18 @@ namespace Tests
                 Assert.NotNull(length);
                 Assert.NotEqual(0, double.Parse(length.Text, System.Globalization.CultureInfo.CurrentCulture));
             }
+        }
+
+        // a 200-pixel map of a 100-unit square on a form, measuring with markers large enough to show
+        private static void BeginMeasure(Form form, MapControl mapControl, SuperMap.UI.Action action, MeasureType type)
+        {
+            mapControl.Size = new System.Drawing.Size(200, 200);
+            form.Controls.Add(mapControl);
+            mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
+            MapMeasure measure = new MapMeasure(mapControl);
+            measure.MarkerSize = 100;
+            mapControl.Action = action;
+            measure.BeginMeasure(type);
         }
 
         [Theory]
@@ -183,13 +189,7 @@ namespace Tests
             using (Form form = new Form())
             using (MapControl mapControl = new MapControl())
             {
-                mapControl.Size = new System.Drawing.Size(200, 200);
-                form.Controls.Add(mapControl);
-                mapControl.Map.ViewBounds = new Rectangle2D(0, 0, 100, 100);
-                MapMeasure measure = new MapMeasure(mapControl);
-                measure.MarkerSize = 100;
-                mapControl.Action = action;
-                measure.BeginMeasure(MeasureType.Angle);
+                BeginMeasure(form, mapControl, action, MeasureType.Angle);
                 foreach (int x in new[] { 20, 100 })
                 {
                     mapControl.DoMouseDown(new MouseEventArgs(MouseButtons.Left, 1, x, 20, 0));
